@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+
+namespace SupportTool.ConfigFiles
+{
+    /// <summary>
+    /// 端末ベースデータリストクラス
+    /// </summary>
+    public class TerminalBaseDataList
+    {
+        /// <summary>
+        /// 端末ベースデータディクショナリ
+        /// </summary>
+        public Dictionary<string, string> TerminalData = new Dictionary<string, string>();
+        /// <summary>
+        /// 送出設定リスト
+        /// </summary>
+        public List<string> SettingList = new List<string>();
+        /// <summary>
+        /// すべての送出設定リスト
+        /// </summary>
+        public List<string> AllSettingList = new List<string>();
+
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public void AllClear()
+        {
+            try
+            {
+                // Only TerminalData is emptied; SettingList and AllSettingList keep their entries.
+                TerminalData.Clear();
+            }
+            catch (Exception)
+            {
+                // A bare throw keeps the original stack trace.
+                throw;
+            }
+        }
+    }
+}
