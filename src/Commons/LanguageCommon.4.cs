@@ -10,7 +10,7 @@ namespace SupportTool.Commons
     /// This class keeps no state of its own. Every load writes straight into those properties, so
     /// loading again overwrites whatever an earlier load set, key by key.
     /// </summary>
-    public static class LanguageCommon
+    public static partial class LanguageCommon
     {
         #region [Dialog]
 

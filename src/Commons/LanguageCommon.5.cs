@@ -8,7 +8,7 @@ namespace SupportTool.Commons
     /// <summary>
     /// Language存在チェッククラス
     /// </summary>
-    public static class LanguageCommon
+    public static partial class LanguageCommon
     {
         #region パラメータ定義ファイル読込処理
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using SupportTool.ConfigFiles;
 using Renci.SshNet;
-using Device = SupportTool.ConfigFiles.Device;
+using Device = SupportTool.Commons.Device;
 
 namespace SupportTool.Commons
 {

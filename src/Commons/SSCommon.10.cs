@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
-using SupportTool.MainForms;
 using System.Reflection;
 using SupportTool.ConfigFiles;
 

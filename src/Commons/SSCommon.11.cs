@@ -16,11 +16,9 @@ using System.Net;
 using System.Reflection;
 
 using SupportTool.ConfigFiles;
-using SupportTool.DataInfo;
-using SupportTool.DataInfo.BaseData;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using SSConstLanguage;
+using static SupportTool.Commons.SSConstLanguage;
 using System.Xml;
 
 namespace SupportTool.Commons

@@ -14,10 +14,8 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using C1.Win;
 using C1.Win.C1FlexGrid;
 using SupportTool.ConfigFiles;
-using SupportTool.Logics;
 
 namespace SupportTool.Commons
 {

@@ -7,10 +7,7 @@ using System.Reflection;
 using System.Data.SQLite;
 
 using SupportTool.ConfigFiles;
-using SupportTool.Loggers;
-using SupportTool.Message;
 using SupportTool.Sql;
-using SupportTool.UI;
 
 // 20140828 Ver.4.1.2.001 Upd Start
 namespace SupportTool.Commons

@@ -11,8 +11,6 @@ using System.Windows.Forms;
 using SupportTool;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.LanguageDataList;
-using SupportTool.Properties;
 
 namespace SupportTool.Commons
 {

@@ -4,15 +4,13 @@ using System.Data.SQLite;
 using System.IO;
 using System.Windows.Forms;
 using SupportTool.ConfigFiles;
-using static SupportTool.Commons.Util;
-using static SupportTool.ConfigFiles.SettingFileTexts;
 
 namespace SupportTool.Commons
 {
     /// <summary>
     /// 設定ファイル点検管理クラス
     /// </summary>
-    public static class SSCommon
+    public static partial class SSCommon
     {
         #region Write Setting File
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SupportTool.Properties;
 using SupportTool.Commons;
 using Renci.SshNet;
 using System.Windows.Forms;

@@ -4,13 +4,9 @@ using System.Management;
 using System.Net.Sockets;
 using System.Reflection;
 using Renci.SshNet;
-using SupportTool.ServerFiles;
 using SupportTool.Commons;
 using SupportTool.Dialogs;
-using SupportTool.MainFunctions.O_Common;
-using SupportTool.PowerProvision;
 using System.Windows.Forms;
-using SupportTool.Resource;
 using SupportTool.ConfigFiles;
 
 namespace SupportTool.Commons

@@ -5,9 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using SupportTool.Commons;
-using SupportTool.DataProcessing;
 using SupportTool.ConfigFiles;
-using static SupportTool.Commons.CommonFunction;
 using static SupportTool.ConfigFiles.TerminalBaseDataList;
 
 namespace SupportTool.Commons

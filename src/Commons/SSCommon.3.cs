@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Windows.Forms;
 using SupportTool.ConfigFiles;
-using SupportTool.Properties;
 using System.Data.SQLite;
 using SupportTool.Sql;
 

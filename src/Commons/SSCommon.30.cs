@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using static SupportTool.CommonFnc;
-using static SupportTool.cls_FileOperation;
-using static SupportTool.ConfigFiles.cls_DataKeyTS;
 using static SupportTool.ConfigFiles.MainDataList;
 
 using SupportTool.ConfigFiles;
@@ -14,7 +11,7 @@ namespace SupportTool.Commons
     /// Static helpers that turn one terminal's per-key setting values into setting-file lines and
     /// matching database lines.
     /// </summary>
-    public static class SSCommon
+    public static partial class SSCommon
     {
         // WriteSettingFileDetailFU
         public static void WriteSettingFileDetailFU(SQLiteConnection SqlConn, string strTermNo, string strTable, ref List<string> aryDbList, ref List<string> aryWrite, string strKey, List<string> aryValue, ref bool[] blnSameKeyflg)

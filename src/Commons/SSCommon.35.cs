@@ -1,5 +1,4 @@
 using SupportTool.ConfigFiles;
-using SupportTool.Extentions;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -7,8 +6,6 @@ using System.Management;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using SupportTool.ControlItems.CntTenantInfo;
-using SupportTool.Defines;
 
 namespace SupportTool.Commons
 {

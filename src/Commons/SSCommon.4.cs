@@ -1,5 +1,4 @@
 using SupportTool.ConfigFiles;
-using SupportTool.Pages;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -5,7 +5,6 @@ using System.Diagnostics.Eventing;
 using System.Linq;
 using System.Reflection;
 using SupportTool.ConfigFiles;
-using SupportTool.Properties;
 
 namespace SupportTool.Commons
 {

@@ -1,7 +1,6 @@
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.SslSettings;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;

@@ -10,10 +10,8 @@ using System.Security.Principal;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using SupportTool.Controls;
-using SupportTool.Properties;
 using SupportTool.Sql;
 using SupportTool.ConfigFiles;
-using static SupportTool.Commons.IndexStringDefineListUtility;
 
 namespace SupportTool.Commons
 {

@@ -7,15 +7,11 @@ using System.IO;
 using System.Text.RegularExpressions;
 using SupportTool.ConfigFiles;
 using SupportTool.Sql;
-using Tree;
-using SupportTool.Com;
 using Renci.SshNet;
-using SupportTool.CollectTroubleInfo;
 using System.Drawing.Imaging;
 using System.Drawing;
 using System.Security.Permissions;
 using System.Security;
-using SupportTool.Device;
 using System.Data.SQLite;
 using SupportTool.Forms;
 

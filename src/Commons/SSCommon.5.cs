@@ -1,5 +1,4 @@
 using Renci.SshNet;
-using StorageServer.com.VALBETO.FormatClass;
 using System;
 using System.IO;
 using System.Collections.Generic;
@@ -9,11 +8,8 @@ using System.Xml;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using StorageServer.com.VALBETO.Encryption;
-using StorageServer.com.VALBETO.DBData;
 using System.Data.SQLite;
 using C1.Win.C1FlexGrid;
-using SupportTool.UpdateModule;
 
 namespace SupportTool.Commons
 {

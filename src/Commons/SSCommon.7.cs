@@ -7,8 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
-using static SupportTool.Commons.SSAPI;
-using SupportData = SupportTool.ConfigFiles.MainDataList.SupportData;
+using static SupportTool.ConfigFiles.MainDataList;
 
 #endregion
 

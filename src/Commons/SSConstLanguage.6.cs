@@ -1,6 +1,5 @@
 #region "using"
 
-using SettingTool.Statics;
 
 #endregion "using"
 

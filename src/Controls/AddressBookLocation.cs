@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SupportTool.Pages;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 

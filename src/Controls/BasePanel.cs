@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using SupportTool.Commons;
 
 namespace SupportTool.Controls

@@ -1,13 +1,12 @@
 using System;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using SupportTool.ConfigFiles;
 using SupportTool.Commons;
 using static SupportTool.Commons.SSCommon;
-using SupportTool.Commons.SSConstLanguage;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Controls
 {

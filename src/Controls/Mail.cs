@@ -4,8 +4,6 @@ using SupportTool.Commons;
 using SupportTool.Forms;
 using System;
 using System.Windows.Forms;
-using static SupportTool.Interface.Json.SettingInfoSndRcvJi;
-using static SupportTool.Network.SSNetwork;
 
 namespace SupportTool.Controls
 {

@@ -6,8 +6,6 @@ using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Dialogs;
-using SupportTool.Dialogs.DlgData;
-using SupportTool.Forms.TreeForms;
 using System;
 using System.Windows.Forms;
 

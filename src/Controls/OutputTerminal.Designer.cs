@@ -9,66 +9,6 @@ namespace SupportTool.Controls
 {
     public partial class OutputTerminal : UserControl
     {
-        private const int WEEKLY_ROWS_COUNT = 14;
-        private const int WEEKLY_COLS_COUNT = 29;
-        private const int INDIV_ROWS_COUNT = 25;
-        private System.ComponentModel.IContainer components;
-        private Label lblMonitored;
-        private Label lblMonitoredUrgent;
-        public CheckBox chbPagingReceiveUrgent;
-        public Label lblPagingReceiveUrgent;
-        public CheckBox chbPagingSendUrgent;
-        public Label lblPagingSendUrgent;
-        public CheckBox chbTalkUrgent;
-        public Label lblTalkUrgent;
-        public CheckBox chbCallReceiveUrgent;
-        public Label lblCallReceiveUrgent;
-        public CheckBox chbCallSendUrgent;
-        public Label lblCallSendUrgent;
-        private Label lblTransOutputUrgent;
-        private Label lblMonitoredPriority;
-        private Label lblPagingReceivePriority;
-        private Label lblPagingSendPriority;
-        public CheckBox chbTalkPriority;
-        public Label lblTalkPriority;
-        public CheckBox chbCallReceivePriority;
-        public Label lblCallReceivePriority;
-        public CheckBox chbCallSendPriority;
-        public Label lblCallSendPriority;
-        private Label lblTransOutputPriority;
-        public CheckBox chbMonitoredNormal;
-        public Label lblMonitoredNormal;
-        public CheckBox chbPagingReceiveNormal;
-        public Label lblPagingReceiveNormal;
-        public CheckBox chbPagingSendNormal;
-        public Label lblPagingSendNormal;
-        public CheckBox chbTalkNormal;
-        public Label lblTalkNormal;
-        public CheckBox chbCallReceiveNormal;
-        public Label lblCallReceiveNormal;
-        public CheckBox chbCallSendNormal;
-        public Label lblCallSendNormal;
-        public Label lblTransOutputNormal;
-        public CheckBox chbLightTalkUrgent;
-        public CheckBox chbLightCallSendUrgent;
-        public Label lblLightTalkUrgent;
-        public Label lblLightCallSendUrgent;
-        public CheckBox chbLightTalkPriority;
-        public CheckBox chbLightCallSendPriority;
-        public Label lblLightTalkPriority;
-        public Label lblLightCallSendPriority;
-        public CheckBox chbLightTalkNormal;
-        public CheckBox chbLightCallSendNormal;
-        public Label lblLightTalkNormal;
-        public Label lblLightCallSendNormal;
-        private Label lblLightTalk;
-        private Label lblLightCallSend;
-        private Label lblLightUrgent;
-        private Label lblRevolvingLightTrigger;
-        private Label lblLightPriority;
-        private Label lblLightNormal;
-        public BaseGrid gdWeeklySchedule;
-        public BaseGrid gdIndividualSchedule;
 
         private void InitializeWeeklyScheduleGrid()
         {

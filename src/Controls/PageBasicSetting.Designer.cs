@@ -5,18 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.Dao;
 using Microsoft.VisualBasic.PowerPacks;
-using SupportTool.Controls.Dtl.LifeLine;
-using SupportTool.Controls.Dtl.SwitchScreen;
-using SupportTool.Controls.Dtl.AP1000;
-using SupportTool.Controls.Dtl.AP800;
 using static SupportTool.Commons.SSCommon;
-using static SupportTool.Commons.SSClasses;
 using static SupportTool.Commons.SSConstLanguage;
-using SupportTool.Controls.Dtl;
 using System.Windows;
-using SupportTool.BLogic;
 
 namespace SupportTool.Controls
 {
@@ -134,18 +126,18 @@ namespace SupportTool.Controls
             this.lblWaitTime = new System.Windows.Forms.Label();
             this.lblUrgentCallFunc = new System.Windows.Forms.Label();
             this.plUrgentCallFunc = new System.Windows.Forms.Panel();
-            this.rbUrgentCallFuncOff = new SupportTool.BaseRadioButton();
-            this.rbUrgentCallFuncOn = new SupportTool.BaseRadioButton();
+            this.rbUrgentCallFuncOff = new SupportTool.Controls.BaseRadioButton();
+            this.rbUrgentCallFuncOn = new SupportTool.Controls.BaseRadioButton();
             this.lblSendTimeRage = new System.Windows.Forms.Label();
             this.lblWaitTimeRange = new System.Windows.Forms.Label();
             this.lblSendTimeMark = new System.Windows.Forms.Label();
             this.lblWaitTimeMark = new System.Windows.Forms.Label();
             this.plPagingLock = new System.Windows.Forms.Panel();
-            this.rbPagingLockOff = new SupportTool.BaseRadioButton();
-            this.rbPagingLockOn = new SupportTool.BaseRadioButton();
+            this.rbPagingLockOff = new SupportTool.Controls.BaseRadioButton();
+            this.rbPagingLockOn = new SupportTool.Controls.BaseRadioButton();
             this.lblPagingLock = new System.Windows.Forms.Label();
-            this.txtWaitTime = new SupportTool.BaseTextBox();
-            this.txtSendTime = new SupportTool.BaseTextBox();
+            this.txtWaitTime = new SupportTool.Controls.BaseTextBox();
+            this.txtSendTime = new SupportTool.Controls.BaseTextBox();
             this.plUrgentCallFunc.SuspendLayout();
             this.plPagingLock.SuspendLayout();
             this.SuspendLayout();

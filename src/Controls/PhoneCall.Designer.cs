@@ -37,16 +37,16 @@ namespace SupportTool.Controls
             this.shapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
             this.lblMaxTimeMark = new System.Windows.Forms.Label();
             this.plPressTalk = new System.Windows.Forms.Panel();
-            this.rbPressTalkOff = new SupportTool.Commons.BaseRadioButton();
-            this.rbPressTalkOn = new SupportTool.Commons.BaseRadioButton();
+            this.rbPressTalkOff = new SupportTool.Controls.BaseRadioButton();
+            this.rbPressTalkOn = new SupportTool.Controls.BaseRadioButton();
             this.lblPressTalk = new System.Windows.Forms.Label();
             this.lblMaxTime = new System.Windows.Forms.Label();
             this.lblMaxTimeRange = new System.Windows.Forms.Label();
             this.lblTalkStartMessage = new System.Windows.Forms.Label();
             this.lblTalkStartMessageMark = new System.Windows.Forms.Label();
-            this.cmbMaxTime = new SupportTool.Commons.BaseComboBox();
-            this.cmbTalkStartMessage = new SupportTool.Commons.BaseComboBox();
-            this.txtMaxTime = new SupportTool.Commons.BaseTextBox();
+            this.cmbMaxTime = new SupportTool.Controls.BaseComboBox();
+            this.cmbTalkStartMessage = new SupportTool.Controls.BaseComboBox();
+            this.txtMaxTime = new SupportTool.Controls.BaseTextBox();
             this.plPressTalk.SuspendLayout();
             this.SuspendLayout();
             // 

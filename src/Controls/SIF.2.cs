@@ -2,8 +2,6 @@ using System;
 using SupportTool.Commons;
 using System.Windows.Forms;
 using static SupportTool.ConfigFiles.MainDataList;
-using SupportTool.Popups;
-using SupportTool.FV;
 
 namespace SupportTool.Controls
 {

@@ -6,7 +6,6 @@ using Renci.SshNet;
 using C1.Win.C1FlexGrid;
 using System.Drawing;
 using SupportTool.ConfigFiles;
-using SupportTool.DAObject;
 using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Controls

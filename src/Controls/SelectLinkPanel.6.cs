@@ -5,14 +5,11 @@ using System.Data.SQLite;
 
 using SupportTool.Commons;
 using SupportTool.Displays;
-using SupportTool.Commons.SSConst.SSConstParam;
 using SupportTool.ConfigFiles;
-using SupportTool.Statics;
-using SupportTool.Commons.SSConstLanguage;
+using static SupportTool.Commons.SSConstLanguage;
 
 using C1.Win.C1FlexGrid;
 
-using static SupportTool.Commons.SSConst.SSConstParam.ConstColor;
 using System.Reflection;
 
 namespace SupportTool.Controls

@@ -7,9 +7,8 @@ using System.Windows.Forms;
 using SupportTool.ConfigFiles;
 using SupportTool.Commons;
 using System.Reflection;
-using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1FlexGrid;
-using LanguageData = SupportTool.Commons.SSConstLanguage.LanguageData;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Controls
 {

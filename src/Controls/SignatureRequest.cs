@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.Commons.SSConstLanguage;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Controls
 {

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using System.Data.SQLite;
-using SupportTool.Common_Library.LanguageManagement;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Displays;
-using SupportTool.PageConfigLoadThread;
 using System.Reflection;
 
 namespace SupportTool.Controls

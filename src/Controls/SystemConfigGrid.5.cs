@@ -8,7 +8,6 @@ using System.Reflection;
 using SupportTool.ConfigFiles;
 using SupportTool.Sql;
 using SupportTool.Commons;
-using SupportTool.Klg;
 using SSCommon = SupportTool.Commons.SSCommon;
 
 namespace SupportTool.Controls

@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using SupportTool.Commons;
 using SupportTool.Sql;
 using SupportTool.Dialogs;
-using SupportTool.Model;
 using System.Collections.Generic;
 using System.Reflection;
 

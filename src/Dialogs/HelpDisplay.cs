@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using LanguageData = SupportTool.Commons.SSConstLanguage.LanguageData;
+using static SupportTool.Commons.SSConstLanguage;
 namespace SupportTool.Dialogs
 {
   /// <summary>

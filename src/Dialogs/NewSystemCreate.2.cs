@@ -6,7 +6,6 @@ using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Forms;
-using SupportTool.Logic;
 using static SupportTool.Commons.SSCommon;
 using static SupportTool.Commons.SSConstLanguage;
 

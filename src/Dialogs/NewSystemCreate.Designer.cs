@@ -5,7 +5,6 @@ using SupportTool.Forms;
 using SupportTool.Controls;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.Views;
 using SupportTool.Sql;
 using System.IO;
 using System.Threading;
@@ -14,7 +13,6 @@ namespace SupportTool.Dialogs
 {
     public partial class NewSystemCreate : DialogDisplay
     {
-        private Thread m_Thread = null;
 
         #region Private Method
         /// <summary>入力情報チェック</summary>
@@ -513,40 +511,5 @@ namespace SupportTool.Dialogs
         }
         #endregion
 
-        #region デザイナー
-        private System.ComponentModel.IContainer components = null;
-
-        #region コントロール変数
-        private SupportTool.Controls.BaseTextBoxNoEdit txtIxmv;
-        private SupportTool.Controls.BaseTextBoxNoEdit txtIxda;
-        private SupportTool.Controls.BaseTextBoxNoEdit txtIxba;
-        private SupportTool.Controls.BaseTextBoxNoEdit txtCall;
-        private SupportTool.Controls.BaseTextBoxNoEdit txtData;
-        private SupportTool.Controls.BaseTextBoxNoEdit txtComp;
-        private System.Windows.Forms.Label lblSysName;
-        private SupportTool.Controls.BaseTextBoxNoEdit txtSysName;
-        private SupportTool.Controls.BaseTextBoxNoEdit txtIxmv7;
-        private SupportTool.Controls.BaseTextBoxNoEdit txtIxrs;
-        private BaseTextBoxNoEdit txtIxwma;
-        private System.Windows.Forms.CheckBox chkExtend;
-        private BaseTextBoxNoEdit txtIxspmic;
-        private BaseTextBoxNoEdit txtIxdv;
-        private BaseTextBoxNoEdit txtIxss;
-        private BaseTextBoxNoEdit txtIxss2g;
-        private BaseTextBoxNoEdit txtIxfa;
-        private BaseTextBoxNoEdit txtIxea;
-        private BaseTextBoxNoEdit txtIxsoft;
-        private BaseTextBoxNoEdit txtSystemId;
-        private BaseTextBoxNoEdit txtSystemPassword;
-        private BaseTextBoxNoEdit txtIxdvm;
-        private BaseTextBoxNoEdit txtIxeat;
-        private BaseTextBoxNoEdit txtIxss2gt;
-        private BaseTextBoxNoEdit txtIxdvt;
-        private BaseTextBoxNoEdit txtIxrst;
-        private BaseTextBoxNoEdit txtIxmv7t;
-        private BaseTextBoxNoEdit txtIxbbt;
-        private BaseTextBoxNoEdit txtIxdbt;
-        #endregion
-        #endregion
     }
 }

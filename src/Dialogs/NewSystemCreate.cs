@@ -8,8 +8,7 @@ using SupportTool.Forms;
 using SupportTool.ConfigFiles;
 using SupportTool.Displays;
 using SupportTool.Controls;
-using SystemData = SupportTool.ConfigFiles.MainDataList.SystemData;
-using SupportData = SupportTool.ConfigFiles.MainDataList.SupportData;
+using static SupportTool.ConfigFiles.MainDataList;
 
 namespace SupportTool.Dialogs
 {
@@ -152,42 +151,26 @@ namespace SupportTool.Dialogs
         private Label lblJPOnlyMarkForBBT;
         private Label lblJPOnlyMarkForDBT;
 
-        /// <summary>動作モード列挙体</summary>
-        /// <remarks>遷移するフォームへ影響を与えるため</remarks>
-        public enum CloseMode
+        #region 終了Mode
+        /// <summary>
+        /// フォーム閉じるとき加工Mode
+        /// </summary>
+        public enum CloseMode :int
         {
             /// <summary>
-            /// 保存
+            /// Values follow declaration order (OK=0 through Complete=3, then None), so reordering or
+            /// inserting members changes any value handled as an int.
             /// </summary>
-            /// <remarks>
-            /// 「Changeメニュー押下時のシステム新規作成ダイアログ」→「[保存]ボタン」→「システム新規作成」画面
-            /// </remarks>
-            Save = 1,
+            OK, Cancel,Kill,Complete,None
+        }
+        #endregion
 
-            /// <summary>
-            /// デフォルト値セット
-            /// </summary>
-            /// <remarks>
-            /// 「新規にシステムを作成する」→「設定値のデフォルト値をセット」→「システム新規作成(ウィザードあり)ダイアログ」→「[Next]ボタン」→「システム新規作成」画面
-            /// </remarks>
-            DefaultValue = 2,
-
-            /// <summary>
-            /// 復元
-            /// </summary>
-            /// <remarks>
-            /// 「システム新規作成」画面→「System Setting復元ボタン」→「復元」画面→「OKボタン」→「システム新規作成(ウィザードあり)」ダイアログ
-            /// </remarks>
-            Restore = 3,
-
-            /// <summary>
-            /// 取消
-            /// </summary>
-            /// <remarks>
-            /// 唯一遷移しないパターン
-            /// </remarks>
-            Cancel = 4
-        };
+        #region デリゲート
+        /// <summary>
+        /// InvokeFormCloseデリゲート
+        /// </summary>
+        private delegate void EndFormDelegate(bool blnExe);
+        #endregion
 
         /// <summary>終了方法</summary>
         private CloseMode m_CloseMode = CloseMode.Cancel;

@@ -6,7 +6,6 @@ using System.Reflection;
 using SupportTool.Commons;
 using SupportTool.Sql;
 using SupportTool.ConfigFiles;
-using SupportTool.DataBaseManager;
 using SupportTool.Forms;
 using C1.Win.C1FlexGrid;
 

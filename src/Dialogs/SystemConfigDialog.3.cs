@@ -1,16 +1,14 @@
 using System.Resources;
-using SupportTool.Ari5500Data;
 using System;
 using System.Windows.Forms;
 using System.Reflection;
-using SupportTool.ConfigFiles.MonitorConst;
 using SupportTool.Commons;
 using C1.Win.C1FlexGrid;
 using System.Threading;
 using Form = System.Windows.Forms.Form;
 using System.Drawing;
 using Renci.SshNet;
-using SupportTool.ConfigFiles.MainDataList;
+using static SupportTool.ConfigFiles.MainDataList;
 using SupportTool.Sql;
 
 namespace SupportTool.Dialogs

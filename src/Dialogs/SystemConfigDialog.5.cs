@@ -11,7 +11,6 @@ using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Forms;
-using SupportTool.Properties;
 using SupportTool.Sql;
 using SupportTool.Transmissions;
 

@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
-using SupportTool.CommonUtils;
-using SupportTool.DCP_IX.Forms;
 using C1.Win.C1FlexGrid;
 using System.Security.Cryptography.X509Certificates;
 using Renci.SshNet;
 using Renci.SshNet.Common;
 using System.Management;
-using SupportTool.Protocol;
 
 namespace SupportTool.Dialogs
 {

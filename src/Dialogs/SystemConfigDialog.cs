@@ -15,10 +15,7 @@ using Renci.SshNet.Common;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
-using SupportTool.Datas;
-using SupportTool.Datas.List.Sort;
 using SupportTool.Displays;
-using SupportTool.Exceptions;
 using SupportTool.Forms;
 using SupportTool.Transmissions;
 

@@ -10,10 +10,9 @@ using SupportTool.Commons;
 using SupportTool.Sql;
 using SupportTool.Displays;
 using SupportTool.ConfigFiles;
-using SupportTool.Commons.LocationUtility;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
-using LanguageData = SupportTool.Commons.SSConstLanguage.LanguageData;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Dialogs
 {

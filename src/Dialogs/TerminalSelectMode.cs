@@ -6,7 +6,6 @@ using Microsoft.VisualBasic;
 using SupportTool.ConfigFiles;
 using SupportTool.Transmissions;
 using SupportTool.Commons;
-using TalsaNia;
 
 namespace SupportTool.Dialogs
 {

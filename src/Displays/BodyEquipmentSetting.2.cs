@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using SupportTool.CommInf;
 using SupportTool.ConfigFiles;
-using SupportTool.Datas;
 using SupportTool.Forms;
-using SupportTool.Functions;
 
 namespace SupportTool.Displays
 {

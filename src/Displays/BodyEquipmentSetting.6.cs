@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.ConfigFiles.DataMgrConfig;
 using SupportTool.Controls;
 using SupportTool.Forms;
 

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using SupportTool.Commons;
-using SupportTool.Interface.Device;
 using C1.Win.C1FlexGrid;
 using SupportTool.ConfigFiles;
 using SupportTool.Forms;
-using SupportTool.Info;
-using C1.Win.C1FlexGrid.Util;
 using SupportTool.Controls;
 using System.Reflection;
 

@@ -7,7 +7,6 @@ using SupportTool.Controls;
 using static SupportTool.Commons.SSConst;
 using static SupportTool.Commons.SSConstLanguage;
 using static SupportTool.Commons.SSCommon;
-using static SupportTool.ConfigFiles.ComboBoxItems;
 using static SupportTool.ConfigFiles.MainDataList;
 
 

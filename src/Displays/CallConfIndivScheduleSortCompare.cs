@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
-using SupportTool.Commons.Class;
 using SupportTool.ConfigFiles;
 
 namespace SupportTool.Displays {

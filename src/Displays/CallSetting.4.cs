@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
-using SupportTool.DBAccess;
 using SupportTool.Forms;
 
 

@@ -6,7 +6,6 @@ using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Forms;
-using SupportTool.Properties;
 
 namespace SupportTool.Displays {
     public partial class CallSetting : ChildDisplay {

@@ -14,16 +14,13 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using Renci.SshNet;
 using Renci.SshNet.Common;
 using Renci.SshNet.Sftp;
 using SupportTool.Commons;
-using SupportTool.Model;
 using static SupportTool.Commons.SSConst;
 using static SupportTool.Commons.SSCommon;
 using static SupportTool.Commons.SSConstLanguage;
-using static SupportTool.Commons.ExceptionHandling;
 using Exception = System.Exception;
 using Timer = System.Timers.Timer;
 

@@ -15,7 +15,7 @@ using SupportTool.Dialogs;
 using SupportTool.Forms;
 using SupportTool.Sql;
 using SupportTool.Transmissions;
-using LanguageData = SupportTool.Commons.SSConstLanguage.LanguageData;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Displays
 {

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using SupportTool.Devices;
 using SupportTool.Controls;
 using SupportTool.Commons;
-using SupportTool.Commons.UDConv;
 using SupportTool.ConfigFiles;
 
 namespace SupportTool.Displays

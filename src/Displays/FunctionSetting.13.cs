@@ -8,8 +8,6 @@ using SupportTool.Controls;
 using System.Data.SQLite;
 using System.Reflection;
 using System.IO;
-using static SupportTool.ConfigFiles.UnitSettingInformationFormat;
-using static SupportTool.ConfigFiles.SettingInformationFormat;
 
 namespace SupportTool.Displays
 {

@@ -5,7 +5,6 @@ using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
-using SupportTool.DataStructures;
 using SupportTool.Forms;
 
 namespace SupportTool.Displays

@@ -8,7 +8,7 @@ using System.Management;
 using SupportTool.ConfigFiles;
 using C1.Win.C1FlexGrid;
 using System.Data.Common;
-using LanguageData = SupportTool.Commons.SSConstLanguage.LanguageData;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Displays
 {

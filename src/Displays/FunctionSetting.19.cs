@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
-using SupportTool.Exceptions;
 using SupportTool.Forms;
 
 namespace SupportTool.Displays

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.Forms;
 using SupportTool.ConfigFiles;
-using SupportTool.Protocol.IX;
-using SupportTool.Protocol;
 using System.Drawing;
 
 namespace SupportTool.Displays

@@ -10,9 +10,7 @@ using SupportTool;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
-using SupportTool.ConvertDatas;
 using SupportTool.Forms;
-using SupportTool.IX_DataConvert;
 using System.Reflection;
 
 namespace SupportTool.Displays

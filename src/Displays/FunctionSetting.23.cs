@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.Controls;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using Microsoft.VisualBasic.PowerPacks;
 
 namespace SupportTool.Displays

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
-using SupportTool.DatabaseControl;
 using SupportTool.Forms;
-using SupportTool.Ssh;
 
 namespace SupportTool.Displays
 {

@@ -8,12 +8,10 @@ using System.IO;
 using System.Data.SQLite;
 using SupportTool.ConfigFiles;
 using SupportTool.Commons;
-using SupportTool.Interface;
 using SupportTool.Controls;
 using SupportTool.Dialogs;
 using SupportTool.Forms;
 using SupportTool.Transmissions;
-using SupportTool.Properties;
 using System.Xml.Serialization;
 
 

@@ -23,14 +23,6 @@ namespace SupportTool.Displays
     /// </summary>
     public partial class FunctionSetting : ChildDisplay
     {
-        #region フィールド
-
-        /// <summary>
-        /// スレッド
-        /// </summary>
-        private Thread m_Thread;
-
-        #endregion
 
         #region プライベートデリゲート
 

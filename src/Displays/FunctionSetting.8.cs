@@ -8,13 +8,12 @@ using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Transmissions;
 using SupportTool.Dialogs;
-using SupportTool.Files.IniFile;
 using SupportTool.Sql;
 using System.Data.SQLite;
 using SupportTool.Controls;
 using C1.Win.C1FlexGrid;
 using TransConst = SupportTool.Transmissions.TransConst;
-using LanguageData = SupportTool.Commons.SSConstLanguage.LanguageData;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Displays
 {

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using C1.Win.C1FlexGrid;
-using SupportTool.Other;
 using System.Data.SQLite;
 using System.IO.Compression;
 using SupportTool.Forms;

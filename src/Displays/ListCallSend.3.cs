@@ -1,6 +1,5 @@
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.DBDefine;
 using SupportTool.Forms;
 using SupportTool.Sql;
 using System;

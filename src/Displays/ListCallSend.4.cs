@@ -16,15 +16,6 @@ namespace SupportTool.Displays
 {
     public partial class ListCallSend : ChildDisplay
     {
-        #region Member Variables
-
-        /// <summary>
-        /// This kind is passed again to InitializeGrid when the grid is reloaded for another day.
-        /// </summary>
-        private int m_KindCallSend;
-
-        #endregion
-
         #region Control Events
 
         /// <summary>

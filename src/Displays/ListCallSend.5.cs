@@ -11,43 +11,8 @@ namespace SupportTool.Displays
     /// <summary>
     /// 一覧表示(呼び出し相手、可動接点)クラス
     /// </summary>
-    public class ListCallSend : Forms.ChildDisplay
+    public partial class ListCallSend : Forms.ChildDisplay
     {
-        /// <summary>呼び出し相手、可動接点を区別するインデックス(0:呼び出し相手、1:可動接点各種)</summary>
-        private int m_KindCallSend;
-
-        /// <summary>グリッド</summary>
-        public Controls.BaseGrid gdBase;
-
-        /// <summary>対象端末の「個別スケジュールが使用可能」の開始列(グリッド)</summary>
-        private Dictionary<int, int> m_IndividualSchedule;
-
-        /// <summary>開始時（ヘッダー）の配列</summary>
-        private Dictionary<int, List<string>> m_dicMidListSchSH;
-
-        /// <summary>開始時（分）の配列</summary>
-        private Dictionary<int, List<string>> m_dicMidListSchSM;
-
-        /// <summary>終了時（ヘッダー）の配列</summary>
-        private Dictionary<int, List<string>> m_dicMidListSchEH;
-
-        /// <summary>終了時（分）の配列</summary>
-        private Dictionary<int, List<string>> m_dicMidListSchEM;
-
-        /// <summary>グループ番号（ヘッダー）の配列</summary>
-        private Dictionary<int, List<string>> m_dicMidListSchGroupGRP;
-
-        /// <summary>優先順位（ヘッダー）の配列</summary>
-        private Dictionary<int, List<string>> m_dicMidListSchGroupPRI;
-
-        /// <summary>応答転送（グループ番号）ヘッダー配列</summary>
-        private Dictionary<int, List<string>> m_dicTimerChgGrp;
-
-        /// <summary>応答転送（優先順位）ヘッダー配列</summary>
-        private Dictionary<int, List<string>> m_dicTimerChgPri;
-
-        /// <summary>編集行</summary>
-        private List<int> m_aryEditRows;
 
         /// <summary>
         /// エラーチェック(呼び出し相手、可動接点)

@@ -12,7 +12,6 @@ using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Forms;
-using SupportTool.Releations;
 
 namespace SupportTool.Displays
 {

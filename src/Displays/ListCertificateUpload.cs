@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Reflection;
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
-using SupportTool.Commons.SSConstLanguage;
+using static SupportTool.Commons.SSConstLanguage;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using System.IO;

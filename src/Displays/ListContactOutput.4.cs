@@ -6,16 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using SupportTool.Commons;
-using SupportTool.Detail;
 using SupportTool.Forms;
-using SupportTool.Web;
-using SupportTool.Explorer;
 using SupportTool.ConfigFiles;
 using static SupportTool.Commons.SSCommon;
 using static SupportTool.Commons.SSConst;
-using static SupportTool.Commons.SSMessage;
 using C1.Win.C1FlexGrid;
-using static SupportTool.Explorer.SSWebTab;
 
 namespace SupportTool.Displays
 {

@@ -15,7 +15,6 @@ using System.Threading;
 using System.Windows.Forms;
 using static SupportTool.Commons.SSCommon;
 using static SupportTool.ConfigFiles.MainDataList;
-using static SupportTool.Dialogs.LocationGroupCreate;
 
 namespace SupportTool.Displays
 {

@@ -18,7 +18,7 @@ using SupportTool.Dialogs;
 using SupportTool.Forms;
 using SupportTool.Sql;
 using SupportTool.Transmissions;
-using SupportTool.Transmissions.IXFileTransfer;
+using static SupportTool.Transmissions.IXFileTransfer;
 
 #endregion -------- using宣言部 --------
 

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic.PowerPacks;
 
 using SupportTool.Commons;
-using SupportTool.Commons.SSConstLanguage;
+using static SupportTool.Commons.SSConstLanguage;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Dialogs;

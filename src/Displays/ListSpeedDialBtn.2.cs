@@ -15,7 +15,7 @@ namespace SupportTool.Displays
     /// <summary>
     ///     スピードダイアルボタン設定画面 </summary>
     /// -------------------------------------------------
-    public class ListSpeedDialBtn : ChildDisplay
+    public partial class ListSpeedDialBtn : ChildDisplay
     {
 		/// -------------------------------------------------
 		/// <summary>

@@ -9,7 +9,6 @@ using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Forms;
-using SupportTool.ValueSet;
 
 using System.Data.SQLite;
 

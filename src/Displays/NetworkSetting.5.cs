@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using C1.Win.FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Forms;

@@ -173,54 +173,5 @@ namespace SupportTool.Displays
         #endregion ﾒｿｯﾄﾞ
 
 
-        #region ﾃﾞｻﾞｲﾅｰで生成されたｺｰﾄﾞ
-        /// <summary>
-        /// 使用中のﾘｿｰｽを解放する
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            // Designer components are released only on an explicit dispose, not from the
-            // finalizer.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        /// <summary>
-        /// ﾃﾞｻﾞｲﾅｰｻﾎﾟｰﾄに必要なﾒｿｯﾄﾞです。
-        /// このﾒｿｯﾄﾞの内容を
-        /// ｺｰﾄﾞ ｴﾃﾞｨﾀでﾓﾃﾞﾌｨﾌｧｲｱしないでください。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.lblTitle = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // lblTitle
-            // 
-            this.lblTitle.BackColor = System.Drawing.Color.Blue;
-            this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblTitle.Font = new System.Drawing.Font("MS UI Gothic", 18F, System.Drawing.FontStyle.Bold);
-            this.lblTitle.ForeColor = System.Drawing.Color.White;
-            this.lblTitle.Location = new System.Drawing.Point(0, 0);
-            this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new System.Drawing.Size(600, 41);
-            this.lblTitle.TabIndex = 221;
-            this.lblTitle.Text = "ﾈｯﾄﾜｰｸ設定";
-            this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // NetworkSetting
-            // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(600, 700);
-            this.Controls.Add(this.lblTitle);
-            this.Name = "NetworkSetting";
-            this.Text = "NetworkSetting";
-            this.ResumeLayout(false);
-
-        }
-        #endregion ﾃﾞｻﾞｲﾅｰで生成されたｺｰﾄﾞ
     }
 }

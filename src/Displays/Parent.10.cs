@@ -12,7 +12,6 @@ using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Dialogs;
 using SupportTool.Forms;
-using SupportTool.Properties;
 using SupportTool.Sql;
 using System.Data.SQLite;
 using System.IO;

@@ -8,7 +8,6 @@ using SupportTool.Controls;
 using System.Reflection;
 using System.Linq;
 using SupportTool.Commons;
-using SupportTool.PageSetting;
 using SupportTool.Dialogs;
 using SupportTool.Forms;
 

@@ -7,7 +7,6 @@ using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Forms;
-using SupportTool.Extensions;
 
 namespace SupportTool.Displays
 {

@@ -13,7 +13,7 @@ using SupportTool.Controls;
 using SupportTool.Commons;
 using System.Data.SQLite;
 using SupportTool.ConfigFiles;
-using SupportTool.ConfigFiles.MainDataList;
+using static SupportTool.ConfigFiles.MainDataList;
 
 using static SupportTool.Commons.SSConst;
 using static SupportTool.Commons.SSConstLanguage;

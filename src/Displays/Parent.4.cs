@@ -10,12 +10,9 @@ using C1.Win.C1FlexGrid;
 using SupportTool.ConfigFiles;
 using SupportTool.Forms;
 using SupportTool.Commons;
-using SupportTool.ListOrder;
-using SupportTool.PJConfig;
 using SupportTool.Controls;
 
 using System.Data.SQLite;
-using SupportTool.PresetFiles;
 
 namespace SupportTool.Displays
 {

@@ -16,22 +16,15 @@ using System.Linq;
 using System.Diagnostics;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
-using SupportTool.Sql.SystemMenu;
-using C1.Win.C1FlexGrid.Util;
 using Renci.SshNet.Messages;
 using Renci.SshNet.Common;
 using Renci.SshNet;
 using static SupportTool.Commons.SSCommon;
 using static SupportTool.Commons.SSConst;
-using static SupportTool.Commons.SysUtils;
 using static SupportTool.Commons.MessageCommon;
-using static SupportTool.ConfigFiles.ConfigLoader;
-using static SupportTool.ConfigFiles.LogFiles;
 using static SupportTool.ConfigFiles.MainDataList;
 using static SupportTool.Displays.Parent;
 using static SupportTool.Sql.SQLCommon;
-using static SupportTool.Sql.SQLConst;
-using static SupportTool.Displays.BaseCommunicationSetting;
 
 namespace SupportTool.Displays
 {

@@ -13,7 +13,6 @@ using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Dialogs;
 using SupportTool.Forms;
-using SupportTool.Service;
 using SupportTool.Sql;
 using C1.Win.C1FlexGrid;
 

@@ -9,7 +9,7 @@ using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Forms;
 using SupportTool.Sql;
-using LanguageData = SupportTool.Commons.SSConstLanguage.LanguageData;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Displays
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using SupportTool.ConfigFiles;
 using static SupportTool.Commons.SSCommon;
 using static SupportTool.Commons.FileNameContainProhibitedCharacters;
-using static SupportTool.Commons.COMMON_DEFINE;
 using static SupportTool.Commons.MessageCommon;
 using static SupportTool.Commons.Device;
 

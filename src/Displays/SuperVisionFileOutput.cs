@@ -7,7 +7,7 @@ using System.Linq;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Forms;
-using SupportTool.Commons.SSConstLanguage;
+using static SupportTool.Commons.SSConstLanguage;
 
 namespace SupportTool.Displays
 {

@@ -1,10 +1,8 @@
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
 using SupportTool.Dialogs;
-using SupportTool.IpAddress;
 using SupportTool.Sql;
 using System;
 using System.Collections;

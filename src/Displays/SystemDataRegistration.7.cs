@@ -2,7 +2,6 @@ using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Controls;
-using SupportTool.ExeControl;
 using SupportTool.Forms;
 using System;
 using System.Collections;

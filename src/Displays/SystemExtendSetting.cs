@@ -8,7 +8,6 @@ using System.Reflection;
 using SupportTool.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.ConfigFiles.Element;
 using SupportTool.Sql;
 
 namespace SupportTool.Displays {

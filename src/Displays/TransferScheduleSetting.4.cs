@@ -1,7 +1,6 @@
 namespace SupportTool.Displays
 {
     using C1.Win.C1FlexGrid;
-    using C1.Win.C1FlexGrid.Util;
     using SupportTool;
     using SupportTool.Commons;
     using SupportTool.ConfigFiles;

@@ -218,23 +218,6 @@ namespace SupportTool.Displays
             PerformLayout();
         }
 
-        /// <summary>
-        ///     通信終了後に行う処理のモードを定義します。
-        /// </summary>
-        private enum CloseMode
-        {
-            /// <summary>
-            ///     画面表示を行います。
-            /// </summary>
-            OK,
-
-            /// <summary>
-            ///     処理を中止して、複数のフォームをすべて閉じます。
-            /// </summary>
-            Cancel,
-
-            Kill
-        }
     }
     /// <summary>
     ///     メッセージ表示用画面クラス
