@@ -1590,6 +1590,12 @@ namespace SupportTool.Commons
                                     // The key has no FAIL suffix, but the field ends in Fail.
                                     MessageCommon.MsgErrTermCsrCreateFail = tmpText;
                                     break;
+                                case "MSG_ERR_PRIVATE_KEY_FILE_MISSING":
+                                    MessageCommon.MsgErrPrivateKeyFileMissing = tmpText;
+                                    break;
+                                case "MSG_ERR_PRIVATE_KEY_FILE_MISSING_LIST":
+                                    MessageCommon.MsgErrPrivateKeyFileMissingList = tmpText;
+                                    break;
 
                                 //サーバ証明書ファイルと秘密鍵ファイルを登録してください。
                                 case "MSG_WAR_TERM_HTTPS_NO_INPUT_SERVER_CERTIFICATE":

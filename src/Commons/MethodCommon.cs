@@ -18,7 +18,7 @@ namespace SupportTool.Commons
         /// <summary>
         /// 住戸機器設定のグリット初期化
         /// </summary>
-        public static void AddressCreate_InitializeGrid(SQLiteConnection SqlConn, BaseGrid gdBase, int iDispRowsOffset, int iColSt, string strColst)
+        public static void AddressCreate_InitializeGrid(SQLiteConnection SqlConn, BaseGrid gdBase, int iDispRowsOffset, int iColSt, string strColst = null)
         {
             try
             {

@@ -1375,7 +1375,7 @@ namespace SupportTool.Commons
         ///     保存先フォルダ（PC端末の保存先選択  PCからUSB)以下にフォルダを作成する処理
         /// </summary>
         /// <param name="strNum"></param>
-        public static void CreateNodeFolder(string strNum, string strSystemPath)
+        public static void CreateNodeFolder(string strNum, string strSystemPath = null)
         {
             try
             {

@@ -430,7 +430,7 @@ namespace SupportTool.Commons
         /// <param name="strFilter">オープンファイルダイアログのファイル種類</param>
         /// <param name="strSelFileName">選択したファイル名が入る</param>
         /// <returns>OpenFileDialogの結果</returns>
-        public static DialogResult DispOpenFileDialog(string strTitle, string strFilter, string strInitialDirectory, ref string strSelFileName, bool blnExtensionChk, string strExtension)
+        public static DialogResult DispOpenFileDialog(string strTitle, string strFilter, string strInitialDirectory, ref string strSelFileName, bool blnExtensionChk, string strExtension = null)
         {
             DialogResult ret = DialogResult.None;
             try

@@ -393,7 +393,7 @@ namespace SupportTool.Controls
         /// </summary>
         /// <param name="strDatakey">メインキー名</param>
         /// <param name="strAddString">追加の文字列（なければ空）</param>
-        public void MakeListHeaderCode5(string strDatakey, string strAddString)
+        public void MakeListHeaderCode5(string strDatakey, string strAddString = "")
         {
             try
             {
@@ -440,7 +440,7 @@ namespace SupportTool.Controls
         /// </summary>
         /// <param name="strDatakey">メインキー名</param>
         /// <param name="strAddString">追加の文字列（なければ空）</param>
-        public void MakeListHeaderCode3(string strDatakey, string strAddString)
+        public void MakeListHeaderCode3(string strDatakey, string strAddString = "")
         {
             try
             {

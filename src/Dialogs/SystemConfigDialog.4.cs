@@ -706,7 +706,7 @@ namespace SupportTool.Dialogs
                     TerminalAddDialog.ShowDialog();
 
                     // キャンセル無し
-                    if (TerminalAddDialog.ClosedMode == CloseMode.OK)
+                    if (TerminalAddDialog.ClosedMode == TerminalAddExtensions.CloseMode.OK)
                     {
                         if (TerminalAddDialog.AddTermList.Count > 0)
                         {

@@ -373,7 +373,7 @@ namespace SupportTool.Displays
         /// <remarks>
         /// 初期化処理時にデータリスト一覧を再描画する
         /// </remarks>
-        public void InitializeList(System.Data.SQLite.SQLiteConnection SqlConn, string tstrSysPath, bool blnNewSystem)
+        public void InitializeList(System.Data.SQLite.SQLiteConnection SqlConn, string tstrSysPath, bool blnNewSystem = false)
         {
             try
             {

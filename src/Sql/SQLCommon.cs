@@ -31,7 +31,7 @@ namespace SupportTool.Sql
         /// </summary>
         /// <param name="blnFailIfMissing">データベースの存在がないと作成しない設定するフラグ（True:作成しない、False:作成する）</param>
         /// <returns>SQLiteConnection</returns>
-        public static SQLiteConnection OpenDataBese(bool blnFailIfMissing)
+        public static SQLiteConnection OpenDataBese(bool blnFailIfMissing = true)
         {
             SQLiteConnection retSQLiteConnection = null;
 

@@ -756,7 +756,7 @@ namespace SupportTool.Transmissions
 		/// <param name="strTrans">通信種別IPv4、IPv6</param>
 		/// <returns>True:送受信成功
 		/// False:送受信失敗</returns>
-		public bool IsSendRecieveTcpMsgRetry(string strIpaddress, byte[] sendMsg, TransConst.MessageType messageType, string strRes, ref string[] strResult, string strTrans)
+		public bool IsSendRecieveTcpMsgRetry(string strIpaddress, byte[] sendMsg, TransConst.MessageType messageType, string strRes, ref string[] strResult, string strTrans = null)
 		{
 			// Makes up to three attempts with 100 ms between them. An attempt is repeated only
 			// when the transport failed, or when element [0] of the reply was neither the expected
@@ -1098,7 +1098,7 @@ namespace SupportTool.Transmissions
 		/// <param name="strInputID">InputID</param>
 		/// <param name="strInputPW">InputPW</param>
 		/// <returns>メッセージ</returns>
-		public byte[] CreateFtpGetMsg(string tstrTerNum, string strInputID, string strInputPW)
+		public byte[] CreateFtpGetMsg(string tstrTerNum, string strInputID = null, string strInputPW = null)
 		{
 			try
 			{
@@ -4568,7 +4568,7 @@ namespace SupportTool.Transmissions
         /// <param name="privateKeyFile"></param>
         /// <param name="adminId"></param>
         /// <param name="adminPassword"></param>
-        public EPublicKeyRegistrationStatus RegisterPublicKey(string hostName, string termNo, out Renci.SshNet.PrivateKeyFile privateKeyFile, string adminId, string adminPassword)
+        public EPublicKeyRegistrationStatus RegisterPublicKey(string hostName, string termNo, out Renci.SshNet.PrivateKeyFile privateKeyFile, string adminId = null, string adminPassword = null)
         {
             // On Successful, privateKeyFile is the key generated for this terminal and loaded with
             // PrivateKeyPassphrase. When the request counts as failed but element [0] equals the
@@ -4611,7 +4611,7 @@ namespace SupportTool.Transmissions
             }
         }
 
-        public void DeleteRsaKeyPair(string hostName, string termNo, EPublicKeyRegistrationStatus publicKeyRegistrationStatus, string adminId, string adminPassword)
+        public void DeleteRsaKeyPair(string hostName, string termNo, EPublicKeyRegistrationStatus publicKeyRegistrationStatus, string adminId = null, string adminPassword = null)
         {
             // The station is asked to remove the key only when this tool's own key was registered.
             // The local key files are removed in every case, even when the request throws.
