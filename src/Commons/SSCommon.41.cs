@@ -28,14 +28,14 @@ namespace SupportTool.Commons
 				// Nothing is changed when the list is null or empty; the error is only logged.
 				if (listUnregistTermNo == null || 0 >= listUnregistTermNo.Count)
 				{
-					Commons.Common.WriteLog("Error::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::listUnregistTermNo Noting");
+					SSCommon.WriteLog("Error::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::listUnregistTermNo Noting");
 					return;
 				}
 				// strTermNo must be registered in TerminalBaseList; otherwise the error is logged
 				// and nothing changes.
 				if (!MainDataList.TerminalBaseList.ContainsKey(strTermNo))
 				{
-					Commons.Common.WriteLog("Error::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::strTermNo=[" + strTermNo + "] TerminalBaseList Noting");
+					SSCommon.WriteLog("Error::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::strTermNo=[" + strTermNo + "] TerminalBaseList Noting");
 					return;
 				}
 				// When ReleaseType is "IX", the station uses single transfer targets and six
@@ -229,7 +229,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				// The exception is rethrown after logging. Edits already made stay in TDataList,
 				// because it is changed in place.
 				throw;
@@ -320,7 +320,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 
@@ -397,7 +397,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 			return blnRetFlg;
@@ -528,7 +528,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 			return blnRetFlg;
@@ -591,7 +591,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 			return blnRetFlg;
@@ -644,7 +644,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 			return blnRetFlg;
@@ -756,7 +756,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 			return blnRetFlg;
@@ -866,7 +866,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 			return blnRetFlg;
@@ -929,7 +929,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 			return blnRetFlg;
@@ -1070,7 +1070,7 @@ namespace SupportTool.Commons
 			}
 			catch (Exception ex)
 			{
-				Commons.Common.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+				SSCommon.WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				throw;
 			}
 			return blnRetFlg;

@@ -1,0 +1,23 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using SupportTool.Commons;
+
+namespace SupportTool.Controls
+{
+    public partial class Monitor : UserControl
+    {
+        public Monitor()
+        {
+            try
+            {
+                InitializeComponent();
+                SettingPanelGrid.SetupList(this.ScanMonitoringListGrid, 1, 1, new string[] { "MON_NUM", "MON_KIND", "MON_TNO", "MON_TSEL", "MON_CAMERA", "MON_CSEL" });
+            }
+            catch (Exception ex)
+            {
+                SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using SupportTool.Commons;
+
+namespace SupportTool.Controls
+{
+    public partial class SIP : UserControl
+    {
+        public SIP()
+        {
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception ex)
+            {
+                SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+        }
+    }
+}

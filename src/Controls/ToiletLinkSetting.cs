@@ -1,0 +1,22 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using SupportTool.Commons;
+
+namespace SupportTool.Controls
+{
+    public partial class ToiletLinkSetting : UserControl
+    {
+        public ToiletLinkSetting()
+        {
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception ex)
+            {
+                SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+        }
+    }
+}

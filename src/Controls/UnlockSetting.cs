@@ -1,0 +1,23 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using SupportTool.Commons;
+
+namespace SupportTool.Controls
+{
+    public partial class UnlockSetting : UserControl
+    {
+        public UnlockSetting()
+        {
+            try
+            {
+                InitializeComponent();
+                SettingPanelGrid.SetupList(this.UnlockKeyListGrid, 2, 2, new string[] { "UNL_TERM", "UNL_ENABLE", "UNL_WIRELESS" });
+            }
+            catch (Exception ex)
+            {
+                SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+        }
+    }
+}
