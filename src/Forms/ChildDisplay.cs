@@ -6,8 +6,8 @@ namespace SupportTool.Forms
     /// 子画面の基底クラス
     /// </summary>
     /// <remarks>
-    /// Parent (MDI) の中に SwitchShowChildForm で表示される設定画面。枠とコントロールボックスを
-    /// 持たず、最大化で表示するので、画面の Text は親のタイトルに "親 - [子]" として表示される。
+    /// Parent (MDI) の中に SwitchShowChildForm で表示される設定画面。Parent が Dock=Fill で
+    /// 子画面領域いっぱいに表示するので、枠とコントロールボックスを持たない。
     /// </remarks>
     public class ChildDisplay : Form
     {
@@ -18,7 +18,6 @@ namespace SupportTool.Forms
         {
             this.FormBorderStyle = FormBorderStyle.None;
             this.ControlBox = false;
-            this.WindowState = FormWindowState.Maximized;
         }
     }
 }
