@@ -509,7 +509,7 @@ namespace SupportTool.Commons
         /// スレッドの初期化
         /// </summary>
         /// <param name="objMsg">オブジェクト</param>
-        public static void CreateMessageThread(Object[] objMsg)
+        public static void CreateMessageThread(params Object[] objMsg)
         {
             try
             {

@@ -581,7 +581,7 @@ namespace SupportTool.Commons
         /// <param name="strWriteNode">書き込む設定ノード群</param>
         /// <param name="blnOutputFlg">読み込んだファイルを上書き(false)か別名保存(true)</param>
         public static void ReadWriteSettingFile(SQLiteConnection SqlConn, string strTerNum, TerminalDataList wkTDataList, TerminalBaseDataList wkTBDataList,
-            List<string> strWriteNode, bool blnOutputFlg, TerminalBaseDataList TBDataListTemp = null, TerminalDataList TDataListTemp = null, bool isSettingFileDownload = false)
+            List<string> strWriteNode = null, bool blnOutputFlg = false, TerminalBaseDataList TBDataListTemp = null, TerminalDataList TDataListTemp = null, bool isSettingFileDownload = false)
         {
             // Null wkTBDataList or wkTDataList fall back to the stored base list and to data read
             // from the terminal's table. TBDataListTemp and TDataListTemp, when given, limit the
@@ -684,7 +684,7 @@ namespace SupportTool.Commons
         /// <param name="aryUpdateKey">更新するキー</param>
         /// <param name="blnOutputFlg">読み込んだファイルを上書き(false)か別名保存(true)</param>
         public static void ReadWriteSettingFile(SQLiteConnection SqlConn, string strTerNum, TerminalDataList wkTDataList, TerminalBaseDataList wkTBDataList,
-            List<string> strWriteNode, List<string> aryUpdateKey, bool blnOutputFlg)
+            List<string> strWriteNode, List<string> aryUpdateKey, bool blnOutputFlg = false)
         {
             // Same steps as the overload above, except that aryUpdateKey limits which matched keys
             // are rebuilt and no filter lists are passed on.

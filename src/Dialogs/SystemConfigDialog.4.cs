@@ -30,7 +30,7 @@ namespace SupportTool.Dialogs
         {
             try
             {
-                int iIndex = gdAssociationList.SortColumn;
+                var iIndex = gdAssociationList.SortColumn;
                 HitTestInfo htSortClick = gdAssociationList.HitTest(e.X, e.Y);
                 // HitTest gives -1 outside any column or row, and such clicks are ignored.
                 if (htSortClick.Column == -1 || htSortClick.Row == -1)

@@ -113,7 +113,7 @@ namespace SupportTool.Displays
                 // keeps the title above the section controls.
                 this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
 
-                List<string> lstTerminal = MainDataList.TerminalList;
+                var lstTerminal = MainDataList.TerminalList;
 
                 #region 各コントロール初期化
 

@@ -630,7 +630,7 @@ namespace SupportTool.Displays
                             // SQLITE、withNOLOKを使用するため、使用せざるをえない
                             conn = SQLCommon.OpenDataBese();
                         }
-                        scgSysConfGrid.IsSetGridData(conn);
+                        scgSysConfGrid.IsSetGridData(conn, SSConst.SS_NODENAME_BI);
                     }
                     SSCommon.g_EditFlag = false;
                     bolResult = true;

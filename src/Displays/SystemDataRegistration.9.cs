@@ -714,7 +714,7 @@ namespace SupportTool.Displays
                      // 入力制限がある項目のみ入力可能チェックを行う
                      if ( MainDataList.InputStyle.ContainsKey( strTag ) )
                      {
-                        string strMaxLength = MainDataList.InputStyle[strTag];
+                        var strMaxLength = MainDataList.InputStyle[strTag];
 
                         if ( !errChk.IsInputItem( strTag, arryCols[intColIndex], false ) )
                         {

@@ -633,8 +633,8 @@ namespace SupportTool.Displays
         /// </summary>
         /// <param name="indivScheduleDate">個別スケジュールデータ日時</param>
         /// <param name="listIndivScheduleData">個別スケジュールデータ</param>
-        /// <param name="bClearSelection">選択クリアのときはtrue、選択保持するときはfalse</param>
-        private void DisplayOutputTerminalIndividualScheduleData(DateTime indivScheduleDate, List<ScheduleData> listIndivScheduleData, bool bClearSelection)
+        /// <param name="releaseGrid">選択クリアのときはtrue、選択保持するときはfalse</param>
+        private void DisplayOutputTerminalIndividualScheduleData(DateTime indivScheduleDate, List<ScheduleData> listIndivScheduleData, bool releaseGrid)
         {
             BaseGrid output_sc = this.m_Output.gdWeeklySchedule;
             BaseGrid output_id = this.m_Output.gdIndividualSchedule;
@@ -737,7 +737,7 @@ namespace SupportTool.Displays
                 }
 
                 // データ設定前の座標に戻す
-                if (bClearSelection)
+                if (releaseGrid)
                 {
                     output_id.Row = -1;
                     output_id.Col = -1;

@@ -879,8 +879,8 @@ namespace SupportTool.Displays
 
                 // データ表示
                 string terminalNo = SSCommon.TDataListRead(datas, "TS_SCHEDULE_TRANSFER_DST_NODE_NO");
-                // Nested as day, then start time, then the list of entries for that slot.
-                Dictionary<int, Dictionary<int, List<string>>> TransferWeeklySched = datas.TransferWeeklySched;
+                // Nested as day, then start time, then the entry for that slot.
+                Dictionary<int, Dictionary<int, string>> TransferWeeklySched = datas.TransferWeeklySched;
 
                 // Written before the per-day entries, into the cell cleared at the top.
                 gridWeekly.SetData(2, 1, terminalNo);

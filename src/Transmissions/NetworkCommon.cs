@@ -3564,7 +3564,7 @@ namespace SupportTool.Transmissions
 				// reversed before conversion.
 				if (BitConverter.IsLittleEndian)
 				{
-					strConvert = BitConverter.ToInt32(int32.Reverse().ToArray(), 0).ToString();
+					strConvert = BitConverter.ToInt32(Enumerable.Reverse(int32).ToArray(), 0).ToString();
 				}
 				else
 				{
@@ -3596,7 +3596,7 @@ namespace SupportTool.Transmissions
 
 				if (BitConverter.IsLittleEndian)
 				{
-					strConvert = BitConverter.ToInt16(int16.Reverse().ToArray(), 0).ToString();
+					strConvert = BitConverter.ToInt16(Enumerable.Reverse(int16).ToArray(), 0).ToString();
 				}
 				else
 				{
@@ -3630,7 +3630,7 @@ namespace SupportTool.Transmissions
 
 				if (BitConverter.IsLittleEndian)
 				{
-					sConvert = BitConverter.ToInt16(int16.Reverse().ToArray(), 0);
+					sConvert = BitConverter.ToInt16(Enumerable.Reverse(int16).ToArray(), 0);
 				}
 				else
 				{
@@ -3663,7 +3663,7 @@ namespace SupportTool.Transmissions
 
 				if (BitConverter.IsLittleEndian)
 				{
-					iConvert = BitConverter.ToInt32(int32.Reverse().ToArray(), 0);
+					iConvert = BitConverter.ToInt32(Enumerable.Reverse(int32).ToArray(), 0);
 				}
 				else
 				{
@@ -3695,7 +3695,7 @@ namespace SupportTool.Transmissions
 
 				if (BitConverter.IsLittleEndian)
 				{
-					iConvert = BitConverter.ToUInt32(int32.Reverse().ToArray(), 0);
+					iConvert = BitConverter.ToUInt32(Enumerable.Reverse(int32).ToArray(), 0);
 				}
 				else
 				{
@@ -3722,7 +3722,7 @@ namespace SupportTool.Transmissions
 			// Big-endian encoding: 300 gives 00 00 01 2C.
 			if (BitConverter.IsLittleEndian)
 			{
-				return BitConverter.GetBytes(value).Reverse().ToArray();
+				return Enumerable.Reverse(BitConverter.GetBytes(value)).ToArray();
 			}
 			else
 			{
@@ -3739,7 +3739,7 @@ namespace SupportTool.Transmissions
 		{
 			if (BitConverter.IsLittleEndian)
 			{
-				return BitConverter.GetBytes(value).Reverse().ToArray();
+				return Enumerable.Reverse(BitConverter.GetBytes(value)).ToArray();
 			}
 			else
 			{
