@@ -148,13 +148,13 @@ namespace SupportTool.Commons
                     }
 
                     //画像
-                    SSCommon.g_ImgTermSelectButton = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageTermSelectButton);
-                    SSCommon.g_ImgGroupSelectButton = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageGroupSelectButton);
-                    SSCommon.g_ImgDeleteButton = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageDeleteButton);
-                    SSCommon.g_ImgReferButton = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageReferButton);
-                    SSCommon.g_ImgCamSelectButton = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageCamSelectButton);
-                    SSCommon.g_ImgEnterButton = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageEnterButton);
-                    SSCommon.g_ImgMailSendTestButton = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageMailSendTestButton);
+                    SSCommon.g_ImgTermSelectButton = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageTermSelectButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    SSCommon.g_ImgGroupSelectButton = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageGroupSelectButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    SSCommon.g_ImgDeleteButton = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageDeleteButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    SSCommon.g_ImgReferButton = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageReferButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    SSCommon.g_ImgCamSelectButton = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageCamSelectButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    SSCommon.g_ImgEnterButton = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageEnterButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    SSCommon.g_ImgMailSendTestButton = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageMailSendTestButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
                     // セッションを選択できるディレクトリを変更します
                     ConfigFiles.MainDataList.SupportData.LastSessionPath = SSCommon.g_ProgramDataPath + @"\SystemData\" + ConfigFiles.MainDataList.SystemData.SystemName;

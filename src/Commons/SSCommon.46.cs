@@ -863,7 +863,7 @@ namespace SupportTool.Commons
                 if (Path.GetExtension(strPNGFile).ToLower().Equals(".png"))
                 {
                     // Disposing the bitmap releases the image file as soon as the check ends.
-                    using (Bitmap bitmap = new Bitmap(strPNGFile))
+                    using (Bitmap bitmap = new Bitmap(strPNGFile.Replace('\\', System.IO.Path.DirectorySeparatorChar)))
                     {
                         // PNG画像じゃない場合はエラー
                         if (!bitmap.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Png))

@@ -112,19 +112,19 @@ namespace SupportTool.Displays
                 // ラジオボタンのON/OFFの状態をタグから判定できるようにする　End <------
 
                 // IPコンフィグ対象選択ボタン用画像
-                SSCommon.g_ImgTermSelectButton = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageTermSelectButton);
+                SSCommon.g_ImgTermSelectButton = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageTermSelectButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 // グループコール対象選択ボタン用画像
-                SSCommon.g_ImgGroupSelectButton = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageGroupSelectButton);
+                SSCommon.g_ImgGroupSelectButton = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageGroupSelectButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 // 削除ボタン用画像
-                SSCommon.g_ImgDeleteButton = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageDeleteButton);
+                SSCommon.g_ImgDeleteButton = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageDeleteButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 // 参照ボタン用画像
-                SSCommon.g_ImgReferButton = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageReferButton);
+                SSCommon.g_ImgReferButton = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageReferButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 // カメラ対象選択ボタン用画像
-                SSCommon.g_ImgCamSelectButton = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageCamSelectButton);
+                SSCommon.g_ImgCamSelectButton = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageCamSelectButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 // 決定ボタン用画像
-                SSCommon.g_ImgEnterButton = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageEnterButton);
+                SSCommon.g_ImgEnterButton = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageEnterButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 // メール送信テストボタン画像
-                SSCommon.g_ImgMailSendTestButton = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageMailSendTestButton);
+                SSCommon.g_ImgMailSendTestButton = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageMailSendTestButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
                 // センターシステム設定機能：システム新規登録作成画像読み込み---->
                 using (Icon work_Icon = new Icon(Application.StartupPath + @"\Images\ServerAdd.ico", 16, 16))

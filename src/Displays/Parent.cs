@@ -308,20 +308,20 @@ namespace SupportTool.Displays
 
                 //初期描画処理
                 //ヘッダ背景
-                this.TopPicture.Image = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageSupportSoftHeader);
+                this.TopPicture.Image = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageSupportSoftHeader).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 this.TopPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
                 //ヘッダ背景(右半分)
-                this.TopPictureR.Image = Image.FromFile(SSCommon.g_ApplicationPath + "\\Images\\SupportSoftHeader_BackImage.png");
+                this.TopPictureR.Image = Image.FromFile((SSCommon.g_ApplicationPath + "\\Images\\SupportSoftHeader_BackImage.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 this.TopPictureR.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
                 //反映ボタン
-                this.btnUpdate.Image = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageUpdateButton);
+                this.btnUpdate.Image = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageUpdateButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 this.btnUpdate.ImageAlign = ContentAlignment.MiddleCenter;
                 this.btnUpdate.Margin = new System.Windows.Forms.Padding(0);
                 this.btnUpdate.Visible = false;
                 //反映ラベル
                 this.lblUpdateButton.BorderStyle = BorderStyle.None;
                 this.lblUpdateButton.Text = String.Empty;
-                this.lblUpdateButton.Image = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageUpdateButton);
+                this.lblUpdateButton.Image = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageUpdateButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 this.lblUpdateButton.Click += new EventHandler(this.btnUpdate_Click);
 
                 this.lblUnitTypeNameTitle.Font = new System.Drawing.Font(SSCommon.g_DefaultFont, 9f);
@@ -744,12 +744,12 @@ namespace SupportTool.Displays
                     this.ToplblName.Visible = false;
                 }
                 //ヘッダ背景
-                this.TopPicture.Image = Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageSupportSoftHeader);
+                this.TopPicture.Image = Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageSupportSoftHeader).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
                 //反映ボタン
-                this.btnUpdate.Image = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageUpdateButton);
+                this.btnUpdate.Image = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageUpdateButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 //反映ラベル
-                this.lblUpdateButton.Image = System.Drawing.Image.FromFile(SSCommon.g_ApplicationPath + SSCommon.g_ImageUpdateButton);
+                this.lblUpdateButton.Image = System.Drawing.Image.FromFile((SSCommon.g_ApplicationPath + SSCommon.g_ImageUpdateButton).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
                 //イメージボタンのフォント設定
                 SwitchDisplay.rbList.Font = new System.Drawing.Font(SSCommon.g_DefaultFont, 11.25f, FontStyle.Bold);
