@@ -9,6 +9,16 @@ namespace SupportTool.Commons
 {
     public static partial class SSCommon
     {
+        /// <summary>blnSameKeyflg の位置（一度だけ書き出すFUキー）</summary>
+        private enum FU_Key_Same
+        {
+            FU_IP_UNLOCK_SET, FU_CONTACT_CALL_SOUND, FU_CONTACT_CALL_SOUND_VER2, FU_NW_CAMERA_INTERLOCK,
+            FU_DP_CONTACT_GROUP01, FU_DP_CONTACT_GROUP02, FU_DP_CONTACT_GROUP03, FU_DP_CONTACT_GROUP04, FU_DP_CONTACT_GROUP05,
+            FU_DP_CONTACT_GROUP06, FU_DP_CONTACT_GROUP07, FU_DP_CONTACT_GROUP08, FU_DP_CONTACT_GROUP09, FU_NW_CAMERA_VIDEO_SET,
+            FU_TOILET_CONTACT_INPUT1_SET, FU_TOILET_CONTACT_INPUT2_SET, FU_TOILET_CONTACT_INPUT3_SET, FU_TOILET_CONTACT_INPUT4_SET,
+            FU_SIF_COMMUNICATION_SET, FU_LOCATION_MESSAGE, FU_TOILET_DISPLAY_SET1,
+        }
+
         #region WriteSettingFileDetail
         /// <summary>
         /// 設定ファイル詳細情報の作成(フリーアクセス)

@@ -14,6 +14,18 @@ namespace SupportTool.Commons
     */
     public static partial class SSCommon
     {
+        /// <summary>TransferWeeklySched の曜日キー（日曜=0）</summary>
+        private static class WEEK_DATE
+        {
+            public const int SUN = 0, MON = 1, TUE = 2, WED = 3, THR = 4, FRI = 5, SAT = 6;
+        }
+
+        /// <summary>曜日別転送スケジュールの時間帯キー（従来機は0、拡張は1から）</summary>
+        private static class WEEKLY_TIME
+        {
+            public const int SCHE_TIME = 0, ENHA_TIME = 1;
+        }
+
         /**
     * 機能     : TS関連設定のコンフィグファイル書き出し行とDB書き出し行を作成する
     * 引数 　　: System.Data.SQLite.SQLiteConnection SqlConn ：DBファイルのコネクション

@@ -15,6 +15,36 @@ namespace SupportTool.Commons
     /// </summary>
     public static partial class SSCommon
     {
+        /// <summary>スケジュールファイル行の区切り</summary>
+        private static class FileFormat
+        {
+            public const string KEY_SEPARATER = "&&&";
+        }
+
+        /// <summary>スケジュールを持つ設定ノード</summary>
+        private static class NodeNames
+        {
+            public const string CU = "CU", CA = "CA", FU = "FU", TS = "TS";
+        }
+
+        /// <summary>リリース種別</summary>
+        private static class Releases
+        {
+            public const string IX = "IX";
+        }
+
+        /// <summary>機器基本情報のキー</summary>
+        private static class TBKey
+        {
+            public const string BI_DEVICE_TYPE = "BI_DEVICE_TYPE", BI_SYSTEM_EXTEND_MODE = "BI_SYSTEM_EXTEND_MODE";
+        }
+
+        /// <summary>スケジュールキーの曜日部分</summary>
+        private static class Week
+        {
+            public const string SUN = "SUN", MON = "MON", TUE = "TUE", WED = "WED", THR = "THR", FRI = "FRI", SAT = "SAT";
+        }
+
         /// <summary>
         ///  最新（Ver.3）のスケジュール設定をSCHED_～.txtファイルに書き込む
         /// </summary>

@@ -17,6 +17,18 @@ using static SupportTool.ConfigFiles.TerminalDataList;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
+namespace SupportTool.SupportDataCheck
+{
+	/// <summary>
+	/// 転送スケジュール値（"&amp;&amp;&amp;"区切り）の項目位置
+	/// </summary>
+	internal static class StructSupportDataCheck
+	{
+		internal enum SCHEDULE_TRANSFER_WEEKLY_TIME { START_HOUR, START_MINUTE, TRANSFER_DST_NO, RESEND_DST_NO = TRANSFER_DST_NO + 10 }
+		internal enum SCHEDULE_TRANSFER_INDIVIDUAL_TIME { START_HOUR, START_MINUTE, TRANSFER_DST_NO, RESEND_DST_NO = TRANSFER_DST_NO + 10 }
+	}
+}
+
 namespace SupportTool.Commons
 {
 	public static partial class SSCommon

@@ -22,6 +22,12 @@ namespace SupportTool.Commons
     /// </summary>
     public static partial class SSCommon
     {
+        /// <summary>UserSounds 1件の項目位置</summary>
+        private static class CommonDefine
+        {
+            internal enum USER_SOUND_VAL { FileName = 2 }
+        }
+
         #region 表示データ作成
 
         /// <summary>

@@ -14,6 +14,12 @@ namespace SupportTool.Controls
 {
     public class PageBasicSetting : UserControl
     {
+        /// <summary>ツリーメニューのキー</summary>
+        private static class TreeViewConst
+        {
+            internal const string PA_PAGING_MAX = "PA_PAGING_MAX";
+        }
+
         private System.ComponentModel.IContainer components;
         private Label lblBasicSetting;
         private LineShape lineShape1;

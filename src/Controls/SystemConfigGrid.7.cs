@@ -12,6 +12,9 @@ namespace SupportTool.Controls
 {
     public partial class SystemConfigGrid : C1.Win.C1FlexGrid.C1FlexGrid
     {
+        /// <summary>列名に使う基本情報キー</summary>
+        private enum SysCnf { BI_NODE_NO, BI_DEVICE_NAME, BI_LOCATION, BI_DEVICE_TYPE }
+
         #region "Event"
         // -----------------------------------------------------------------------
         //  Code Information:

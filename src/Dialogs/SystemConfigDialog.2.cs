@@ -16,6 +16,15 @@ namespace SupportTool.Dialogs
     /// </summary>
     public partial class SystemConfigDialog : SizableDialogDisplay
     {
+        /// <summary>端末検索一覧の列</summary>
+        private enum CNSTCOL { COL_CHECK = 0, COL_MAC = 7, COL_COMMENT = 8 }
+
+        /// <summary>設定ファイル一覧の列</summary>
+        private enum CNSTDSCOL { Choice = 0, NodeNo = 1, MacAdder = 6, Comp = 8 }
+
+        /// <summary>関連付け一覧の列</summary>
+        private enum CNSTADCOL { NodeNo = 1 }
+
         #region 初期化処理
 
         /// <summary>

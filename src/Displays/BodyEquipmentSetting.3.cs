@@ -21,6 +21,9 @@ namespace SupportTool.Displays
     /// </summary>
     public partial class BodyEquipmentSetting : ChildDisplay
     {
+        /// <summary>スキャンモニタリング一覧の列</summary>
+        private enum COLIDX_ScanMonitoring { Kind = 1, Terminal = 2, NetCamara = 4 }
+
         #region privateメソッド
 
         #region ショートボタンのイベントメソッド

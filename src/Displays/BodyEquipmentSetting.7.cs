@@ -13,6 +13,9 @@ namespace SupportTool.Displays
 {
     public partial class BodyEquipmentSetting : ChildDisplay
     {
+        /// <summary>m_ShortButtonOutputTime の位置（単位別）</summary>
+        private enum EShortButtonOutputTime { mSec, Sec }
+
         #region public メソッド
         #region 監視設定を初期化する
         /// <summary>

@@ -14,6 +14,18 @@ namespace SupportTool.Displays
 {
     public partial class BodyEquipmentSetting
     {
+        /// <summary>解錠キー一覧の列</summary>
+        private enum UnlockKeyListGridItemIX { EnableDisable = 1, WirelessOper }
+
+        /// <summary>m_ShortButtonOutputTime の位置</summary>
+        private enum OutputTimeItem { Millisecond, Second }
+
+        /// <summary>オプションリレー出力時間</summary>
+        private static class OptionRelayDetail
+        {
+            internal enum SettingState { Zero }
+        }
+
         /// <summary>
         /// 解錠 キーリスト
         /// </summary>

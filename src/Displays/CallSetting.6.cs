@@ -15,6 +15,17 @@ namespace SupportTool.Displays
     /// </summary>
     public partial class CallSetting : ChildDisplay
     {
+        /// <summary>呼出先グループ一覧の列</summary>
+        private enum FlexGridDoorCallSetting_Column
+        {
+            DoorGroupSetting_Priority_Value = 1,
+            DoorGroupSetting_TerminalName_Value = 3,
+            DoorGroupSetting_IpAddress_Value,
+            DoorGroupSetting_DeviceType_Value,
+            DoorGroupSetting_Project_Value,
+            DoorGroupSetting_IpAdd_Value,
+        }
+
         /// <summary>
                 /// 着信音の画面情報を画面上にクリアする
                 /// </summary>

@@ -36,6 +36,9 @@ namespace SupportTool.Displays
     /// </summary>
     internal class ChimeIndividualScheduleSortCompare : IComparer
     {
+        /// <summary>行の種別（曜日の行が先）</summary>
+        private enum ScheduleType { NoHaving, Weekly, Individual }
+
         #region METHOD SECTION
 
         /// <summary>

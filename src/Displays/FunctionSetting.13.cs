@@ -16,6 +16,18 @@ namespace SupportTool.Displays
 	/// </summary>
 	public partial class FunctionSetting : Forms.ChildDisplay
     {
+        /// <summary>AddressBook 1件の項目位置</summary>
+        private enum TerminalNoIP { LocalConnection = 1 }
+
+        /// <summary>UserSounds 1件の項目位置</summary>
+        private enum UserSoundNo { FileFullPath = 1 }
+
+        /// <summary>電気錠一覧</summary>
+        private static class UnlockSettingGrid
+        {
+            internal enum ColumnNo { Type = 1, UnlockKey, NodeNo }
+        }
+
         #region [メソッド]
         /// <summary>
         /// [画面モード設定]情報を登録する

@@ -22,6 +22,16 @@ namespace SupportTool.Displays
     /// </summary>
     public partial class FunctionSetting : ChildDisplay
     {
+        /// <summary>ネットワークカメラ連動イベント一覧の列</summary>
+        private enum ConstGridDefCamera
+        {
+            m_NO, m_NETWORK_CAMERA_INTERLOCK_NO, m_enable, m_ACTION,
+            m_DATABASE_DATA_DISPLAY_MODE = 5, m_Password, m_REMARKS, m_NETWORK_CAMERA_LINK_NAME, m_CALL_TERMINAL,
+        }
+
+        /// <summary>電気錠一覧の列</summary>
+        private enum ConstGridDefElect { m_UNLOCK_KEY = 1, m_UNLOCK_TIME, m_TERMINAL_ID }
+
         #region ガードイベント
         /// <summary>
         /// Gridクラス KeyDownイベント

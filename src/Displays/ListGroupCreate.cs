@@ -20,6 +20,15 @@ namespace SupportTool.Displays
 {
     public class ListGroupCreate : ChildDisplay
     {
+        /// <summary>機器基本情報のキー</summary>
+        private static class LocNwCommon
+        {
+            public const string BiNodeNo = "BI_NODE_NO", BiDeviceType = "BI_DEVICE_TYPE";
+        }
+
+        /// <summary>AddressBook 1件の項目位置</summary>
+        private enum AddressDataOffset { ReferFlag = 1 }
+
         /// <summary>
         /// Data map for targets that accept U or M: the cell stores the key and shows U or M. Cells
         /// are compared with dicCastU by reference elsewhere, so these instances must stay the ones

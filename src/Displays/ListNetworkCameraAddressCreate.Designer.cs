@@ -21,6 +21,15 @@ namespace SupportTool.Displays
 {
     public class ListNetworkCameraAddressCreate : ChildDisplay
     {
+        /// <summary>NetworkCameraList.txt 1行の項目位置</summary>
+        private enum EM_SELECT_REGISTE_CONTENTS { REGISTE_NO, REGISTE_NAME, MANUFACTURE, DEVICE, ACCOUNT, IP_VIDEO, IP_IPv4, IP_IPv6 }
+
+        /// <summary>NwCameraAddressBook 1件の項目位置</summary>
+        private enum EM_ADDRESS_BOOK_CONTENTS { PTZ_OPERATE = 7, SEND_VIDEO }
+
+        /// <summary>並べ替えできる最後の列</summary>
+        private enum RangeIndexEnum { Four = 4 }
+
         #region ============ DEFINE ============
 
         private const int ROW_TITLE          = 0;

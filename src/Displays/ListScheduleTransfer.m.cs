@@ -23,6 +23,23 @@ namespace SupportTool.Displays
     /// </remarks>
     public partial class ListScheduleTransfer : ChildDisplay
     {
+        /// <summary>一覧の列（端末番号、IX-MVの転送先）</summary>
+        private enum ColType { TF_TERM_NODE_NO = 1, TF_DST_NODE_NO = 6 }
+
+        /// <summary>メッセージの置換文字と設定値</summary>
+        private static class ConstCommon
+        {
+            public const string REPLACE_STR = "[ReplaceString]", REPLACE_STR1 = "[strReplace1]", REPLACE_STR2 = "[strReplace2]";
+            public const string USE_ENABLE = "1";
+            public const int ADDR_BOOK_CALL_NUM = 1;
+        }
+
+        /// <summary>"時:分" の項目位置</summary>
+        private enum IndividualName { Hour, Min }
+
+        /// <summary>TransWeekly の曜日（日曜=0）</summary>
+        private enum WeekType { Sun, Mon, Tue, Wed, Thr, Fri, Sat }
+
         #region 定数
 
         /// <summary>行固定変数</summary>

@@ -9,6 +9,12 @@ namespace SupportTool.Displays
 {
     public partial class ListSetting : ChildDisplay
     {
+        /// <summary>一覧グリッドの大きさ</summary>
+        private static class SSConstVal
+        {
+            public const int INT0 = 0, MAXROW5 = 5, MAXROW500 = 500, MAXCOL5200 = 5200;
+        }
+
         public ListSetting()
         {
             try

@@ -22,6 +22,12 @@ namespace SupportTool.Displays
 {
     public partial class ListSettingFileUpload : ChildDisplay
     {
+        /// <summary>アップロードするファイルの種類</summary>
+        private static class UploadCommon
+        {
+            internal enum UploadKind : short { SettingFiles, SoundFiles, ReceiptImageFiles }
+        }
+
         private Thread m_Thread = null;
         private Form m_Form = null;
         public string m_StrMsg = null;

@@ -20,6 +20,9 @@ namespace SupportTool.Displays
     /// </summary>
     public class PagingSetting : SupportTool.Forms.ChildDisplay
     {
+        /// <summary>一斉ページング一覧の列</summary>
+        private enum GPagingCol { Terminals, Choice, AdrNo }
+
         #region #define
         private const int INIT_SEQUENCE_NO = 1;            // シーケンス番号初期値
         #endregion

@@ -15,6 +15,12 @@ namespace SupportTool.Displays
 {
     public partial class Parent : ParentDisplay
     {
+        /// <summary>リリース種別</summary>
+        private static class ReleaseType
+        {
+            internal const string IX = "IX";
+        }
+
         /// <summary>
         /// DPコンタクトグループ情報 格納
         /// </summary>

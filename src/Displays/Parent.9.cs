@@ -20,6 +20,18 @@ namespace SupportTool.Displays
 {
 	public partial class Parent : ParentDisplay
 	{
+		/// <summary>システム設定ダイアログの閉じ方</summary>
+		private static class DialogMode
+		{
+			internal const SupportSoftSetting.CloseMode OK = SupportSoftSetting.CloseMode.OK;
+		}
+
+		/// <summary>子画面のコントロール名</summary>
+		private static class SSConstControlsName
+		{
+			internal const string gdSysConf_Name = "gdSysConf";
+		}
+
 		#region ■■ 言語コード HelpFile対応　END　 ■■
 		/// <summary>
 		/// 「編集」メニュー選択時の処理を行います。

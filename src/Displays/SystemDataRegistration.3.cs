@@ -13,6 +13,19 @@ namespace SupportTool.Displays
 {
     public partial class SystemDataRegistration : Forms.ChildDisplay
     {
+        /// <summary>グループ一覧の最初のグループ列</summary>
+        private enum EnmGrpCol { GrpGroupSound = 5 }
+
+        /// <summary>グループ一覧の行（4～6は見出し、8からは所属端末）</summary>
+        private enum EnmGrpRow
+        {
+            GrpNodeNo1 = 4, GrpNodeNo2 = 5, GrpNodeNo3 = 6, GrpSound = 8,
+            GrpGroupIndividual = GrpNodeNo1, GrpTotalCR = GrpNodeNo2, GrpTotalVolume = GrpNodeNo3,
+        }
+
+        /// <summary>ユーザー音一覧の列</summary>
+        private enum EnmUSCol { SoundName = 1, SoundPath, Sound, CheckBox, Temp }
+
         #region イベント
 
         /// <summary>

@@ -22,6 +22,21 @@ namespace SupportTool.Displays
     /// </summary>
     public partial class SystemDataRegistration : ChildDisplay
     {
+        /// <summary>住所録 インターホン一覧の列</summary>
+        private enum AdInter { WM端末名称 = 1, 端末ID = 2, 端末No = 9 }
+
+        /// <summary>住所録 IP端末一覧の列</summary>
+        private enum AdIp { WM端末名称 = 1, 端末ID = 2, 端末No = 6 }
+
+        /// <summary>住所録 ネットワークカメラ一覧の列</summary>
+        private enum AdNWCam { WM端末名称 = 1, 端末No, TTS_UDP, ネットワークカメラ種別, ホスト名, IPアドレス, IPアドレスIPv6, URL, ユーザ名, 画像の表示, 音声の出力 }
+
+        /// <summary>CallGroupMain 1件の項目位置</summary>
+        private static class TBConst
+        {
+            internal enum CallGroupKey { グループ端末ID }
+        }
+
         /// <summary>
         /// 端末データ情報の保存を行う
         /// </summary>

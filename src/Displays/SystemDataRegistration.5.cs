@@ -14,6 +14,12 @@ namespace SupportTool.Displays
 {
     public partial class SystemDataRegistration : SupportTool.Forms.ChildDisplay
     {
+        /// <summary>グループ一覧の行（列はグループ）</summary>
+        private enum GROUP_GRID_COL { GROUP_LIST_NO = 4, GROUP_LIST_NAME, GROUP_LIST_READ, TERM_COUNT }
+
+        /// <summary>グループ一覧のグループ番号行</summary>
+        private enum GROUP_INFO_COL { FLG = 2 }
+
         /// <summary>
         /// ユーザー音データの登録
         /// </summary>

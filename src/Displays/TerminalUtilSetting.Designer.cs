@@ -7,6 +7,9 @@ namespace SupportTool.Displays
 {
 	public partial class TerminalUtilSetting
 	{
+		/// <summary>ContactOutputWeeklySched の曜日キー（日曜=0）</summary>
+		private enum DAY_OF_WEEK_IDX { SUN, MON, TUE, WED, THU, FRI, SAT }
+
 		// 接点１構成設定KeyName（IX機器）
 		private struct InputTermKeyName
 		{

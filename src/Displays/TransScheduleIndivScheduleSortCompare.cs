@@ -12,6 +12,18 @@ namespace SupportTool.Displays
     /// </summary>
     class TransScheduleIndivScheduleSortCompare : IComparer
     {
+        /// <summary>転送スケジュール一覧の比較列（開始時・分、終了時・分、種別）</summary>
+        private static class SSConstHomeAutomation
+        {
+            internal static class TransSchedule
+            {
+                internal static class HomeAuto
+                {
+                    internal enum TransScheduleIndivScheduleMaster { fgScheduleType = 1, fgWeekdays = 13, fgHour, fgMinute, fgSecond }
+                }
+            }
+        }
+
         int IComparer.Compare(object x, object y)
         {
             int retValue = 0;
