@@ -264,7 +264,7 @@ namespace SupportTool.Commons
         public static string g_NextSelectTag = string.Empty;
 
         /// <summary>選択ボタン種別</summary>
-        public enum SelectButton { Prev = 0, Next = 1, Disp = 2 }
+        public enum SelectButton { Prev = 0, Next = 1, Disp = 2, Start = 3, End = 4 }
 
         /// <summary>列定義一覧</summary>
         /// 0: 予備1

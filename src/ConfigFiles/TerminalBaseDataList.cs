@@ -22,6 +22,11 @@ namespace SupportTool.ConfigFiles
         public List<string> AllSettingList = new List<string>();
 
         /// <summary>
+        /// リリース種別（SSCommon.ChkReleaseType の戻り値と同じ名前）
+        /// </summary>
+        public enum enumReleaseType { IX, NewIX }
+
+        /// <summary>
         /// 初期化
         /// </summary>
         public void AllClear()

@@ -31,6 +31,18 @@ namespace SupportTool.Controls
         public const int COL_DIALOG = 3;
         public const int COL_DELETE = 4;
         public const int COL_FULL_PATH = 5;
+
+        /// <summary>
+        /// 保存・読込で使う列（UserSounds の値: 行番号, 名称, ファイル, カスタム）
+        /// </summary>
+        public enum SD_GRID_COL
+        {
+            HIDDEN_FILE_NAME = COL_NUMBER,
+            BELL = COL_NAME,
+            FILE_NAME = COL_FILE,
+            CUSTOM = COL_DELETE,
+            FILE_PATH = COL_FULL_PATH
+        }
         #endregion Constant
 
         #region property  

@@ -59,7 +59,6 @@ namespace SupportTool.Dialogs
                 int[] iCategoryNo = new int[7];
                 int iNo = 0;
                 DateTime dtNow = DateTime.Now;
-                List<string> fileNames = new List<string>();
 
                 foreach (var p in plan)
                 {
@@ -81,7 +80,6 @@ namespace SupportTool.Dialogs
                         this.BeginInvoke(new SSCommon.CountDialogDelegate(SSCommon.CountFormChg), new object[] { MessageCommon.MsgComDataMake.Replace("[ReplaceString]", strCount) });
 
                         CreateStation(sqlConn, strNo, devType.InitialName + strSuffix, strKana, p.Kind, blnMvFlg, dtNow);
-                        fileNames.Add(SSCommon.CreateSaveFileName(strNo, dtNow));
                     }
                 }
                 if (SSCommon.g_isProcessCancel)
@@ -123,7 +121,7 @@ namespace SupportTool.Dialogs
                 }
 
                 // 設定ファイルリスト・システム設定
-                SSCommon.WriteTerminalList(fileNames, SSCommon.g_LoadSystemDirectry + "\\CommonData\\SettingFileList.txt");
+                SSCommon.WriteTerminalList(new List<string>(MainDataList.TerminalFileList), SSCommon.g_LoadSystemDirectry + "\\CommonData\\SettingFileList.txt");
                 SSCommon.WriteSystemSettingXML(SSCommon.g_LoadSystemDirectry);
                 SSCommon.WriteCreateSystemSettingXML(SSCommon.g_LoadSystemDirectry);
 
@@ -186,13 +184,6 @@ namespace SupportTool.Dialogs
             string strFileName = SSCommon.CreateSaveFileName(strNo, dtNow);
             SSCommon.TBDataListWrite(ref tbData, "LoadDirectory", SSCommon.g_LoadSystemDirectry + "\\Setting\\" + strFileName);
 
-            string strTable = "Tbl" + strNo;
-            SQLCommon.InitTable(sqlConn, "CREATE TABLE IF NOT EXISTS " + strTable + " (KEYNAME TEXT NOT NULL,VALUE TEXT);",
-                "CREATE INDEX IF NOT EXISTS Idx" + strNo + " ON " + strTable + "(KEYNAME)", new List<string>());
-            ExecuteParam(sqlConn, "INSERT INTO TermNoList (TERMNO, TABLENAME) VALUES (@p0, @p1)", strNo, strTable);
-            MainDataList.TermNoList.Add(strNo, strTable);
-            MainDataList.TableList.Add(strTable, strNo);
-
             // 解錠キー(20桁、IX-MVを含む場合は先頭4桁)
             string strUnlockKey = string.Empty;
             using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
@@ -209,69 +200,66 @@ namespace SupportTool.Dialogs
                 strUnlockKey = strUnlockKey.Substring(0, 4);
             }
 
-            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO " + strTable + " (KEYNAME, VALUE) VALUES (@k, @v)", sqlConn))
+            List<KeyValuePair<string, string>> rows = new List<KeyValuePair<string, string>>();
+            string strKey = string.Empty;
+            string strValue = string.Empty;
+            foreach (string strLine in strLines ?? new string[0])
             {
-                cmd.Parameters.Add("@k", System.Data.DbType.String);
-                cmd.Parameters.Add("@v", System.Data.DbType.String);
-                string strKey = string.Empty;
-                string strValue = string.Empty;
-                foreach (string strLine in strLines ?? new string[0])
+                if (string.IsNullOrEmpty(strLine) || strLine.StartsWith("#"))
                 {
-                    if (string.IsNullOrEmpty(strLine) || strLine.StartsWith("#"))
-                    {
-                        continue;
-                    }
-                    SSCommon.SubStringKeyValue(strLine, ref strKey, ref strValue);
-                    if (string.IsNullOrEmpty(strKey))
-                    {
-                        continue;
-                    }
-                    if (tbData.TerminalData.ContainsKey(strKey))
-                    {
-                        strValue = SSCommon.TBDataListRead(tbData, strKey);
-                    }
-                    else
-                    {
-                        switch (strKey)
-                        {
-                            case "FU_UNLOCK_KEY":
-                            case "CU_CONTACT_OUTPUT_1_UNLOCK_KEY":
-                                strValue = strUnlockKey;
-                                break;
-                            case "CU_CONTACT_OUTPUT_1_USAGE":
-                                strValue = MainDataList.SystemData.AutoUnlockSet ? "1" : strValue;
-                                break;
-                            case "CU_CONTACT_OUTPUT_1_USAGE_VER3":
-                                strValue = (MainDataList.SystemData.AutoUnlockSet && "IX-SPMIC" != strKind && "IXW-MA" != strKind) ? "4" : strValue;
-                                break;
-                            case "FU_CONTACT_OUTPUT_1":
-                                if (MainDataList.SystemData.AutoUnlockSet)
-                                {
-                                    List<string> values = SSCommon.SubStringData(strValue);
-                                    values[1] = "1";
-                                    strValue = string.Join("&&&", values);
-                                }
-                                break;
-                            case "TS_CALL_REPORT_TRANSFER":
-                                if ("IX-MV" != strKind)
-                                {
-                                    continue;
-                                }
-                                break;
-                            default:
-                                // スケジュールは下のスケジュールデータで作成
-                                if (SSConst.aryScheduleKeyName.Contains(strKey))
-                                {
-                                    continue;
-                                }
-                                break;
-                        }
-                    }
-                    cmd.Parameters["@k"].Value = strKey;
-                    cmd.Parameters["@v"].Value = strValue;
-                    cmd.ExecuteNonQuery();
+                    continue;
                 }
+                SSCommon.SubStringKeyValue(strLine, ref strKey, ref strValue);
+                if (string.IsNullOrEmpty(strKey))
+                {
+                    continue;
+                }
+                if (tbData.TerminalData.ContainsKey(strKey))
+                {
+                    strValue = SSCommon.TBDataListRead(tbData, strKey);
+                }
+                else
+                {
+                    switch (strKey)
+                    {
+                        case "FU_UNLOCK_KEY":
+                        case "CU_CONTACT_OUTPUT_1_UNLOCK_KEY":
+                            strValue = strUnlockKey;
+                            break;
+                        case "CU_CONTACT_OUTPUT_1_USAGE":
+                            strValue = MainDataList.SystemData.AutoUnlockSet ? "1" : strValue;
+                            break;
+                        case "CU_CONTACT_OUTPUT_1_USAGE_VER3":
+                            strValue = (MainDataList.SystemData.AutoUnlockSet && "IX-SPMIC" != strKind && "IXW-MA" != strKind) ? "4" : strValue;
+                            break;
+                        case "FU_CONTACT_OUTPUT_1":
+                            if (MainDataList.SystemData.AutoUnlockSet)
+                            {
+                                List<string> values = SSCommon.SubStringData(strValue);
+                                values[1] = "1";
+                                strValue = string.Join("&&&", values);
+                            }
+                            break;
+                        case "TS_CALL_REPORT_TRANSFER":
+                            if ("IX-MV" != strKind)
+                            {
+                                continue;
+                            }
+                            break;
+                        default:
+                            // スケジュールは下のスケジュールデータで作成
+                            if (SSConst.aryScheduleKeyName.Contains(strKey))
+                            {
+                                continue;
+                            }
+                            break;
+                    }
+                }
+                rows.Add(new KeyValuePair<string, string>(strKey, strValue));
             }
+            CreateStationTable(sqlConn, strNo, rows);
+            MainDataList.TermNoList.Add(strNo, "Tbl" + strNo);
+            MainDataList.TableList.Add("Tbl" + strNo, strNo);
             MainDataList.TerminalBaseList.Add(strNo, tbData);
             MainDataList.TerminalFileList.Add(strFileName);
 
@@ -282,6 +270,29 @@ namespace SupportTool.Dialogs
             SSCommon.WriteScheduleDataChime(strNo, null);
             SSCommon.WriteScheduleDataTransfer(sqlConn, strNo, (TerminalDataList)null);
             SSCommon.CreateNodeFolder(strNo, null);
+        }
+
+        /// <summary>
+        /// 端末テーブル(Tbl&lt;no&gt;)作成・TermNoList登録・設定値の登録
+        /// </summary>
+        /// <remarks>Only the database; the in-memory lists are the caller's.</remarks>
+        internal static void CreateStationTable(SQLiteConnection sqlConn, string strNo, List<KeyValuePair<string, string>> rows)
+        {
+            string strTable = "Tbl" + strNo;
+            SQLCommon.InitTable(sqlConn, "CREATE TABLE IF NOT EXISTS " + strTable + " (KEYNAME TEXT NOT NULL,VALUE TEXT);",
+                "CREATE INDEX IF NOT EXISTS Idx" + strNo + " ON " + strTable + "(KEYNAME)", new List<string>());
+            ExecuteParam(sqlConn, "INSERT INTO TermNoList (TERMNO, TABLENAME) VALUES (@p0, @p1)", strNo, strTable);
+            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO " + strTable + " (KEYNAME, VALUE) VALUES (@k, @v)", sqlConn))
+            {
+                cmd.Parameters.Add("@k", System.Data.DbType.String);
+                cmd.Parameters.Add("@v", System.Data.DbType.String);
+                foreach (KeyValuePair<string, string> row in rows)
+                {
+                    cmd.Parameters["@k"].Value = row.Key;
+                    cmd.Parameters["@v"].Value = row.Value;
+                    cmd.ExecuteNonQuery();
+                }
+            }
         }
 
         /// <summary>

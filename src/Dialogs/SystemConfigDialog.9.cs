@@ -104,7 +104,11 @@ namespace SupportTool.Dialogs
             /// <summary>
             /// 強制終了
             /// </summary>
-            Kill
+            Kill,
+            /// <summary>
+            /// 完了（保存まで終えて閉じた。OK と同じ）
+            /// </summary>
+            Complete = OK
         }
         #endregion
     }

@@ -20,36 +20,51 @@ namespace SupportTool.Dialogs
             this.lblTitle = new System.Windows.Forms.Label();
             this.lblSelect = new System.Windows.Forms.Label();
             this.cmbSystem = new SupportTool.Controls.BaseComboBoxNoEdit();
-            this.shcTitle = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
-            this.rctTitle = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
             this.btnExe = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.shcTitle = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
+            this.rctTitle = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
             this.SuspendLayout();
             // 
             // lblTitle
             // 
-            this.lblTitle.Location = new System.Drawing.Point(12, 18);
+            this.lblTitle.Location = new System.Drawing.Point(13, 13);
             this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new System.Drawing.Size(314, 43);
-            this.lblTitle.TabIndex = 1;
+            this.lblTitle.Size = new System.Drawing.Size(313, 43);
+            this.lblTitle.TabIndex = 0;
             this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lblSelect
             // 
-            this.lblSelect.AutoSize = true;
-            this.lblSelect.Location = new System.Drawing.Point(7, 92);
+            this.lblSelect.Location = new System.Drawing.Point(7, 80);
             this.lblSelect.Name = "lblSelect";
-            this.lblSelect.TabIndex = 2;
+            this.lblSelect.Size = new System.Drawing.Size(320, 24);
+            this.lblSelect.TabIndex = 1;
             // 
             // cmbSystem
             // 
             this.cmbSystem.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-            this.cmbSystem.FormattingEnabled = true;
             this.cmbSystem.KeyName = "";
             this.cmbSystem.Location = new System.Drawing.Point(9, 110);
             this.cmbSystem.Name = "cmbSystem";
             this.cmbSystem.Size = new System.Drawing.Size(319, 20);
-            this.cmbSystem.TabIndex = 3;
+            this.cmbSystem.TabIndex = 2;
+            // 
+            // btnExe
+            // 
+            this.btnExe.Location = new System.Drawing.Point(122, 149);
+            this.btnExe.Name = "btnExe";
+            this.btnExe.Size = new System.Drawing.Size(100, 40);
+            this.btnExe.TabIndex = 3;
+            this.btnExe.UseVisualStyleBackColor = true;
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Location = new System.Drawing.Point(228, 149);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(100, 40);
+            this.btnCancel.TabIndex = 4;
+            this.btnCancel.UseVisualStyleBackColor = true;
             // 
             // shcTitle
             // 
@@ -66,25 +81,9 @@ namespace SupportTool.Dialogs
             // 
             this.rctTitle.BorderColor = System.Drawing.Color.DarkOrange;
             this.rctTitle.BorderWidth = 2;
-            this.rctTitle.Location = new System.Drawing.Point(9, 17);
+            this.rctTitle.Location = new System.Drawing.Point(12, 12);
             this.rctTitle.Name = "rctTitle";
-            this.rctTitle.Size = new System.Drawing.Size(318, 45);
-            // 
-            // btnExe
-            // 
-            this.btnExe.Location = new System.Drawing.Point(122, 149);
-            this.btnExe.Name = "btnExe";
-            this.btnExe.Size = new System.Drawing.Size(100, 40);
-            this.btnExe.TabIndex = 4;
-            this.btnExe.UseVisualStyleBackColor = true;
-            // 
-            // btnCancel
-            // 
-            this.btnCancel.Location = new System.Drawing.Point(228, 149);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(100, 40);
-            this.btnCancel.TabIndex = 5;
-            this.btnCancel.UseVisualStyleBackColor = true;
+            this.rctTitle.Size = new System.Drawing.Size(315, 45);
             // 
             // SystemDelete
             // 
@@ -106,9 +105,9 @@ namespace SupportTool.Dialogs
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Label lblSelect;
         private SupportTool.Controls.BaseComboBoxNoEdit cmbSystem;
-        private Microsoft.VisualBasic.PowerPacks.ShapeContainer shcTitle;
-        private Microsoft.VisualBasic.PowerPacks.RectangleShape rctTitle;
         private System.Windows.Forms.Button btnExe;
         private System.Windows.Forms.Button btnCancel;
+        private Microsoft.VisualBasic.PowerPacks.ShapeContainer shcTitle;
+        private Microsoft.VisualBasic.PowerPacks.RectangleShape rctTitle;
     }
 }

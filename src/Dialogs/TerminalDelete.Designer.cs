@@ -20,10 +20,10 @@ namespace SupportTool.Dialogs
             this.lblTitle = new System.Windows.Forms.Label();
             this.lblText = new System.Windows.Forms.Label();
             this.gdTerList = new SupportTool.Controls.BaseGrid();
-            this.shcTitle = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
-            this.rctTitle = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
             this.btnExe = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.shcTitle = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
+            this.rctTitle = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
             ((System.ComponentModel.ISupportInitialize)(this.gdTerList)).BeginInit();
             this.SuspendLayout();
             // 
@@ -45,11 +45,27 @@ namespace SupportTool.Dialogs
             // gdTerList
             // 
             this.gdTerList.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
+            this.gdTerList.Rows.DefaultSize = 18;
             this.gdTerList.Location = new System.Drawing.Point(12, 110);
             this.gdTerList.Name = "gdTerList";
-            this.gdTerList.Rows.DefaultSize = 18;
             this.gdTerList.Size = new System.Drawing.Size(660, 330);
             this.gdTerList.TabIndex = 2;
+            // 
+            // btnExe
+            // 
+            this.btnExe.Location = new System.Drawing.Point(466, 450);
+            this.btnExe.Name = "btnExe";
+            this.btnExe.Size = new System.Drawing.Size(100, 40);
+            this.btnExe.TabIndex = 3;
+            this.btnExe.UseVisualStyleBackColor = true;
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Location = new System.Drawing.Point(572, 450);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(100, 40);
+            this.btnCancel.TabIndex = 4;
+            this.btnCancel.UseVisualStyleBackColor = true;
             // 
             // shcTitle
             // 
@@ -70,22 +86,6 @@ namespace SupportTool.Dialogs
             this.rctTitle.Name = "rctTitle";
             this.rctTitle.Size = new System.Drawing.Size(660, 45);
             // 
-            // btnExe
-            // 
-            this.btnExe.Location = new System.Drawing.Point(466, 450);
-            this.btnExe.Name = "btnExe";
-            this.btnExe.Size = new System.Drawing.Size(100, 40);
-            this.btnExe.TabIndex = 3;
-            this.btnExe.UseVisualStyleBackColor = true;
-            // 
-            // btnCancel
-            // 
-            this.btnCancel.Location = new System.Drawing.Point(572, 450);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(100, 40);
-            this.btnCancel.TabIndex = 4;
-            this.btnCancel.UseVisualStyleBackColor = true;
-            // 
             // TerminalDelete
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -99,6 +99,7 @@ namespace SupportTool.Dialogs
             this.Name = "TerminalDelete";
             ((System.ComponentModel.ISupportInitialize)(this.gdTerList)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
@@ -106,9 +107,9 @@ namespace SupportTool.Dialogs
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Label lblText;
         private SupportTool.Controls.BaseGrid gdTerList;
-        private Microsoft.VisualBasic.PowerPacks.ShapeContainer shcTitle;
-        private Microsoft.VisualBasic.PowerPacks.RectangleShape rctTitle;
         private System.Windows.Forms.Button btnExe;
         private System.Windows.Forms.Button btnCancel;
+        private Microsoft.VisualBasic.PowerPacks.ShapeContainer shcTitle;
+        private Microsoft.VisualBasic.PowerPacks.RectangleShape rctTitle;
     }
 }

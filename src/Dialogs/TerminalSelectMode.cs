@@ -11,9 +11,9 @@ namespace SupportTool.Dialogs
 {
     /// <summary>
     /// Bits 0 to 22 are unit kinds, and bits 24 to 30 are options combined with a kind set. Bit 23
-    /// is unassigned.
+    /// and bits 31 to 63 hold the later flags; ulong keeps the existing int bit values unchanged.
     /// </summary>
-    public enum TerminalSelectMode : int
+    public enum TerminalSelectMode : ulong
     {
         DA = (1 << 0),
         BA = (1 << 1),
@@ -57,9 +57,67 @@ namespace SupportTool.Dialogs
         AllowSelectNone = (1 << 27),
         AllowIPTermMultipleSelect = (1 << 28),
         ExceptSipSetting = (1 << 29),
+        ExceptDeviceNoOver5 = (1 << 30),
+
+        #region 選択条件
+        ExMemberTerm = (1UL << 23),
+        StdMemberTerm = (1UL << 31),
+        ExistMonMem = (1UL << 32),
+        UnknownMem = (1UL << 33),
+        #endregion
+
+        #region 連携製品の種別
+        SBT = (1UL << 34),
+        MIXTERM = (1UL << 35),
+        MIXPC = (1UL << 36),
+        W_MA03 = (1UL << 37),
+        W_MA05 = (1UL << 38),
+        GND_STATION = (1UL << 39),
+        LT = (1UL << 40),
+        LP = (1UL << 41),
+        SP = (1UL << 42),
+        EXTENSION = (1UL << 43),
+        MGW = (1UL << 44),
+        MA05 = (1UL << 45),
+        MA07 = (1UL << 46),
+        MA08 = (1UL << 47),
+        MA09 = (1UL << 48),
+        IP_S_SERIES = (1UL << 49),
+        #endregion
+
+        #region 画面の表示内容
+        MODE_IDLE = (1UL << 50),
+        MODE_TRANS_DST = (1UL << 51),
+        MODE_SCHE = (1UL << 52),
+        SetName = (1UL << 53),
+        SetAddress = (1UL << 54),
+        Call = (1UL << 55),
+        Response = (1UL << 56),
+        Talk = (1UL << 57),
+        #endregion
+
+        #region 選択目的
+        SelectAllPaging = (1UL << 58),
+        Paging = (1UL << 59),
+        IndCall = (1UL << 60),
+        MonitoringAccept = (1UL << 61),
+        Manegement = (1UL << 62),
+        LOCALCALL = (1UL << 63),
+        #endregion
+
         /// <summary>
-        /// Bit 31 would be the sign bit of this int enum.
+        /// No bit is left for these, so each is the existing flag or set of the same meaning.
         /// </summary>
-        ExceptDeviceNoOver5 = (1 << 30)
+        AllSelect = ALL | IP,
+        TerminalALL_AreaMaster = ALL,
+        Master = INTERPHONE,
+        OptionRelay = OPTIONRELAY,
+        GENERAL = IP,
+        ExclusionTerm = ExcludeOwn,
+        MultipleTerm = AllowMultipleSelect,
+        MODE_MULTI_SELECT = AllowMultipleSelect,
+        MODE_CALL = Call,
+        DeviceName = SetName,
+        BasicInfo = SetAddress
     }
 }

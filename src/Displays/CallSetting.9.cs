@@ -17,6 +17,8 @@ namespace SupportTool.Displays {
         /// 呼出通話設定の入力画面を表すFlg
         /// </summary>
         private enum CallConfInputNumber {
+            /// <summary>該当なし</summary>
+            Invalid = -1,
             /// <summary>ボタンVer.2.X</summary>
             NumberButton = 0,
             /// <summary>親機1 集合玄関機VER.2.X</summary>

@@ -12,6 +12,11 @@ namespace SupportTool.Displays
         /// Separate bits, so both certificate uses can be combined in one value.
         /// </summary>
         HTTPS = 1 << 0,
-        IEEE802 = 1 << 1
+        IEEE802 = 1 << 1,
+        /// <summary>
+        /// Opened for stations or from the upload menu: both kinds can be chosen.
+        /// </summary>
+        Terminal = HTTPS | IEEE802,
+        CertificateUploadOnly = HTTPS | IEEE802
     }
 }

@@ -36,10 +36,6 @@ namespace SupportTool.Displays
         private const int COL_TER_KIND = 2;
         private const int COL_TER_MAC = 4;
 
-        /// <summary>交換スレッド</summary>
-        private Thread m_Thread = null;
-        /// <summary>交換の結果</summary>
-        private bool m_Complete = false;
 
         /// <summary>
         /// コンストラクタ
@@ -116,11 +112,8 @@ namespace SupportTool.Displays
             {
                 grid.SetData(0, col, captions[col]);
                 grid.Cols[col].Width = 0 == col ? 40 : 130;
-                if (0 != col)
-                {
-                    grid.Cols[col].AllowEditing = false;
-                    grid.Cols[col].StyleNew.BackColor = SSConst.m_TitleGridColor;
-                }
+                grid.Cols[col].AllowEditing = (0 == col);
+                grid.Cols[col].StyleNew.BackColor = 0 == col ? SSConst.m_ColorEditable : SSConst.m_TitleGridColor;
             }
             grid.Cols[0].DataType = typeof(bool);
         }
@@ -190,9 +183,8 @@ namespace SupportTool.Displays
                 TerminalSearchCommon.m_SearchType = TerminalSearchCommon.SearchType.Change;
                 TerminalSearchCommon.m_Trans = MainDataList.SystemData.Transmission;
                 TerminalSearchCommon.UpdateListProc = UpdateSearchTerList;
-                m_Thread = new Thread(new ParameterizedThreadStart(terminalSearchCommon.TermSearchThread));
-                TerminalSearchCommon.m_Thread = m_Thread;
-                m_Thread.Start(new object[] { false });
+                TerminalSearchCommon.m_Thread = new Thread(new ParameterizedThreadStart(terminalSearchCommon.TermSearchThread));
+                TerminalSearchCommon.m_Thread.Start(new object[] { false });
                 SSCommon.g_MsgForm.ShowDialog();
             }
             catch (Exception ex)
@@ -268,13 +260,12 @@ namespace SupportTool.Displays
 
                 SSCommon.g_TcpMsgIdPw.Clear();
                 SqlConn = SQLCommon.OpenDataBese(true);
-                SSCommon.g_MsgForm = SSCommon.CreateShowDialog(this, MessageCommon.MsgTrans, MessageCommon.MsgTransSettingFileUpload);
-                m_Thread = new Thread(new ParameterizedThreadStart(ExchangeThread));
-                m_Thread.Start(new object[] { SqlConn, strNo, strMac });
-                SSCommon.g_MsgForm.ShowDialog();
+                SQLiteConnection conn = SqlConn;
+                bool blnComplete = false;
+                TerminalListDisplay.RunWithTransDialog(this, MessageCommon.MsgTransSettingFileUpload, () => blnComplete = Exchange(conn, strNo, strMac));
 
-                gdSettingList.SetData(setRow, COL_SET_STATUS, m_Complete ? LanguageData.StGridFin : LanguageData.StGridFailure);
-                if (m_Complete)
+                gdSettingList.SetData(setRow, COL_SET_STATUS, blnComplete ? LanguageData.StGridFin : LanguageData.StGridFailure);
+                if (blnComplete)
                 {
                     gdSettingList.SetData(setRow, COL_SET_MAC, strMac);
                     gdTerList.RemoveItem(terRow);
@@ -293,53 +284,33 @@ namespace SupportTool.Displays
             {
                 SSCommon.g_TcpMsgIdPw.Clear();
                 SQLCommon.CloseDataBese(ref SqlConn);
-                if (SSCommon.g_MsgForm != null)
-                {
-                    SSCommon.g_MsgForm.Dispose();
-                    SSCommon.g_MsgForm = null;
-                }
             }
         }
 
         /// <summary>
-        /// 交換スレッド: ネットワーク設定の送信、関連付けの付け替え、設定ファイルの送信
+        /// 交換(別スレッド): ネットワーク設定の送信、関連付けの付け替え、設定ファイルの送信
         /// </summary>
-        private void ExchangeThread(object args)
+        /// <returns>成功したとき true</returns>
+        private static bool Exchange(SQLiteConnection SqlConn, string strNo, string strMac)
         {
-            m_Complete = false;
-            try
+            if (!SendNetworkSetting(SqlConn, strNo, strMac))
             {
-                object[] argsArr = (object[])args;
-                SQLiteConnection SqlConn = (SQLiteConnection)argsArr[0];
-                string strNo = (string)argsArr[1];
-                string strMac = (string)argsArr[2];
-                if (!SendNetworkSetting(SqlConn, strNo, strMac))
-                {
-                    return;
-                }
-                SSCommon.WriteSettingFileMac(SqlConn, strNo, strMac);
-                SSCommon.WriteAssociationList(strNo, strMac, "1");
+                return false;
+            }
+            SSCommon.WriteSettingFileMac(SqlConn, strNo, strMac);
+            SSCommon.WriteAssociationList(strNo, strMac, "1");
 
-                TerminalBaseDataList tBaseData = MainDataList.TerminalBaseList[strNo];
-                SSCommon.WriteSettingFile(SqlConn, strNo, true);
-                string strPath = SSCommon.TBDataListRead(tBaseData, "LoadDirectory");
-                string strFileName = Path.GetFileName(strPath);
-                string strUser = string.Empty, strPw = string.Empty, strHost = string.Empty;
-                short sSdcardRes = 0;
-                bool isNoPrivateKeyFileError = false;
-                m_Complete = new FTPCommon().UploadSettingFileFTPForFailureChange(Path.GetDirectoryName(strPath), ref strFileName, strNo,
-                    MainDataList.DeviceTypes[SSCommon.TBDataListRead(tBaseData, "BI_DEVICE_TYPE")].KeyName, ref strUser, ref strPw, ref strHost,
-                    TerminalListDisplay.GetTerminalAddress(tBaseData), "IX" != SSCommon.ChkReleaseType(tBaseData), "00",
-                    MainDataList.SupportData.iSettingfileUlThreadMax, ref sSdcardRes, ref isNoPrivateKeyFileError);
-            }
-            catch (Exception ex)
-            {
-                SSCommon.WriteLog("Exception::" + this.GetType().Name + "::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
-            }
-            finally
-            {
-                Invoke(new SSCommon.ThreadDialogEndDelegate(SSCommon.ThreadDialogEnd), m_Thread);
-            }
+            TerminalBaseDataList tBaseData = MainDataList.TerminalBaseList[strNo];
+            SSCommon.WriteSettingFile(SqlConn, strNo, true);
+            string strPath = SSCommon.TBDataListRead(tBaseData, "LoadDirectory");
+            string strFileName = Path.GetFileName(strPath);
+            string strUser = string.Empty, strPw = string.Empty, strHost = string.Empty;
+            short sSdcardRes = 0;
+            bool isNoPrivateKeyFileError = false;
+            return new FTPCommon().UploadSettingFileFTPForFailureChange(Path.GetDirectoryName(strPath), ref strFileName, strNo,
+                MainDataList.DeviceTypes[SSCommon.TBDataListRead(tBaseData, "BI_DEVICE_TYPE")].KeyName, ref strUser, ref strPw, ref strHost,
+                TerminalListDisplay.GetTerminalAddress(tBaseData), "IX" != SSCommon.ChkReleaseType(tBaseData), "00",
+                MainDataList.SupportData.iSettingfileUlThreadMax, ref sSdcardRes, ref isNoPrivateKeyFileError);
         }
 
         /// <summary>

@@ -77,6 +77,8 @@ namespace SupportTool.Displays
         /// </summary>
         private void InitializeGrid()
         {
+            // 基底の見出し行・列の色(編集不可)を外す
+            gdBase.Rows.Count = 1;
             gdBase.Rows.Count = LOCATION_MAX + 1;
             gdBase.Rows.Fixed = 1;
             gdBase.Cols.Count = 3;
@@ -88,6 +90,7 @@ namespace SupportTool.Displays
             gdBase.Cols[0].Width = 60;
             gdBase.Cols[COL_LOCATION].Width = 470;
             gdBase.Cols[COL_LOCATION].Name = "SI_NODE_LOCATION";
+            gdBase.Cols[COL_LOCATION].StyleNew.BackColor = SSConst.m_ColorEditable;
             gdBase.Cols[2].Name = "EDIT_ROW";
             gdBase.Cols[2].Visible = false;
 

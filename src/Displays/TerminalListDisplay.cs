@@ -38,11 +38,6 @@ namespace SupportTool.Displays
         /// <summary>Grid列番号【ステータス】</summary>
         protected const int COL_STATUS = 5;
 
-        /// <summary>通信スレッド</summary>
-        private Thread m_Thread = null;
-        /// <summary>全端末が成功したか</summary>
-        private bool m_Complete = false;
-
         private delegate void ChangeStatusDelegate(int row, string status);
 
         /// <summary>
@@ -88,11 +83,8 @@ namespace SupportTool.Displays
                 gdBase.Cols[col].Name = keys[col];
                 gdBase.Cols[col].Width = MainDataList.HeaderStyles[keys[col]].Width;
                 gdBase.SetData(0, col, COL_STATUS == col ? LanguageData.DlgGridStatus : MainDataList.HeaderCaptions[keys[col]].Code5);
-                if (COL_SELECT != col)
-                {
-                    gdBase.Cols[col].AllowEditing = false;
-                    gdBase.Cols[col].StyleNew.BackColor = SSConst.m_TitleGridColor;
-                }
+                gdBase.Cols[col].AllowEditing = (COL_SELECT == col);
+                gdBase.Cols[col].StyleNew.BackColor = COL_SELECT == col ? SSConst.m_ColorEditable : SSConst.m_TitleGridColor;
             }
             gdBase.Cols[COL_SELECT].DataType = typeof(bool);
             gdBase.ScrollBars = ScrollBars.Both;
@@ -170,64 +162,72 @@ namespace SupportTool.Displays
 
                 SSCommon.g_TcpMsgIdPw.Clear();
                 SqlConn = SQLCommon.OpenDataBese(true);
-                SSCommon.g_MsgForm = SSCommon.CreateShowDialog(this, MessageCommon.MsgTrans, strTransMsg);
-                m_Thread = new Thread(new ParameterizedThreadStart(ExecThread));
-                m_Thread.Start(new object[] { SqlConn, rows, exec });
-                SSCommon.g_MsgForm.ShowDialog();
-                return m_Complete;
+                SQLiteConnection conn = SqlConn;
+                bool blnComplete = true;
+                RunWithTransDialog(this, strTransMsg, () =>
+                {
+                    foreach (KeyValuePair<int, string> pair in rows)
+                    {
+                        Invoke(new ChangeStatusDelegate(ChangeStatus), pair.Key, LanguageData.StGridExec);
+                        string strRes = LanguageData.StGridFailure;
+                        try
+                        {
+                            strRes = exec(conn, pair.Value);
+                        }
+                        catch (Exception ex)
+                        {
+                            SSCommon.WriteLog("Exception::" + this.GetType().Name + "::ExecSelected::" + ex);
+                        }
+                        blnComplete &= string.IsNullOrEmpty(strRes);
+                        Invoke(new ChangeStatusDelegate(ChangeStatus), pair.Key, string.IsNullOrEmpty(strRes) ? LanguageData.StGridFin : strRes);
+                    }
+                });
+                return blnComplete;
             }
             finally
             {
                 SSCommon.g_TcpMsgIdPw.Clear();
                 SQLCommon.CloseDataBese(ref SqlConn);
+            }
+        }
+
+        /// <summary>
+        /// 送信中ダイアログを出し、閉じるまでの間に別スレッドで処理を実行します。
+        /// </summary>
+        /// <param name="owner">ダイアログの親</param>
+        /// <param name="strTransMsg">送信中メッセージ</param>
+        /// <param name="work">処理(例外はログに残す)</param>
+        internal static void RunWithTransDialog(Form owner, string strTransMsg, Action work)
+        {
+            try
+            {
+                SSCommon.g_MsgForm = SSCommon.CreateShowDialog(owner, MessageCommon.MsgTrans, strTransMsg);
+                Thread thread = null;
+                thread = new Thread(() =>
+                {
+                    try
+                    {
+                        work();
+                    }
+                    catch (Exception ex)
+                    {
+                        SSCommon.WriteLog("Exception::" + owner.GetType().Name + "::RunWithTransDialog::" + ex);
+                    }
+                    finally
+                    {
+                        owner.Invoke(new SSCommon.ThreadDialogEndDelegate(SSCommon.ThreadDialogEnd), thread);
+                    }
+                });
+                thread.Start();
+                SSCommon.g_MsgForm.ShowDialog();
+            }
+            finally
+            {
                 if (SSCommon.g_MsgForm != null)
                 {
                     SSCommon.g_MsgForm.Dispose();
                     SSCommon.g_MsgForm = null;
                 }
-            }
-        }
-
-        /// <summary>
-        /// 通信スレッド: 選択行を順に処理し、ステータスを更新します。
-        /// </summary>
-        private void ExecThread(object args)
-        {
-            try
-            {
-                object[] argsArr = (object[])args;
-                SQLiteConnection SqlConn = (SQLiteConnection)argsArr[0];
-                Dictionary<int, string> rows = (Dictionary<int, string>)argsArr[1];
-                Func<SQLiteConnection, string, string> exec = (Func<SQLiteConnection, string, string>)argsArr[2];
-                m_Complete = true;
-                foreach (KeyValuePair<int, string> pair in rows)
-                {
-                    int row = pair.Key;
-                    Invoke(new ChangeStatusDelegate(ChangeStatus), row, LanguageData.StGridExec);
-                    string strRes = LanguageData.StGridFailure;
-                    try
-                    {
-                        strRes = exec(SqlConn, pair.Value);
-                    }
-                    catch (Exception ex)
-                    {
-                        SSCommon.WriteLog("Exception::" + this.GetType().Name + "::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
-                    }
-                    if (!string.IsNullOrEmpty(strRes))
-                    {
-                        m_Complete = false;
-                    }
-                    Invoke(new ChangeStatusDelegate(ChangeStatus), row, string.IsNullOrEmpty(strRes) ? LanguageData.StGridFin : strRes);
-                }
-            }
-            catch (Exception ex)
-            {
-                m_Complete = false;
-                SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
-            }
-            finally
-            {
-                Invoke(new SSCommon.ThreadDialogEndDelegate(SSCommon.ThreadDialogEnd), m_Thread);
             }
         }
 

@@ -911,6 +911,171 @@ namespace SupportTool.Transmissions {
 
     public const string SupportTool_Version = "1.00";
 
+    #region 要求電文の作成・応答の解析で使う定義
+    /// <summary>
+    /// 要求コマンド（MESSAGETYPE_* と同じ値）
+    /// </summary>
+    public const string COMMAND_MSGTYPE_SEARCH = MESSAGETYPE_TERMSEARCH;
+    public const string COMMAND_MSGTYPE_NETWORK_SET = MESSAGETYPE_NETWORKSET;
+    public const string COMMAND_MSGTYPE_NETWORK_SET_VER2 = MESSAGETYPE_NETWORKSET_VER2;
+    public const string COMMAND_MSGTYPE_FTP_GET = MESSAGETYPE_FTPGET;
+    public const string COMMAND_MSGTYPE_FW_UNZIP = MESSAGETYPE_FIRMWARE_UNZIP;
+    public const string COMMAND_MSGTYPE_FW_UNZIP_CONFIRM = MESSAGETYPE_FIRMWARE_UNZIP_CONFIRM;
+    public const string COMMAND_MSGTYPE_FW_UPDATE = MESSAGETYPE_FIRMWARE_UPDATE;
+    public const string COMMAND_MSGTYPE_FW_UPDATE_CONFIRM = MESSAGETYPE_FIRMWARE_UPDATE_CONFIRM;
+    public const string COMMAND_MSGTYPE_SETTING_UPDATE = MESSAGETYPE_SETTING_UPDATE;
+    public const string COMMAND_MSGTYPE_SETTING_DL = MESSAGETYPE_SETTING_DOWNLOAD;
+    public const string COMMAND_MSGTYPE_SETTING_DL_FIX = MESSAGETYPE_SETTING_DOWNLOAD_FIX;
+    public const string COMMAND_MSGTYPE_NET_CAMERA_GET = MESSAGETYPE_NETWORKCAMERA_GET;
+    public const string COMMAND_MSGTYPE_WARNINGCONFIRM = MESSAGETYPE_WARNING_CONFIRM;
+    public const string COMMAND_MSGTYPE_TERMINAL_INI = MESSAGETYPE_TERMINAL_INI;
+    public const string COMMAND_MSGTYPE_SET_TIME = MESSAGETYPE_SET_TIME;
+    public const string COMMAND_MSGTYPE_GET_CAMERA_IMAGE = MESSAGETYPE_GET_CAMERAIMAGE;
+    public const string COMMAND_MSGTYPE_GET_CAMERA_EVENT = MESSAGETYPE_GET_CAMERAEVENT;
+    public const string COMMAND_MSGTYPE_SIFUPLOAD = MESSAGETYPE_SIF_UPLOAD;
+    public const string COMMAND_MSGTYPE_SIFDLOAD = MESSAGETYPE_SIF_DOWNLOAD;
+    public const string COMMAND_MSGTYPE_SOUND_LIST_GET = MESSAGETYPE_SOUNDFILELIST_DOWNLOAD;
+    public const string COMMAND_MSGTYPE_SCHEDULE_UPDATE = MESSAGETYPE_SCHEDULE_UPDATE;
+    public const string COMMAND_MSGTYPE_SCHEDULE_DOWNLOAD = MESSAGETYPE_SCHEDULE_DOWNLOAD;
+    public const string COMMAND_MSGTYPE_PNG_UPDATE = MESSAGETYPE_PNG_UPLOAD;
+    public const string COMMAND_MSGTYPE_PNG_DOWNLOAD = MESSAGETYPE_PNG_DOWNLOAD;
+    public const string COMMAND_MSGTYPE_SECURITYUPDATE = MESSAGETYPE_SECURITY_UPDATE;
+    public const string COMMAND_MSGTYPE_MAILTEST = MESSAGETYPE_MAIL_SEND_TEST;
+    public const string COMMAND_MSGTYPE_CSRMAKE = MESSAGETYPE_CSR_CREATE;
+    public const string COMMAND_MSGTYPE_REGISTER = MESSAGETYPE_CERTIFICATE_REGIST;
+    public const string COMMAND_MSGTYPE_GET_CAMERA_IMAGE_Ver2 = MESSAGETYPE_GET_CAMERAIMAGE_VER2;
+    public const string COMMAND_MSGTYPE_GET_CAMERA_EVENT_Ver2 = MESSAGETYPE_GET_CAMERAEVENT_VER2;
+    public const string COMMAND_MSGTYPE_SETTING_UPDATEVer2 = MESSAGETYPE_SETTING_UPDATE_VER2;
+    public const string COMMAND_MSGTYPE_SETTING_DLVer2 = MESSAGETYPE_SETTING_DOWNLOAD_VER2;
+    public const string COMMAND_MSGTYPE_FTP_GETVer3 = MESSAGETYPE_FTPGET_VER3;
+    public const string COMMAND_MSGTYPE_SET_PUBKEY = MESSAGETYPE_SET_SSH_PUB_KEY;
+    public const string COMMAND_MSGTYPE_DEL_PUBKEY = MESSAGETYPE_DEL_SSH_PUB_KEY;
+    /// <summary>
+    /// 期待する応答コマンド（MESSAGETYPE_RESPONSE_* と同じ値）
+    /// </summary>
+    public const string COMMAND_MSGTYPE_SIFUPLOAD_Response = MESSAGETYPE_RESPONSE_SIF_UPDATE;
+    public const string COMMAND_MSGTYPE_SIFDLOAD_Response = MESSAGETYPE_RESPONSE_SIF_DOWNLOAD;
+    public const string COMMAND_MSGTYPE_SETTING_DL_FIX_Response = MESSAGETYPE_RESPONSE_SETTING_DOWNLOAD_FIX;
+    public const string COMMAND_MSGTYPE_CERTIFICATEREG_Response = MESSAGETYPE_RESPONSE_CERTIFICATE_REGIST;
+    public const string COMMAND_MSGTYPE_SECURITYUPDATE_Response = MESSAGETYPE_RESPONSE_SECURITY_UPDATE;
+    public const string COMMAND_MSGTYPE_SET_PUBKEY_Response = MESSAGETYPE_RESPONSE_SET_SSH_PUB_KEY;
+    public const string COMMAND_MSGTYPE_DEL_PUBKEY_Response = MESSAGETYPE_RESPONSE_DEL_SSH_PUB_KEY;
+
+    /// <summary>
+    /// 電文項目のバイト数（ヘッダー94バイト: コマンド2 + ID44 + パスワード44 + 予約 + 本文サイズ）
+    /// </summary>
+    //! ヘッダー
+    public const int MESSAGESIZE_COMMAND = MESSAGETYPE_BYTESIZE;
+    public const int MESSAGESIZE_SIZE_44 = ID_BYTESIZE;
+    public const int MESSAGESIZE_SIZE_3 = 3;
+    public const int MESSAGESIZE_RESERVE = 2;
+    public const int MESSAGESIZE_BODY_MSGSIZE = 1;
+    public const int MESSAGESIZE_BODY_MSGSIZE_TWOBYTE = 2;
+    //! ネットワーク設定
+    public const int MESSAGESIZE_LOCALNUM = MACADDRESS_BYTESIZE;
+    public const int MESSAGESIZE_MODE = 1;
+    public const int MESSAGESIZE_TERMINALIP = IPADRESS_BYTESIZE;
+    public const int MESSAGESIZE_SUBNET = IPADRESS_BYTESIZE;
+    public const int MESSAGESIZE_GATEWAY = GATEWAY_BYTESIZE;
+    public const int MESSAGESIZE_SRCPORT = PORT_BYTESIZE;
+    //! ファイル・設定
+    public const int MESSAGESIZE_TYPEFILE = 1;
+    public const int MESSAGESIZE_RECORD_MODE = 1;
+    public const int MESSAGESIZE_FILENAME = FILENAME_BYTESIZE;
+    public const int MESSAGESIZE_FILENAME2 = 128;
+    public const int MESSAGESIZE_FILENAME_SPECIFICATION = RECEIPT_IMAGE_FILENAME_BYTESIZE;
+    public const int MESSAGESIZE_FW_FILENAME = FILENAME_BYTESIZE;
+    public const int MESSAGESIZE_VERSION = 4;
+    public const int MESSAGESIZE_UNIT_VERSION = TOOL_VERSION;
+    public const int MESSAGESIZE_KeySaizu = CSR_COUNTRY_CODE;
+    public const int MESSAGESIZE_TMG_MODECHANGEIP = HOSTNAME_BYTESIZE;
+    //! 時刻設定（各項目は4バイトに前詰めされる）
+    public const int MESSAGESIZE_SECOND = 1;
+    public const int MESSAGESIZE_MINUTE = 1;
+    public const int MESSAGESIZE_HOUR = 1;
+    public const int MESSAGESIZE_DAY = 1;
+    public const int MESSAGESIZE_MONTH = 1;
+    public const int MESSAGESIZE_YEAR = 1;
+    public const int MESSAGESIZE_DAYS = 1;
+    public const int MESSAGESIZE_DATE = 1;
+    public const int MESSAGESIZE_DATE2 = 2;
+    public const int MESSAGESIZE_SUMMERTIME = 1;
+    /// <summary>
+    /// 16進文字列を読む間隔（2桁で1バイト）
+    /// </summary>
+    public const int MESSAGESTEP_COMMAND = 2;
+    public const int MESSAGESTEP_BODY_MSGSIZE = 2;
+    public const int MESSAGESTEP_BODY_MSGSIZE_TWOBYTE = 2;
+    public const int MESSAGESTEP_LOCALNUM = 2;
+    public const int MESSAGESTEP_MODE = 2;
+    public const int MESSAGESTEP_SRCPORT = 2;
+    public const int MESSAGESTEP_TYPEFILE = 2;
+    public const int MESSAGESTEP_RECORD_MODE = 2;
+    public const int MESSAGESTEP_SECOND = 2;
+    public const int MESSAGESTEP_MINUTE = 2;
+    public const int MESSAGESTEP_HOUR = 2;
+    public const int MESSAGESTEP_DAY = 2;
+    public const int MESSAGESTEP_MONTH = 2;
+    public const int MESSAGESTEP_YEAR = 2;
+    public const int MESSAGESTEP_DAYS = 2;
+    public const int MESSAGESTEP_DATE = 2;
+    public const int MESSAGESTEP_DATE2 = 2;
+    public const int MESSAGESTEP_SUMMERTIME = 2;
+
+    //! ネットワーク設定要求のIP設定方法フラグ（端末検索応答と同じ値: 0 IPv4自動, 1 IPv6自動, 2 IPv4手動, 3 IPv6手動, 4 IPv6 DHCP）
+    public const string AddressSetMethodSearch = "00";
+    public const string AddressSetMethodIPv6Search = "01";
+    public const string AddressSetMethodManual = "02";
+    public const string AddressSetMethodIPv6Manual = "03";
+    public const string AddressSetMethodIPv6DHCPv6 = "04";
+    //! NE_ADDRESS_SET_METHOD の値
+    public const string AddressSetMethodManual_Text = "2";
+    public const string AddressSetMethodStateful_Text = "3";
+    public const string AddressSetMethodIPv6AutomaticManual_Text = "4";
+    //! NE_IP_VERSION の値（IPv4）
+    public const string IPVersion_V4 = "1";
+
+    //! FW展開・更新要求のモード
+    public const string MODE_MODE_SOFT = "00";
+    public const string MODE_MODE_DEVICE = "01";
+
+    //! 応答結果
+    public const string ExecResultSuccess = EXEC_RESULT_SUCCESS;
+    public const string ExecResultFailure = EXEC_RESULT_FAILURE;
+    public const string ExecResultIDPW = EXEC_INEQUALITY_IDPW;
+
+    //! 受信電文を文字列化するときの項目区切り
+    public const string DELIMITER_LOGMGT_INFO = MESSAGE_SEPARATOR;
+
+    //! 変更ツール動作中の作業画面名（SSCommon.g_WorkFormTitle）
+    public const string OperationTypChange = "TOOL_CHANGE";
+
+    //! 端末情報のキー
+    public const string Item_DeviceName = "BI_DEVICE_NAME";
+    public const string Item_DeviceType = "BI_DEVICE_TYPE";
+    public const string Item_AssociationKey = "BI_ASSOCIATION_KEY";
+    public const string Item_AdminID = "BI_ADMIN_ID";
+    public const string Item_AdminPass = "BI_ADMIN_PASS";
+    public const string Item_CommunicationMemoA = "BI_COMMUNICATION_MEMO_A";
+    public const string Item_CommunicationMemoB = "BI_COMMUNICATION_MEMO_B";
+    public const string Item_Network_IP_Version = "NE_IP_VERSION";
+    public const string Item_IPAddressSetMethod = "NE_ADDRESS_SET_METHOD";
+    public const string Item_IPv4_SrcAdd = "NE_IPV4_SRC_ADDR";
+    public const string Item_IPv6_SrcAdd = "NE_IPV6_SRC_ADDR";
+    public const string Item_SubNetMask = "NE_SUBNET_MASK";
+    public const string Item_DefaultGateway = "NE_IPV4_DEFAULT_GATEWAY";
+
+    //! 機器種別名（端末検索応答の機器名と比較する）
+    public const string DeviceType_IX_DA = SupportTool.Commons.Device.VALUE_MACHINE_TYPE_DA;
+    public const string DeviceType_IX_BA = SupportTool.Commons.Device.VALUE_MACHINE_TYPE_BA;
+    public const string DeviceType_IX_MV7 = SupportTool.Commons.Device.VALUE_MACHINE_TYPE_MV7;
+    public const string DeviceType_IX_SOFT = SupportTool.Commons.Device.VALUE_MACHINE_TYPE_SOFT;
+    public const string DeviceType_IX_RS = SupportTool.Commons.Device.VALUE_MACHINE_TYPE_RS;
+    public const string DeviceType_IX_DV = SupportTool.Commons.Device.VALUE_MACHINE_TYPE_DV;
+    public const string DeviceType_IX_EA = SupportTool.Commons.Device.VALUE_MACHINE_TYPE_EA;
+    public const string DeviceType_IX_SS_2G = SupportTool.Commons.Device.VALUE_MACHINE_TYPE_SS_2G;
+    #endregion
+
     #region "本体Firmware Version"
     /// <summary>
     /// 本体Firmware Version

@@ -79,7 +79,6 @@ namespace C1.Win.C1FlexGrid
             if (ed.Parent != this) Controls.Add(ed);
             ShowCell(r, c);
             PlaceEditor();
-            ed.PreviewKeyDown += EditorPreviewKeyDown;
             ed.KeyDown += EditorKeyDown;
             ed.KeyPress += EditorKeyPress;
             ed.Leave += EditorLeave;
@@ -129,7 +128,6 @@ namespace C1.Win.C1FlexGrid
                 bool ok = !cancel;
                 object value = ok ? EditorValue(r, c, out ok) : null;
                 Control ed = editor;
-                ed.PreviewKeyDown -= EditorPreviewKeyDown;
                 ed.KeyDown -= EditorKeyDown;
                 ed.KeyPress -= EditorKeyPress;
                 ed.Leave -= EditorLeave;
@@ -165,41 +163,38 @@ namespace C1.Win.C1FlexGrid
             return Coerce(text, s.DataType, out ok);
         }
 
-        private void EditorPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        /// <summary>Enter, Tab, Escape (and Up/Down in a text box) end the edit before the editor or the form acts on them.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (e.KeyCode == Keys.Tab || e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape
-                || (sender is TextBoxBase && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)))
-                e.IsInputKey = true;
+            if (editor != null && editor.ContainsFocus && EditorKey(editor, keyData)) return true;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private bool EditorKey(Control ed, Keys keyData)
+        {
+            Keys code = keyData & Keys.KeyCode;
+            bool text = ed is TextBoxBase;
+            if (!(code == Keys.Enter || code == Keys.Tab || code == Keys.Escape || (text && (code == Keys.Up || code == Keys.Down)))
+                || ((ed as ComboBox)?.DroppedDown ?? false))
+                return false;
+            var ke = new KeyEditEventArgs(editRow, editCol, keyData);
+            OnKeyDownEdit(ke);
+            if (ke.Handled || editor == null) return true;
+            switch (code)
+            {
+                case Keys.Escape: FinishEditing(true); break;
+                case Keys.Enter: if (FinishEditing()) MoveCursor(1, 0, false); break;
+                case Keys.Tab: if (FinishEditing()) TabMove((keyData & Keys.Shift) != 0); break;
+                default: if (FinishEditing()) MoveCursor(code == Keys.Up ? -1 : 1, 0, false); break;
+            }
+            return true;
         }
 
         private void EditorKeyDown(object sender, KeyEventArgs e)
         {
             var ke = new KeyEditEventArgs(editRow, editCol, e.KeyData);
             OnKeyDownEdit(ke);
-            if (ke.Handled || editor == null) { e.Handled = e.SuppressKeyPress = true; return; }
-            bool dropped = (sender as ComboBox)?.DroppedDown ?? false;
-            switch (e.KeyCode)
-            {
-                case Keys.Escape:
-                    if (dropped) return;
-                    FinishEditing(true);
-                    break;
-                case Keys.Enter:
-                    if (dropped) return;
-                    if (FinishEditing()) MoveCursor(1, 0, false);
-                    break;
-                case Keys.Tab:
-                    if (FinishEditing()) TabMove(e.Shift);
-                    break;
-                case Keys.Up:
-                case Keys.Down:
-                    if (!(sender is TextBoxBase)) return;
-                    if (FinishEditing()) MoveCursor(e.KeyCode == Keys.Up ? -1 : 1, 0, false);
-                    break;
-                default:
-                    return;
-            }
-            e.Handled = e.SuppressKeyPress = true;
+            if (ke.Handled) e.Handled = e.SuppressKeyPress = true;
         }
 
         private void EditorKeyPress(object sender, KeyPressEventArgs e)

@@ -95,13 +95,13 @@ namespace C1.Win.C1FlexGrid
             hbar.Visible = showH;
             vbar.SetBounds(ClientSize.Width - vbar.Width, 0, vbar.Width, ClientSize.Height - (showH ? hbar.Height : 0));
             hbar.SetBounds(0, ClientSize.Height - hbar.Height, ClientSize.Width - (showV ? vbar.Width : 0), hbar.Height);
-            SetBar(vbar, RowsFrozenEnd, MaxTop(true), TopRow);
-            SetBar(hbar, ColsFrozenEnd, MaxTop(false), LeftCol);
+            SetBar(vbar, RowsFrozenEnd, MaxTop(true), Rows.Count, TopRow);
+            SetBar(hbar, ColsFrozenEnd, MaxTop(false), Cols.Count, LeftCol);
         }
 
-        private static void SetBar(ScrollBar bar, int min, int max, int value)
+        private static void SetBar(ScrollBar bar, int min, int max, int count, int value)
         {
-            int page = Math.Max(1, Math.Min(10, max - min + 1));
+            int page = Math.Max(1, count - max);
             bar.Minimum = min;
             bar.Maximum = max + page - 1;
             bar.LargeChange = page;
@@ -294,7 +294,7 @@ namespace C1.Win.C1FlexGrid
             if (text.Length > 0)
             {
                 TextAlignEnum align = s.TextAlign;
-                if (!s.Has(CellStyle.P.Align) && !isFixed && IsNumber(GetData(r, c))) align = TextAlignEnum.RightCenter;
+                if (!s.Has(CellStyle.P.Align) && !isFixed && s.DataMap == null && IsNumber(GetData(r, c))) align = TextAlignEnum.RightCenter;
                 using (var sf = new StringFormat(StringFormatFlags.NoWrap) { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
                 using (var b = new SolidBrush(s.ForeColor))
                 {
