@@ -102,17 +102,17 @@ namespace SupportTool.Controls
 				this.lblCaution = new System.Windows.Forms.Label();
 				this.rTextCaution = new RichTextBoxEx();
 
-				this.btnButtonRowsPrev.BackColor = System.Windows.Forms.SystemColors.Control;
-				this.btnButtonRowsNext.BackColor = System.Windows.Forms.SystemColors.Control;
-				this.btnButtonRowsDisp.BackColor = System.Windows.Forms.SystemColors.Control;
+				this.btnButtonRowsPrev.BackColor = System.Drawing.SystemColors.Control;
+				this.btnButtonRowsNext.BackColor = System.Drawing.SystemColors.Control;
+				this.btnButtonRowsDisp.BackColor = System.Drawing.SystemColors.Control;
 
-				this.btnButtonColsPrev.BackColor = System.Windows.Forms.SystemColors.Control;
-				this.btnButtonColsNext.BackColor = System.Windows.Forms.SystemColors.Control;
-				this.btnButtonColsDisp.BackColor = System.Windows.Forms.SystemColors.Control;
+				this.btnButtonColsPrev.BackColor = System.Drawing.SystemColors.Control;
+				this.btnButtonColsNext.BackColor = System.Drawing.SystemColors.Control;
+				this.btnButtonColsDisp.BackColor = System.Drawing.SystemColors.Control;
 
-				this.btnButtonColsPrev2.BackColor = System.Windows.Forms.SystemColors.Control;
-				this.btnButtonColsNext2.BackColor = System.Windows.Forms.SystemColors.Control;
-				this.btnButtonColsDisp2.BackColor = System.Windows.Forms.SystemColors.Control;
+				this.btnButtonColsPrev2.BackColor = System.Drawing.SystemColors.Control;
+				this.btnButtonColsNext2.BackColor = System.Drawing.SystemColors.Control;
+				this.btnButtonColsDisp2.BackColor = System.Drawing.SystemColors.Control;
 
 				this.rTextCaution.BackColor = System.Drawing.Color.LightYellow;
 

@@ -470,7 +470,7 @@ namespace SupportTool.Dialogs
             {
               connection = SQLCommon.OpenDataBese(true);
               parent.NodeSelectFormChange = true;
-              parent.SwitchShowChildForm((Form) new ListNetworkCameraAddressCreate(connection), SupportTool.Commons.SSConst.MainPanel.Camera);
+              parent.SwitchShowChildForm((Forms.ChildDisplay) new ListNetworkCameraAddressCreate(connection), SupportTool.Commons.SSConst.MainPanel.Camera);
             }
             else
               SSCommon.WriteLog("Error::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::MainDataList.TreeMenuNodes=[" + this.aryJumpKey[this.cmbJump.SelectedIndex] + "] Nothing");

@@ -141,7 +141,7 @@ namespace SupportTool.Dialogs
                     SSCommon.g_MsgForm = SSCommon.CreateCountDialog(this, title, message, label);
 
                     // DB Connectionを取得
-                    SqlConnection conn = SQLConst.g_SqlConn;
+                    System.Data.SQLite.SQLiteConnection conn = SQLConst.g_SqlConn;
 
                     // ParameterizedThreadStart passes a single object, so the connection is
                     // wrapped in an array.
