@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
+using SupportTool.Displays;
 using SupportTool.Sql;
 using static SupportTool.Commons.SSConstLanguage;
 
@@ -202,7 +203,7 @@ namespace SupportTool.Dialogs
                     {
                         this.Invoke(new ChangeStatusDelegate(this.ChangeStatus), i, LanguageData.StGridExec);
                         bool isNoPrivateKeyFileError = false;
-                        strRes = MethodCommon.FileUploadOneBase(conn, (short)UploadCommon.UploadKind.SettingFiles, strNo,
+                        strRes = MethodCommon.FileUploadOneBase(conn, (short)ListSettingFileUpload.UploadCommon.UploadKind.SettingFiles, strNo,
                             MainDataList.SupportData.iSettingfileUlThreadMax, sw, ref isNoPrivateKeyFileError);
                     }
                     if (!string.IsNullOrEmpty(strRes))

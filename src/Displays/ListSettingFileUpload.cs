@@ -23,7 +23,7 @@ namespace SupportTool.Displays
     public partial class ListSettingFileUpload : ChildDisplay
     {
         /// <summary>アップロードするファイルの種類</summary>
-        private static class UploadCommon
+        internal static class UploadCommon
         {
             internal enum UploadKind : short { SettingFiles, SoundFiles, ReceiptImageFiles }
         }

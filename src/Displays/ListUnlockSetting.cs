@@ -14,6 +14,7 @@ using static SupportTool.Commons.SSConst;
 using static SupportTool.Commons.SSConstLanguage;
 using static SupportTool.ConfigFiles.MainDataList;
 using static SupportTool.Sql.SQLCommon;
+using static SupportTool.Sql.SQLConst;
 
 namespace SupportTool.Displays
 {
