@@ -571,8 +571,7 @@ namespace SupportTool.Displays
 
           RedisplayGrid(SqlConn, intDspNo);
 
-          // The page number is recorded only after the redisplay returns normally. After an
-          // exception the previous number stays.
+          // RedisplayGrid has already switched to this page number, since SettingGrid reads it.
           this.m_DispContact = intDspNo;
         }
         else

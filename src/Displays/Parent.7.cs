@@ -528,7 +528,7 @@ SSCommon.WriteLog("Response::Parent::" + System.Reflection.MethodBase.GetCurrent
 							// m_CloseMode is set before Close so the closing path sees Kill.
 							if (systemSelect.ClosedMode == SystemSelect.CloseMode.Kill)
 							{
-								m_CloseMode = Parent.CloseMode.Kill;
+								m_CloseMode = CloseMode.Kill;
 								Close();
 							}
 						}

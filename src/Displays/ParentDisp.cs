@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using static SupportTool.Commons.SSCommon;
 using static SupportTool.Commons.FileNameContainProhibitedCharacters;
