@@ -97,14 +97,15 @@ namespace SupportTool.Dialogs
                 {
                     TerminalBaseDataList tbData = MainDataList.TerminalBaseList[strNo];
                     string strTable = MainDataList.TermNoList[strNo];
-                    if (bIPv4)
+                    // 割当てたアドレスのみ反映(割当てなしはテンプレートのまま)
+                    string strIPKey = bIPv4 ? "NE_IPV4_SRC_ADDR" : "NE_IPV6_SRC_ADDR";
+                    if (!string.IsNullOrEmpty(SSCommon.TBDataListRead(tbData, strIPKey)))
                     {
-                        ReplaceValue(sqlConn, strTable, "NE_IPV4_SRC_ADDR", SSCommon.TBDataListRead(tbData, "NE_IPV4_SRC_ADDR"));
-                        ReplaceValue(sqlConn, strTable, "NE_SUBNET_MASK", SSCommon.PlasticIPAddress(ipAddress));
-                    }
-                    else
-                    {
-                        ReplaceValue(sqlConn, strTable, "NE_IPV6_SRC_ADDR", SSCommon.TBDataListRead(tbData, "NE_IPV6_SRC_ADDR"));
+                        ReplaceValue(sqlConn, strTable, strIPKey, SSCommon.TBDataListRead(tbData, strIPKey));
+                        if (bIPv4 && !string.IsNullOrEmpty(ipAddress[0]))
+                        {
+                            ReplaceValue(sqlConn, strTable, "NE_SUBNET_MASK", SSCommon.PlasticIPAddress(ipAddress));
+                        }
                     }
                     List<string> deleteList = new List<string>();
                     List<string> insertList = new List<string>();

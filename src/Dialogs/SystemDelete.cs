@@ -41,14 +41,15 @@ namespace SupportTool.Dialogs
 
                 this.cmbSystem.DropDownStyle = ComboBoxStyle.DropDownList;
                 string directryPath = SSCommon.g_ProgramDataPath + "\\SystemData";
+                string strLoaded = SystemName(SSCommon.g_LoadSystemDirectry);
                 if (Directory.Exists(directryPath))
                 {
                     foreach (string path in Directory.GetDirectories(directryPath))
                     {
                         // 読込中のシステムは削除対象外
-                        if (SSCommon.IsSettingFileList(path) && SSCommon.IsDBFile(path) && !path.Equals(SSCommon.g_LoadSystemDirectry))
+                        string name = SystemName(path);
+                        if (SSCommon.IsSettingFileList(path) && File.Exists(DBPath(name)) && !name.Equals(strLoaded))
                         {
-                            string name = Path.GetFileName(path);
                             m_DicFilePaths.Add(name, path);
                             this.cmbSystem.Items.Add(name);
                         }
@@ -74,6 +75,23 @@ namespace SupportTool.Dialogs
         }
 
         /// <summary>
+        /// システムフォルダ名(区切りは \ と / のどちらでもよい)
+        /// </summary>
+        private static string SystemName(string strPath)
+        {
+            strPath = strPath ?? string.Empty;
+            return strPath.Substring(strPath.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
+        }
+
+        /// <summary>
+        /// システムのデータベースファイル
+        /// </summary>
+        private static string DBPath(string strName)
+        {
+            return SSCommon.g_ProgramDataPath + "\\SystemData\\NewIXSystem" + strName + ".db";
+        }
+
+        /// <summary>
         /// 削除ボタン押下
         /// </summary>
         private void btnExe_Click(object sender, EventArgs e)
@@ -95,7 +113,7 @@ namespace SupportTool.Dialogs
                 Cursor.Current = Cursors.WaitCursor;
                 // システムフォルダとデータベース
                 SSCommon.DeleteDirectory(m_DicFilePaths[strName]);
-                MethodCommon.DeleteFile(SSCommon.g_ProgramDataPath + "\\SystemData\\NewIXSystem" + strName + ".db");
+                MethodCommon.DeleteFile(DBPath(strName));
                 Cursor.Current = Cursors.Default;
 
                 m_DicFilePaths.Remove(strName);

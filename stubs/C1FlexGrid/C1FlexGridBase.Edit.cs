@@ -175,7 +175,7 @@ namespace C1.Win.C1FlexGrid
             Keys code = keyData & Keys.KeyCode;
             bool text = ed is TextBoxBase;
             if (!(code == Keys.Enter || code == Keys.Tab || code == Keys.Escape || (text && (code == Keys.Up || code == Keys.Down)))
-                || ((ed as ComboBox)?.DroppedDown ?? false))
+                || (code != Keys.Tab && ((ed as ComboBox)?.DroppedDown ?? false)))
                 return false;
             var ke = new KeyEditEventArgs(editRow, editCol, keyData);
             OnKeyDownEdit(ke);

@@ -15,6 +15,7 @@ namespace C1.Win.C1FlexGrid
         private int[] rowPos = new int[0], colPos = new int[0];
         private int fixedHeight, fixedWidth;
         private Rectangle cellArea;
+        private bool layoutDirty = true;
 
         public ScrollBars ScrollBars { get => scrollBars; set { scrollBars = value; StructureChanged(); } }
         public ScrollFlags ScrollOptions { get; set; }
@@ -119,6 +120,13 @@ namespace C1.Win.C1FlexGrid
         /// <summary>Pixel positions of every row and column for the current scroll state.</summary>
         private void CalcLayout()
         {
+            if (layoutDirty)
+            {
+                layoutDirty = false;
+                topRow = Math.Min(topRow, MaxTop(true));
+                leftCol = Math.Min(leftCol, MaxTop(false));
+                UpdateScrollBars();
+            }
             cellArea = CellArea();
             fixedHeight = Positions(ref rowPos, Rows.Count, RowsFrozenEnd, TopRow, RowH);
             fixedWidth = Positions(ref colPos, Cols.Count, ColsFrozenEnd, LeftCol, ColW);

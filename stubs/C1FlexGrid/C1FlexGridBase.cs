@@ -318,11 +318,8 @@ namespace C1.Win.C1FlexGrid
             Func<int, int, int> fit = (v, n) => Math.Min(v, n - 1);
             row = fit(row, Rows.Count); rowSel = fit(rowSel, Rows.Count);
             col = fit(col, Cols.Count); colSel = fit(colSel, Cols.Count);
-            if (redraw)
-            {
-                UpdateScrollBars();
-                Invalidate();
-            }
+            layoutDirty = true;
+            if (redraw) Invalidate();
         }
         #endregion
 

@@ -135,6 +135,9 @@ namespace C1.Win.C1FlexGrid
         public int Frozen { get => frozen; set { frozen = value; Changed(); } }
         public int DefaultSize { get => defaultSize; set { defaultSize = value; Changed(); } }
 
+        /// <summary>Adds <paramref name="count"/> rows or columns at the end.</summary>
+        public void Add(int count) => Count += count;
+
         public void Remove(int index)
         {
             list[index].grid = null;
@@ -175,9 +178,6 @@ namespace C1.Win.C1FlexGrid
         public Row Add() => Insert(list.Count);
         public Row Insert(int index) => (Row)InsertItem(index);
         public bool Contains(Row row) => row != null && row.grid == grid;
-
-        /// <summary>Adds <paramref name="count"/> rows at the end.</summary>
-        public void Add(int count) => Count += count;
 
         internal override RowCol NewItem(int index) => new Row { grid = grid, index = index };
 
