@@ -1120,6 +1120,13 @@ namespace SupportTool.Commons
             {
                 if(g_MsgForm != null)
                 {
+                    // The dialog is hidden and closed on the thread that shows it: on Mono a
+                    // window hidden from another thread waits for an event that never reaches it.
+                    if (g_MsgForm.InvokeRequired)
+                    {
+                        g_MsgForm.Invoke(new MethodInvoker(MsgDialogEnd));
+                        return;
+                    }
                     // Hides first so the dialog disappears at once, then waits so the dialog
                     // thread can finish.
                     g_MsgForm.Hide();
