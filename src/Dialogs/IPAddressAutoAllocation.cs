@@ -183,7 +183,15 @@ namespace SupportTool.Dialogs
 
                 foreach (string strNo in allocation.Keys)
                 {
-                    SSCommon.WriteSettingFileIP(SQLConst.g_SqlConn, strNo, allocation[strNo], m_IPv4 ? strSubnet : string.Empty, string.Empty, strIPKey);
+                    // IPv4: an empty gateway is left as it is. IPv6: the gateway is always
+                    // written, so the current one is passed ("::" stands for none).
+                    string strGateway = string.Empty;
+                    if (!m_IPv4)
+                    {
+                        strGateway = SSCommon.DBDataRead(SQLConst.g_SqlConn, strNo, "NE_IPV6_DEFAULT_GATEWAY");
+                        strGateway = string.IsNullOrEmpty(strGateway) ? "::" : strGateway;
+                    }
+                    SSCommon.WriteSettingFileIP(SQLConst.g_SqlConn, strNo, allocation[strNo], m_IPv4 ? strSubnet : string.Empty, strGateway, strIPKey);
                 }
                 this.DialogResult = DialogResult.OK;
                 this.Close();
