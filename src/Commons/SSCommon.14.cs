@@ -1534,9 +1534,9 @@ namespace SupportTool.Commons
             try
             {
                 // The database sits next to the node folder and is named after it: "C:\Sys\201"
-                // maps to "C:\Sys\NewIXSystem201.db". A path with no backslash after position 0
-                // returns false.
-                int intLocation = tstrPath.LastIndexOf('\\');
+                // maps to "C:\Sys\NewIXSystem201.db". Mono returns '/' separators. A path with no
+                // separator after position 0 returns false.
+                int intLocation = tstrPath.LastIndexOfAny(new[] { '\\', '/' });
                 if (intLocation > 0)
                 {
                     blnResult =

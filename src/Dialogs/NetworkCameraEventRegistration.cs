@@ -54,7 +54,7 @@ namespace SupportTool.Dialogs
         /// 初期化
         /// </summary>
         /// <param name="SqlConn">接続</param>
-        /// <param name="strTermNo">イベントを登録する端末(null なら一覧から選ぶ)</param>
+        /// <param name="strTermNo">イベントを登録する端末(null なら一覧の全インターホンから選ぶ)</param>
         public NetworkCameraEventRegistration(SQLiteConnection SqlConn, string strTermNo)
         {
             try
@@ -92,7 +92,6 @@ namespace SupportTool.Dialogs
                         this.lvTerminal.Items.Add(strNo, strNo + " " + SSCommon.TBDataListRead(tBaseData, "BI_DEVICE_NAME"), string.Empty).Selected = (strTermNo == strNo);
                     }
                 }
-                this.lvTerminal.Enabled = (strTermNo == null);
             }
             catch (Exception ex)
             {

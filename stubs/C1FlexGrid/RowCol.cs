@@ -83,7 +83,7 @@ namespace C1.Win.C1FlexGrid
         private int width = -1;
         private string name;
 
-        public string Name { get => name; set { name = value; grid?.Cols.NamesChanged(); } }
+        public string Name { get => name ?? string.Empty; set { name = value; grid?.Cols.NamesChanged(); } }
         public int Width { get => width < 0 ? grid?.Cols.DefaultSize ?? 75 : width; set { width = value; Changed(); } }
         public int WidthDisplay => Visible ? Width : 0;
         public SortFlags Sort { get; set; }
@@ -223,7 +223,7 @@ namespace C1.Win.C1FlexGrid
             {
                 names = new Dictionary<string, Column>();
                 foreach (Column c in list.Cast<Column>())
-                    if (c.Name != null && !names.ContainsKey(c.Name)) names[c.Name] = c;
+                    if (c.Name.Length > 0 && !names.ContainsKey(c.Name)) names[c.Name] = c;
             }
             names.TryGetValue(name, out Column col);
             return col;

@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using SupportTool.Commons;
+using SupportTool.ConfigFiles;
+using SupportTool.Dialogs;
+using SupportTool.Displays;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SupportTool.Tests
+{
+    /// <summary>
+    /// Starts the program's static state the way Program.Main does, with the program data folder in a temp folder.
+    /// </summary>
+    public class ProgramFixture : IDisposable
+    {
+        public string DataPath { get; }
+        public string AppPath { get; } = Path.GetDirectoryName(typeof(ProgramFixture).Assembly.Location);
+        public bool ConfigFilesExist { get; }
+        public bool XmlVersionReplaced { get; }
+        public string Language { get; }
+
+        public ProgramFixture()
+        {
+            DataPath = Path.Combine(Path.GetTempPath(), "sst-" + Guid.NewGuid().ToString("N"), "TalsaNia");
+            SSCommon.g_ProgramDataPath = DataPath;
+            SSCommon.HiddenCreateFolder(DataPath);
+            MainDataList.SupportData.bWriteLog = true;
+            Language = SSCommon.SetSystemLanguage();
+            SSCommon.g_DefaultFont = "Arial Unicode MS";
+            ConfigFilesExist = SSCommon.IsExistsConfigFiles();
+            SSCommon.g_ApplicationPath = AppPath;
+            XmlVersionReplaced = SSCommon.ReplaceXMLFileVerstion();
+            SSCommon.g_LoadSystemDirectry = SSCommon.LoadFileSupportSoft();
+            SSCommon.LoadReadOnlyFile();
+            SSCommon.g_LoadSystemDirectry = string.Empty;
+            LanguageCommon.g_DisplayLanguage = Language;
+            MainDataList.SupportData.Language = Language;
+            LanguageCommon.ChangeLanguage(null);
+        }
+
+        private Parent m_Parent;
+        /// <summary>The main window, built as Login builds it (not shown).</summary>
+        public Parent MainForm => m_Parent ?? (m_Parent = Ui.Run(() => new Parent()));
+
+        public const string SystemName = "Site01";
+        public string SystemPath => DataPath + "\\SystemData\\" + SystemName;
+        public string DbPath => DataPath + "\\SystemData\\NewIXSystem" + SystemName + ".db";
+        private bool m_Created;
+
+        /// <summary>
+        /// Creates (once) and loads the system the way the New System wizard's OK does: 2 IX-MV7, 1 IX-DV, IPv4.
+        /// </summary>
+        public void EnsureSystem()
+        {
+            if (m_Created) return;
+            var parent = MainForm;
+            Ui.Run(() =>
+            {
+                using (var dlg = new NewSystemCreate(parent, true))
+                {
+                    Priv.SetText(dlg, "txtSysName", SystemName);
+                    Priv.SetText(dlg, "txtComp", "Builder Co");
+                    Priv.SetText(dlg, "txtData", "Data Co");
+                    Priv.SetText(dlg, "txtCall", "Call Co");
+                    Priv.SetText(dlg, "txtSystemId", "installer1");
+                    Priv.SetText(dlg, "txtSystemPassword", "secret123");
+                    Priv.SetText(dlg, "txtIxmv7", "2");
+                    Priv.SetText(dlg, "txtIxdv", "1");
+                    dlg.rbWizardNotUse.Checked = true;
+                    dlg.Shown += (s, e) => dlg.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        Priv.Call(dlg, "btnOk_Click");
+                        if (dlg.Visible) dlg.Close();
+                    }));
+                    dlg.ShowDialog();
+                }
+            });
+            m_Created = true;
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Path.GetDirectoryName(DataPath), true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Program")]
+    public class ProgramCollection : ICollectionFixture<ProgramFixture> { }
+}
