@@ -1026,8 +1026,9 @@ namespace SupportTool.Commons
                 blnShow = true;
 
                 // Blocks this thread until the dialog is closed, usually by MsgDialogEnd or by the
-                // next dialog thread.
-                g_MsgForm.ShowDialog();
+                // next dialog thread. A message loop, not ShowDialog: on Mono a modal loop disables
+                // the main window of the other thread too, which then refuses to close MDI children.
+                Application.Run(g_MsgForm);
 
                 //スレッドの中断
                 return;
@@ -1085,7 +1086,7 @@ namespace SupportTool.Commons
                 g_MsgForm = CreateCountDialog((Form)param[0], (string)param[1], (string)param[2], (string)param[3]);
                 blnShow = true;
 
-                g_MsgForm.ShowDialog();
+                Application.Run(g_MsgForm);
 
                 //スレッドの中断
                 return;

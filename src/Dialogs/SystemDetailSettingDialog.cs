@@ -75,10 +75,8 @@ namespace SupportTool.Dialogs
                     this.gdTerList.SetData(0, i, MainDataList.HeaderCaptions[keys[i]].Code5);
                     this.gdTerList.Cols[i].Width = MainDataList.HeaderStyles[keys[i]].Width;
                     this.gdTerList.Cols[i].AllowEditing = (i == COL_NEW_NUMBER);
-                    if (i != COL_NEW_NUMBER)
-                    {
-                        this.gdTerList.Cols[i].StyleNew.BackColor = SSConst.m_TitleGridColor;
-                    }
+                    // BaseGrid gives its first columns the title colour, which BeforeEdit treats as read-only.
+                    this.gdTerList.Cols[i].StyleNew.BackColor = (i == COL_NEW_NUMBER) ? SSConst.m_ColorEditable : SSConst.m_TitleGridColor;
                 }
                 this.gdTerList.ScrollBars = ScrollBars.Both;
                 foreach (string strNo in MainDataList.TerminalBaseList.Keys)

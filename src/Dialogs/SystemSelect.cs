@@ -158,8 +158,10 @@ namespace SupportTool.Dialogs
                             if (SSCommon.IsDBFile(files[intYusen]))
                             {
                                 // The full path is the key and only the folder name is shown, for
-                                // example "...\SystemData\SiteA" becomes "SiteA".
-                                string sub = files[intYusen].Replace(directryPath + "\\", "");
+                                // example "...\SystemData\SiteA" becomes "SiteA". The key is rebuilt
+                                // with '\\' because Mono joins the folder name with '/'.
+                                string sub = Path.GetFileName(files[intYusen]);
+                                files[intYusen] = directryPath + "\\" + sub;
                                 // GetDirectories returns each path once, so Add does not meet a
                                 // duplicate key here.
                                 m_DicFilePaths.Add(files[intYusen], sub);

@@ -4706,7 +4706,7 @@ namespace SupportTool.Transmissions
 
                 // 秘密鍵をPEM形式で秘密鍵ファイルに保存
                 var privateKey = (RsaPrivateCrtKeyParameters)keyPair.Private;
-                StringWriter sw = new StringWriter();
+                StringWriter sw = new StringWriter() { NewLine = "\r\n" };
                 PemWriter pw = new PemWriter(sw);
                 pw.WriteObject(privateKey, algo, strPassphrase.ToCharArray(), new SecureRandom());
                 pw.Writer.Close();
@@ -4714,7 +4714,7 @@ namespace SupportTool.Transmissions
 
                 // The encrypted PEM header holds the cipher name, a comma, and hex text up to the
                 // line end; that hex text is rewritten in upper case. The search depends on CRLF
-                // line ends, which StringWriter uses on Windows.
+                // line ends, so the writer uses them on every platform.
                 string priFileData = sw.ToString();
                 string findString = algo + ",";
                 int start = priFileData.IndexOf(findString) + findString.Length;

@@ -4,7 +4,8 @@
 //    on TCP_PORT_NUMBER: the reply carries the request's message type + 0x0100 and result 0000;
 //  - the IX-SOFT file transfer (Transmissions/IXFileTransfer.cs, TLS with a self-signed certificate
 //    made at start) on TCP_FILE_TRANSPORT_PORT_NUMBER: files put are stored in <folder>/<FileKind>/
-//    and served back from there.
+//    and served back from there. A public key sent by SetPubKey is kept in <folder>/authorized_keys (for an
+//    SSH server that takes the SFTP transfers of other models).
 // Usage: mono Station.exe <SupportSoftReadOnly.XML> [folder]
 using System;
 using System.IO;
@@ -151,6 +152,14 @@ namespace Station
                     Func<int, int> field = i => (request[HEADER + i * 4 + 2] << 8) | request[HEADER + i * 4 + 3];
                     Log(string.Format("  set time {0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}",
                         field(5) + 1900, field(4), field(3), field(2), field(1), field(0)));
+                    break;
+                case 0x0050: // SetPubKey: the key line (600 bytes) is allowed for SFTP login
+                    File.WriteAllText(Path.Combine(s_Folder, "authorized_keys"), Text(request, HEADER, 600) + "\n");
+                    Log("  public key stored in " + Path.Combine(s_Folder, "authorized_keys"));
+                    break;
+                case 0x0051: // DelPubKey
+                    File.Delete(Path.Combine(s_Folder, "authorized_keys"));
+                    Log("  public key removed");
                     break;
             }
             stream.Write(reply, 0, reply.Length);
