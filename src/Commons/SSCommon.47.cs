@@ -1043,6 +1043,13 @@ namespace SupportTool.Commons
             {
                 // Logged only; nothing above this thread could catch the exception.
                 WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
+                // On Mono the X11 driver can throw here while the main thread repaints, before
+                // the modal loop enables again the forms it disabled.
+                Form owner = ((object[])args)[0] as Form;
+                if (owner != null && owner.IsHandleCreated)
+                {
+                    owner.BeginInvoke(new MethodInvoker(EnableOpenForms));
+                }
                 return;
             }
             finally
@@ -1112,6 +1119,19 @@ namespace SupportTool.Commons
                     }
                 }
                 g_MsgForm = null;
+            }
+        }
+
+        /// <summary>Enables again the forms of this thread that a broken modal loop left disabled.</summary>
+        private static void EnableOpenForms()
+        {
+            foreach (Form frm in Application.OpenForms)
+            {
+                if (frm.Enabled && !frm.InvokeRequired)
+                {
+                    frm.Enabled = false;
+                    frm.Enabled = true;
+                }
             }
         }
 

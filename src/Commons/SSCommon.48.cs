@@ -457,6 +457,9 @@ namespace SupportTool.Commons
                     // With a pause on each side of MsgDialogEnd, the calling thread is held for at
                     // least 200 ms whenever a dialog exists.
                     Thread.Sleep(100);
+                    // Lets the close through fResult_FormClosing: on Mono only a closed (not hidden)
+                    // modal dialog re-enables the forms its ShowDialog disabled.
+                    g_EndFormFlag = true;
                     MsgDialogEnd();
                     Thread.Sleep(100);
                 }

@@ -371,7 +371,7 @@ namespace SupportTool.Commons
             else if (match.Groups[3].Success)
             {
                 Dictionary<string, string> dicUnlock = GetUnlockOperationGroup(rTDataList, match.Groups[3].Value);
-                if (dicUnlock != null && 1 < parts.Count)
+                if (dicUnlock != null && 1 < parts.Count && !string.IsNullOrEmpty(parts[0]))
                 {
                     dicUnlock[parts[0]] = string.Join("&&&", parts.Skip(1));
                 }

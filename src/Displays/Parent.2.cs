@@ -691,6 +691,8 @@ namespace SupportTool.Displays
                 //親フォームはこのフォームを指定する
                 m_PersonalForm.MdiParent = this;
 
+                // Mono keeps an AutoSize form at its content size even when docked; .NET fills.
+                m_PersonalForm.AutoSize = false;
                 m_PersonalForm.Dock = DockStyle.Fill; //2017/09/28 #11166
                 //フォームを開く
                 m_PersonalForm.Show();

@@ -3,10 +3,13 @@
 //  - the TCP command protocol (Transmissions/NetworkCommon.cs, CreateRequestHeader / ConversionReceiveMsg)
 //    on TCP_PORT_NUMBER: the reply carries the request's message type + 0x0100 and result 0000;
 //  - the IX-SOFT file transfer (Transmissions/IXFileTransfer.cs, TLS with a self-signed certificate
-//    made at start) on TCP_FILE_TRANSPORT_PORT_NUMBER: files put are stored in <folder>/<FileKind>/
-//    and served back from there. A public key sent by SetPubKey is kept in <folder>/authorized_keys (for an
-//    SSH server that takes the SFTP transfers of other models).
-// Usage: mono Station.exe <SupportSoftReadOnly.XML> [folder]
+//    made at start) on TCP_FILE_TRANSPORT_PORT_NUMBER: files put are stored in <folder> and served back.
+// The setting file named by SettingUpdate is the one SettingDownload names. A public key sent by
+// SetPubKey is kept in <folder>/authorized_keys, for an SSH server whose SFTP upload folder is <folder>
+// (other models transfer files by SFTP).
+// Usage: mono Station.exe <SupportSoftReadOnly.XML> [folder] [key]
+// "key": a model that takes SFTP logins by key only (IX-MV7 and the other models outside
+// Device.IsIxTerminal); its FtpGet reply has no password, so the program registers a key.
 using System;
 using System.IO;
 using System.Linq;
@@ -33,16 +36,16 @@ namespace Station
     {
         // Header of a request: command 2, ID (Base64) 44, password (Base64) 44, reserve, total size.
         private const int HEADER = 94;
-        private static readonly string[] Kinds = { "None", "SettingFile", "SoundFile", "SoundFileList", "SucheduleFile",
-            "SifCommunicatingSettingFile", "SifParameterSettingFile", "ServerCertificate", "CACertificate", "CSRFile" };
         private static string s_Folder;
+        private static string s_SettingFile;
+        private static bool s_KeyLogin;
         private static X509Certificate2 s_Certificate;
 
         private static int Main(string[] args)
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: Station.exe <SupportSoftReadOnly.XML> [folder]");
+                Console.Error.WriteLine("usage: Station.exe <SupportSoftReadOnly.XML> [folder] [key]");
                 return 2;
             }
             XDocument config = XDocument.Load(args[0]);
@@ -50,6 +53,7 @@ namespace Station
                 .First(e => (string)e.Attribute("KEYNAME") == key).Attribute("VALUE").Value);
             s_Folder = Path.GetFullPath(args.Length > 1 ? args[1] : "station-files");
             Directory.CreateDirectory(s_Folder);
+            s_KeyLogin = args.Length > 2 && args[2] == "key";
             s_Certificate = CreateCertificate();
 
             Listen(port("TCP_PORT_NUMBER"), HandleCommand);
@@ -117,17 +121,24 @@ namespace Station
                 case 0x0003: // FtpGet: user, password (Base64, as sent), transfer host
                 case 0x0033: // FtpGetVer3
                     PutText(reply, 8, 44, id);
-                    Array.Copy(request, 46, reply, 52, 44);
+                    if (!s_KeyLogin)
+                    {
+                        Array.Copy(request, 46, reply, 52, 44);
+                    }
                     IPAddress host = ((IPEndPoint)client.Client.LocalEndPoint).Address;
                     byte[] address = host.GetAddressBytes();
                     Array.Copy(address, 0, reply, 96, address.Length);
                     break;
                 case 0x000A: // SettingUpdate: kind, file name; the file must have been put
                 case 0x0031: // SettingUpdateVer2
-                    string updated = Text(request, 95, 64);
-                    bool exists = File.Exists(Path.Combine(s_Folder, Kinds[1], Path.GetFileName(updated)));
+                    string updated = Path.GetFileName(Text(request, 95, 64));
+                    bool exists = File.Exists(Path.Combine(s_Folder, updated));
                     Log("  setting update [" + updated + "] " + (exists ? "applied" : "not found"));
-                    if (!exists)
+                    if (exists)
+                    {
+                        s_SettingFile = updated;
+                    }
+                    else
                     {
                         reply[3] = 1; // 0001: command failed
                     }
@@ -135,14 +146,13 @@ namespace Station
                     break;
                 case 0x000B: // SettingDownload: name of the setting file held
                 case 0x0032: // SettingDownloadVer2
-                    FileInfo latest = new DirectoryInfo(Path.Combine(s_Folder, Kinds[1])).GetFiles().OrderBy(f => f.LastWriteTimeUtc).LastOrDefault();
-                    if (latest == null)
+                    if (s_SettingFile == null)
                     {
                         reply[3] = 1;
                         break;
                     }
-                    Log("  setting file [" + latest.Name + "]");
-                    PutText(reply, 8, 64, latest.Name);
+                    Log("  setting file [" + s_SettingFile + "]");
+                    PutText(reply, 8, 64, s_SettingFile);
                     reply[72] = 1;
                     break;
                 case 0x000C: // SettingDownloadFix
@@ -199,17 +209,15 @@ namespace Station
                 int kind = BigEndianInt(ReadExactly(ssl, 4));
                 string name = Encoding.UTF8.GetString(ReadExactly(ssl, BigEndianInt(ReadExactly(ssl, 2))));
                 long length = BitConverter.ToInt64(ReadExactly(ssl, 8).Reverse().ToArray(), 0);
-                string folder = Path.Combine(s_Folder, kind >= 0 && kind < Kinds.Length ? Kinds[kind] : kind.ToString());
-                string path = Path.Combine(folder, Path.GetFileName(name));
+                string path = Path.Combine(s_Folder, Path.GetFileName(name));
                 if (op == 'P')
                 {
-                    Directory.CreateDirectory(folder);
                     using (FileStream fs = File.Create(path))
                     {
                         Copy(ssl, fs, length);
                     }
                     ssl.WriteByte(0);
-                    Log("put " + path + " (" + length + " bytes)");
+                    Log("put " + path + " (kind " + kind + ", " + length + " bytes)");
                 }
                 else if (op == 'G' && File.Exists(path))
                 {
@@ -224,7 +232,7 @@ namespace Station
                     {
                         fs.CopyTo(ssl);
                     }
-                    Log("get " + path + " (" + size + " bytes)");
+                    Log("get " + path + " (kind " + kind + ", " + size + " bytes)");
                 }
                 else
                 {

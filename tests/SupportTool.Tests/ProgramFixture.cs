@@ -41,7 +41,12 @@ namespace SupportTool.Tests
 
         private Parent m_Parent;
         /// <summary>The main window, built as Login builds it (not shown).</summary>
-        public Parent MainForm => m_Parent ?? (m_Parent = Ui.Run(() => new Parent()));
+        public Parent MainForm => m_Parent ?? (m_Parent = Ui.Run(() =>
+        {
+            var p = new Parent();
+            var h = p.Handle; // Invoke needs the handle; the window stays hidden
+            return p;
+        }));
 
         public const string SystemName = "Site01";
         public string SystemPath => DataPath + "\\SystemData\\" + SystemName;
@@ -79,8 +84,21 @@ namespace SupportTool.Tests
             m_Created = true;
         }
 
+        /// <summary>Copies the created system's folder and database under another name (a second system on disk).</summary>
+        public void CopySystem(string name)
+        {
+            string src = Path.Combine(DataPath, "SystemData", SystemName), dst = Path.Combine(DataPath, "SystemData", name);
+            foreach (var d in Directory.GetDirectories(src, "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(dst + d.Substring(src.Length));
+            foreach (var f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
+                File.Copy(f, dst + f.Substring(src.Length), true);
+            File.Copy(Path.Combine(DataPath, "SystemData", "NewIXSystem" + SystemName + ".db"),
+                Path.Combine(DataPath, "SystemData", "NewIXSystem" + name + ".db"), true);
+        }
+
         public void Dispose()
         {
+            if (Environment.GetEnvironmentVariable("SST_KEEP") != null) return;
             try { Directory.Delete(Path.GetDirectoryName(DataPath), true); } catch (IOException) { }
         }
     }

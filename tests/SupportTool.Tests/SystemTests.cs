@@ -5,6 +5,8 @@ using System.Xml.Linq;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Sql;
+using System.Windows.Forms;
+using SupportTool.Dialogs;
 using Xunit;
 
 namespace SupportTool.Tests
@@ -41,6 +43,78 @@ namespace SupportTool.Tests
                 }
             }
             finally { SQLCommon.CloseDataBese(ref c); }
+            Assert.Equal(3, MainDataList.TerminalBaseList.Count);
+        }
+    
+        [Fact]
+        public void SystemSelectLoadsAnotherSystem()
+        {
+            m_Fx.CopySystem("Site02");
+            try
+            {
+                Select("Site02");
+                Assert.Equal("Site02", MainDataList.SystemData.SystemName);
+                Assert.EndsWith("Site02", SSCommon.g_LoadSystemDirectry);
+                Assert.Equal(3, MainDataList.TerminalBaseList.Count);
+                Assert.Contains("Site02", SSCommon.TBDataListRead(MainDataList.TerminalBaseList.Values.First(), "LoadDirectory"));
+            }
+            finally
+            {
+                Select(ProgramFixture.SystemName);
+            }
+            Assert.Equal(ProgramFixture.SystemName, MainDataList.SystemData.SystemName);
+        }
+
+        private void Select(string name)
+        {
+            Ui.Run(() =>
+            {
+                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
+                {
+                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
+                    Priv.Call(dlg, "btnExe_Click");
+                    Assert.Equal(SystemSelect.CloseMode.OK, dlg.ClosedMode);
+                }
+            });
+        }
+
+        [Fact]
+        public void SystemDeleteRemovesTheChosenSystemButNotTheLoadedOne()
+        {
+            m_Fx.CopySystem("Old");
+            string oldDir = Path.Combine(m_Fx.DataPath, "SystemData", "Old");
+            string oldDb = Path.Combine(m_Fx.DataPath, "SystemData", "NewIXSystemOld.db");
+            Ui.Run(() =>
+            {
+                using (var dlg = new SystemDelete())
+                {
+                    var cmb = Priv.Get<ComboBox>(dlg, "cmbSystem");
+                    Assert.DoesNotContain(ProgramFixture.SystemName, cmb.Items.Cast<string>());
+                    cmb.SelectedItem = "Old";
+                    Priv.Call(dlg, "btnExe_Click");
+                    Assert.DoesNotContain("Old", cmb.Items.Cast<string>());
+                }
+            });
+            Assert.False(Directory.Exists(oldDir));
+            Assert.False(File.Exists(oldDb));
+            Assert.True(File.Exists(m_Fx.DbPath));
+        }
+    
+        [Fact]
+        public void NewSystemWizardRefusesTheNameOfAnExistingSystem()
+        {
+            long size = new FileInfo(m_Fx.DbPath).Length;
+            Ui.Run(() =>
+            {
+                using (var dlg = new NewSystemCreate(m_Fx.MainForm, false))
+                {
+                    Priv.SetText(dlg, "txtSysName", ProgramFixture.SystemName);
+                    Priv.SetText(dlg, "txtIxmv7", "1");
+                    Priv.Call(dlg, "btnOk_Click");
+                }
+            });
+            Assert.Equal(new[] { MessageCommon.MsgErrNewSysOverlap }, Ui.Boxes);
+            Assert.Equal(size, new FileInfo(m_Fx.DbPath).Length);
             Assert.Equal(3, MainDataList.TerminalBaseList.Count);
         }
     }

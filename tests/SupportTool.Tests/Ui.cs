@@ -15,6 +15,9 @@ namespace SupportTool.Tests
         private static Control s_Host;
         private static readonly object s_Lock = new object();
 
+        /// <summary>Folder that a folder browser dialog opened by the code returns (null: it is cancelled).</summary>
+        public static string FolderToPick { get; set; }
+
         /// <summary>Texts of the message boxes answered during the last <see cref="Run"/>.</summary>
         public static List<string> Boxes { get; } = new List<string>();
 
@@ -87,6 +90,14 @@ namespace SupportTool.Tests
                         System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
                     Boxes.Add(Convert.ToString(text ?? f.Text));
                     f.DialogResult = answer;
+                }
+                else if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm" && f.Visible)
+                {
+                    const System.Reflection.BindingFlags F = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    var owner = f.GetType().GetField("owner", F).GetValue(f) as FolderBrowserDialog;
+                    if (owner == null) continue;
+                    typeof(FolderBrowserDialog).GetField("selectedPath", F).SetValue(owner, FolderToPick ?? string.Empty);
+                    f.DialogResult = FolderToPick == null ? DialogResult.Cancel : DialogResult.OK;
                 }
             }
         }
