@@ -108,7 +108,7 @@ namespace SupportTool.Tests
         }
 
         [Fact]
-        public void FileTransferPutsAndGetsAFileOverTls()
+        public async Task FileTransferPutsAndGetsAFileOverTls()
         {
             var cert = new X509Certificate2(Path.Combine(m_Fx.AppPath, "Data", "station.pfx"), "test");
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -158,7 +158,7 @@ namespace SupportTool.Tests
                 Assert.True(ft.Put(src, IXFileTransfer.FileKind.SettingFile, "config-0001.txt"));
                 Assert.True(ft.Get(dst, "config-0001.txt", IXFileTransfer.FileKind.SettingFile));
                 Assert.Equal(File.ReadAllBytes(src), File.ReadAllBytes(dst));
-                Assert.True(server.Wait(5000));
+                Assert.Same(server, await Task.WhenAny(server, Task.Delay(5000)));
             }
             finally { listener.Stop(); }
         }

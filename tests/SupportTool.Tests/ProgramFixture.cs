@@ -40,9 +40,10 @@ namespace SupportTool.Tests
         }
 
         private Parent m_Parent;
-        /// <summary>The main window, built as Login builds it (not shown).</summary>
+        /// <summary>The main window, built after the login window as the program does (neither is shown).</summary>
         public Parent MainForm => m_Parent ?? (m_Parent = Ui.Run(() =>
         {
+            new Login().Dispose(); // loads the shared icons the screens use
             var p = new Parent();
             var h = p.Handle; // Invoke needs the handle; the window stays hidden
             return p;
