@@ -96,6 +96,18 @@ namespace C1.Win.C1FlexGrid
             hbar.Visible = showH;
             vbar.SetBounds(ClientSize.Width - vbar.Width, 0, vbar.Width, ClientSize.Height - (showH ? hbar.Height : 0));
             hbar.SetBounds(0, ClientSize.Height - hbar.Height, ClientSize.Width - (showV ? vbar.Width : 0), hbar.Height);
+            // Mono's X11 driver moves a thumb by a window copy and then waits for an X event that
+            // the progress dialog's thread may take first: the bars follow once the handler returns.
+            if (!IsHandleCreated) SetBars();
+            else if (!barsQueued) { barsQueued = true; BeginInvoke(new MethodInvoker(SetBars)); }
+        }
+
+        private bool barsQueued;
+
+        private void SetBars()
+        {
+            barsQueued = false;
+            if (IsDisposed) return;
             SetBar(vbar, RowsFrozenEnd, MaxTop(true), Rows.Count, TopRow);
             SetBar(hbar, ColsFrozenEnd, MaxTop(false), Cols.Count, LeftCol);
         }
