@@ -155,6 +155,10 @@ namespace SupportTool.Commons
                                     SupportData.IPv6MulticastAddress = keyValue;
                                     break;
 
+                                case "UDP_BROADCAST_ADDRESS":                    // IPv4ブロードキャストアドレス
+                                    SupportData.UDPBroadcastAddress = keyValue;
+                                    break;
+
                                 case "WRITE_LOG":                                // ログファイルへの書込の有無
                                     SupportData.bWriteLog = TryParseBoolean(keyValue);
                                     break;

@@ -170,6 +170,10 @@ namespace SupportTool.ConfigFiles
         /// </summary>
         private string m_IPv6MulticastAddress = string.Empty;
 
+        // IPv4ブロードキャストアドレス（検索の送信先。未設定は255.255.255.255）
+        public const string KEY_SS_UDP_BROADCAST_ADDRESS = "UDP_BROADCAST_ADDRESS";
+        private string m_UDPBroadcastAddress = "255.255.255.255";
+
         // ログ出力設定
         public const string KEY_SS_WRITE_LOG = "WRITE_LOG";
         // ログ出力設定
@@ -994,6 +998,13 @@ namespace SupportTool.ConfigFiles
         {
             get { return this.m_IPv6MulticastAddress; }
             set { this.m_IPv6MulticastAddress = value; }
+        }
+
+        // IPv4ブロードキャストアドレス
+        public string UDPBroadcastAddress
+        {
+            get { return this.m_UDPBroadcastAddress; }
+            set { this.m_UDPBroadcastAddress = value; }
         }
 
         // ログ出力

@@ -354,7 +354,7 @@ namespace SupportTool.Transmissions
 				if (m_UDPClient != null)
 				{
 					//UDPブロードキャストを送信
-					m_UDPClient.Send(sendMsg, sendMsg.Length, new IPEndPoint(IPAddress.Parse("255.255.255.255"), MainDataList.SupportData.iUDPPortNumber));
+					m_UDPClient.Send(sendMsg, sendMsg.Length, new IPEndPoint(IPAddress.Parse(MainDataList.SupportData.UDPBroadcastAddress), MainDataList.SupportData.iUDPPortNumber));
 					bResult = true;
 				}
 				else if (stTemp.Equals("IPv6")) //IPv6でマルチキャスト
