@@ -470,7 +470,7 @@ namespace SupportTool.Controls
             this.rbTimeUnitSec.TabStop = true;
             this.rbTimeUnitSec.Text = "3[sec]-600[sec]";
             this.rbTimeUnitSec.UseVisualStyleBackColor = false;
-            this.rbTimeUnitSec.Value = null;
+            this.rbTimeUnitSec.Value = "2";
             // 
             // txtDecisionTime
             // 
@@ -493,7 +493,7 @@ namespace SupportTool.Controls
             this.rbTimeUnitMsec.TabStop = true;
             this.rbTimeUnitMsec.Text = "200[msec]-2000[msec]";
             this.rbTimeUnitMsec.UseVisualStyleBackColor = false;
-            this.rbTimeUnitMsec.Value = null;
+            this.rbTimeUnitMsec.Value = "1";
             // 
             // rbTimeUnitZero
             // 
@@ -507,7 +507,7 @@ namespace SupportTool.Controls
             this.rbTimeUnitZero.TabStop = true;
             this.rbTimeUnitZero.Text = "0(edge)";
             this.rbTimeUnitZero.UseVisualStyleBackColor = false;
-            this.rbTimeUnitZero.Value = null;
+            this.rbTimeUnitZero.Value = "0";
             // 
             // lblDecisionTime
             // 
