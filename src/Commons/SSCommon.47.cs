@@ -1043,13 +1043,6 @@ namespace SupportTool.Commons
             {
                 // Logged only; nothing above this thread could catch the exception.
                 WriteLog("Exception::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
-                // On Mono the X11 driver can throw here while the main thread repaints, before
-                // the modal loop enables again the forms it disabled.
-                Form owner = ((object[])args)[0] as Form;
-                if (owner != null && owner.IsHandleCreated)
-                {
-                    owner.BeginInvoke(new MethodInvoker(EnableOpenForms));
-                }
                 return;
             }
             finally
@@ -1122,19 +1115,6 @@ namespace SupportTool.Commons
             }
         }
 
-        /// <summary>Enables again the forms of this thread that a broken modal loop left disabled.</summary>
-        private static void EnableOpenForms()
-        {
-            foreach (Form frm in Application.OpenForms)
-            {
-                if (frm.Enabled && !frm.InvokeRequired)
-                {
-                    frm.Enabled = false;
-                    frm.Enabled = true;
-                }
-            }
-        }
-
         public static void MsgDialogEnd()
         {
             try
@@ -1160,6 +1140,11 @@ namespace SupportTool.Commons
                         // form and sets g_MsgForm to null.
                         g_MsgForm.Close();
                         Thread.Sleep(100);
+                        // A dialog shown without its own thread (Mono) has no thread to clear it.
+                        if (g_MsgForm != null && !g_MsgForm.Modal)
+                        {
+                            g_MsgForm = null;
+                        }
                     }
                 }
             }

@@ -545,6 +545,18 @@ namespace SupportTool.Commons
                     }
                 }
 
+                // Mono's X11 driver is not safe with a second thread pumping events (the main
+                // thread's scroll waits for an event that thread takes), so there the dialog is
+                // shown on the calling thread.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    g_MsgFormThread = null;
+                    g_MsgForm = CreateShowDialog((Form)objMsg[0], (string)objMsg[1], (string)objMsg[2]);
+                    g_MsgForm.Show();
+                    g_MsgForm.Refresh();
+                    return;
+                }
+
                 // A new thread is always created, and the whole objMsg array is passed to it
                 // unchanged. The previous reference in g_MsgFormThread is replaced.
                 g_MsgFormThread = new Thread(new ParameterizedThreadStart(MsgFormThread));

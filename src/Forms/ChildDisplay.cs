@@ -18,6 +18,8 @@ namespace SupportTool.Forms
         {
             this.FormBorderStyle = FormBorderStyle.None;
             this.ControlBox = false;
+            // 画面は SetControlFocus で AutoScrollPosition を使ってスクロールする
+            this.AutoScroll = true;
         }
     }
 }
