@@ -33,10 +33,13 @@ namespace Microsoft.VisualBasic.PowerPacks
         /// <summary>Repaints the container.</summary>
         public void Refresh()
         {
-            if (Container != null) Container.Invalidate();
+            if (Container != null) Container.UpdateShapes();
         }
 
         internal abstract void Draw(Graphics g, Pen pen);
+
+        /// <summary>Adds the pixels the shape covers, w around its outline, to the region.</summary>
+        internal abstract void AddBounds(Region region, int w);
     }
 
     /// <summary>A line from (X1,Y1) to (X2,Y2).</summary>
@@ -52,6 +55,12 @@ namespace Microsoft.VisualBasic.PowerPacks
         internal override void Draw(Graphics g, Pen pen)
         {
             g.DrawLine(pen, m_X1, m_Y1, m_X2, m_Y2);
+        }
+
+        internal override void AddBounds(Region region, int w)
+        {
+            region.Union(Rectangle.FromLTRB(System.Math.Min(m_X1, m_X2) - w, System.Math.Min(m_Y1, m_Y2) - w,
+                System.Math.Max(m_X1, m_X2) + w + 1, System.Math.Max(m_Y1, m_Y2) + w + 1));
         }
     }
 
@@ -74,6 +83,18 @@ namespace Microsoft.VisualBasic.PowerPacks
         {
             g.DrawRectangle(pen, m_Location.X, m_Location.Y, m_Size.Width, m_Size.Height);
         }
+
+        internal override void AddBounds(Region region, int w)
+        {
+            Rectangle outer = new Rectangle(m_Location, m_Size);
+            outer.Inflate(w, w);
+            outer.Width++;
+            outer.Height++;
+            Rectangle inner = new Rectangle(m_Location, m_Size);
+            inner.Inflate(-w, -w);
+            region.Union(outer);
+            if (inner.Width > 0 && inner.Height > 0) region.Exclude(inner);
+        }
     }
 
     /// <summary>The shapes of a ShapeContainer.</summary>
@@ -94,7 +115,7 @@ namespace Microsoft.VisualBasic.PowerPacks
                 shape.Container = m_Owner;
                 m_Shapes.Add(shape);
             }
-            m_Owner.Invalidate();
+            m_Owner.UpdateShapes();
         }
 
         public IEnumerator<Shape> GetEnumerator() { return m_Shapes.GetEnumerator(); }
@@ -119,6 +140,21 @@ namespace Microsoft.VisualBasic.PowerPacks
         }
 
         public ShapeCollection Shapes { get; private set; }
+
+        /// <summary>
+        /// Limits the control to the shapes' pixels: Mono may stack it above the other controls,
+        /// and its transparent background would hide them.
+        /// </summary>
+        internal void UpdateShapes()
+        {
+            Region region = new Region(Rectangle.Empty);
+            foreach (Shape shape in Shapes)
+            {
+                shape.AddBounds(region, shape.BorderWidth);
+            }
+            Region = region;
+            Invalidate();
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
