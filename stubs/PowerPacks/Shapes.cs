@@ -37,9 +37,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         }
 
         internal abstract void Draw(Graphics g, Pen pen);
-
-        /// <summary>Adds the pixels the shape covers, w around its outline, to the region.</summary>
-        internal abstract void AddBounds(Region region, int w);
     }
 
     /// <summary>A line from (X1,Y1) to (X2,Y2).</summary>
@@ -55,12 +52,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         internal override void Draw(Graphics g, Pen pen)
         {
             g.DrawLine(pen, m_X1, m_Y1, m_X2, m_Y2);
-        }
-
-        internal override void AddBounds(Region region, int w)
-        {
-            region.Union(Rectangle.FromLTRB(System.Math.Min(m_X1, m_X2) - w, System.Math.Min(m_Y1, m_Y2) - w,
-                System.Math.Max(m_X1, m_X2) + w + 1, System.Math.Max(m_Y1, m_Y2) + w + 1));
         }
     }
 
@@ -82,18 +73,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         internal override void Draw(Graphics g, Pen pen)
         {
             g.DrawRectangle(pen, m_Location.X, m_Location.Y, m_Size.Width, m_Size.Height);
-        }
-
-        internal override void AddBounds(Region region, int w)
-        {
-            Rectangle outer = new Rectangle(m_Location, m_Size);
-            outer.Inflate(w, w);
-            outer.Width++;
-            outer.Height++;
-            Rectangle inner = new Rectangle(m_Location, m_Size);
-            inner.Inflate(-w, -w);
-            region.Union(outer);
-            if (inner.Width > 0 && inner.Height > 0) region.Exclude(inner);
         }
     }
 
@@ -124,41 +103,40 @@ namespace Microsoft.VisualBasic.PowerPacks
     }
 
     /// <summary>
-    /// A transparent control that paints the shapes added to it. The designer files place it over
-    /// the parent's client area and add it last, so it lies behind the other controls; it is
-    /// anchored on all sides to follow the parent's size.
+    /// Holds the shapes and paints them on its parent, under the parent's other controls, as the
+    /// real container does. It stays hidden itself: on Mono a transparent control over the parent
+    /// would hide the controls that the X server stacks below it.
     /// </summary>
     public class ShapeContainer : UserControl
     {
+        private Control m_PaintedParent;
+
         public ShapeContainer()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer |
-                ControlStyles.ResizeRedraw, true);
-            BackColor = Color.Transparent;
+            Visible = false;
             Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             Shapes = new ShapeCollection(this);
         }
 
         public ShapeCollection Shapes { get; private set; }
 
-        /// <summary>
-        /// Limits the control to the shapes' pixels: Mono may stack it above the other controls,
-        /// and its transparent background would hide them.
-        /// </summary>
+        /// <summary>Repaints the shapes on the parent.</summary>
         internal void UpdateShapes()
         {
-            Region region = new Region(Rectangle.Empty);
-            foreach (Shape shape in Shapes)
-            {
-                shape.AddBounds(region, shape.BorderWidth);
-            }
-            Region = region;
-            Invalidate();
+            if (Parent != null) Parent.Invalidate(Bounds, false);
         }
 
-        protected override void OnPaint(PaintEventArgs e)
+        protected override void OnParentChanged(System.EventArgs e)
         {
-            base.OnPaint(e);
+            base.OnParentChanged(e);
+            if (m_PaintedParent != null) m_PaintedParent.Paint -= Parent_Paint;
+            m_PaintedParent = Parent;
+            if (m_PaintedParent != null) m_PaintedParent.Paint += Parent_Paint;
+        }
+
+        private void Parent_Paint(object sender, PaintEventArgs e)
+        {
+            e.Graphics.TranslateTransform(Left, Top);
             foreach (Shape shape in Shapes)
             {
                 using (Pen pen = new Pen(shape.BorderColor, shape.BorderWidth))
@@ -166,6 +144,7 @@ namespace Microsoft.VisualBasic.PowerPacks
                     shape.Draw(e.Graphics, pen);
                 }
             }
+            e.Graphics.TranslateTransform(-Left, -Top);
         }
     }
 }
