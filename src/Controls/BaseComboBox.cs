@@ -56,6 +56,22 @@ namespace SupportTool.Controls
         }
 
         /// <summary>
+        /// 表示文字列。空文字で選択を解除する（Mono の DropDownList は空文字では選択を残す）
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (this.DropDownStyle == ComboBoxStyle.DropDownList && string.IsNullOrEmpty(value))
+                {
+                    this.SelectedIndex = -1;
+                }
+                base.Text = value;
+            }
+        }
+
+        /// <summary>
         /// 項目のクリア（SetItemsで設定した項目も含む）
         /// </summary>
         public void ClearItems()
