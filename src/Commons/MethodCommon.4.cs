@@ -36,6 +36,7 @@ namespace SupportTool.Commons
                 { "IX-SPMIC", MainDataList.DeviceTypes[SSCommon.GetKeyNo("IX-SPMIC")].TypeName },
                 { "IXW-MA", MainDataList.DeviceTypes[SSCommon.GetKeyNo("IXW-MA")].TypeName },
                 { "IX-MV", MainDataList.DeviceTypes[SSCommon.GetKeyNo("IX-MV")].TypeName },
+                { "IX-SOFT", MainDataList.DeviceTypes[SSCommon.GetKeyNo("IX-SOFT")].TypeName },
                 { "IX-DA", SSConstLanguage.LanguageData.FwVerUpLblDeviceDA},
                 { "IX-BA", SSConstLanguage.LanguageData.FwVerUpLblDeviceBA},
                 { "IX-DB", MainDataList.DeviceTypes[SSCommon.GetKeyNo("IX-DB")].TypeName },

@@ -207,8 +207,7 @@ namespace SupportTool.Commons
             "PA_CONTACT_INPUT4_DST_GRUP:PA_CONTACT_INPUT4_DST_TARGET,PA_CONTACT_INPUT4_DST_GNO,PA_CONTACT_INPUT4_DST_PRIORITY,PA_CONTACT_INPUT4_DST_SOUND_NO,PA_CONTACT_INPUT4_DST_SOUND_CUSTOM,PA_CONTACT_INPUT4_DST_RINGING_COUNT",
             "FU_CALL_TONE_KIND_VER2:CA_CONTACT_INPUT1_CALL_TONE_KIND_NO",
             "FU_CALL_RING_TIME:CA_CONTACT_INPUT1_CALL_RING_COUNT", "FU_PAGING_MAX:PA_PAGING_MAX",
-            "FU_PAGING_NOTICE_TONE_KIND:_NO,_CUSTOM", "FU_DST_EMAIL_ADDR_1_SEND_TIME:_HOUR,_MINUTE",
-            "FU_DST_EMAIL_ADDR_2_SEND_TIME:_HOUR,_MINUTE", "FU_DST_EMAIL_ADDR_3_SEND_TIME:_HOUR,_MINUTE",
+            "FU_PAGING_NOTICE_TONE_KIND:_NO,_CUSTOM",
             "FU_REC_SUPERVISION_TRIGGER:_CALLRECEIVE,_CALLING,_MONITOR,_CALLSEND,_TALKING,_MONITORED,_SCHED",
             "FU_LOCATION_MESSAGE_TALK:_NO,_CUSTOM",
             "FU_RECEIPT_COMPANYNAME_SPACE:_TEXT,_FONT_SIZE,_FONT_WEIGHT,_FONT_COLOR",
@@ -221,6 +220,13 @@ namespace SupportTool.Commons
             "DS_TALK_START_MESSAGE_KIND:_NO,_CUSTOM", "DS_MONITORING_NOTICE_TONE_KIND:_NO,_CUSTOM",
             "DS_AUTO_LINE_SUPERVISION:_INTERVAL,_WEEK,_START_H,_START_M",
             "DS_AUTO_FAULT_SUPERVISION:_INTERVAL,_WEEK,_START_H,_START_M");
+
+        //! 宛先ごとの送信有無と件名を持つメール送信トリガーのキー（_1～_n, _SUBJECT）
+        private static readonly string[] m_MailTriggerKeys = {
+            "FU_NORMAL_CALL", "FU_NORMAL_CALL_RECEIVE", "FU_PRIOR_CALL", "FU_PRIOR_CALL_RECEIVE", "FU_URGENT_CALL",
+            "FU_URGENT_CALL_RECEIVE", "FU_UNLOCK_STATE_NOTIFY", "FU_CALL_FAIL", "FU_RESTORED_NOTIFY", "FU_DATALINK_ERROR",
+            "FU_DEVICE_RESTART", "FU_SD_ERROR", "FU_REC_FULL", "FU_LINE_SUPERVISION_NORMAL", "FU_LINE_SUPERVISION_ABNORMAL",
+            "FU_TROUBLE_SUPERVISION_NORMAL", "FU_TROUBLE_SUPERVISION_ABNORMAL", "FU_PERIODIC_SEND_LOG" };
 
         //! "." 区切りで _1～_4 に分けるIPv4アドレスのキー
         private static readonly string[] m_IPv4SettingKeys = {
@@ -495,6 +501,24 @@ namespace SupportTool.Commons
             {
                 AddSelectLimitData(ref rTDataList, "CA_CONTACT_INPUT1_CALL_RING_TIME", strValue,
                     "CA_CONTACT_INPUT1_CALL_RING_TIME_TEXT", "CA_CONTACT_INPUT1_CALL_RING_TIME_TEXT_FOR_JATE");
+            }
+            else if (m_MailTriggerKeys.Contains(strKey))
+            {
+                // 宛先は IX-SOFT が10件、ほかは3件で、最後が件名
+                bool blnSoft = MainDataList.DeviceTypes.ContainsKey(strDevType ?? string.Empty) && SSConst.DEV_TYPE_NAME_IX_SOFT == MainDataList.DeviceTypes[strDevType].KeyName;
+                int intAddr = blnSoft ? 10 : 3;
+                for (int i = 0; i < intAddr; i++)
+                {
+                    TDataAdd(ref rTDataList, strKey + "_" + (i + 1), GetArrayItem(parts, i));
+                }
+                TDataAdd(ref rTDataList, strKey + "_SUBJECT", GetArrayItem(parts, intAddr));
+            }
+            else if (Regex.IsMatch(strKey, @"^FU_DST_EMAIL_ADDR_\d+_SEND_TIME$"))
+            {
+                // 時:分（書出しは ":" で結合する）
+                string[] hm = strValue.Split(':');
+                TDataAdd(ref rTDataList, strKey + "_HOUR", hm[0]);
+                TDataAdd(ref rTDataList, strKey + "_MINUTE", GetArrayItem(hm.ToList(), 1));
             }
             else if ("NE_SIP_HEALTCH_CHECK_TIMER" == strKey)
             {
