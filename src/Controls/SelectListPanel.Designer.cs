@@ -15,6 +15,12 @@ namespace SupportTool.Controls
         /// <summary>切替項目コンボボックス</summary>
         private BaseComboBoxNoEdit cmbBox1;
 
+        /// <summary>機能ボタン1</summary>
+        private Button btnButton1;
+
+        /// <summary>機能ボタン2</summary>
+        private Button btnButton2;
+
         /// <summary>
         /// パネルにコントロールを追加する（行・列ボタンと注意事項は基本パネルのもの）
         /// </summary>
@@ -24,6 +30,8 @@ namespace SupportTool.Controls
             {
                 lblCondition_T1 = new Label();
                 cmbBox1 = new BaseComboBoxNoEdit();
+                btnButton1 = new Button();
+                btnButton2 = new Button();
                 SuspendLayout();
                 //
                 // lblCondition_T1
@@ -42,6 +50,26 @@ namespace SupportTool.Controls
                 cmbBox1.TabIndex = 3;
                 cmbBox1.Visible = false;
                 //
+                // btnButton1
+                //
+                btnButton1.Font = new Font(SSCommon.g_DefaultFont, 9);
+                btnButton1.BackColor = SystemColors.Control;
+                btnButton1.Location = new Point(BasePanel.BUTTON_LOCATIN_PTN2, BasePanel.MID_LABEL_Y_POSITION);
+                btnButton1.Name = "btnButton1";
+                btnButton1.Size = new Size(100, 23);
+                btnButton1.TabIndex = 4;
+                btnButton1.Visible = false;
+                //
+                // btnButton2
+                //
+                btnButton2.Font = new Font(SSCommon.g_DefaultFont, 9);
+                btnButton2.BackColor = SystemColors.Control;
+                btnButton2.Location = new Point(BasePanel.BUTTON_LOCATIN_PTN2, BasePanel.MID_LABEL_Y_POSITION);
+                btnButton2.Name = "btnButton2";
+                btnButton2.Size = new Size(100, 23);
+                btnButton2.TabIndex = 5;
+                btnButton2.Visible = false;
+                //
                 // SelectListPanel
                 //
                 Controls.Add(m_BasePanel.gpDispRows);
@@ -50,6 +78,8 @@ namespace SupportTool.Controls
                 Controls.Add(m_BasePanel.rTextCaution);
                 Controls.Add(lblCondition_T1);
                 Controls.Add(cmbBox1);
+                Controls.Add(btnButton1);
+                Controls.Add(btnButton2);
                 Dock = DockStyle.Fill;
                 Height = PANEL_HEIGHT;
             }

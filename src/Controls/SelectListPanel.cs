@@ -1,11 +1,15 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Drawing;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
+using SupportTool.Dialogs;
 using SupportTool.Displays;
 using SupportTool.Sql;
 
@@ -15,8 +19,9 @@ namespace SupportTool.Controls
     /// 一覧表示（リスト）画面の下部パネル
     /// </summary>
     /// <remarks>
-    /// 端末行の表示切替（前へ・次へ・表示）、一斉放送の列の表示切替、ページング設定の
-    /// 接点入力の切替、注意事項（ID・パスワードの警告）を表示する。
+    /// 端末行の表示切替（前へ・次へ・表示）、一斉放送・IPアドレス端末帳・ネットワークカメラ
+    /// アドレス帳の列の表示切替、ページング設定の接点入力の切替、ネットワークカメラ登録の
+    /// ボタン、注意事項（ID・パスワードの警告）を表示する。
     /// </remarks>
     public partial class SelectListPanel : Panel
     {
@@ -53,24 +58,42 @@ namespace SupportTool.Controls
 
                 m_BasePanel.txtBoxTermRowsNo.KeyPress += new KeyPressEventHandler(txtNumeric_KeyPress);
                 m_BasePanel.txtBoxTermColsNo.KeyPress += new KeyPressEventHandler(txtNumeric_KeyPress);
-                SetHint(m_BasePanel.txtBoxTermRowsNo);
+                SetHint(m_BasePanel.txtBoxTermRowsNo, SSConstLanguage.LanguageData.DtlCommonLblTermNo);
 
-                // 行ボタン（端末）
-                m_BasePanel.gpDispRows.Visible = true;
+                // 行ボタン（端末）：登録ネットワークカメラの行はカメラなので出さない
+                m_BasePanel.gpDispRows.Visible = (m_SelMode != SSConst.MainPanel.RegistCamera);
                 m_BasePanel.btnButtonRowsPrev.Click += (s, e) => RowsButton_Click(SSCommon.SelectButton.Prev);
                 m_BasePanel.btnButtonRowsNext.Click += (s, e) => RowsButton_Click(SSCommon.SelectButton.Next);
                 m_BasePanel.btnButtonRowsDisp.Click += (s, e) => RowsButton_Click(SSCommon.SelectButton.Disp);
 
+                List<string> lstCaution = new List<string>();
                 switch (m_SelMode)
                 {
-                    // 一斉放送：列（放送先端末）ボタン
+                    // 一斉放送・IPアドレス端末帳・ネットワークカメラアドレス帳：列（端末・カメラ）ボタン
                     case SSConst.MainPanel.ListAllPaging:
+                    case SSConst.MainPanel.IPTermAddressCreate:
+                    case SSConst.MainPanel.Camera:
                         m_BasePanel.gpDispCols.Visible = true;
-                        SetHint(m_BasePanel.txtBoxTermColsNo);
+                        SetHint(m_BasePanel.txtBoxTermColsNo,
+                            (m_SelMode == SSConst.MainPanel.Camera) ? SSConstLanguage.LanguageData.SelLinkNwCamNo : SSConstLanguage.LanguageData.DtlCommonLblTermNo);
                         m_BasePanel.btnButtonColsPrev.Click += (s, e) => ColsButton_Click(SSCommon.SelectButton.Prev);
                         m_BasePanel.btnButtonColsNext.Click += (s, e) => ColsButton_Click(SSCommon.SelectButton.Next);
                         m_BasePanel.btnButtonColsDisp.Click += (s, e) => ColsButton_Click(SSCommon.SelectButton.Disp);
                         m_BasePanel.btnButtonColsPrev.Enabled = (SSCommon.g_TerminalDispColsOffset != 0);
+                        if (m_SelMode == SSConst.MainPanel.Camera)
+                        {
+                            // 登録ネットワークカメラ画面へ
+                            SetButton(btnButton1, SSConstLanguage.LanguageData.SelListCamera_1, RegistCameraButton_Click);
+                        }
+                        break;
+
+                    // 登録ネットワークカメラ：カメラの登録・削除ボタン
+                    case SSConst.MainPanel.RegistCamera:
+                        SetButton(btnButton1, SSConstLanguage.LanguageData.SelListRegistCamera_1, CameraRegistButton_Click);
+                        SetButton(btnButton2, SSConstLanguage.LanguageData.SelListRegistCamera_2, CameraDeleteButton_Click);
+                        btnButton1.Left = BasePanel.ROW_DISP_LOCATION;
+                        btnButton2.Location = new Point(btnButton1.Right + BasePanel.BUTTON_MARGIN_SIZE, btnButton1.Top);
+                        lstCaution.Add(SSConstLanguage.LanguageData.SelListNetworkCameraNotes);
                         break;
 
                     // ページング設定：接点入力の切替
@@ -87,7 +110,6 @@ namespace SupportTool.Controls
                         break;
                 }
 
-                List<string> lstCaution = new List<string>();
                 UpdateWarningMsg(ref lstCaution);
                 m_BasePanel.SetCautionList(lstCaution);
 
@@ -173,10 +195,22 @@ namespace SupportTool.Controls
                 Parent pf = (Parent)FindForm();
                 Form frm = pf.MdiChildren[0];
                 cnn = SQLCommon.ROpenDataBese();
-                if (m_SelMode == SSConst.MainPanel.ListAllPaging)
+                BaseGrid gdBase = null;
+                switch (m_SelMode)
                 {
-                    // 一斉放送はBaseGridの行を切り替える
-                    BaseGrid gdBase = ((ListAllPaging)frm).gdBase;
+                    case SSConst.MainPanel.ListAllPaging:
+                        gdBase = ((ListAllPaging)frm).gdBase;
+                        break;
+                    case SSConst.MainPanel.IPTermAddressCreate:
+                        gdBase = ((ListAddressCreate)frm).gdBase;
+                        break;
+                    case SSConst.MainPanel.Camera:
+                        gdBase = ((ListNetworkCameraAddressCreate)frm).gdBase;
+                        break;
+                }
+                if (gdBase is object)
+                {
+                    // 一斉放送・IPアドレス端末帳・ネットワークカメラアドレス帳はBaseGridの行を切り替える
                     grid = gdBase;
                     gdBase.BeginUpdate();
                     pf.RefreshTerminalRowsDisp(cnn, gdBase, kind, m_BasePanel.txtBoxTermRowsNo.Text, MainDataList.TerminalBaseList.Count);
@@ -234,6 +268,15 @@ namespace SupportTool.Controls
                         break;
                 }
                 mdiForm.CheckColsDispButton(m_SelMode);
+                // IPアドレス端末帳・ネットワークカメラアドレス帳のボタンは画面の表示位置で切り替える
+                if (m_SelMode == SSConst.MainPanel.IPTermAddressCreate)
+                {
+                    m_BasePanel.btnButtonColsPrev.Enabled = (SSCommon.g_TerminalDispColsOffset != 0);
+                }
+                else if (m_SelMode == SSConst.MainPanel.Camera)
+                {
+                    ((ListNetworkCameraAddressCreate)mdiForm.MdiChildren[0]).CheckColsDispButton();
+                }
             }
             catch (Exception er)
             {
@@ -243,6 +286,147 @@ namespace SupportTool.Controls
             {
                 SQLCommon.CloseDataBese(ref cnn);
                 SSCommon.WriteLog("Response::" + nameof(SelectListPanel) + "::" + MethodBase.GetCurrentMethod().Name + "::END");
+            }
+        }
+
+        /// <summary>
+        /// 登録ネットワークカメラ画面を開く（ネットワークカメラアドレス帳）
+        /// </summary>
+        private void RegistCameraButton_Click(object sender, EventArgs e)
+        {
+            SQLiteConnection cnn = null;
+            try
+            {
+                Parent mdiForm = (Parent)FindForm();
+                cnn = SQLCommon.OpenDataBese(true);
+                // 編集中なら保存を確認する
+                if (DialogResult.Cancel == mdiForm.IsFinishSave(cnn))
+                {
+                    return;
+                }
+                mdiForm.SwitchShowChildForm(new ListRegisteredNetworkCamera(), SSConst.MainPanel.RegistCamera);
+            }
+            catch (Exception er)
+            {
+                SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, er);
+            }
+            finally
+            {
+                SQLCommon.CloseDataBese(ref cnn);
+            }
+        }
+
+        /// <summary>
+        /// カメラ登録：選択中の端末を通してカメラを検索・取得し、一覧に加えて保存する
+        /// </summary>
+        private void CameraRegistButton_Click(object sender, EventArgs e)
+        {
+            SQLiteConnection cnn = null;
+            try
+            {
+                Parent mdiForm = (Parent)FindForm();
+                ListRegisteredNetworkCamera frm = (ListRegisteredNetworkCamera)mdiForm.MdiChildren[0];
+                cnn = SQLCommon.OpenDataBese(true);
+                if (DialogResult.Cancel == mdiForm.IsFinishSave(cnn))
+                {
+                    return;
+                }
+
+                // 登録済みカメラのアドレス（アドレスが無ければホスト名）とカメラ番号
+                Dictionary<int, List<string>> dicRegisted = new Dictionary<int, List<string>>();
+                SSCommon.IsReadRegistedCamera(ref dicRegisted);
+                Dictionary<string, int> dicCameraNo = new Dictionary<string, int>();
+                IPAddress ipAddr = null;
+                foreach (List<string> aryCamera in dicRegisted.Values)
+                {
+                    string strAddress = SSCommon.GetArrayItem(aryCamera, "IPv4" == MainDataList.SystemData.Transmission ? 6 : 7);
+                    if (!IPAddress.TryParse(strAddress, out ipAddr))
+                    {
+                        strAddress = SSCommon.GetArrayItem(aryCamera, 5);
+                    }
+                    if (!dicCameraNo.ContainsKey(strAddress))
+                    {
+                        dicCameraNo.Add(strAddress, SSCommon.TryParseInt32(SSCommon.GetArrayItem(aryCamera, 0)));
+                    }
+                }
+
+                using (NetworkCameraSearchRegistration form = new NetworkCameraSearchRegistration())
+                {
+                    if (SSCommon.frmHelp != null)
+                    {
+                        SSCommon.frmHelp.Close();
+                    }
+                    form.ProfileList = SSCommon.ReadIPProfileList(dicCameraNo);
+                    form.InternalProfileList = SSCommon.ReadIPInternalProfileList(dicCameraNo);
+                    if (DialogResult.OK != form.ShowDialog())
+                    {
+                        return;
+                    }
+
+                    // 登録するカメラ（0 名称, 2 ID, 3 パスワード, 4 ホスト名, 5 アドレス）
+                    Dictionary<string, ArrayList> dictCamera = new Dictionary<string, ArrayList>();
+                    foreach (ArrayList addCamera in form.AddCameraList.Values)
+                    {
+                        string strAddress = SSCommon.GetArrayItem(addCamera, 5);
+                        dictCamera[strAddress] = new ArrayList {
+                            SSCommon.GetArrayItem(addCamera, 0), string.Empty, form.CameraId(strAddress), form.CameraPassword(strAddress),
+                            SSCommon.GetArrayItem(addCamera, 4), strAddress };
+                    }
+                    frm.RefRegistedData(dictCamera, form.ProfileList, form.InternalProfileList, new Dictionary<int, string>());
+                }
+
+                // 取得したプロファイルとともに保存する
+                string strMsg = string.Empty;
+                if (frm.IsSaveNetworkCamera(cnn, ref strMsg, true))
+                {
+                    SSCommon.g_EditFlag = false;
+                    frm.ClearCameraData();
+                }
+                else
+                {
+                    SSCommon.MessageWarning(strMsg);
+                }
+            }
+            catch (Exception er)
+            {
+                SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, er);
+            }
+            finally
+            {
+                SQLCommon.CloseDataBese(ref cnn);
+            }
+        }
+
+        /// <summary>
+        /// カメラ削除：選択列にチェックしたカメラを一覧から外す（保存で反映）
+        /// </summary>
+        private void CameraDeleteButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Parent mdiForm = (Parent)FindForm();
+                ListRegisteredNetworkCamera frm = (ListRegisteredNetworkCamera)mdiForm.MdiChildren[0];
+                BaseGrid gdBase = frm.gdBase;
+                int iSelCol = gdBase.Cols["SI_OTHER_PRODUCT_BOOK_SEL"].Index;
+                List<int> aryDel = new List<int>();
+                for (int iRow = gdBase.Rows.Fixed + gdBase.Rows.Frozen; iRow < gdBase.Rows.Count; iRow++)
+                {
+                    if (gdBase.GetCellCheck(iRow, iSelCol) == CheckEnum.Checked)
+                    {
+                        aryDel.Add(iRow);
+                    }
+                }
+                if (0 == aryDel.Count)
+                {
+                    SSCommon.MessageWarning(MessageCommon.MsgWarNWCamRegNotSelectNWCam);
+                    return;
+                }
+                frm.DeleteRegistData(aryDel);
+                SSCommon.g_EditFlag = true;
+            }
+            catch (Exception er)
+            {
+                SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, er);
             }
         }
 
@@ -315,13 +499,24 @@ namespace SupportTool.Controls
         /// <summary>
         /// 番号入力欄に入力案内を薄い色で表示する
         /// </summary>
-        private static void SetHint(TextBox txt)
+        private static void SetHint(TextBox txt, string strItem)
         {
             if (string.IsNullOrEmpty(txt.Text))
             {
                 txt.ForeColor = SSConst.m_ColorThin;
-                txt.Text = SSConstLanguage.LanguageData.DtlCmnTxtInputmsg.Replace("[ReplaceString]", SSConstLanguage.LanguageData.DtlCommonLblTermNo);
+                txt.Text = SSConstLanguage.LanguageData.DtlCmnTxtInputmsg.Replace("[ReplaceString]", strItem);
             }
+        }
+
+        /// <summary>
+        /// 機能ボタンの表示（文言に合わせた幅）とクリックイベントの設定
+        /// </summary>
+        private static void SetButton(Button btn, string strText, EventHandler handler)
+        {
+            btn.Text = strText;
+            btn.Width = TextRenderer.MeasureText(strText, btn.Font).Width + 20;
+            btn.Click += handler;
+            btn.Visible = true;
         }
 
         /// <summary>

@@ -29,6 +29,8 @@ namespace SupportTool.Dialogs
         private Dictionary<string, List<string>> m_VideoList = new Dictionary<string, List<string>>();
         /// <summary>カメラごとに選んだ映像配信情報(アドレス → 情報)</summary>
         private Dictionary<string, string> m_SelectVideo = new Dictionary<string, string>();
+        /// <summary>取得に使ったカメラのIDとパスワード(アドレス → ID, パスワード)</summary>
+        private Dictionary<string, string[]> m_Account = new Dictionary<string, string[]>();
 
         /// <summary>
         /// カメラのプロファイル(アドレス → プロファイル)
@@ -155,6 +157,7 @@ namespace SupportTool.Dialogs
                     return;
                 }
                 m_VideoList[strAddress] = videos;
+                m_Account[strAddress] = new string[] { strId, strPassword };
                 m_SelectVideo.Remove(strAddress);
                 if (!this.lvCamera.Items.ContainsKey(strAddress))
                 {
@@ -167,6 +170,22 @@ namespace SupportTool.Dialogs
             {
                 SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
             }
+        }
+
+        /// <summary>
+        /// カメラの取得に使ったIDを返します。
+        /// </summary>
+        public string CameraId(string strAddress)
+        {
+            return m_Account.ContainsKey(strAddress) ? m_Account[strAddress][0] : string.Empty;
+        }
+
+        /// <summary>
+        /// カメラの取得に使ったパスワードを返します。
+        /// </summary>
+        public string CameraPassword(string strAddress)
+        {
+            return m_Account.ContainsKey(strAddress) ? m_Account[strAddress][1] : string.Empty;
         }
 
         /// <summary>

@@ -757,8 +757,9 @@ namespace SupportTool.Displays
                     return;
                 }
 
-                // Only Start and Next move the visible rows and can report the end position. End
-                // and Prev leave isEndPos false, so the display is refreshed in place.
+                // Start and Prev move the visible rows back and Next moves them on; each can
+                // report the end position. End leaves isEndPos false, so the display is refreshed
+                // in place.
                 switch (kind)
                 {
                     case SSCommon.SelectButton.Start:
@@ -768,6 +769,7 @@ namespace SupportTool.Displays
                     case SSCommon.SelectButton.End:
                         break;
                     case SSCommon.SelectButton.Prev:
+                        isEndPos = SSCommon.ChangeRowsVisible(false, MainDataList.TerminalBaseList.Count);
                         break;
                     case SSCommon.SelectButton.Next:
                         // 最後へ移動
@@ -914,6 +916,7 @@ namespace SupportTool.Displays
                     case SSCommon.SelectButton.End:
                         break;
                     case SSCommon.SelectButton.Prev:
+                        isEndPos = SSCommon.ChangeRowsVisible(false, iMax);
                         break;
                     case SSCommon.SelectButton.Next:
                         // 最後へ移動

@@ -405,6 +405,13 @@ SSCommon.WriteLog("Error::Parent::" + System.Reflection.MethodBase.GetCurrentMet
 				foreach (Form fmTemp in MdiChildren)
 				{
 					fmTemp.Close();
+					// Mono ignores Close on a form disabled by an open modal dialog (New System's OK
+					// reloads the list inside one), leaving it in MdiChildren; .NET closes and
+					// disposes it.
+					if (!fmTemp.IsDisposed)
+					{
+						fmTemp.Dispose();
+					}
 				}
 			}
 			catch (Exception)
