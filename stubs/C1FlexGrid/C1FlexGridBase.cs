@@ -17,6 +17,8 @@ namespace C1.Win.C1FlexGrid
     public partial class C1FlexGridBase : Control, ISupportInitialize
     {
         private int row = -1, col = -1, rowSel = -1, colSel = -1;
+        /// <summary>True once the code or the user put the cursor somewhere (even at -1).</summary>
+        private bool cursorSet;
         private bool redraw = true;
 
         public C1FlexGridBase()
@@ -305,19 +307,34 @@ namespace C1.Win.C1FlexGrid
             bool changed = r != row || c != col || rs != rowSel || cs != colSel;
             if (changed && editor != null && (r != editRow || c != editCol) && !FinishEditing()) return;
             row = r; col = c; rowSel = rs; colSel = cs;
+            cursorSet = true;
             if (show && r >= 0 && c >= 0) ShowCell(r, c);
             if (!changed) return;
             Invalidate();
             OnSelChange(EventArgs.Empty);
         }
 
-        /// <summary>Keeps the selection inside the grid after rows or columns change.</summary>
+        /// <summary>
+        /// Keeps the selection inside the grid after rows or columns change. As in the real grid, the
+        /// cursor sits on the first scrollable cell until it is placed (or after the cells under it
+        /// went away), so Row/Col name the cell shown as current; no SelChange is raised for that.
+        /// </summary>
         internal void StructureChanged()
         {
             if (Rows == null || Cols == null) return;
             Func<int, int, int> fit = (v, n) => Math.Min(v, n - 1);
             row = fit(row, Rows.Count); rowSel = fit(rowSel, Rows.Count);
             col = fit(col, Cols.Count); colSel = fit(colSel, Cols.Count);
+            if (cursorSet && row >= 0 && col >= 0 && (row < Rows.Fixed || col < Cols.Fixed))
+            {
+                cursorSet = false;
+            }
+            if (!cursorSet)
+            {
+                bool scrollable = Rows.Count > Rows.Fixed && Cols.Count > Cols.Fixed;
+                row = rowSel = scrollable ? Rows.Fixed : -1;
+                col = colSel = scrollable ? Cols.Fixed : -1;
+            }
             layoutDirty = true;
             if (redraw) Invalidate();
         }
