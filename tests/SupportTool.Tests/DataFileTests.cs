@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using SupportTool.Commons;
+using SupportTool.ConfigFiles;
+using SupportTool.Controls;
+using SupportTool.Dialogs;
+using SupportTool.Sql;
+using SupportTool.Transmissions;
+using Xunit;
+
+namespace SupportTool.Tests
+{
+    /// <summary>The Config files say what the code that reads them means (combo values, texts, copy masks, help keys).</summary>
+    [Collection("Program")]
+    public class DataFileTests
+    {
+        public DataFileTests(ProgramFixture fx) { fx.EnsureSystem(); }
+
+        private static T WithDb<T>(Func<SQLiteConnection, T> f)
+        {
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try { return f(c); }
+            finally { SQLCommon.CloseDataBese(ref c); }
+        }
+
+        [Fact]
+        public void IpVersionComboStoresTheValueTheCodeComparesWith()
+        {
+            // The wizard's IPv4 station is shown as IPv4, and picking IPv4 stores "1".
+            string stored = WithDb(c => SSCommon.DBDataRead(c, "0001", "NE_IP_VERSION"));
+            Assert.Equal("IPv4", SSCommon.GetDicsValue(ComboBoxItems.IPAddressVersion, stored));
+            Assert.Equal(TransConst.IPVersion_V4, SSCommon.GetDicsStringKey(ComboBoxItems.IPAddressVersion, "IPv4"));
+        }
+
+        [Fact]
+        public void RefusedValueIsReportedAsNotValid()
+        {
+            string msg = string.Empty;
+            Assert.False(new ErrChkCommon().IsNotErrInputData("BI_DEVICE_NAME", new string('a', 25), "", ref msg));
+            Assert.Contains("not valid", msg);
+            Assert.Contains(MainDataList.HeaderCaptions["BI_DEVICE_NAME"].Code2, msg);
+        }
+
+        [Fact]
+        public void CopiedCallOriginationItemReachesTheOtherStations()
+        {
+            WithDb(c =>
+            {
+                using (var cmd = new SQLiteCommand("UPDATE Tbl0001 SET VALUE = @v WHERE KEYNAME = @k", c))
+                {
+                    cmd.Parameters.AddWithValue("@v", "7");
+                    cmd.Parameters.AddWithValue("@k", "CA_RING_COUNT");
+                    return cmd.ExecuteNonQuery();
+                }
+            });
+            Ui.Run(() =>
+            {
+                using (var panel = new SelectTerPanel())
+                {
+                    var h = panel.Handle; // CopyData reports progress through Invoke
+                    SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                    try
+                    {
+                        SQLConst.g_Sqltrans = SQLCommon.BeginTransaction(c);
+                        Priv.Call(panel, "CopyData", c, "0001", "Call Origination", new List<string> { "CA", "FU" }, "CA_RING_CONF_TONE");
+                    }
+                    finally { SQLCommon.CloseDataBese(ref c); }
+                }
+            });
+            Assert.Empty(Ui.Boxes);
+            Assert.Equal("7", WithDb(c => SSCommon.DBDataRead(c, "0002", "CA_RING_COUNT")));
+            Assert.Equal("7", WithDb(c => SSCommon.DBDataRead(c, "0003", "CA_RING_COUNT")));
+        }
+
+        [Fact]
+        public void HelpForAnIpv4ColumnIsFoundThroughTheShortenedKey()
+        {
+            string title = Ui.Run(() =>
+            {
+                using (var grid = new C1FlexGrid())
+                using (var help = new HelpDisplay())
+                {
+                    grid.Cols.Count = 2;
+                    grid.Cols[1].Name = "NE_IPV4_SRC_ADDR";
+                    grid.Select(0, 1);
+                    help.SetHelpText(grid);
+                    return help.Text;
+                }
+            });
+            Assert.Contains("[IP Address]", title);
+        }
+    }
+}
