@@ -754,7 +754,7 @@ namespace SupportTool.Commons
                     if (strFormatChunk.ToLower().CompareTo("fmt ") != 0)
                     {
                         WriteLog("Debug::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::FormatChunk=[" + strFormatChunk + "]");
-                        return blnCheck;
+                        return false;
                     }
                     WaveHeader.FormatChunk = strFormatChunk;
                     if (MainDataList.SupportData.bWavHeaderOutput)
@@ -781,7 +781,7 @@ namespace SupportTool.Commons
                     if (WaveHeader.Channel != 1 || MainDataList.SupportData.bWavHeaderOutput)
                     {
                         WriteLog("Debug::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::Channel=[" + WaveHeader.Channel + "] 1:MONAURAL");
-                        if (WaveHeader.Channel != 1) return blnCheck;
+                        if (WaveHeader.Channel != 1) return false;
                     }
 
                     WaveHeader.SampleRate = BitConverter.ToInt32(reader.ReadBytes(4), 0);
@@ -809,7 +809,7 @@ namespace SupportTool.Commons
                     if (blnCheckError_V09_03_02)
                     {
                         WriteLog("Debug::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::SampleRate:strKeyname=[" + WaveHeader.SampleRate + ":" + strKeyname + "]");
-                        return blnCheck;
+                        return false;
                     }
 
                     WaveHeader.BytePerSec = BitConverter.ToInt32(reader.ReadBytes(4), 0);
@@ -841,7 +841,7 @@ namespace SupportTool.Commons
                     if (blnCheckError_V09_03_02)
                     {
                         WriteLog("Debug::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::BitPerSample=[" + WaveHeader.BitPerSample + "]");
-                        return blnCheck;
+                        return false;
                     }
 
                     // A format chunk larger than 16 bytes carries a size field plus that many

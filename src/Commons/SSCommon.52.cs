@@ -147,6 +147,29 @@ namespace SupportTool.Commons
         }
 
         /// <summary>
+        /// 鳴動スケジュール（SCHED_CHIME.txt）を読み込む
+        /// </summary>
+        /// <returns>ファイルが無い時は false</returns>
+        public static bool IsScheduleDataReadChime(string strTermNo, ref TerminalDataList TDataList)
+        {
+            string strPath = GetScheduleFilePath(strTermNo, "SCHED_CHIME.txt");
+            if (!File.Exists(strPath))
+            {
+                return false;
+            }
+            foreach (Dictionary<int, string> dic in TDataList.ChimeWeeklySched.Values)
+            {
+                dic.Clear();
+            }
+            TDataList.ChimeIndividualSched.Clear();
+            foreach (KeyValuePair<string, string> kv in ReadScheduleFile(strPath))
+            {
+                SchReadChime(ref TDataList, kv.Key, kv.Value);
+            }
+            return true;
+        }
+
+        /// <summary>
         /// スケジュールファイルのパス（WriteScheduleData* の書込み先）
         /// </summary>
         private static string GetScheduleFilePath(string strTermNo, string strFileName)

@@ -697,6 +697,7 @@ namespace SupportTool.Displays
                         // column name.
                         strNodeNo = this.gdBase.Cols[iCol].Name.Substring(this.gdBase.Cols[iCol].Name.LastIndexOf("_") + 1);
                         
+                        this.gdBase.GetCellRange(iRowCnt, iCol).StyleNew.BackColor = SSConst.m_ColorEditable;
                         // A destination is shown as "-" (uneditable text) when it is missing from
                         // this station's address book or its second address-book field is "1".
                         if (!(termSettingData.AddressBook.ContainsKey(strNodeNo))) {

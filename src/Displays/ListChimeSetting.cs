@@ -435,6 +435,7 @@ namespace SupportTool.Displays
                     // before each read.
                     SSCommon.SettingDataInit(ref TDataList);
                     SSCommon.IsDBDataMinimumRead(SqlConn, aryTBISortKey[i], ref TDataList, "FU_CHIME_WEEKLY_SCHED_SUN");
+                    SSCommon.IsScheduleDataReadChime(aryTBISortKey[i], ref TDataList);
 
                     this.gdBase.Rows.Add();
                     this.gdBase.MakeHeaderData(iRowCnt, TBList, SSCommon.TryParseInt32(TBList.TerminalData["CONS_NUMBER"]));
@@ -886,6 +887,7 @@ namespace SupportTool.Displays
 
                     SSCommon.SettingDataInit(ref TDataList);
                     SSCommon.IsDBDataMinimumRead(SqlConn, aryTBISortKey[i], ref TDataList, "FU_CHIME_WEEKLY_SCHED_SUN");
+                    SSCommon.IsScheduleDataReadChime(aryTBISortKey[i], ref TDataList);
 
                     this.gdBase.Rows.Add();
                     iRowCnt = this.gdBase.Rows.Count - 1;
@@ -1291,6 +1293,7 @@ namespace SupportTool.Displays
                 // Reads the station afresh from the database instead of using the caller's
                 // TDataList.
                 SSCommon.IsDBDataMinimumRead(SqlConn, strTermKey, ref TDataList, "FU_CHIME_WEEKLY_SCHED_SUN");
+                SSCommon.IsScheduleDataReadChime(strTermKey, ref TDataList);
                 TBList = MainDataList.TerminalBaseList[strTermKey];
                 if (TDataList.ChimeIndividualSched.ContainsKey(strKeyName_Date))
                 {
@@ -1400,6 +1403,7 @@ namespace SupportTool.Displays
                                 // set is written.
                                 SSCommon.SettingDataInit(ref TDList);
                                 SSCommon.IsDBDataMinimumRead(SqlConn, strTermKey, ref TDList, "FU_CHIME_WEEKLY_SCHED_SUN");
+                                SSCommon.IsScheduleDataReadChime(strTermKey, ref TDList);
 
                                 this.ChimeWeeklySchedSave(strDeviceTypeName, ref TDList, i);
                                 this.ChimeIndividualSchedSave(strDeviceTypeName, ref TDList, i);

@@ -1067,6 +1067,7 @@ namespace SupportTool.Displays
                         // TDataList is reused for every station, so it is reset before each read.
                         SSCommon.SettingDataInit(ref TDataList);
                         SSCommon.IsDBDataMinimumRead(SqlConn, arySN[i], ref TDataList, SSConstKey.TS_CALL_REPORT_TRANSFER, false);
+                        SSCommon.IsScheduleDataReadTrandfer(SqlConn, arySN[i], ref TDataList);
 
                         //明細追加
                         gdBase.Rows.Add();
@@ -1351,6 +1352,7 @@ namespace SupportTool.Displays
                     {
                         SSCommon.SettingDataInit(ref TDataList);
                         SSCommon.IsDBDataMinimumRead(SqlConn, arySN[i], ref TDataList, SSConstKey.TS_CALL_REPORT_TRANSFER, false);
+                        SSCommon.IsScheduleDataReadTrandfer(SqlConn, arySN[i], ref TDataList);
                         strMidKeyName = SSCommon.ChkReleaseType(TBasePanelData);
 
                         //ヘッダー部設定
@@ -1767,6 +1769,7 @@ namespace SupportTool.Displays
                         TerminalDataList TDataList = null;
                         SSCommon.SettingDataInit(ref TDataList);
                         SSCommon.IsDBDataMinimumRead(SqlConn, strMidKey, ref TDataList, SSConstKey.TS_CALL_REPORT_TRANSFER, false);
+                        SSCommon.IsScheduleDataReadTrandfer(SqlConn, strMidKey, ref TDataList);
 
                         Dictionary<string, List<string>> dicAddressBook = new Dictionary<string, List<string>>();
                         SSCommon.DBAddressBookDataRead(SqlConn, strMidKey, ref dicAddressBook);
@@ -2595,10 +2598,11 @@ namespace SupportTool.Displays
                             IsIX = false;
                         }
 
-                        // The stored data is reloaded from the database and then overlaid with
-                        // grid values. Keys the grid does not cover keep their stored values.
+                        // The stored data is reloaded from the database and the schedule file and
+                        // then overlaid with grid values. Keys the grid does not cover keep their stored values.
                         SSCommon.SettingDataInit(ref TDataList);
                         SSCommon.IsDBDataMinimumRead(SqlConn, strMidKey, ref TDataList, SSConstKey.TS_CALL_REPORT_TRANSFER, false);
+                        SSCommon.IsScheduleDataReadTrandfer(SqlConn, strMidKey, ref TDataList);
 
                         WeeklySchedSave(ref TDataList, iRow);
 

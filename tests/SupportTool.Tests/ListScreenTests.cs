@@ -1,0 +1,125 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using C1.Win.C1FlexGrid;
+using SupportTool.Commons;
+using SupportTool.Displays;
+using SupportTool.Sql;
+using Xunit;
+
+namespace SupportTool.Tests
+{
+    /// <summary>List screens that keep their edits: a row-per-station grid, schedule grids, a file-backed list.</summary>
+    [Collection("Program")]
+    public class ListScreenTests
+    {
+        private readonly ProgramFixture m_Fx;
+        public ListScreenTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
+
+        private static T WithDb<T>(Func<SQLiteConnection, T> f)
+        {
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try { return f(c); }
+            finally { SQLCommon.CloseDataBese(ref c); }
+        }
+
+        private static int RowOf(C1FlexGridBase grid, string nodeNo) =>
+            Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed)
+                .First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == nodeNo);
+
+        [Fact]
+        public void AllPageTickIsSavedForItsStation()
+        {
+            string saved = null;
+            Ui.Run(() =>
+            {
+                using (var scr = WithDb(c => new ListAllPaging(c) { MdiParent = m_Fx.MainForm }))
+                {
+                    var h = scr.Handle;
+                    var grid = scr.gdBase;
+                    int row = RowOf(grid, "0001"), col = grid.Cols["PA_ALL_PAGING_DST_0002"].Index;
+                    grid.SetCellCheck(row, col, CheckEnum.Checked); // the grid's own toggle, then its AfterEdit
+                    Priv.Call(scr, "gdBase_AfterEdit", grid, new RowColEventArgs(row, col));
+                    saved = WithDb(c =>
+                    {
+                        string msg = string.Empty;
+                        Assert.True(scr.IsSaveAllPaging(c, ref msg), msg);
+                        return SSCommon.DBDataRead(c, "0001", "PA_ALL_PAGING_DST");
+                    });
+                }
+            });
+            Assert.Contains("0002", saved);
+        }
+
+        private static string Cell<T>(Func<SQLiteConnection, T> open, string nodeNo, string col, Action<T, C1FlexGridBase, int, SQLiteConnection> edit = null)
+            where T : System.Windows.Forms.Form
+        {
+            return WithDb(c =>
+            {
+                string value = null;
+                Ui.Run(() =>
+                {
+                    using (T scr = open(c))
+                    {
+                        var h = scr.Handle;
+                        var grid = Priv.Get<C1FlexGridBase>(scr, "gdBase");
+                        int row = RowOf(grid, nodeNo);
+                        if (edit != null) edit(scr, grid, row, c);
+                        value = Convert.ToString(grid.GetData(row, col));
+                    }
+                });
+                return value;
+            });
+        }
+
+        [Fact]
+        public void ChimeScheduleSavedToItsFileIsShownOnReopen()
+        {
+            const string hour = "FU_CHIME_WEEKLY_SCHED_SUN_START_H_01";
+            Cell(c => new ListChimeSetting(c) { MdiParent = m_Fx.MainForm }, "0001", hour, (scr, grid, row, c) =>
+            {
+                grid.SetData(row, hour, "08");
+                grid.SetData(row, "FU_CHIME_WEEKLY_SCHED_SUN_START_M_01", "30");
+                grid.SetData(row, "FU_CHIME_WEEKLY_SCHED_SUN_SOUND_NO_01", "Tone 2");
+                grid.SetData(row, "EDIT_ROW", true);
+                string msg = string.Empty;
+                Assert.True(scr.IsSaveChime(c, ref msg), msg);
+            });
+            Assert.Equal("08", Cell(c => new ListChimeSetting(c) { MdiParent = m_Fx.MainForm }, "0001", hour));
+        }
+
+        [Fact]
+        public void ScheduledTransferShowsTheFlagKeptInItsScheduleFile()
+        {
+            // The New System wizard writes SCHED_TRANSFER_DATA.txt with the call report flag "2".
+            Assert.Equal("2", Cell(c => new ListScheduleTransfer(c) { MdiParent = m_Fx.MainForm }, "0001", "TS_CALL_REPORT_TRANSFER"));
+        }
+
+        private string Wav(string name, short channels, int rate, short bits)
+        {
+            string path = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), name);
+            int blockAlign = channels * bits / 8, data = rate * blockAlign; // one second of silence
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(36 + data); w.Write("WAVE".ToCharArray());
+                w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write(channels); w.Write(rate);
+                w.Write(rate * blockAlign); w.Write((short)blockAlign); w.Write(bits);
+                w.Write("data".ToCharArray()); w.Write(data); w.Write(new byte[data]);
+            }
+            return path;
+        }
+
+        [Theory]
+        [InlineData(1, 8000, 16, true)]
+        [InlineData(2, 44100, 16, false)]
+        [InlineData(1, 44100, 16, false)]
+        [InlineData(1, 8000, 8, false)]
+        public void UserSoundFileCheckAcceptsOnlyMono16Bit8kHz(short channels, int rate, short bits, bool accepted)
+        {
+            bool over = false;
+            string path = Wav("s" + channels + "-" + rate + "-" + bits + ".wav", channels, rate, bits);
+            Assert.Equal(accepted, SSCommon.WavFileCheck(path, "IX-MV7", ref over));
+        }
+    }
+}
