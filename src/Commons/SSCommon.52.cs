@@ -170,6 +170,28 @@ namespace SupportTool.Commons
         }
 
         /// <summary>
+        /// 録音スケジュール（SCHED_REC.txt）を読み込む
+        /// </summary>
+        /// <returns>ファイルが無い時は false</returns>
+        public static bool IsScheduleDataReadRecording(string strTermNo, ref TerminalDataList TDataList)
+        {
+            string strPath = GetScheduleFilePath(strTermNo, "SCHED_REC.txt");
+            if (!File.Exists(strPath))
+            {
+                return false;
+            }
+            foreach (Dictionary<int, string> dic in TDataList.RecordingWeeklySched.Values)
+            {
+                dic.Clear();
+            }
+            foreach (KeyValuePair<string, string> kv in ReadScheduleFile(strPath))
+            {
+                SchReadRecording(ref TDataList, kv.Key, kv.Value);
+            }
+            return true;
+        }
+
+        /// <summary>
         /// スケジュールファイルのパス（WriteScheduleData* の書込み先）
         /// </summary>
         private static string GetScheduleFilePath(string strTermNo, string strFileName)

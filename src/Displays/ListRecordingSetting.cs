@@ -399,6 +399,7 @@ namespace SupportTool.Displays
 					// SettingDataInit before each read.
 					SSCommon.SettingDataInit(ref tDataList);
 					SSCommon.IsDBDataMinimumRead(SqlConn, array[j], ref tDataList, "FU_REC_MODE", false, null);
+					SSCommon.IsScheduleDataReadRecording(array[j], ref tDataList);
 					gdBase.Rows.Add();
 					count = gdBase.Rows.Count - 1;
 					empty2 = SSCommon.ChkReleaseType(terminalBaseDataList);
@@ -713,6 +714,7 @@ namespace SupportTool.Displays
 					}
 					SSCommon.SettingDataInit(ref tDataList);
 					SSCommon.IsDBDataMinimumRead(SqlConn, array[j], ref tDataList, "FU_REC_MODE", false, null);
+					SSCommon.IsScheduleDataReadRecording(array[j], ref tDataList);
 					gdBase.Rows.Add();
 					gdBase.MakeHeaderData(num, terminalBaseDataList, SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]));
 					gdBase.MakeListData(num, tDataList, m_aryMidList, SSCommon.ChkReleaseType(terminalBaseDataList));
@@ -1048,6 +1050,7 @@ namespace SupportTool.Displays
 					// overlaid, so other settings are written back as read.
 					SSCommon.SettingDataInit(ref tDataList);
 					SSCommon.IsDBDataMinimumRead(SqlConn, text, ref tDataList, "FU_REC_MODE", false, null);
+					SSCommon.IsScheduleDataReadRecording(text, ref tDataList);
 					WeeklySchedSave(ref tDataList, i);
 					// A failed write is only logged. The loop goes on, and the row's cells are
 					// still repainted as saved.
