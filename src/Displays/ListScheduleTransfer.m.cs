@@ -2599,7 +2599,8 @@ namespace SupportTool.Displays
                         }
 
                         // The stored data is reloaded from the database and the schedule file and
-                        // then overlaid with grid values. Keys the grid does not cover keep their stored values.
+                        // then overlaid with grid values. Keys the grid does not cover keep their
+                        // stored values.
                         SSCommon.SettingDataInit(ref TDataList);
                         SSCommon.IsDBDataMinimumRead(SqlConn, strMidKey, ref TDataList, SSConstKey.TS_CALL_REPORT_TRANSFER, false);
                         SSCommon.IsScheduleDataReadTrandfer(SqlConn, strMidKey, ref TDataList);
