@@ -520,6 +520,22 @@ namespace SupportTool.Commons
                 TDataAdd(ref rTDataList, strKey + "_HOUR", hm[0]);
                 TDataAdd(ref rTDataList, strKey + "_MINUTE", GetArrayItem(hm.ToList(), 1));
             }
+            else if ("TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3" == strKey || "TS_DELAY_TRANSFER_DST_NODE_NO_VER3" == strKey)
+            {
+                // 転送先は1行に1件で、画面は _01～_10 の枠で扱う（書出し WriteSettingFileDetailTS は
+                // 空でない枠を順に1行ずつ書き、全て空なら空の1行を書く）。空の行は枠を空で用意する
+                string[] slotKeys = Enumerable.Range(1, 10).Select(i => strKey + "_" + ZeroFillFormat(i, 2)).ToArray();
+                TerminalDataList TDataList = rTDataList;
+                string strSlotKey = slotKeys.FirstOrDefault(s => string.IsNullOrEmpty(TDataListRead(TDataList, s)));
+                foreach (string strEmptyKey in slotKeys.Where(s => !TDataList.TerminalData.ContainsKey(s)).ToList())
+                {
+                    TDataAdd(ref rTDataList, strEmptyKey, string.Empty);
+                }
+                if (!string.IsNullOrEmpty(strValue) && strSlotKey != null && !slotKeys.Any(s => TDataListRead(TDataList, s) == strValue))
+                {
+                    TDataAdd(ref rTDataList, strSlotKey, strValue);
+                }
+            }
             else if ("NE_SIP_HEALTCH_CHECK_TIMER" == strKey)
             {
                 AddSelectLimitData(ref rTDataList, strKey, strValue, strKey + "_TEXT");

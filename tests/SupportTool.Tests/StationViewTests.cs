@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Linq;
+using System.Windows.Forms;
+using SupportTool.Commons;
+using SupportTool.ConfigFiles;
+using SupportTool.Controls;
+using SupportTool.Displays;
+using SupportTool.Forms;
+using SupportTool.Sql;
+using Xunit;
+
+namespace SupportTool.Tests
+{
+    /// <summary>Station View: a screen's edits go through the main window's save into the database and come back.</summary>
+    [Collection("Program")]
+    public class StationViewTests
+    {
+        private readonly ProgramFixture m_Fx;
+        public StationViewTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
+
+        private static List<string> Rows(string termNo, string key)
+        {
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try
+            {
+                using (var cmd = new SQLiteCommand("SELECT VALUE FROM " + SSCommon.DBGetTable(c, termNo) + " WHERE KEYNAME = @k ORDER BY rowid", c))
+                {
+                    cmd.Parameters.AddWithValue("@k", key);
+                    var list = new List<string>();
+                    using (var r = cmd.ExecuteReader()) while (r.Read()) list.Add(Convert.ToString(r[0]));
+                    return list;
+                }
+            }
+            finally { SQLCommon.CloseDataBese(ref c); }
+        }
+
+        /// <summary>Opens a station screen as the Station View does: the station's data read from the database first.</summary>
+        private T Open<T>(string termNo, Func<T> make) where T : ChildDisplay
+        {
+            SSCommon.g_TerminalNumber = termNo;
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try
+            {
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SSCommon.IsDBDataAllRead(c, termNo, ref data, false, null);
+                MainDataList.TerminalList = data;
+            }
+            finally { SQLCommon.CloseDataBese(ref c); }
+            T scr = make();
+            m_Fx.MainForm.SwitchShowChildForm(scr, SSConst.MainPanel.NotList);
+            SSCommon.g_ControlUpdateValue = true;
+            return scr;
+        }
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        private static TC ByKey<TC>(Control scr, string key) where TC : Control =>
+            All(scr).OfType<TC>().First(x => Convert.ToString(x.GetType().GetProperty("KeyName").GetValue(x, null)) == key);
+
+        [Fact]
+        public void TransferAndCallEditsAreSavedAndShownAgain()
+        {
+            Ui.Run(() =>
+            {
+                var ts = Open("0001", () => new TransferScheduleSetting("TS"));
+                ByKey<BaseTextBox>(ts, "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3_01").Text = "0002";
+                ByKey<BaseTextBox>(ts, "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3_02").Text = "0003";
+                All(ts).OfType<BaseRadioButton>().First(r => r.KeyName == "TS_ABSENCE_TRANSFER" && r.Name == "rbTransAbsenceUse").Checked = true;
+                All(ts).OfType<BaseRadioButton>().First(r => r.KeyName == "TS_DELAY_TRANSFER" && r.Name == "rbTransDelayNotUse").Checked = true;
+                ByKey<BaseTextBox>(ts, "TS_DELAY_TIME").Text = "15";
+                Assert.True(SSCommon.g_EditFlag);
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+
+                var ca = Open("0001", () => new Displays.CallSetting("CA"));
+                var cmb = ByKey<BaseComboBox>(ca, "CA_RINGING_COUNT_CALLBTN");
+                SSCommon.g_EditFlag = false;
+                cmb.SelectedIndex = 3;
+                Assert.True(SSCommon.g_EditFlag);
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { "Tbl0002", "Tbl0003" }, Rows("0001", "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3"));
+            Assert.Equal(new[] { "1" }, Rows("0001", "TS_ABSENCE_TRANSFER"));
+            Assert.Equal(new[] { "15" }, Rows("0001", "TS_DELAY_TIME"));
+            Assert.Equal(new[] { "3" }, Rows("0001", "CA_RINGING_COUNT_CALLBTN"));
+
+            Ui.Run(() =>
+            {
+                var ts = Open("0001", () => new TransferScheduleSetting("TS"));
+                Assert.Equal("0002", ByKey<BaseTextBox>(ts, "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3_01").Text);
+                Assert.Equal("0003", ByKey<BaseTextBox>(ts, "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3_02").Text);
+                Assert.Equal("", ByKey<BaseTextBox>(ts, "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3_03").Text);
+                Assert.True(All(ts).OfType<BaseRadioButton>().First(r => r.Name == "rbTransAbsenceUse").Checked);
+                var ca = Open("0001", () => new Displays.CallSetting("CA"));
+                Assert.Equal(3, ByKey<BaseComboBox>(ca, "CA_RINGING_COUNT_CALLBTN").SelectedIndex);
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
+        }
+    }
+}
