@@ -93,9 +93,9 @@ namespace SupportTool.Controls
         {
             try
             {
-                // 画面の値更新中、キー未登録、有効な端末No無しの場合は処理を行わない
+                // 画面の値更新中、キー未設定、有効な端末No無しの場合は処理を行わない（BaseTextBox の TextChanged と同じ）
                 if (!SSCommon.g_ControlUpdateValue ||
-                    !MainDataList.InputStyle.ContainsKey(this.m_KeyName) ||
+                    string.IsNullOrEmpty(this.m_KeyName) ||
                     !MainDataList.TerminalBaseList.ContainsKey(SSCommon.g_TerminalNumber))
                 {
                     return;

@@ -74,7 +74,7 @@ namespace SupportTool.Tests
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
 
                 var ca = Open("0001", () => new Displays.CallSetting("CA"));
-                var cmb = ByKey<BaseComboBox>(ca, "CA_RINGING_COUNT_CALLBTN");
+                var cmb = ByKey<BaseComboBox>(ca, "CA_RING_COUNT");
                 SSCommon.g_EditFlag = false;
                 cmb.SelectedIndex = 3;
                 Assert.True(SSCommon.g_EditFlag);
@@ -83,7 +83,7 @@ namespace SupportTool.Tests
             Assert.Equal(new[] { "Tbl0002", "Tbl0003" }, Rows("0001", "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3"));
             Assert.Equal(new[] { "1" }, Rows("0001", "TS_ABSENCE_TRANSFER"));
             Assert.Equal(new[] { "15" }, Rows("0001", "TS_DELAY_TIME"));
-            Assert.Equal(new[] { "3" }, Rows("0001", "CA_RINGING_COUNT_CALLBTN"));
+            Assert.Equal(new[] { "3" }, Rows("0001", "CA_RING_COUNT"));
 
             Ui.Run(() =>
             {
@@ -93,7 +93,7 @@ namespace SupportTool.Tests
                 Assert.Equal("", ByKey<BaseTextBox>(ts, "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3_03").Text);
                 Assert.True(All(ts).OfType<BaseRadioButton>().First(r => r.Name == "rbTransAbsenceUse").Checked);
                 var ca = Open("0001", () => new Displays.CallSetting("CA"));
-                Assert.Equal(3, ByKey<BaseComboBox>(ca, "CA_RINGING_COUNT_CALLBTN").SelectedIndex);
+                Assert.Equal(3, ByKey<BaseComboBox>(ca, "CA_RING_COUNT").SelectedIndex);
                 m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
             });
         }
