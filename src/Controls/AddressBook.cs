@@ -18,6 +18,14 @@ namespace SupportTool.Controls
                     "ADIP_CAMERA_NO", "ADIP_CSEL" });
                 SettingPanelGrid.SetupList(this.gdNwCameraList, 2, 2, new string[] { "ADNW_NUM", "ADNW_TYPE", "ADNW_NO", "ADNW_NAME", "ADNW_NOTE", "ADNW_HOST_NAME",
                     "ADNW_IPV4", "ADNW_IPV6", "ADNW_VALUE", "ADNW_PORT", "ADNW_PICTURE", "ADNW_AUDIO", "ADNW_DEL" });
+                // The base grid paints columns 1-4 as titles, which refuse edits; these lists edit them.
+                foreach (BaseGrid grid in new BaseGrid[] { this.gdInterphoneList, this.gdIpTerminalList, this.gdNwCameraList })
+                {
+                    for (int col = 1; col < 5; col++)
+                    {
+                        grid.Cols[col].Style.BackColor = SSConst.m_ColorEditable;
+                    }
+                }
             }
             catch (Exception ex)
             {
