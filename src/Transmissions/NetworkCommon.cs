@@ -1081,7 +1081,7 @@ namespace SupportTool.Transmissions
 				ByteChangeString(73, sTerTarName, ref byteSendMsg);
 
 				//送信ポート番号取得
-				ByteChange(TransConst.MESSAGESIZE_SRCPORT, TransConst.MESSAGESTEP_SRCPORT, SSCommon.TryParseString(MainDataList.SupportData.iUDPPortNumber), ref byteSendMsg);
+				ByteChange(TransConst.MESSAGESIZE_SRCPORT, TransConst.MESSAGESTEP_SRCPORT, MainDataList.SupportData.iUDPPortNumber.ToString("X4"), ref byteSendMsg);
 			}
 			catch (Exception exp)
 			{

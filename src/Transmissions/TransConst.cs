@@ -1001,12 +1001,12 @@ namespace SupportTool.Transmissions {
     public const int MESSAGESIZE_DATE2 = 2;
     public const int MESSAGESIZE_SUMMERTIME = 1;
     /// <summary>
-    /// 16進文字列を読む間隔（2桁で1バイト）
+    /// 16進文字列を読む間隔（2桁で1バイト。MACアドレスは StrChangeMAC の「:」区切りなので3）
     /// </summary>
     public const int MESSAGESTEP_COMMAND = 2;
     public const int MESSAGESTEP_BODY_MSGSIZE = 2;
     public const int MESSAGESTEP_BODY_MSGSIZE_TWOBYTE = 2;
-    public const int MESSAGESTEP_LOCALNUM = 2;
+    public const int MESSAGESTEP_LOCALNUM = 3;
     public const int MESSAGESTEP_MODE = 2;
     public const int MESSAGESTEP_SRCPORT = 2;
     public const int MESSAGESTEP_TYPEFILE = 2;
@@ -1028,8 +1028,8 @@ namespace SupportTool.Transmissions {
     public const string AddressSetMethodManual = "02";
     public const string AddressSetMethodIPv6Manual = "03";
     public const string AddressSetMethodIPv6DHCPv6 = "04";
-    //! NE_ADDRESS_SET_METHOD の値
-    public const string AddressSetMethodManual_Text = "2";
+    //! NE_ADDRESS_SET_METHOD の値（"2" 固定アドレスは計画したアドレスを送る側、"1" DHCP/ステートレスと "3" DHCPv6 は端末が得たアドレスのまま）
+    public const string AddressSetMethodManual_Text = "1";
     public const string AddressSetMethodStateful_Text = "3";
     public const string AddressSetMethodIPv6AutomaticManual_Text = "4";
     //! NE_IP_VERSION の値（IPv4）
