@@ -236,7 +236,7 @@ namespace Station
                     Array.Copy(unit.Mac, 0, ack, 2, 6);
                     if (command == 0x0016)
                     {
-                        ack[8] = unit.Method;
+                        // ack[8] = 00: the setting was taken (ListSettingAssociation.CheckNetworkSetThread)
                         Array.Copy(unit.Address.GetAddressBytes(), 0, ack, 9, 4);
                         Array.Copy(unit.Mask.GetAddressBytes(), 0, ack, 25, 4);
                         Array.Copy(unit.Gateway.GetAddressBytes(), 0, ack, 29, 4);
