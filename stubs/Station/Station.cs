@@ -28,6 +28,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Security;
@@ -274,7 +275,11 @@ namespace Station
             {
                 return string.Empty;
             }
-            string line = File.ReadLines(path).FirstOrDefault(l => l.StartsWith(key + "="));
+            // Setting files are put gzip-compressed (".gz").
+            string[] lines = path.EndsWith(".gz")
+                ? new StreamReader(new GZipStream(File.OpenRead(path), CompressionMode.Decompress)).ReadToEnd().Split('\n')
+                : File.ReadAllLines(path);
+            string line = lines.Select(l => l.TrimEnd('\r')).FirstOrDefault(l => l.StartsWith(key + "="));
             return line == null ? string.Empty : line.Substring(key.Length + 1).Trim().Trim('"');
         }
 
@@ -394,11 +399,16 @@ namespace Station
                     Log(string.Format("  set time {0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}",
                         field(5) + 1900, field(4), field(3), field(2), field(1), field(0)));
                     break;
-                case 0x0019: // SoundFileListDownload: a list "number,name,size" of the sound files held
+                case 0x0019: // SoundFileListDownload: a list "number,name,size" of the sound files held (gzip)
                     string[] sounds = Directory.GetFiles(unit.Folder, "*.wav").OrderBy(f => f, StringComparer.Ordinal).ToArray();
-                    File.WriteAllLines(Path.Combine(unit.Folder, "soundlist.txt"),
-                        sounds.Select((f, i) => (i + 1) + "," + Path.GetFileName(f) + "," + new FileInfo(f).Length));
-                    PutText(reply, 8, 64, "soundlist.txt");
+                    using (StreamWriter list = new StreamWriter(new GZipStream(File.Create(Path.Combine(unit.Folder, "soundlist.txt.gz")), CompressionMode.Compress)))
+                    {
+                        foreach (string line in sounds.Select((f, i) => (i + 1) + "," + Path.GetFileName(f) + "," + new FileInfo(f).Length))
+                        {
+                            list.WriteLine(line);
+                        }
+                    }
+                    PutText(reply, 8, 64, "soundlist.txt.gz");
                     Log("  sound list: " + sounds.Length + " file(s)");
                     break;
                 case 0x001D: // PngDownload: up to three image files held
