@@ -20,8 +20,8 @@
 // <folder>/authorized_keys, for an SSH server whose SFTP upload folder is <folder> (models other
 // than IX-SOFT transfer files by SFTP).
 // Usage: mono Station.exe <SupportSoftReadOnly.XML> <address> <station>... [camera=<address>,<profile>...]...
-//   <station> = <model>,<MAC>,<number>,<folder>[,fw=<version>][,key]   e.g. IX-MV7,00:0B:5D:00:00:01,0101,/tmp/st1
-//   (firmware version 6.00 unless given)
+//   <station> = <model>,<MAC>,<number>,<folder>[,fw=<version>][,ip=<address>][,key]   e.g. IX-MV7,00:0B:5D:00:00:01,0101,/tmp/st1
+//   (firmware version 6.00 and <address> unless given; ip= for a station that already took its address)
 //   or:        mono Station.exe <SupportSoftReadOnly.XML> [folder] [key]   (one station on 127.0.0.1, no UDP side)
 // "key": a model that takes SFTP logins by key only (IX-MV7 and the other models outside
 // Device.IsIxTerminal); its FtpGet reply has no password, so the program registers a key.
@@ -85,7 +85,7 @@ namespace Station
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: Station.exe <SupportSoftReadOnly.XML> <address> <model>,<MAC>,<number>,<folder>[,fw=<version>][,key]... [camera=<address>,<profile>...]...");
+                Console.Error.WriteLine("usage: Station.exe <SupportSoftReadOnly.XML> <address> <model>,<MAC>,<number>,<folder>[,fw=<version>][,ip=<address>][,key]... [camera=<address>,<profile>...]...");
                 Console.Error.WriteLine("   or: Station.exe <SupportSoftReadOnly.XML> [folder] [key]");
                 return 2;
             }
@@ -115,7 +115,7 @@ namespace Station
                         Folder = Path.GetFullPath(f[3]),
                         KeyLogin = f.Skip(4).Contains("key"),
                         Firmware = f.Skip(4).Where(x => x.StartsWith("fw=")).Select(x => x.Substring(3)).DefaultIfEmpty("6.00").First(),
-                        Address = address,
+                        Address = f.Skip(4).Where(x => x.StartsWith("ip=")).Select(x => IPAddress.Parse(x.Substring(3))).DefaultIfEmpty(address).First(),
                     });
                 }
                 UdpClient udp = new UdpClient(AddressFamily.InterNetwork);
@@ -138,7 +138,10 @@ namespace Station
                 Directory.CreateDirectory(unit.Folder);
                 Log(string.Format("station {0} {1} {2} on {3}, folder {4}", unit.Number, unit.Model, unit.MacText, unit.Address, unit.Folder));
             }
-            Listen(s_Units[0].Address);
+            foreach (Unit unit in s_Units)
+            {
+                Listen(unit.Address);
+            }
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }
