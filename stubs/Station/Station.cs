@@ -38,6 +38,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
+using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
@@ -428,9 +429,10 @@ namespace Station
                     reply[9] = (byte)code;
                     break;
                 case 0x0020: // CsrCreate: C 2, ST 128, L 128, O 64, OU 64, CN 64
-                    string subject = string.Format("C={0},ST={1},L={2},O={3},OU={4},CN={5}",
-                        Text(request, 94, 2), Text(request, 96, 128), Text(request, 224, 128),
-                        Text(request, 352, 64), Text(request, 416, 64), Text(request, 480, 64));
+                    string[] values = { Text(request, 94, 2), Text(request, 96, 128), Text(request, 224, 128),
+                        Text(request, 352, 64), Text(request, 416, 64), Text(request, 480, 64) };
+                    DerObjectIdentifier[] oids = { X509Name.C, X509Name.ST, X509Name.L, X509Name.O, X509Name.OU, X509Name.CN };
+                    X509Name subject = new X509Name(oids.Where((o, i) => values[i] != "").ToList(), values.Where(v => v != "").ToList());
                     File.WriteAllText(Path.Combine(unit.Folder, "server.csr"), CreateCsr(subject));
                     PutText(reply, 8, 64, "server.csr");
                     Log("  CSR " + subject);
@@ -500,13 +502,13 @@ namespace Station
             return code;
         }
 
-        private static string CreateCsr(string subject)
+        private static string CreateCsr(X509Name subject)
         {
             RsaKeyPairGenerator generator = new RsaKeyPairGenerator();
             generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
             AsymmetricCipherKeyPair keys = generator.GenerateKeyPair();
             Pkcs10CertificationRequest csr = new Pkcs10CertificationRequest(
-                new Asn1SignatureFactory("SHA256WITHRSA", keys.Private), new X509Name(subject), keys.Public, null);
+                new Asn1SignatureFactory("SHA256WITHRSA", keys.Private), subject, keys.Public, null);
             using (StringWriter text = new StringWriter())
             {
                 new PemWriter(text).WriteObject(csr);
