@@ -54,8 +54,8 @@ namespace SupportTool.Commons
                 string strDBFileName = string.Empty;
                 string strCBOTCtrlVer = string.Empty;
 
-                // Table name looked up before anything changes. It is used for the new number's
-                // TermNoList entry and for the final DROP TABLE.
+                // Table name looked up before anything changes. It is used for the final DROP TABLE;
+                // the new number gets its own table.
                 strDBFileName = DBGetTable(SqlConn, strNodeOld);
                 tTermBase = SupportTool.ConfigFiles.MainDataList.TerminalBaseList[strNodeOld];
 
@@ -76,7 +76,8 @@ namespace SupportTool.Commons
                     }
                     if (!SupportTool.ConfigFiles.MainDataList.TermNoList.ContainsKey(strNodeNew))
                     {
-                        SupportTool.ConfigFiles.MainDataList.TermNoList.Add(strNodeNew, strDBFileName);
+                        SupportTool.ConfigFiles.MainDataList.TermNoList.Add(strNodeNew, "Tbl" + strNodeNew);
+                        SupportTool.Dialogs.NewSystemCreate.ExecuteParam(SqlConn, "INSERT INTO TermNoList (TERMNO, TABLENAME) VALUES (@p0, @p1)", strNodeNew, "Tbl" + strNodeNew);
                     }
 
                     // The global current number is switched before other stations are updated.
@@ -1178,18 +1179,13 @@ namespace SupportTool.Commons
 
                     tTermBase.TerminalData["LoadDirectory"] = saveFile;
 
-                    // Drops the entry added at the start under the new number. It is added again
-                    // after the settings are written below, so the list ends with one entry for
-                    // the new number.
-                    if (SupportTool.ConfigFiles.MainDataList.TerminalBaseList.ContainsKey(strNodeNew))
-                    {
-                        SupportTool.ConfigFiles.MainDataList.TerminalBaseList.Remove(strNodeNew);
-                    }
-
                     // リストを更新
                     SupportTool.ConfigFiles.MainDataList.TerminalList = tTermList;
 
                     List<string> valueList = new List<string>();
+                    // The new table starts as a copy of the old one, so keys the write below does not
+                    // cover stay with the station.
+                    valueList.Add($"INSERT INTO Tbl{strNodeNew} (KEYNAME, VALUE) SELECT KEYNAME, VALUE FROM {strDBFileName}");
                     // Table and index names are built from the new number. For example, number
                     // 0203 gives Tbl0203 and Idx0203. IF NOT EXISTS lets a repeated run reuse them
                     // instead of failing.
@@ -1199,8 +1195,8 @@ namespace SupportTool.Commons
                     // ローカル格納用のデータベースを作成しデータを格納する。
                     SupportTool.Sql.SQLCommon.InitTable(SqlConn, tableTmp, idxTmp, valueList);
 
-                    // Writes the reloaded settings under the new number before the base entry is
-                    // stored again under that number.
+                    // Writes the reloaded settings under the new number into its own table; the
+                    // write reads the base entry stored under that number at the start.
                     WriteSettingFile(SqlConn, strNodeNew, tTermList, tTermBase, null, false);
 
                     TBDataAdd(ref tTermBase, "BI_NODE_NO", strNodeNew);
@@ -1217,13 +1213,13 @@ namespace SupportTool.Commons
 
                     // TableList is keyed by table name. An existing entry is overwritten rather
                     // than added, so Add never meets a duplicate key.
-                    if (!SupportTool.ConfigFiles.MainDataList.TableList.ContainsKey(strDBFileName))
+                    if (!SupportTool.ConfigFiles.MainDataList.TableList.ContainsKey("Tbl" + strNodeNew))
                     {
-                        SupportTool.ConfigFiles.MainDataList.TableList.Add(strDBFileName, strNodeNew);
+                        SupportTool.ConfigFiles.MainDataList.TableList.Add("Tbl" + strNodeNew, strNodeNew);
                     }
                     else
                     {
-                        SupportTool.ConfigFiles.MainDataList.TableList[strDBFileName] = strNodeNew;
+                        SupportTool.ConfigFiles.MainDataList.TableList["Tbl" + strNodeNew] = strNodeNew;
 
                     }
 

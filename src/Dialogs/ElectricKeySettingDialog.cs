@@ -234,7 +234,7 @@ namespace SupportTool.Dialogs
                     {
                         InputStyleList style = MainDataList.InputStyle[strStyle];
                         this.gdBase.GetCellRange(iRow, j + 1).StyleNew.BackColor = SSConst.m_ColorErr;
-                        SSCommon.MessageWarning(MessageCommon.MsgComWarKeyLengthOver.Replace("[strReplace1]", SSCommon.TryParseString(style.MinLength))
+                        SSCommon.MessageWarning(MessageCommon.MsgComWarKeyLengthOver.Replace("[strReplace1]", SSCommon.TryParseString(Math.Max(1, style.MinLength)))
                             .Replace("[strReplace2]", SSCommon.TryParseString(style.MaxLength)).Replace("[strReplace3]", LanguageData.DlgGridUnlockKey));
                         return false;
                     }

@@ -272,10 +272,12 @@ namespace SupportTool.Dialogs
             this.rbUnlockYes.Location = new System.Drawing.Point(12, 20);
             this.rbUnlockYes.Name = "rbUnlockYes";
             this.rbUnlockYes.TabIndex = 13;
+            this.rbUnlockYes.CheckedChanged += new System.EventHandler(this.rbUnlockYes_CheckedChanged);
             this.rbUnlockNo.AutoSize = true;
             this.rbUnlockNo.Location = new System.Drawing.Point(130, 20);
             this.rbUnlockNo.Name = "rbUnlockNo";
             this.rbUnlockNo.TabIndex = 14;
+            this.rbUnlockNo.CheckedChanged += new System.EventHandler(this.rbUnlockNo_CheckedChanged);
             this.grbSupportSoft.Controls.Add(this.lblInputReqMark);
             this.grbSupportSoft.Controls.Add(this.Inputlabel);
             this.grbSupportSoft.Controls.Add(this.pnlSupportSoft);

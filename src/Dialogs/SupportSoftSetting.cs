@@ -571,7 +571,8 @@ namespace SupportTool.Dialogs
 				if (!MainDataList.SystemData.SystemName.Trim().Equals(this.txtSysName.Text))
 				{
 					string strOld = SSCommon.g_LoadSystemDirectry;
-					string strNew = Path.GetDirectoryName(SSCommon.g_LoadSystemDirectry);
+					// The parent folder is cut at the last separator: under Mono Path.GetDirectoryName does not split at a backslash.
+					string strNew = strOld.Substring(0, strOld.LastIndexOfAny(new[] { '\\', '/' }));
 					strNew = strNew + @"\" + this.txtSysName.Text;
 
 					// ｼｽﾃﾑ名称に変更があった場合、通信端末情報の読込フォルダに設定されているｼｽﾃﾑ名のパスを変更する

@@ -311,15 +311,18 @@ namespace SupportTool.Dialogs
                     iCnt++;
                     this.BeginInvoke(new SSCommon.CountDialogDelegate(SSCommon.CountFormChg), MessageCommon.MsgComDataRead.Replace("[ReplaceString]", SSCommon.ZeroFillFormat(iCnt, 4) + "/" + strTotal));
                     string strNo = SSCommon.TryParseString(this.gdTerList.GetData(iRow, COL_NUMBER));
+                    string strReason = string.Empty;
                     string strPath = DownloadSettingFile(net, ftp, strNo,
                         SSCommon.TryParseString(this.gdTerList.GetUserData(iRow, COL_KIND)),
                         SSCommon.TryParseString(this.gdTerList.GetData(iRow, COL_IP)),
                         SSCommon.TryParseString(this.gdTerList.GetData(iRow, COL_ID)),
-                        SSCommon.TryParseString(this.gdTerList.GetData(iRow, COL_PASSWORD)));
-                    this.Invoke(new ChangeStatusDelegate(this.ChangeStatus), iRow, strPath == null ? LanguageData.StGridFailure : LanguageData.StGridFin);
+                        SSCommon.TryParseString(this.gdTerList.GetData(iRow, COL_PASSWORD)), ref strReason);
+                    this.Invoke(new ChangeStatusDelegate(this.ChangeStatus), iRow, strPath == null ? strReason : LanguageData.StGridFin);
                     if (strPath == null)
                     {
-                        m_strResult = MessageCommon.MsgWarSystemRestoreErrIDPW;
+                        // 応答の理由(認証失敗はID・パスワード誤り)
+                        m_strResult = strReason == LanguageData.StCertificationFailure ? MessageCommon.MsgWarSystemRestoreErrIDPW
+                            : MessageCommon.MsgWarSystemRestoreFail + " [" + strNo + "] " + strReason;
                         return;
                     }
                     files.Add(strNo, strPath);
@@ -392,12 +395,15 @@ namespace SupportTool.Dialogs
         /// <summary>
         /// 1端末の設定ファイルを取得(要求 → ファイル転送 → 完了通知)
         /// </summary>
+        /// <param name="strReason">失敗の理由(応答の結果)</param>
         /// <returns>取得したファイルのパス(失敗:null)</returns>
-        private static string DownloadSettingFile(NetworkCommon net, FTPCommon ftp, string strNo, string strKind, string strIP, string strID, string strPW)
+        internal static string DownloadSettingFile(NetworkCommon net, FTPCommon ftp, string strNo, string strKind, string strIP, string strID, string strPW, ref string strReason)
         {
             string[] result = null;
+            strReason = LanguageData.StCommunicationFailure;
             if (!net.IsSendRecieveTcpMsgRetry(strIP, net.CreateSettingDlMsg(strNo, "0B", strID, strPW), TransConst.MessageType.SettingDownload, "010B", ref result))
             {
+                strReason = Reason(result);
                 return null;
             }
             string strFile = result[1];
@@ -418,9 +424,19 @@ namespace SupportTool.Dialogs
             }
             if (!net.IsSendRecieveTcpMsgRetry(strIP, net.CreateSettingDlFixMsg(strNo, strFile, strID, strPW), TransConst.MessageType.SettingDownloadFix, "010C", ref result))
             {
+                strReason = Reason(result);
                 return null;
             }
             return strLocal;
+        }
+
+        /// <summary>
+        /// 失敗応答の理由(0001:実行失敗 0002:認証失敗、応答なし:通信失敗)
+        /// </summary>
+        private static string Reason(string[] result)
+        {
+            return result != null && result.Length > 1 && !string.IsNullOrEmpty(result[1]) && (result[0] == TransConst.ExecResultFailure || result[0] == TransConst.ExecResultIDPW)
+                ? result[1] : LanguageData.StCommunicationFailure;
         }
 
         /// <summary>

@@ -1420,6 +1420,7 @@ namespace SupportTool.Dialogs
 						case "FU_UNLOCK_KEY":
 						case "CU_CONTACT_OUTPUT_1_UNLOCK_KEY":
 							//解錠キー生成
+							strUnlockKey = string.Empty;
 							for (int iKey = 0; iKey < 4; iKey++)
 							{
 								// Each draw is in 10000..99998, so it always has five digits, and
@@ -1427,11 +1428,6 @@ namespace SupportTool.Dialogs
 								// first 4 characters are kept.
 								iRandom = GetSecureRandomNumber(rng, 10000, 99999);
 								strUnlockKey += iRandom.ToString();
-							}
-							if (rng != null)
-							{
-								rng.Dispose();
-								rng = null;
 							}
 							if (blnMvFlg)
 							{
