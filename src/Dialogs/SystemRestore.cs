@@ -417,7 +417,8 @@ namespace SupportTool.Dialogs
             string strPass = string.Empty;
             string strHost = string.Empty;
             bool isNoPrivateKeyFileError = false;
-            if (!ftp.DownloadFileFTP(strFile, strLocal, strNo, strKind, strID, strPW, ref strUser, ref strPass, ref strHost, strIP, false,
+            // IX端末以外の設定ファイルはgzip圧縮(解凍して保存)
+            if (!ftp.DownloadFileFTP(strFile, strLocal, strNo, strKind, strID, strPW, ref strUser, ref strPass, ref strHost, strIP, !Device.IsIxTerminal(strKind),
                 MainDataList.SupportData.iSettingfileUlThreadMax, ref isNoPrivateKeyFileError, IXFileTransfer.FileKind.SettingFile))
             {
                 return null;
