@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using SupportTool.Commons;
+using SupportTool.ConfigFiles;
+using SupportTool.Dialogs;
+using SupportTool.Sql;
+using SupportTool.Transmissions;
+using Xunit;
+using static SupportTool.Commons.SSConstLanguage;
+
+namespace SupportTool.Tests
+{
+    /// <summary>System setup: renumbering and adding stations (wizard dialogs), restoring a system from its stations.</summary>
+    [Collection("Program")]
+    public class SetupTests
+    {
+        private readonly ProgramFixture m_Fx;
+        public SetupTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
+
+        private static string Read(SQLiteConnection c, string sql) => SQLCommon.SingleRead(c, sql);
+
+        /// <summary>Runs <paramref name="body"/> on a copy of the fixture's system, loaded as File > Open System does.</summary>
+        private void OnCopy(string name, Action<SQLiteConnection> body)
+        {
+            m_Fx.CopySystem(name);
+            Select(name);
+            SQLiteConnection c = SQLConst.g_SqlConn ?? SQLCommon.OpenDataBese(true);
+            try { body(c); }
+            finally
+            {
+                SQLCommon.CloseDataBese(ref c);
+                Select(ProgramFixture.SystemName);
+            }
+        }
+
+        private void Select(string name)
+        {
+            Ui.Run(() =>
+            {
+                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
+                {
+                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
+                    Priv.Call(dlg, "btnExe_Click");
+                }
+            });
+        }
+
+        [Fact]
+        public void SystemDetailsRenumberMovesTheStationsSettingsToItsNewNumber()
+        {
+            OnCopy("Renumber", c =>
+            {
+                string name = Read(c, "SELECT VALUE FROM Tbl0003 WHERE KEYNAME='BI_DEVICE_NAME'");
+                string key = Read(c, "SELECT VALUE FROM Tbl0003 WHERE KEYNAME='FU_UNLOCK_KEY'");
+                Ui.Run(() =>
+                {
+                    using (var dlg = new SystemDetailSettingDialog(c, m_Fx.MainForm))
+                    {
+                        var grid = Priv.Get<C1FlexGrid>(dlg, "gdTerList");
+                        for (int r = 1; r < grid.Rows.Count; r++)
+                            if ((string)grid.GetData(r, 0) == "0003") grid.SetData(r, 1, "0009");
+                        Priv.Call(dlg, "btnExe_Click");
+                        Assert.Equal(SystemConfigDialog.CloseMode.OK, dlg.ClosedMode);
+                    }
+                });
+                Assert.Empty(Ui.Boxes);
+                Assert.Equal("Tbl0009", Read(c, "SELECT TABLENAME FROM TermNoList WHERE TERMNO='0009'"));
+                Assert.Equal("0", Read(c, "SELECT count(*) FROM TermNoList WHERE TERMNO='0003'"));
+                Assert.Equal("0", Read(c, "SELECT count(*) FROM sqlite_master WHERE name='Tbl0003'"));
+                Assert.Equal("0009", Read(c, "SELECT VALUE FROM Tbl0009 WHERE KEYNAME='BI_NODE_NO'"));
+                Assert.Equal(name, Read(c, "SELECT VALUE FROM Tbl0009 WHERE KEYNAME='BI_DEVICE_NAME'"));
+                Assert.Equal(key, Read(c, "SELECT VALUE FROM Tbl0009 WHERE KEYNAME='FU_UNLOCK_KEY'"));
+                Assert.Equal(new[] { "0001", "0002", "0009" }, MainDataList.TerminalBaseList.Keys.OrderBy(k => k));
+            });
+        }
+
+        [Fact]
+        public void AddStationsFillsTheirTablesFromTheTemplateWithTheirOwnUnlockKeys()
+        {
+            OnCopy("Add", c =>
+            {
+                List<string> numbers = null;
+                Ui.Run(() =>
+                {
+                    using (var dlg = new TerminalAddExtensions(false))
+                    {
+                        var h = dlg.Handle; // the workers report progress through it
+                        Priv.Get<ComboBox>(dlg, "cmbDeviceType").SelectedItem = "IX-DV";
+                        Priv.SetText(dlg, "txtNumber", "2");
+                        Priv.Call(dlg, "btnAdd_Click");
+                        var grid = Priv.Get<C1FlexGrid>(dlg, "gdTerList");
+                        numbers = Enumerable.Range(1, grid.Rows.Count - 1).Select(r => (string)grid.GetData(r, 0)).ToList();
+                        Priv.Call(dlg, "btnExe_Click");
+                    }
+                });
+                Assert.Empty(Ui.Boxes);
+                Assert.Equal(2, numbers.Count);
+                string template = SSCommon.GetTemplateSettingFile("IX-DV");
+                var templateKeys = File.ReadAllLines(template).Where(l => l.Contains("=") && !l.StartsWith("#"))
+                    .Select(l => l.Substring(0, l.IndexOf('='))).Where(k => !SSConst.aryScheduleKeyName.Contains(k) && k != "TS_CALL_REPORT_TRANSFER").Distinct().ToList();
+                var keys = new List<string>();
+                foreach (string no in numbers)
+                {
+                    string table = Read(c, "SELECT TABLENAME FROM TermNoList WHERE TERMNO='" + no + "'");
+                    var stored = SQLCommon.ListSingleRead(c, "SELECT DISTINCT KEYNAME FROM " + table);
+                    Assert.Empty(templateKeys.Except(stored));
+                    Assert.Equal(no, Read(c, "SELECT VALUE FROM " + table + " WHERE KEYNAME='BI_NODE_NO'"));
+                    keys.Add(Read(c, "SELECT VALUE FROM " + table + " WHERE KEYNAME='FU_UNLOCK_KEY'"));
+                    keys.Add(Read(c, "SELECT VALUE FROM " + table + " WHERE KEYNAME='CU_CONTACT_OUTPUT_1_UNLOCK_KEY'"));
+                }
+                Assert.All(keys, k => Assert.Matches("^[0-9]{20}$", k));
+                Assert.Equal(keys.Count, keys.Distinct().Count());
+            });
+        }
+
+        // --- Restore: stations on 127.0.0.x that hold a (gzipped) setting file and serve it as the program asks ---
+
+        private const int ID = TransConst.MESSAGESIZE_COMMAND;
+        private const int SIZE = ID + TransConst.MESSAGESIZE_SIZE_44 * 2 + TransConst.MESSAGESIZE_SIZE_3;
+        private const int HEADER = SIZE + TransConst.MESSAGESIZE_BODY_MSGSIZE;
+
+        /// <summary>
+        /// A station for the restore: answers the TCP commands (setting download 000B names the file it holds, or
+        /// fails with <paramref name="result"/>) and serves its file over the IX-SOFT file transfer.
+        /// </summary>
+        private static Task Station(TcpListener commands, TcpListener files, X509Certificate2 cert, string fileName, byte[] file, int result)
+        {
+            var cmd = Task.Run(() =>
+            {
+                while (true)
+                {
+                    TcpClient client;
+                    try { client = commands.AcceptTcpClient(); } catch (SocketException) { return; }
+                    using (client)
+                    {
+                        var s = client.GetStream();
+                        var buf = new byte[4096];
+                        int n = 0;
+                        while (n < HEADER || n < buf[SIZE]) n += s.Read(buf, n, buf.Length - n);
+                        var reply = new byte[256];
+                        reply[0] = (byte)(buf[0] | 0x01);
+                        reply[1] = buf[1];
+                        if (buf[1] == 0x0B)
+                        {
+                            reply[2] = (byte)(result >> 8); reply[3] = (byte)result;
+                            Encoding.UTF8.GetBytes(fileName).CopyTo(reply, 8);
+                        }
+                        s.Write(reply, 0, reply.Length);
+                    }
+                }
+            });
+            var ft = Task.Run(() =>
+            {
+                while (true)
+                {
+                    TcpClient client;
+                    try { client = files.AcceptTcpClient(); } catch (SocketException) { return; }
+                    using (client)
+                    using (var ssl = new SslStream(client.GetStream()))
+                    {
+                        ssl.AuthenticateAsServer(cert, false, SslProtocols.Tls12, false);
+                        ssl.ReadByte();
+                        var r = new BinaryReader(ssl);
+                        byte[] kind = r.ReadBytes(4);
+                        string name = Encoding.UTF8.GetString(r.ReadBytes((int)Num(r.ReadBytes(2))));
+                        r.ReadBytes(8);
+                        ssl.WriteByte((byte)(name == fileName ? 0 : 1));
+                        var frame = new MemoryStream();
+                        frame.Write(kind, 0, 4);
+                        frame.Write(new byte[2], 0, 2);
+                        frame.Write(Big(BitConverter.GetBytes((long)file.Length)), 0, 8);
+                        frame.Write(file, 0, file.Length);
+                        frame.WriteTo(ssl);
+                        ssl.Flush();
+                    }
+                }
+            });
+            return Task.WhenAll(cmd, ft);
+        }
+
+        private static byte[] Big(byte[] b) { if (BitConverter.IsLittleEndian) Array.Reverse(b); return b; }
+        private static long Num(byte[] b) => b.Aggregate(0L, (n, x) => (n << 8) | x);
+
+        private static byte[] Gzip(string text)
+        {
+            var ms = new MemoryStream();
+            using (var gz = new GZipStream(ms, CompressionMode.Compress)) { var b = Encoding.UTF8.GetBytes(text); gz.Write(b, 0, b.Length); }
+            return ms.ToArray();
+        }
+
+        /// <summary>Restores system <paramref name="name"/> from IX-SOFT stations on 127.0.0.1 and 127.0.0.3 (number, name, result code).</summary>
+        private void Restore(string name, params (string no, string device, int result)[] stations)
+        {
+            var cert = new X509Certificate2(Path.Combine(m_Fx.AppPath, "Data", "station.pfx"), "test");
+            string[] template = File.ReadAllLines(SSCommon.GetTemplateSettingFile("IX-SOFT"));
+            var listeners = new List<TcpListener>();
+            int tcp = MainDataList.SupportData.iTCPPortNumber, files = MainDataList.SupportData.iTCPFileTransferPortNumber;
+            try
+            {
+                for (int i = 0; i < stations.Length; i++)
+                {
+                    var address = IPAddress.Parse(i == 0 ? "127.0.0.1" : "127.0.0.3");
+                    var cmd = new TcpListener(address, i == 0 ? 0 : MainDataList.SupportData.iTCPPortNumber);
+                    var ft = new TcpListener(address, i == 0 ? 0 : MainDataList.SupportData.iTCPFileTransferPortNumber);
+                    cmd.Start(); ft.Start();
+                    listeners.Add(cmd); listeners.Add(ft);
+                    MainDataList.SupportData.iTCPPortNumber = ((IPEndPoint)cmd.LocalEndpoint).Port;
+                    MainDataList.SupportData.iTCPFileTransferPortNumber = ((IPEndPoint)ft.LocalEndpoint).Port;
+                    var st = stations[i];
+                    string text = string.Join("\r\n", template.Select(l => l.StartsWith("BI_NODE_NO=") ? "BI_NODE_NO=\"" + st.no + "\""
+                        : l.StartsWith("BI_DEVICE_NAME=") ? "BI_DEVICE_NAME=\"" + st.device + "\"" : l));
+                    Station(cmd, ft, cert, "config" + stations[i].no + ".txt.gz", Gzip(text), stations[i].result);
+                }
+                Ui.Run(() =>
+                {
+                    using (var dlg = new SystemRestore(m_Fx.MainForm, false))
+                    {
+                        var h = dlg.Handle; // the worker reports through it
+                        Priv.SetText(dlg, "txtSysName", name);
+                        var grid = Priv.Get<C1FlexGrid>(dlg, "gdTerList");
+                        for (int i = 0; i < stations.Length; i++)
+                        {
+                            // a row as the search fills it
+                            grid.Rows.Add();
+                            grid.SetCellCheck(i + 1, 0, CheckEnum.Checked);
+                            grid.SetData(i + 1, 1, stations[i].no);
+                            grid.SetUserData(i + 1, 4, "IX-SOFT");
+                            grid.SetData(i + 1, 5, i == 0 ? "127.0.0.1" : "127.0.0.3");
+                            grid.SetData(i + 1, 7, "installer1");
+                            grid.SetData(i + 1, 8, "secret123");
+                        }
+                        Priv.Call(dlg, "btnRestore_Click");
+                    }
+                });
+            }
+            finally
+            {
+                listeners.ForEach(l => l.Stop());
+                MainDataList.SupportData.iTCPPortNumber = tcp;
+                MainDataList.SupportData.iTCPFileTransferPortNumber = files;
+            }
+        }
+
+        [Fact]
+        public void RestoreRebuildsASystemFromTheSettingFilesOfItsStations()
+        {
+            try
+            {
+                Restore("Restored", ("0101", "Lobby", 0), ("0102", "Office", 0));
+                Assert.Equal(new[] { MessageCommon.MsgConfSystemRestore, MessageCommon.MsgCompSystemRestore }, Ui.Boxes);
+                Assert.Equal("Restored", MainDataList.SystemData.SystemName);
+                Assert.Equal(new[] { "0101", "0102" }, MainDataList.TerminalBaseList.Keys.OrderBy(k => k));
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try
+                {
+                    Assert.Equal("Tbl0101", Read(c, "SELECT TABLENAME FROM TermNoList WHERE TERMNO='0101'"));
+                    Assert.Equal("Lobby", Read(c, "SELECT VALUE FROM Tbl0101 WHERE KEYNAME='BI_DEVICE_NAME'"));
+                    Assert.Equal("Office", Read(c, "SELECT VALUE FROM Tbl0102 WHERE KEYNAME='BI_DEVICE_NAME'"));
+                }
+                finally { SQLCommon.CloseDataBese(ref c); }
+                Assert.Equal(2, File.ReadAllLines(SSCommon.g_LoadSystemDirectry + "\\CommonData\\SettingFileList.txt").Count(l => l.Contains("config-")));
+            }
+            finally { Select(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
+        public void RestoreReportsTheStationsOwnReasonAndLeavesNoHalfMadeSystem()
+        {
+            Restore("Refused", ("0101", "Lobby", 0x0001));
+            Assert.Equal(2, Ui.Boxes.Count);
+            Assert.Contains(LanguageData.StExecResultFailure, Ui.Boxes[1]);
+            Assert.NotEqual(MessageCommon.MsgWarSystemRestoreErrIDPW, Ui.Boxes[1]);
+            Assert.False(Directory.Exists(m_Fx.DataPath + "\\SystemData\\Refused"));
+            Assert.Equal(ProgramFixture.SystemName, MainDataList.SystemData.SystemName);
+        }
+    }
+}
