@@ -1183,14 +1183,14 @@ namespace SupportTool.Commons
                     SupportTool.ConfigFiles.MainDataList.TerminalList = tTermList;
 
                     List<string> valueList = new List<string>();
-                    // The new table starts as a copy of the old one, so keys the write below does not
-                    // cover stay with the station.
-                    valueList.Add($"INSERT INTO Tbl{strNodeNew} (KEYNAME, VALUE) SELECT KEYNAME, VALUE FROM {strDBFileName}");
                     // Table and index names are built from the new number. For example, number
                     // 0203 gives Tbl0203 and Idx0203. IF NOT EXISTS lets a repeated run reuse them
                     // instead of failing.
                     string tableTmp = $"CREATE TABLE IF NOT EXISTS Tbl{strNodeNew} (KEYNAME TEXT NOT NULL,VALUE TEXT);";
                     string idxTmp = $"CREATE INDEX IF NOT EXISTS Idx{strNodeNew} ON Tbl{strNodeNew}(KEYNAME)";
+                    // The new table starts as a copy of the old one, so keys the write below does not
+                    // cover stay with the station.
+                    valueList.Add($"INSERT INTO Tbl{strNodeNew} (KEYNAME, VALUE) SELECT KEYNAME, VALUE FROM {strDBFileName}");
 
                     // ローカル格納用のデータベースを作成しデータを格納する。
                     SupportTool.Sql.SQLCommon.InitTable(SqlConn, tableTmp, idxTmp, valueList);
