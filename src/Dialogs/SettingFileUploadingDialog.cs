@@ -174,7 +174,7 @@ namespace SupportTool.Dialogs
                 SQLiteConnection conn = (SQLiteConnection)args;
                 m_Complete = true;
                 // 最後に対応付けた端末の再起動待ち
-                long lWait = SSCommon.GetWaitTime(m_strLastKind) * 1000L - (m_lLoadSetting + m_Elapsed.ElapsedMilliseconds);
+                long lWait = SSCommon.GetWaitTime(m_strLastKind) - (m_lLoadSetting + m_Elapsed.ElapsedMilliseconds);
                 if (!string.IsNullOrEmpty(m_strLastKind) && lWait > 0)
                 {
                     Thread.Sleep((int)lWait);
