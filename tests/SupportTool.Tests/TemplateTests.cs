@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Linq;
+using System.Windows.Forms;
+using SupportTool.Commons;
+using SupportTool.ConfigFiles;
+using SupportTool.Dialogs;
+using SupportTool.Displays;
+using SupportTool.Sql;
+using Xunit;
+
+namespace SupportTool.Tests
+{
+    /// <summary>Station templates: a new station's defaults and the keys a station keeps when another is deleted.</summary>
+    [Collection("Program")]
+    public class TemplateTests
+    {
+        private readonly ProgramFixture m_Fx;
+        public TemplateTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
+
+        [Fact]
+        public void NewStationSettingsScreenPassesItsCheckWithTheTemplateDefaults()
+        {
+            string msg = string.Empty;
+            bool ok = false;
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try
+            {
+                // Station View loads the chosen station's data as Parent does, then opens its DS screen.
+                SSCommon.g_TerminalNumber = "0001";
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SSCommon.IsDBDataAllRead(c, "0001", ref data, false, null);
+                MainDataList.TerminalList = data;
+                Ui.Run(() =>
+                {
+                    using (var scr = new BodyEquipmentSetting("DS") { MdiParent = m_Fx.MainForm })
+                    {
+                        scr.Show();
+                        ok = scr.IsInputData(c, ref msg);
+                    }
+                });
+            }
+            finally { SQLCommon.CloseDataBese(ref c); }
+            Assert.True(ok, msg);
+        }
+
+        [Fact]
+        public void DeletingAStationLeavesTheOtherStationsKeys()
+        {
+            m_Fx.CopySystem("Del01");
+            Select("Del01");
+            try
+            {
+                Dictionary<string, int> before = Keys(), after;
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try
+                {
+                    // What the Delete Stations dialog's worker does for station 0003.
+                    var del = new List<string> { "0003" };
+                    foreach (string no in new[] { "0001", "0002" })
+                    {
+                        SSCommon.NodeInformationClear(c, no, del, true, false);
+                    }
+                    Assert.True(SSCommon.DeleteNodeNo(c, "0003", false));
+                }
+                finally { SQLCommon.CloseDataBese(ref c); }
+                after = Keys();
+                Assert.False(after.ContainsKey("0003"));
+                Assert.Equal(before["0001"], after["0001"]);
+                Assert.Equal(before["0002"], after["0002"]);
+            }
+            finally
+            {
+                Select(ProgramFixture.SystemName);
+            }
+        }
+
+        /// <summary>Number of distinct keys in each station's table (rows naming the deleted station may go).</summary>
+        private static Dictionary<string, int> Keys()
+        {
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try
+            {
+                return SQLCommon.ListSingleRead(c, "SELECT TERMNO FROM TermNoList").ToDictionary(no => no,
+                    no => int.Parse(SQLCommon.SingleRead(c, "SELECT COUNT(DISTINCT KEYNAME) FROM Tbl" + no)));
+            }
+            finally { SQLCommon.CloseDataBese(ref c); }
+        }
+
+        private void Select(string name)
+        {
+            Ui.Run(() =>
+            {
+                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
+                {
+                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
+                    Priv.Call(dlg, "btnExe_Click");
+                }
+            });
+            Assert.Equal(name, MainDataList.SystemData.SystemName);
+        }
+    }
+}
