@@ -1122,8 +1122,12 @@ namespace SupportTool.Commons
                             {
                                 continue;
                             }
-                            // Rows already built before this key's handler runs.
-                            int intInsertCount = ListInsertSQL.Count;
+                            // changeKeys holds no duplicates, so a key repeated in the template
+                            // gets only one DELETE.
+                            if (!changeKeys.Contains(strKey))
+                            {
+                                changeKeys.Add(strKey);
+                            }
 
                             switch (strKeyNode)
                             {
@@ -1174,13 +1178,6 @@ namespace SupportTool.Commons
                                     SSCommon.WriteLog("Error::SSCommon::" + MethodBase.GetCurrentMethod().Name
                                         + "::strKeyNode=[" + strKeyNode + "] Nothing");
                                     break;
-                            }
-                            // A key's old rows are deleted only when its handler wrote new rows
-                            // for it; a key no handler writes keeps its rows. changeKeys holds no
-                            // duplicates, so a key repeated in the template gets only one DELETE.
-                            if (ListInsertSQL.Count > intInsertCount && !changeKeys.Contains(strKey))
-                            {
-                                changeKeys.Add(strKey);
                             }
                         }
                         else
