@@ -63,6 +63,8 @@ namespace SupportTool.Tests
                         SSCommon.NodeInformationClear(c, no, del, true, false);
                     }
                     Assert.True(SSCommon.DeleteNodeNo(c, "0003", false));
+                    // 0001's address book named 0003 before the delete; that entry of the multi-row key goes with it.
+                    Assert.Equal("0", SQLCommon.SingleRead(c, "SELECT COUNT(*) FROM Tbl0001 WHERE KEYNAME='SI_ADDRESS_BOOK_VER3' AND VALUE LIKE 'Tbl0003%'"));
                 }
                 finally { SQLCommon.CloseDataBese(ref c); }
                 after = Keys();
