@@ -252,6 +252,7 @@ namespace SupportTool.Commons
             "PA_CONTACT_INPUT4_DST_GRUP:PA_CONTACT_INPUT4_DST_TARGET,PA_CONTACT_INPUT4_DST_GNO,PA_CONTACT_INPUT4_DST_PRIORITY,PA_CONTACT_INPUT4_DST_SOUND_NO,PA_CONTACT_INPUT4_DST_SOUND_CUSTOM,PA_CONTACT_INPUT4_DST_RINGING_COUNT",
             "FU_CALL_TONE_KIND_VER2:CA_CONTACT_INPUT1_CALL_TONE_KIND_NO",
             "FU_CALL_RING_TIME:CA_CONTACT_INPUT1_CALL_RING_COUNT", "FU_PAGING_MAX:PA_PAGING_MAX",
+            "FU_IP_CONTACT_INPUT1_DST_GRUP:_NO,_PRI", "FU_DP_CONTACT_INPUT1_DST_GRUP:_NO,_PRI",
             "FU_PAGING_NOTICE_TONE_KIND:_NO,_CUSTOM",
             "FU_REC_SUPERVISION_TRIGGER:_CALLRECEIVE,_CALLING,_MONITOR,_CALLSEND,_TALKING,_MONITORED,_SCHED",
             "FU_LOCATION_MESSAGE_TALK:_NO,_CUSTOM",
@@ -603,6 +604,30 @@ namespace SupportTool.Commons
                 AddBoundaryData(ref rTDataList, "FU_CONTACT_OUTPUT_1_TIME", "FU_CONTACT_OUTPUT_1_TIME_SEL", GetArrayItem(parts, 0));
                 TDataAdd(ref rTDataList, "FU_CONTACT_OUTPUT_1_USE", GetArrayItem(parts, 1));
                 TDataAdd(ref rTDataList, "FU_CONTACT_OUTPUT_1_NAME", GetArrayItem(parts, 2));
+            }
+            else if ("FU_TOILET_CONNECTED" == strKey)
+            {
+                // DBの行は チャンネル&&&端末（設定ファイルの行は チャンネル&&&IPv4&&&IPv6）
+                TDataAdd(ref rTDataList, "FU_TOILET_CONNECTED_CHANNEL", GetArrayItem(parts, 0));
+                if (2 == parts.Count)
+                {
+                    TDataAdd(ref rTDataList, "FU_TOILET_CONNECTED_TERM", parts[1]);
+                }
+            }
+            else if ("FU_TOILET_DISPLAY_SET1" == strKey && 0 < strValue.Length)
+            {
+                // 空でない枠が1行ずつ 出力番号&&&端末 で書かれる（WriteSettingFileDetailFU）ので、空いた枠に順に入れる
+                TerminalDataList TDataList = rTDataList;
+                string strNo = new[] { "01", "02", "03" }.FirstOrDefault(s => string.IsNullOrEmpty(TDataListRead(TDataList, "FU_TOILET_DISPLAY_SET1_OUTPUT_NO_" + s))
+                    && string.IsNullOrEmpty(TDataListRead(TDataList, "FU_TOILET_DISPLAY_SET1_TERM_" + s)));
+                if (strNo != null)
+                {
+                    TDataAdd(ref rTDataList, "FU_TOILET_DISPLAY_SET1_OUTPUT_NO_" + strNo, GetArrayItem(parts, 0));
+                    if (2 == parts.Count)
+                    {
+                        TDataAdd(ref rTDataList, "FU_TOILET_DISPLAY_SET1_TERM_" + strNo, parts[1]);
+                    }
+                }
             }
             else if ((match = Regex.Match(strKey, @"^DS_SPEEDDIAL_BTN_(\d+)_VER3$")).Success)
             {

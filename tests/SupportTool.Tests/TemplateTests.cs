@@ -52,25 +52,31 @@ namespace SupportTool.Tests
             Select("Del01");
             try
             {
-                Dictionary<string, int> before = Keys(), after;
+                var stations = new[] { "0001", "0002" };
+                var before = stations.ToDictionary(no => no, Read);
                 SQLiteConnection c = SQLCommon.OpenDataBese(true);
                 try
                 {
                     // What the Delete Stations dialog's worker does for station 0003.
                     var del = new List<string> { "0003" };
-                    foreach (string no in new[] { "0001", "0002" })
+                    foreach (string no in stations)
                     {
                         SSCommon.NodeInformationClear(c, no, del, true, false);
                     }
                     Assert.True(SSCommon.DeleteNodeNo(c, "0003", false));
                     // 0001's address book named 0003 before the delete; that entry of the multi-row key goes with it.
                     Assert.Equal("0", SQLCommon.SingleRead(c, "SELECT COUNT(*) FROM Tbl0001 WHERE KEYNAME='SI_ADDRESS_BOOK_VER3' AND VALUE LIKE 'Tbl0003%'"));
+                    Assert.Equal("0", SQLCommon.SingleRead(c, "SELECT COUNT(*) FROM TermNoList WHERE TERMNO='0003'"));
                 }
                 finally { SQLCommon.CloseDataBese(ref c); }
-                after = Keys();
-                Assert.False(after.ContainsKey("0003"));
-                Assert.Equal(before["0001"], after["0001"]);
-                Assert.Equal(before["0002"], after["0002"]);
+                // Every setting of the other stations reads back as before, but for values that named 0003
+                // and the mark each rewritten section gets (*_SET_FROM_SUPPORTSOFT=1).
+                foreach (string no in stations)
+                {
+                    var after = Read(no);
+                    Assert.Empty(before[no].Where(kv => !kv.Value.Contains("0003") && !kv.Key.EndsWith("_SET_FROM_SUPPORTSOFT") && (!after.TryGetValue(kv.Key, out string v) || v != kv.Value))
+                        .Select(kv => kv.Key + "=" + kv.Value));
+                }
             }
             finally
             {
@@ -78,14 +84,16 @@ namespace SupportTool.Tests
             }
         }
 
-        /// <summary>Number of distinct keys in each station's table (rows naming the deleted station may go).</summary>
-        private static Dictionary<string, int> Keys()
+        /// <summary>A station's settings as the program reads them from the db.</summary>
+        private static Dictionary<string, string> Read(string no)
         {
             SQLiteConnection c = SQLCommon.OpenDataBese(true);
             try
             {
-                return SQLCommon.ListSingleRead(c, "SELECT TERMNO FROM TermNoList").ToDictionary(no => no,
-                    no => int.Parse(SQLCommon.SingleRead(c, "SELECT COUNT(DISTINCT KEYNAME) FROM Tbl" + no)));
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SSCommon.IsDBDataAllRead(c, no, ref data, false, null);
+                return new Dictionary<string, string>(data.TerminalData);
             }
             finally { SQLCommon.CloseDataBese(ref c); }
         }
