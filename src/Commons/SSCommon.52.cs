@@ -582,7 +582,7 @@ namespace SupportTool.Commons
                     TDataAdd(ref rTDataList, strSlotKey, strValue);
                 }
             }
-            else if ("NE_SIP_HEALTCH_CHECK_TIMER" == strKey)
+            else if ("NE_SIP_HEALTCH_CHECK_TIMER" == strKey || "DS_MAX_CALL_TIME" == strKey)
             {
                 AddSelectLimitData(ref rTDataList, strKey, strValue, strKey + "_TEXT");
             }

@@ -84,6 +84,35 @@ namespace SupportTool.Tests
             }
         }
 
+        [Fact]
+        public void MaxCallTimeReadsBackAfterItsSectionIsRewritten()
+        {
+            m_Fx.CopySystem("Ds01");
+            Select("Ds01");
+            try
+            {
+                // What the DS screen's save hands over: "set time" (0) and the seconds in the text key.
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try
+                {
+                    SSCommon.IsDBDataAllRead(c, "0001", ref data, false, null);
+                    SSCommon.TDataListWrite(ref data, "DS_MAX_CALL_TIME", "0");
+                    SSCommon.TDataListWrite(ref data, "DS_MAX_CALL_TIME_TEXT", "60");
+                    SSCommon.ReadWriteSettingFile(c, "0001", data, null, new List<string> { "DS" }, false, null, null, false);
+                }
+                finally { SQLCommon.CloseDataBese(ref c); }
+                var after = Read("0001");
+                Assert.Equal("0", after["DS_MAX_CALL_TIME"]);
+                Assert.Equal("60", after["DS_MAX_CALL_TIME_TEXT"]);
+            }
+            finally
+            {
+                Select(ProgramFixture.SystemName);
+            }
+        }
+
         /// <summary>A station's settings as the program reads them from the db.</summary>
         private static Dictionary<string, string> Read(string no)
         {
