@@ -1,0 +1,143 @@
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Linq;
+using System.Windows.Forms;
+using SupportTool.Commons;
+using SupportTool.ConfigFiles;
+using SupportTool.Dialogs;
+using SupportTool.Displays;
+using SupportTool.Sql;
+using Xunit;
+
+namespace SupportTool.Tests
+{
+    /// <summary>Station templates: a new station's defaults and the keys a station keeps when another is deleted.</summary>
+    [Collection("Program")]
+    public class TemplateTests
+    {
+        private readonly ProgramFixture m_Fx;
+        public TemplateTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
+
+        [Fact]
+        public void NewStationSettingsScreenPassesItsCheckWithTheTemplateDefaults()
+        {
+            string msg = string.Empty;
+            bool ok = false;
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try
+            {
+                // Station View loads the chosen station's data as Parent does, then opens its DS screen.
+                SSCommon.g_TerminalNumber = "0001";
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SSCommon.IsDBDataAllRead(c, "0001", ref data, false, null);
+                MainDataList.TerminalList = data;
+                Ui.Run(() =>
+                {
+                    using (var scr = new BodyEquipmentSetting("DS") { MdiParent = m_Fx.MainForm })
+                    {
+                        scr.Show();
+                        ok = scr.IsInputData(c, ref msg);
+                    }
+                });
+            }
+            finally { SQLCommon.CloseDataBese(ref c); }
+            Assert.True(ok, msg);
+        }
+
+        [Fact]
+        public void DeletingAStationLeavesTheOtherStationsKeys()
+        {
+            m_Fx.CopySystem("Del01");
+            Select("Del01");
+            try
+            {
+                var stations = new[] { "0001", "0002" };
+                var before = stations.ToDictionary(no => no, Read);
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try
+                {
+                    // What the Delete Stations dialog's worker does for station 0003.
+                    var del = new List<string> { "0003" };
+                    foreach (string no in stations)
+                    {
+                        SSCommon.NodeInformationClear(c, no, del, true, false);
+                    }
+                    Assert.True(SSCommon.DeleteNodeNo(c, "0003", false));
+                    // 0001's address book named 0003 before the delete; that entry of the multi-row key goes with it.
+                    Assert.Equal("0", SQLCommon.SingleRead(c, "SELECT COUNT(*) FROM Tbl0001 WHERE KEYNAME='SI_ADDRESS_BOOK_VER3' AND VALUE LIKE 'Tbl0003%'"));
+                    Assert.Equal("0", SQLCommon.SingleRead(c, "SELECT COUNT(*) FROM TermNoList WHERE TERMNO='0003'"));
+                }
+                finally { SQLCommon.CloseDataBese(ref c); }
+                // Every setting of the other stations reads back as before, but for values that named 0003
+                // and the mark each rewritten section gets (*_SET_FROM_SUPPORTSOFT=1).
+                foreach (string no in stations)
+                {
+                    var after = Read(no);
+                    Assert.Empty(before[no].Where(kv => !kv.Value.Contains("0003") && !kv.Key.EndsWith("_SET_FROM_SUPPORTSOFT") && (!after.TryGetValue(kv.Key, out string v) || v != kv.Value))
+                        .Select(kv => kv.Key + "=" + kv.Value));
+                }
+            }
+            finally
+            {
+                Select(ProgramFixture.SystemName);
+            }
+        }
+
+        [Fact]
+        public void MaxCallTimeReadsBackAfterItsSectionIsRewritten()
+        {
+            m_Fx.CopySystem("Ds01");
+            Select("Ds01");
+            try
+            {
+                // What the DS screen's save hands over: "set time" (0) and the seconds in the text key.
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try
+                {
+                    SSCommon.IsDBDataAllRead(c, "0001", ref data, false, null);
+                    SSCommon.TDataListWrite(ref data, "DS_MAX_CALL_TIME", "0");
+                    SSCommon.TDataListWrite(ref data, "DS_MAX_CALL_TIME_TEXT", "60");
+                    SSCommon.ReadWriteSettingFile(c, "0001", data, null, new List<string> { "DS" }, false, null, null, false);
+                }
+                finally { SQLCommon.CloseDataBese(ref c); }
+                var after = Read("0001");
+                Assert.Equal("0", after["DS_MAX_CALL_TIME"]);
+                Assert.Equal("60", after["DS_MAX_CALL_TIME_TEXT"]);
+            }
+            finally
+            {
+                Select(ProgramFixture.SystemName);
+            }
+        }
+
+        /// <summary>A station's settings as the program reads them from the db.</summary>
+        private static Dictionary<string, string> Read(string no)
+        {
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try
+            {
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SSCommon.IsDBDataAllRead(c, no, ref data, false, null);
+                return new Dictionary<string, string>(data.TerminalData);
+            }
+            finally { SQLCommon.CloseDataBese(ref c); }
+        }
+
+        private void Select(string name)
+        {
+            Ui.Run(() =>
+            {
+                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
+                {
+                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
+                    Priv.Call(dlg, "btnExe_Click");
+                }
+            });
+            Assert.Equal(name, MainDataList.SystemData.SystemName);
+        }
+    }
+}
