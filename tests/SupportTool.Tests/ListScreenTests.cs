@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
+using SupportTool.ConfigFiles;
 using SupportTool.Displays;
 using SupportTool.Sql;
 using Xunit;
@@ -32,23 +33,31 @@ namespace SupportTool.Tests
         public void AllPageTickIsSavedForItsStation()
         {
             string saved = null;
-            Ui.Run(() =>
+            // A static station is a destination once it has its address (as the IP allocation gives it).
+            var target = MainDataList.TerminalBaseList["0002"].TerminalData;
+            string address = target["NE_IPV4_SRC_ADDR"];
+            target["NE_IPV4_SRC_ADDR"] = "127.0.0.12";
+            try
             {
-                using (var scr = WithDb(c => new ListAllPaging(c) { MdiParent = m_Fx.MainForm }))
+                Ui.Run(() =>
                 {
-                    var h = scr.Handle;
-                    var grid = scr.gdBase;
-                    int row = RowOf(grid, "0001"), col = grid.Cols["PA_ALL_PAGING_DST_0002"].Index;
-                    grid.SetCellCheck(row, col, CheckEnum.Checked); // the grid's own toggle, then its AfterEdit
-                    Priv.Call(scr, "gdBase_AfterEdit", grid, new RowColEventArgs(row, col));
-                    saved = WithDb(c =>
+                    using (var scr = WithDb(c => new ListAllPaging(c) { MdiParent = m_Fx.MainForm }))
                     {
-                        string msg = string.Empty;
-                        Assert.True(scr.IsSaveAllPaging(c, ref msg), msg);
-                        return SSCommon.DBDataRead(c, "0001", "PA_ALL_PAGING_DST");
-                    });
-                }
-            });
+                        var h = scr.Handle;
+                        var grid = scr.gdBase;
+                        int row = RowOf(grid, "0001"), col = grid.Cols["PA_ALL_PAGING_DST_0002"].Index;
+                        grid.SetCellCheck(row, col, CheckEnum.Checked); // the grid's own toggle, then its AfterEdit
+                        Priv.Call(scr, "gdBase_AfterEdit", grid, new RowColEventArgs(row, col));
+                        saved = WithDb(c =>
+                        {
+                            string msg = string.Empty;
+                            Assert.True(scr.IsSaveAllPaging(c, ref msg), msg);
+                            return SSCommon.DBDataRead(c, "0001", "PA_ALL_PAGING_DST");
+                        });
+                    }
+                });
+            }
+            finally { target["NE_IPV4_SRC_ADDR"] = address; }
             Assert.Contains("0002", saved);
         }
 
