@@ -558,6 +558,35 @@ namespace SupportTool.Commons
                 }
                 TDataAdd(ref rTDataList, strKey + "_SUBJECT", GetArrayItem(parts, intAddr));
             }
+            else if (StructCommon.FU_SIF_COMMUNICATION_SET == strKey)
+            {
+                // 通信先番号&&&起動種別&&&IPv4&&&IPv6&&&ポート&&&SSL&&&接続方法（通信先ごとに1行、行の無い通信先は空）
+                string[] items = { "PROGRAM_KIND", "IPV4_ADDR", "IPV6_ADDR", "PORT", "SSL", "CONNECT" };
+                for (int j = 0; j < 16; j++)
+                {
+                    string strNo = ZeroFillFormat(j + 1, 2);
+                    for (int i = 0; i < items.Length; i++)
+                    {
+                        string strSubKey = "FU_SIF_COMM_" + items[i] + "_" + strNo;
+                        if (strNo == GetArrayItem(parts, 0))
+                        {
+                            TDataAdd(ref rTDataList, strSubKey, GetArrayItem(parts, i + 1));
+                        }
+                        else if (!rTDataList.TerminalData.ContainsKey(strSubKey))
+                        {
+                            TDataAdd(ref rTDataList, strSubKey, string.Empty);
+                        }
+                    }
+                }
+            }
+            else if (SSConst.arySIFTriggerKeyName.Contains(strKey + "_01"))
+            {
+                // 通信先1～16の送信有無
+                for (int i = 0; i < 16; i++)
+                {
+                    TDataAdd(ref rTDataList, strKey + "_" + ZeroFillFormat(i + 1, 2), GetArrayItem(parts, i));
+                }
+            }
             else if (Regex.IsMatch(strKey, @"^FU_DST_EMAIL_ADDR_\d+_SEND_TIME$"))
             {
                 // 時:分（書出しは ":" で結合する）

@@ -96,6 +96,31 @@ namespace SupportTool.Tests
             Assert.Equal("2", Cell(c => new ListScheduleTransfer(c) { MdiParent = m_Fx.MainForm }, "0001", "TS_CALL_REPORT_TRANSFER"));
         }
 
+        [Fact]
+        public void SifDestinationRowsAndTriggerTicksFillTheirSlotColumns()
+        {
+            WithDb(c =>
+            {
+                // As the writer stores them: one row per destination, one field per destination for a trigger
+                const string sql = "DELETE FROM Tbl0002 WHERE KEYNAME IN (@set, @tr); INSERT INTO Tbl0002 (KEYNAME, VALUE) VALUES "
+                    + "(@set, @dst1), (@set, @dst2), (@tr, @ticks)";
+                using (var cmd = new SQLiteCommand(sql, c))
+                {
+                    cmd.Parameters.AddWithValue("@set", "FU_SIF_COMMUNICATION_SET");
+                    cmd.Parameters.AddWithValue("@dst1", "01&&&0001&&&127.0.0.5&&&&&&8080&&&1&&&1");
+                    cmd.Parameters.AddWithValue("@dst2", "02&&&0011&&&127.0.0.7&&&&&&7070&&&0&&&2");
+                    cmd.Parameters.AddWithValue("@tr", "FU_SIF_CALL_START");
+                    cmd.Parameters.AddWithValue("@ticks", "1&&&2");
+                    return cmd.ExecuteNonQuery();
+                }
+            });
+            string tick = null;
+            string port = Cell(c => new ListSIFSetting(c) { MdiParent = m_Fx.MainForm }, "0002", "FU_SIF_COMM_PORT_01",
+                (scr, grid, row, c) => tick = Convert.ToString(grid.GetData(row, "FU_SIF_CALL_START_01")));
+            Assert.Equal("8080", port);
+            Assert.Equal("True", tick);
+        }
+
         private string Wav(string name, short channels, int rate, short bits)
         {
             string path = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), name);
