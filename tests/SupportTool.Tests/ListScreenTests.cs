@@ -119,7 +119,7 @@ namespace SupportTool.Tests
                     cmd.Parameters.AddWithValue("@dst1", "01&&&0001&&&127.0.0.5&&&&&&8080&&&1&&&1");
                     cmd.Parameters.AddWithValue("@dst2", "02&&&0011&&&127.0.0.7&&&&&&7070&&&0&&&2");
                     cmd.Parameters.AddWithValue("@tr", "FU_SIF_CALL_START");
-                    cmd.Parameters.AddWithValue("@ticks", "1&&&2");
+                    cmd.Parameters.AddWithValue("@ticks", "1&&&2" + string.Concat(Enumerable.Repeat("&&&", 14)));
                     return cmd.ExecuteNonQuery();
                 }
             });
