@@ -1282,7 +1282,7 @@ namespace SupportTool.Dialogs {
                         if(gdUpload.GetCellCheck(iTerno, COL_TRANSFER) == C1.Win.C1FlexGrid.CheckEnum.Checked) {
                             iOptCount = iOptCount + 0x10;
                             // When SCHED_TRANSFER_DATA.txt exists, transfer settings are read from
-                            // the database and passed to WriteScheduleDataTransfer. This runs
+                            // the database and that file and passed to WriteScheduleDataTransfer. This runs
                             // before the SCHED_TRANSFER.txt check below. Only SCHED_TRANSFER.txt
                             // is ever added to the upload list.
                             strFile = "SCHED_TRANSFER_DATA.txt";
@@ -1292,6 +1292,7 @@ namespace SupportTool.Dialogs {
                                 SSCommon.SettingDataInit(ref transData);
 
                                 SSCommon.IsDBDataMinimumRead(con, strNo, ref transData, "TS_CALL_REPORT_TRANSFER", false);
+                                SSCommon.IsScheduleDataReadTrandfer(con, strNo, ref transData);
                                 SSCommon.WriteScheduleDataTransfer(strNo, transData);
                             }
                             strFile = "SCHED_TRANSFER.txt";

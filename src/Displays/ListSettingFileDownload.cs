@@ -1747,6 +1747,7 @@ namespace SupportTool.Displays
                     SSCommon.SettingDataInit(ref TDataList);
                     // DBからデータを取得する
                     SSCommon.IsDBDataAllRead(sqlConnection, strTerminalNo, ref TDataList, false , null);
+                    SSCommon.IsScheduleDataReadTrandfer(sqlConnection, strTerminalNo, ref TDataList);
 
                     // アドレス帳に未登録の端末番号リストを生成し、スケジュール転送データから消す
                     System.Collections.Generic.List<string> listUnregistTermNo = new System.Collections.Generic.List<string>();
