@@ -160,7 +160,6 @@ namespace SupportTool.Displays
 
                 //コンボボックスのスタイルをドロップダウンリストに変更
                 cmbDeviceType.DropDownStyle = ComboBoxStyle.DropDownList;
-                cmbDeviceType.Items.AddRange(ComboBoxItems.DeviceTypes.Values.ToArray());       //選択できる機種名を取得しコンボボックス内にセットする
                 cmbDeviceType.SelectedIndex = 0;                                                //表示位置を先頭に変更
                 SSCommon.SetControlText(this.Controls, this.Name);                              // コントロール文言取得
                 gdBase.SetColsTextAlign();                                                      // グリッドの文字位置を設定
