@@ -22,7 +22,7 @@ namespace SupportTool.Displays
     /// </summary>
     /// <remarks>
     /// 関連付け済みの端末(交換元)と、端末検索で見つかった未関連付けの同機種の端末(交換先)を選び、
-    /// 交換先の MAC へ交換元のネットワーク設定を送り、関連付けを交換先へ移して設定ファイルを送る。
+    /// 交換先の MAC へ交換元のネットワーク設定を送り、設定ファイルを送って反映させてから、関連付けを交換先へ移す。
     /// </remarks>
     public partial class ListFailureTerminalChange : ChildDisplay
     {
@@ -288,7 +288,7 @@ namespace SupportTool.Displays
         }
 
         /// <summary>
-        /// 交換(別スレッド): ネットワーク設定の送信、関連付けの付け替え、設定ファイルの送信
+        /// 交換(別スレッド): ネットワーク設定の送信、設定ファイルの送信と反映、関連付けの付け替え
         /// </summary>
         /// <returns>成功したとき true</returns>
         private static bool Exchange(SQLiteConnection SqlConn, string strNo, string strMac)
@@ -297,20 +297,50 @@ namespace SupportTool.Displays
             {
                 return false;
             }
-            SSCommon.WriteSettingFileMac(SqlConn, strNo, strMac);
-            SSCommon.WriteAssociationList(strNo, strMac, "1");
 
+            // 送る設定ファイルは交換先の MAC で作る(DB と関連付け一覧へは反映の成功後に書く)
             TerminalBaseDataList tBaseData = MainDataList.TerminalBaseList[strNo];
+            string strOldMac = SSCommon.TBDataListRead(tBaseData, "BI_ASSOCIATION_KEY");
+            tBaseData.TerminalData["BI_ASSOCIATION_KEY"] = strMac;
             SSCommon.WriteSettingFile(SqlConn, strNo, true);
             string strPath = SSCommon.TBDataListRead(tBaseData, "LoadDirectory");
             string strFileName = Path.GetFileName(strPath);
             string strUser = string.Empty, strPw = string.Empty, strHost = string.Empty;
+            string strIPAddress = TerminalListDisplay.GetTerminalAddress(tBaseData);
             short sSdcardRes = 0;
             bool isNoPrivateKeyFileError = false;
-            return new FTPCommon().UploadSettingFileFTPForFailureChange(Path.GetDirectoryName(strPath), ref strFileName, strNo,
+            if (!new FTPCommon().UploadSettingFileFTPForFailureChange(Path.GetDirectoryName(strPath), ref strFileName, strNo,
                 MainDataList.DeviceTypes[SSCommon.TBDataListRead(tBaseData, "BI_DEVICE_TYPE")].KeyName, ref strUser, ref strPw, ref strHost,
-                TerminalListDisplay.GetTerminalAddress(tBaseData), "IX" != SSCommon.ChkReleaseType(tBaseData), "00",
-                MainDataList.SupportData.iSettingfileUlThreadMax, ref sSdcardRes, ref isNoPrivateKeyFileError);
+                strIPAddress, "IX" != SSCommon.ChkReleaseType(tBaseData), "00",
+                MainDataList.SupportData.iSettingfileUlThreadMax, ref sSdcardRes, ref isNoPrivateKeyFileError)
+                || !SendSettingUpdate(strNo, strFileName, strIPAddress, tBaseData))
+            {
+                tBaseData.TerminalData["BI_ASSOCIATION_KEY"] = strOldMac;
+                return false;
+            }
+
+            SSCommon.WriteSettingFileMac(SqlConn, strNo, strMac);
+            SSCommon.WriteAssociationList(strNo, strMac, "1");
+            return true;
+        }
+
+        /// <summary>
+        /// 送った設定ファイルの反映を指示します(MethodCommon.FileUploadOneBase の設定データ送信と同じ)。
+        /// </summary>
+        private static bool SendSettingUpdate(string strNo, string strFileName, string strIPAddress, TerminalBaseDataList tBaseData)
+        {
+            NetworkCommon networkCommon = new NetworkCommon();
+            bool blnVer2 = MainDataList.SystemData.SystemExtendMode && "IX" != SSCommon.ChkReleaseType(tBaseData);
+            string[] strResult = null;
+            Func<bool> send = () => networkCommon.IsSendRecieveTcpMsgRetry(strIPAddress,
+                blnVer2 ? networkCommon.CreateSettingUpdMsgVer2(strNo, strFileName, "0B", "00") : networkCommon.CreateSettingUpdMsg(strNo, strFileName, "0B"),
+                blnVer2 ? TransConst.MessageType.SettingUpdateVer2 : TransConst.MessageType.SettingUpdate, blnVer2 ? "0131" : "010A", ref strResult, null);
+            if (send() || (SSCommon.SetAdminIdPw(tBaseData, strNo, ref strResult) && send()))
+            {
+                SSCommon.SetTcpMsgIdPw(tBaseData);
+                return true;
+            }
+            return false;
         }
 
         /// <summary>
