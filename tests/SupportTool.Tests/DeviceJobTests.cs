@@ -1,0 +1,395 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using SupportTool.Commons;
+using SupportTool.ConfigFiles;
+using SupportTool.Dialogs;
+using SupportTool.Displays;
+using SupportTool.Sql;
+using Xunit;
+
+namespace SupportTool.Tests
+{
+    /// <summary>
+    /// Device jobs (schedules, settings, certificates, firmware, station replacement) through their screens and
+    /// routines, against a station answered by the test: TCP commands and the IX-SOFT file transfer on 127.0.0.1.
+    /// They run on a copy of the system whose station 0001 is an IX-SOFT at 127.0.0.1.
+    /// </summary>
+    [Collection("Program")]
+    public class DeviceJobTests
+    {
+        private const string SysName = "Dev01";
+        private const string No = "0001";
+        private readonly ProgramFixture m_Fx;
+        public DeviceJobTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
+
+        private string StationFolder => Path.Combine(m_Fx.DataPath, "SystemData", SysName, "Setting", No);
+
+        /// <summary>Runs <paramref name="test"/> with the copied system loaded and a station answering.</summary>
+        private void OnStation(Action<FakeStation> test)
+        {
+            m_Fx.CopySystem(SysName);
+            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(m_Fx.DataPath, "SystemData", "NewIXSystem" + SysName + ".db")))
+            {
+                c.Open();
+                foreach (var kv in new Dictionary<string, string> { { "BI_DEVICE_TYPE", "5" }, { "NE_IPV4_SRC_ADDR", "127.0.0.1" }, { "BI_ASSOCIATION_KEY", "00:0B:5D:00:00:09" } })
+                {
+                    using (var cmd = new SQLiteCommand("UPDATE Tbl" + No + " SET VALUE = @v WHERE KEYNAME = @k", c))
+                    {
+                        cmd.Parameters.AddWithValue("@v", kv.Value);
+                        cmd.Parameters.AddWithValue("@k", kv.Key);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            Select(SysName);
+            try
+            {
+                using (var station = new FakeStation(Path.Combine(m_Fx.AppPath, "Data", "station.pfx")))
+                {
+                    test(station);
+                }
+            }
+            finally { Select(ProgramFixture.SystemName); }
+        }
+
+        private void Select(string name)
+        {
+            Ui.Run(() =>
+            {
+                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
+                {
+                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
+                    Priv.Call(dlg, "btnExe_Click");
+                }
+            });
+        }
+
+        /// <summary>Checks the station's row of a screen's grid and calls the button's handler.</summary>
+        private static void RunOnRow(Form screen, string grid, string handler, params int[] moreCols)
+        {
+            var g = Priv.Get<C1.Win.C1FlexGrid.C1FlexGridBase>(screen, grid);
+            int row = Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed).First(r => Convert.ToString(g.GetData(r, 1)) == No);
+            foreach (int col in new[] { 0 }.Concat(moreCols)) g.SetData(row, col, true);
+            Priv.Call(screen, handler);
+        }
+
+        /// <summary>Opens the screen in the main window as the menus do and acts on it.</summary>
+        private void OnScreen(Func<SupportTool.Forms.ChildDisplay> create, Action<Form> act)
+        {
+            Ui.Run(() =>
+            {
+                var screen = create();
+                m_Fx.MainForm.SwitchShowChildForm(screen, SSConst.MainPanel.None);
+                act(screen);
+            });
+        }
+
+        private static byte[] Gzip(string text)
+        {
+            var ms = new MemoryStream();
+            using (var gz = new GZipStream(ms, CompressionMode.Compress)) { var b = Encoding.UTF8.GetBytes(text); gz.Write(b, 0, b.Length); }
+            return ms.ToArray();
+        }
+
+        private static string Gunzip(byte[] data)
+        {
+            using (var gz = new GZipStream(new MemoryStream(data), CompressionMode.Decompress))
+            using (var r = new StreamReader(gz)) return r.ReadToEnd();
+        }
+
+        [Fact]
+        public void SchedulesRetrievedAndUploadedKeepTheTransferSchedule()
+        {
+            OnStation(station =>
+            {
+                station.Files["SCHED_TRANSFER.txt.gz"] = Gzip("TS_CALL_REPORT_TRANSFER=\"1\"\r\nTS_WEEKLY_SCHED_TRANSFER_SUN_VER3=\"1&&&0900&&&1700&&&0002\"\r\n");
+                OnScreen(() => new ListSettingFileDownload(), s => RunOnRow(s, "gdBase", "btnScheduleFileDownload_Click"));
+                Assert.Contains(MessageCommon.MsgCompDownload, Ui.Boxes);
+                string[] data = File.ReadAllLines(Path.Combine(StationFolder, "SCHED_TRANSFER_DATA.txt"));
+                Assert.Contains("TS_CALL_REPORT_TRANSFER=\"1\"", data.Select(l => l.TrimStart('\uFEFF')));
+                Assert.Contains("TS_WEEKLY_SCHED_TRANSFER_SUN_VER3=\"1&&&0900&&&1700&&&Tbl0002\"", data);
+
+                station.Files.Clear();
+                Ui.Run(() =>
+                {
+                    using (var dlg = new ScheduleFileUpload(new List<string> { No }))
+                    {
+                        var h = dlg.Handle;
+                        RunOnRow(dlg, "gdUpload", "btnUpload_Click", 9);
+                    }
+                });
+                Assert.Contains(MessageCommon.MsgCompUpload, Ui.Boxes);
+                string sent = Gunzip(station.Files["SCHED_TRANSFER.txt.gz"]);
+                Assert.Contains("TS_CALL_REPORT_TRANSFER=\"1\"", sent);
+                Assert.Contains("TS_WEEKLY_SCHED_TRANSFER_SUN_VER3=\"1&&&0900&&&1700&&&0002\"", sent);
+            });
+        }
+
+        [Fact]
+        public void SettingsUploadedAreRetrievedBackIntoTheDatabase()
+        {
+            OnStation(station =>
+            {
+                OnScreen(() => new ListSettingFileUpload(), s => RunOnRow(s, "gdBase", "btnSettingFileUpload_Click"));
+                Assert.Contains(MessageCommon.MsgCompUpload, Ui.Boxes);
+                Assert.NotNull(station.SettingFile);
+                string held = Gunzip(station.Files[station.SettingFile]);
+                Assert.Contains("BI_NODE_NO=\"" + No + "\"", held);
+
+                // The station's own change comes back with the retrieve.
+                station.Files[station.SettingFile] = Gzip(held.Replace("NE_HOST_NAME=\"\"", "NE_HOST_NAME=\"lobby-pc\""));
+                OnScreen(() => new ListSettingFileDownload(), s => RunOnRow(s, "gdBase", "btnSettingFileDownload_Click"));
+                Assert.Contains(MessageCommon.MsgCompDownload, Ui.Boxes);
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try { Assert.Equal("lobby-pc", SSCommon.DBDataRead(c, No, "NE_HOST_NAME")); }
+                finally { SQLCommon.CloseDataBese(ref c); }
+            });
+        }
+
+        [Fact]
+        public void CertificateInstallPutsTheStationsCertificatesAndRegistersThem()
+        {
+            OnStation(station =>
+            {
+                // As the list's SSL Certificate columns leave them when saved (SSCommon.IsSaveCertificate).
+                string dir = Path.Combine(m_Fx.DataPath, "SystemData", SysName, "Certificate");
+                Directory.CreateDirectory(Path.Combine(dir, No));
+                File.WriteAllText(Path.Combine(dir, No, "server.crt"), "server certificate");
+                File.WriteAllText(Path.Combine(dir, No, "ca.crt"), "ca certificate");
+                SSCommon.WriteCertificateSettingFile(new Dictionary<string, List<string>> { { No, new List<string> { "ca.crt", "server.crt" } } });
+
+                // The result message comes from the worker after the handler returned.
+                OnScreen(() => new ListCertificateUpload(CertificateSelectMode.Terminal), s =>
+                {
+                    RunOnRow(s, "gdBase", "btnCertificateUpload_Click");
+                    for (int i = 0; i < 200 && !Ui.Boxes.Contains(MessageCommon.MsgCompSecurityUpdate); i++) { Application.DoEvents(); Thread.Sleep(50); }
+                });
+                Assert.Contains(MessageCommon.MsgCompSecurityUpdate, Ui.Boxes);
+                Assert.Equal("server certificate", Encoding.UTF8.GetString(station.Files["server.crt"]));
+                Assert.Equal("ca certificate", Encoding.UTF8.GetString(station.Files["ca.crt"]));
+                Assert.Contains(0x0021, station.Commands);
+            });
+        }
+
+        [Fact]
+        public void FirmwareUpdateEndsOnceTheStationReportsUnpackedAndApplied()
+        {
+            OnStation(station =>
+            {
+                string fw = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "ixsoft_fw.bin");
+                File.WriteAllText(fw, "firmware");
+                bool keyError = false;
+                Assert.True(MethodCommon.IsFirmwareExec(No, fw, "127.0.0.1", 1, ref keyError));
+                Assert.Equal("ixsoft_fw.bin", station.Applied);
+            });
+        }
+
+        [Fact]
+        public void ReplacementUploadsTheFileToTheNewStationThenMovesTheAssociation()
+        {
+            OnStation(station =>
+            {
+                string oldBroadcast = MainDataList.SupportData.UDPBroadcastAddress;
+                MainDataList.SupportData.UDPBroadcastAddress = "127.0.0.2";
+                SSCommon.g_TerminalNumber = No;
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try
+                {
+                    using (var udp = station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
+                    {
+                        // The new station took the address but refuses the file transfer: the old MAC stays.
+                        station.RefuseTransfer = true;
+                        Assert.False((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01"));
+                        Assert.Equal("00:0B:5D:00:00:09", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
+
+                        station.RefuseTransfer = false;
+                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01"));
+                    }
+                    Assert.Contains("BI_NODE_NO=\"" + No + "\"", Gunzip(station.Files[station.SettingFile]));
+                    Assert.Equal("00:0B:5D:00:00:01", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
+                }
+                finally
+                {
+                    SQLCommon.CloseDataBese(ref c);
+                    MainDataList.SupportData.UDPBroadcastAddress = oldBroadcast;
+                }
+            });
+        }
+
+        /// <summary>
+        /// A station as the program's parsers read it: replies carry the command + 0x0100 and result 0000 (0001 when
+        /// the file named is not held), with the fields computed from the files it was given.
+        /// </summary>
+        private sealed class FakeStation : IDisposable
+        {
+            private const int HEADER = 94;
+            public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+            public readonly List<int> Commands = new List<int>();
+            public string SettingFile, Unzipped, Applied;
+            public bool RefuseTransfer;
+            private readonly TcpListener m_Cmd = new TcpListener(IPAddress.Loopback, 0), m_Files = new TcpListener(IPAddress.Loopback, 0);
+            private readonly X509Certificate2 m_Cert;
+            private readonly int m_OldCmd = MainDataList.SupportData.iTCPPortNumber, m_OldFiles = MainDataList.SupportData.iTCPFileTransferPortNumber;
+
+            public FakeStation(string pfx)
+            {
+                m_Cert = new X509Certificate2(pfx, "test");
+                m_Cmd.Start();
+                m_Files.Start();
+                MainDataList.SupportData.iTCPPortNumber = ((IPEndPoint)m_Cmd.LocalEndpoint).Port;
+                MainDataList.SupportData.iTCPFileTransferPortNumber = ((IPEndPoint)m_Files.LocalEndpoint).Port;
+                Serve(m_Cmd, Command);
+                Serve(m_Files, Transfer);
+            }
+
+            private static void Serve(TcpListener l, Action<Stream> handle)
+            {
+                new Thread(() =>
+                {
+                    while (true)
+                    {
+                        TcpClient client;
+                        try { client = l.AcceptTcpClient(); } catch (SocketException) { return; } catch (ObjectDisposedException) { return; }
+                        new Thread(() => { try { using (client) handle(client.GetStream()); } catch (IOException) { } }) { IsBackground = true }.Start();
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            private static byte[] Read(Stream s, int n)
+            {
+                var b = new byte[n];
+                for (int i = 0; i < n;) { int r = s.Read(b, i, n - i); if (r <= 0) throw new IOException("closed"); i += r; }
+                return b;
+            }
+
+            private static string Text(byte[] b, int offset, int size) => Encoding.UTF8.GetString(b, offset, Math.Min(size, b.Length - offset)).TrimEnd('\0');
+
+            private void Command(Stream s)
+            {
+                byte[] req = Read(s, HEADER);
+                int total = (req[92] << 8) | req[93];
+                if (total > HEADER) req = req.Concat(Read(s, total - HEADER)).ToArray();
+                int cmd = (req[0] << 8) | req[1];
+                var reply = new byte[256];
+                reply[0] = (byte)((cmd | 0x0100) >> 8); reply[1] = (byte)cmd;
+                bool ok = true;
+                lock (Files)
+                {
+                    Commands.Add(cmd);
+                    switch (cmd)
+                    {
+                        case 0x0003: case 0x0033: // FtpGet: user, password as sent, transfer host
+                            Array.Copy(req, 2, reply, 8, 44);
+                            Array.Copy(req, 46, reply, 52, 44);
+                            reply[96] = 127; reply[99] = 1;
+                            break;
+                        case 0x000A: case 0x0031: // SettingUpdate: the file named must be held
+                            string name = Path.GetFileName(Text(req, 95, 64));
+                            ok = Files.ContainsKey(name);
+                            if (ok) SettingFile = name;
+                            reply[8] = 1;
+                            break;
+                        case 0x000B: case 0x0032: // SettingDownload: name of the held setting file
+                            ok = SettingFile != null;
+                            if (ok) { var n = Encoding.UTF8.GetBytes(SettingFile); Array.Copy(n, 0, reply, 8, n.Length); reply[72] = 1; }
+                            break;
+                        case 0x0006: // FirmwareUnzip: the file named must be held
+                            Unzipped = Files.ContainsKey(Path.GetFileName(Text(req, HEADER + 1, 64))) ? Path.GetFileName(Text(req, HEADER + 1, 64)) : null;
+                            ok = Unzipped != null;
+                            break;
+                        case 0x0007: reply[9] = (byte)(Unzipped != null ? 1 : 0); break; // unzip status 0001 = unpacked
+                        case 0x0008: Applied = Unzipped; ok = Applied != null; break;
+                        case 0x0009: int p = Applied != null ? 100 : 0xFFFF; reply[8] = (byte)(p >> 8); reply[9] = (byte)p; break;
+                    }
+                }
+                reply[3] = (byte)(ok ? 0 : 1);
+                s.Write(reply, 0, reply.Length);
+            }
+
+            private void Transfer(Stream raw)
+            {
+                if (RefuseTransfer) return;
+                using (var ssl = new SslStream(raw))
+                {
+                    ssl.AuthenticateAsServer(m_Cert, false, SslProtocols.Tls12, false);
+                    int op = ssl.ReadByte();
+                    byte[] kind = Read(ssl, 4);
+                    string name = Path.GetFileName(Encoding.UTF8.GetString(Read(ssl, (int)Num(Read(ssl, 2)))));
+                    long length = Num(Read(ssl, 8));
+                    byte[] data;
+                    lock (Files) Files.TryGetValue(name, out data);
+                    if (op == 'P')
+                    {
+                        byte[] got = Read(ssl, (int)length);
+                        lock (Files) Files[name] = got;
+                        ssl.WriteByte(0);
+                    }
+                    else if (data != null)
+                    {
+                        var n = Encoding.UTF8.GetBytes(name);
+                        var frame = new MemoryStream();
+                        frame.WriteByte(0);
+                        frame.Write(kind, 0, 4);
+                        frame.Write(Big(BitConverter.GetBytes((ushort)n.Length)), 0, 2);
+                        frame.Write(n, 0, n.Length);
+                        frame.Write(Big(BitConverter.GetBytes((long)data.Length)), 0, 8);
+                        frame.Write(data, 0, data.Length);
+                        frame.WriteTo(ssl);
+                    }
+                    else ssl.WriteByte(1);
+                    ssl.Flush();
+                }
+            }
+
+            /// <summary>On <paramref name="address"/>, acknowledges an IP setting (0016) as the station with <paramref name="mac"/>.</summary>
+            public IDisposable AnswerNetworkSetting(string address, byte[] mac)
+            {
+                var udp = new UdpClient(AddressFamily.InterNetwork);
+                udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                udp.Client.Bind(new IPEndPoint(IPAddress.Parse(address), MainDataList.SupportData.iUDPPortNumber));
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            var from = new IPEndPoint(IPAddress.Any, 0);
+                            byte[] req = udp.Receive(ref from);
+                            if (req.Length < 2 || req[1] != 0x16) continue;
+                            var ack = new byte[45];
+                            ack[0] = 0x01; ack[1] = 0x16;
+                            Array.Copy(mac, 0, ack, 2, 6);
+                            udp.Send(ack, ack.Length, new IPEndPoint(from.Address, MainDataList.SupportData.iUDPPortNumber));
+                        }
+                    }
+                    catch (SocketException) { }
+                    catch (ObjectDisposedException) { }
+                }) { IsBackground = true }.Start();
+                return udp;
+            }
+
+            private static byte[] Big(byte[] b) { if (BitConverter.IsLittleEndian) Array.Reverse(b); return b; }
+            private static long Num(byte[] b) => b.Aggregate(0L, (n, x) => (n << 8) | x);
+
+            public void Dispose()
+            {
+                m_Cmd.Stop();
+                m_Files.Stop();
+                MainDataList.SupportData.iTCPPortNumber = m_OldCmd;
+                MainDataList.SupportData.iTCPFileTransferPortNumber = m_OldFiles;
+            }
+        }
+    }
+}
