@@ -217,7 +217,7 @@ namespace SupportTool.Tests
                         station.RefuseTransfer = false;
                         Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01"));
                     }
-                    Assert.Contains("BI_NODE_NO=\"" + No + "\"", Gunzip(station.Files[station.SettingFile]));
+                    Assert.Contains("BI_ASSOCIATION_KEY=\"00:0B:5D:00:00:01\"", Gunzip(station.Files[station.SettingFile]));
                     Assert.Equal("00:0B:5D:00:00:01", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
                 }
                 finally
