@@ -98,6 +98,27 @@ namespace SupportTool.Tests
             });
         }
         [Fact]
+        public void FunctionScreenRadioGroupsShowAndSaveTheirOwnChoice()
+        {
+            Ui.Run(() =>
+            {
+                var fu = Open("0003", () => new FunctionSetting("FU"));
+                var mail = Priv.Get<Mail>(fu, "m_Mail");
+                var sif = Priv.Get<SIF>(fu, "m_SIF");
+                Assert.True(mail.rbSMTPNone.Checked && mail.rbOff.Checked && sif.rbNotUseSif.Checked && sif.rbNotUseSipUriFormat.Checked);
+                mail.rbStartTLS.Checked = true;
+                mail.rbOn.Checked = true;
+                sif.rbUseSif.Checked = true;
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
+            Assert.Equal(new[] { "3" }, Rows("0003", "FU_SMTP_CRYPT_METHOD"));
+            Assert.Equal(new[] { "1" }, Rows("0003", "FU_EMAIL_FILE_ATTACH"));
+            Assert.Equal(new[] { "1" }, Rows("0003", "FU_USE_SIF"));
+            Assert.Equal(new[] { "2" }, Rows("0003", "FU_USE_SIP_URI"));
+        }
+
+        [Fact]
         public void CopiedItemReachesTheOtherStationsOfAModelThatHasIt()
         {
             // The copy takes the keys whose COPYKIND has the bits of both models (IX-MV7 0x0800, IX-DV 0x0400).
