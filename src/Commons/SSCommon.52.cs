@@ -611,6 +611,16 @@ namespace SupportTool.Commons
                     TDataAdd(ref rTDataList, strSlotKey, strValue);
                 }
             }
+            else if ("FU_SIF_PERIOD_SEND_INTERVAL" == strKey && TryParseInt32(strValue) > 10000)
+            {
+                // 秒単位は 10000 を足して書き出される（WriteSettingFileDetailFU）。SetSifConfData と同じく単位と値に戻す
+                TDataAdd(ref rTDataList, "FU_SIF_PERIOD_SEND_INTERVAL_UNIT", "1");
+                TDataAdd(ref rTDataList, strKey, TryParseString(TryParseInt32(strValue) - 10000));
+            }
+            else if ("FU_SIF_PERIOD_SEND_INTERVAL" == strKey && !string.IsNullOrEmpty(strValue))
+            {
+                TDataAdd(ref rTDataList, "FU_SIF_PERIOD_SEND_INTERVAL_UNIT", "2");
+            }
             else if ("NE_SIP_HEALTCH_CHECK_TIMER" == strKey || "DS_MAX_CALL_TIME" == strKey)
             {
                 AddSelectLimitData(ref rTDataList, strKey, strValue, strKey + "_TEXT");

@@ -109,7 +109,14 @@ namespace SupportTool.Tests
                 mail.rbStartTLS.Checked = true;
                 mail.rbOn.Checked = true;
                 sif.rbUseSif.Checked = true;
+                sif.rbSendIntervalUnitSec.Checked = true;
+                sif.txtSendIntervalTime.Text = "30";
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                // Seconds are stored as 10000 + the interval; reopened, the screen shows the unit and the interval again.
+                sif = Priv.Get<SIF>(Open("0003", () => new FunctionSetting("FU")), "m_SIF");
+                Assert.True(sif.rbSendIntervalUnitSec.Checked);
+                Assert.Equal("30", sif.txtSendIntervalTime.Text);
                 m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
             });
             Assert.Equal(new[] { "3" }, Rows("0003", "FU_SMTP_CRYPT_METHOD"));
