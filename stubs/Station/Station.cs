@@ -2,7 +2,8 @@
 // answers what the program sends, from what each station holds or was sent:
 //  - the UDP side (Transmissions/NetworkCommon.cs, UdpReceiveThread / ConversionReceiveMsg) on
 //    UDP_PORT_NUMBER of <address>, bound with ReuseAddress beside the program's socket on 0.0.0.0:
-//    a search (0001) gets one 255-byte 0101 reply per station; an IP setting (0002/0016, 132 bytes) gets
+//    a search (0001) gets one 255-byte 0101 reply per station (its number is the BI_NODE_NO of the
+//    setting file it holds, the command line's until it holds one); an IP setting (0002/0016, 132 bytes) gets
 //    the 0102 (8 bytes) / 0116 (45 bytes) acknowledgement for that MAC, and the station takes the
 //    address, mask and gateway it was given (it then listens on that address too);
 //  - the TCP command protocol (CreateRequestHeader) on TCP_PORT_NUMBER: the reply carries the
@@ -264,7 +265,8 @@ namespace Station
             PutText(reply, 29, 25, unit.Model);                             // model (DeviceTypeList KEYNAME)
             PutText(reply, 56, 73, unit.Name);                              // name
             Array.Copy(unit.Gateway.GetAddressBytes(), 0, reply, 129, 4);   // gateway
-            PutText(reply, 145, 33, unit.Number);                           // number
+            string number = Setting(unit, "BI_NODE_NO");
+            PutText(reply, 145, 33, number == string.Empty ? unit.Number : number); // number (the setting file's, once it holds one)
             PutText(reply, 178, 73, Setting(unit, "BI_LOCATION"));          // location
             PutText(reply, 251, 4, unit.Firmware);                          // firmware
             return reply;
