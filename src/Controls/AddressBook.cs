@@ -16,8 +16,8 @@ namespace SupportTool.Controls
                     "ADIN_DEVICE_TYPE", "ADIN_IPV4", "ADIN_IPV6", "ADIN_CAMERA_NO", "ADIN_CSEL" });
                 SettingPanelGrid.SetupList(this.gdIpTerminalList, 1, 1, new string[] { "ADIP_NUM", "ADIP_TYPE", "ADIP_NO", "ADIP_NAME", "ADIP_IPV4", "ADIP_IPV6",
                     "ADIP_CAMERA_NO", "ADIP_CSEL" });
-                SettingPanelGrid.SetupList(this.gdNwCameraList, 2, 2, new string[] { "ADNW_NUM", "ADNW_TYPE", "ADNW_NO", "ADNW_NAME", "ADNW_NOTE", "ADNW_HOST_NAME",
-                    "ADNW_IPV4", "ADNW_IPV6", "ADNW_VALUE", "ADNW_PORT", "ADNW_PICTURE", "ADNW_AUDIO", "ADNW_DEL" });
+                SettingPanelGrid.SetupList(this.gdNwCameraList, 2, 2, new string[] { "ADNW_NUM", "ADNW_TYPE", "ADNW_NO", "SI_OTHER_PRODUCT_BOOK_NAME", "SI_OTHER_PRODUCT_BOOK_KANA", "SI_OTHER_PRODUCT_BOOK_HOSTNAME",
+                    "SI_OTHER_PRODUCT_BOOK_IPV4_1", "SI_OTHER_PRODUCT_BOOK_IPV6", "ADNW_VALUE", "ADNW_PORT", "ADNW_PICTURE", "ADNW_AUDIO", "ADNW_DEL" });
                 // The base grid paints columns 1-4 as titles, which refuse edits; these lists edit them.
                 foreach (BaseGrid grid in new BaseGrid[] { this.gdInterphoneList, this.gdIpTerminalList, this.gdNwCameraList })
                 {
@@ -55,7 +55,7 @@ namespace SupportTool.Controls
         public enum ADDLBL_GRID_COL
         {
             TYPE = 1,
-            IP = 7,
+            IP = 2,
             IPCAM = 9,
         }
     }
