@@ -988,7 +988,7 @@ namespace SupportTool.Displays
                 string strAdminPass = string.Empty;              // 管理パスワード
                 string strHostName = string.Empty;               // ホスト名
                 string strIpAddress = string.Empty;              // 送信元ＩＰアドレス
-                string[] dwRcvFileName = null;          // 受信データ
+                string[] dwRcvFileName = null;                   // 受信データ
                 string strReleaseType = string.Empty;            // 端末種別
 
                 // Argument layout from FileDownloadThread: [0] kind, [1] grid row, [2] shared
