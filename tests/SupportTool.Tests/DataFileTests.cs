@@ -1,11 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
-using SupportTool.Controls;
 using SupportTool.Dialogs;
 using SupportTool.Sql;
 using SupportTool.Transmissions;
@@ -13,7 +11,7 @@ using Xunit;
 
 namespace SupportTool.Tests
 {
-    /// <summary>The Config files say what the code that reads them means (combo values, texts, copy masks, help keys).</summary>
+    /// <summary>The Config files say what the code that reads them means (combo values, texts, help keys).</summary>
     [Collection("Program")]
     public class DataFileTests
     {
@@ -42,37 +40,6 @@ namespace SupportTool.Tests
             Assert.False(new ErrChkCommon().IsNotErrInputData("BI_DEVICE_NAME", new string('a', 25), "", ref msg));
             Assert.Contains("not valid", msg);
             Assert.Contains(MainDataList.HeaderCaptions["BI_DEVICE_NAME"].Code2, msg);
-        }
-
-        [Fact]
-        public void CopiedCallOriginationItemReachesTheOtherStations()
-        {
-            WithDb(c =>
-            {
-                using (var cmd = new SQLiteCommand("UPDATE Tbl0001 SET VALUE = @v WHERE KEYNAME = @k", c))
-                {
-                    cmd.Parameters.AddWithValue("@v", "7");
-                    cmd.Parameters.AddWithValue("@k", "CA_RING_COUNT");
-                    return cmd.ExecuteNonQuery();
-                }
-            });
-            Ui.Run(() =>
-            {
-                using (var panel = new SelectTerPanel())
-                {
-                    var h = panel.Handle; // CopyData reports progress through Invoke
-                    SQLiteConnection c = SQLCommon.OpenDataBese(true);
-                    try
-                    {
-                        SQLConst.g_Sqltrans = SQLCommon.BeginTransaction(c);
-                        Priv.Call(panel, "CopyData", c, "0001", "Call Origination", new List<string> { "CA", "FU" }, "CA_RING_CONF_TONE");
-                    }
-                    finally { SQLCommon.CloseDataBese(ref c); }
-                }
-            });
-            Assert.Empty(Ui.Boxes);
-            Assert.Equal("7", WithDb(c => SSCommon.DBDataRead(c, "0002", "CA_RING_COUNT")));
-            Assert.Equal("7", WithDb(c => SSCommon.DBDataRead(c, "0003", "CA_RING_COUNT")));
         }
 
         [Fact]

@@ -128,33 +128,26 @@ namespace SupportTool.Tests
         [Fact]
         public void CopiedItemReachesTheOtherStationsOfAModelThatHasIt()
         {
-            // The copy takes the keys whose COPYKIND has the bits of both models (IX-MV7 0x0800, IX-DV 0x0400).
-            InputStyleList style = MainDataList.InputStyle["CA_AUTO_ANSWER"];
-            int kind = style.CopyKind;
-            style.CopyKind = 0x0800 | 0x0400;
-            try
+            // The copy takes the keys whose shipped COPYKIND has the station's model bit (InputItemStyle.XML).
+            Ui.Run(() =>
             {
-                Ui.Run(() =>
-                {
-                    var ca = Open("0001", () => new Displays.CallSetting("CA"));
-                    All(ca).OfType<BaseRadioButton>().First(r => r.KeyName == "CA_AUTO_ANSWER" && r.Name == "rbOn").Checked = true;
-                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                var ca = Open("0001", () => new Displays.CallSetting("CA"));
+                All(ca).OfType<BaseRadioButton>().First(r => r.KeyName == "CA_AUTO_ANSWER" && r.Name == "rbOn").Checked = true;
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
 
-                    SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
-                    SSCommon.g_NodeKey = "CA";
-                    panel.ClearTerminalPanel("0001");
-                    var items = Priv.Get<ComboBox>(panel, "cmbCopyItem");
-                    items.SelectedItem = MainDataList.TreeMenuNodes["CA_AUTO_ANSWER"].NodeText;
-                    Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
-                    var h = panel.Handle;
-                    Priv.Call(panel, "btnCopy_Click");
+                SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
+                SSCommon.g_NodeKey = "CA";
+                panel.ClearTerminalPanel("0001");
+                var items = Priv.Get<ComboBox>(panel, "cmbCopyItem");
+                items.SelectedItem = MainDataList.TreeMenuNodes["CA_AUTO_ANSWER"].NodeText;
+                Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
+                var h = panel.Handle;
+                Priv.Call(panel, "btnCopy_Click");
 
-                    var other = Open("0003", () => new Displays.CallSetting("CA"));
-                    Assert.True(All(other).OfType<BaseRadioButton>().First(r => r.KeyName == "CA_AUTO_ANSWER" && r.Name == "rbOn").Checked);
-                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
-                });
-            }
-            finally { style.CopyKind = kind; }
+                var other = Open("0003", () => new Displays.CallSetting("CA"));
+                Assert.True(All(other).OfType<BaseRadioButton>().First(r => r.KeyName == "CA_AUTO_ANSWER" && r.Name == "rbOn").Checked);
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
             Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
             Assert.Equal(new[] { "1" }, Rows("0002", "CA_AUTO_ANSWER"));
             Assert.Equal(new[] { "1" }, Rows("0003", "CA_AUTO_ANSWER"));
