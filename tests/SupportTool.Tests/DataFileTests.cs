@@ -8,6 +8,7 @@ using SupportTool.Dialogs;
 using SupportTool.Sql;
 using SupportTool.Transmissions;
 using Xunit;
+using static SupportTool.Tests.ProgramFixture;
 
 namespace SupportTool.Tests
 {
@@ -16,13 +17,6 @@ namespace SupportTool.Tests
     public class DataFileTests
     {
         public DataFileTests(ProgramFixture fx) { fx.EnsureSystem(); }
-
-        private static T WithDb<T>(Func<SQLiteConnection, T> f)
-        {
-            SQLiteConnection c = SQLCommon.OpenDataBese(true);
-            try { return f(c); }
-            finally { SQLCommon.CloseDataBese(ref c); }
-        }
 
         [Fact]
         public void IpVersionComboStoresTheValueTheCodeComparesWith()

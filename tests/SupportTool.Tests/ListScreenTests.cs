@@ -8,6 +8,7 @@ using SupportTool.ConfigFiles;
 using SupportTool.Displays;
 using SupportTool.Sql;
 using Xunit;
+using static SupportTool.Tests.ProgramFixture;
 
 namespace SupportTool.Tests
 {
@@ -17,13 +18,6 @@ namespace SupportTool.Tests
     {
         private readonly ProgramFixture m_Fx;
         public ListScreenTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
-
-        private static T WithDb<T>(Func<SQLiteConnection, T> f)
-        {
-            SQLiteConnection c = SQLCommon.OpenDataBese(true);
-            try { return f(c); }
-            finally { SQLCommon.CloseDataBese(ref c); }
-        }
 
         private static int RowOf(C1FlexGridBase grid, string nodeNo) =>
             Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed)

@@ -1,9 +1,11 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Dialogs;
 using SupportTool.Displays;
+using SupportTool.Sql;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,6 +50,14 @@ namespace SupportTool.Tests
             var h = p.Handle; // Invoke needs the handle; the window stays hidden
             return p;
         }));
+
+        /// <summary>Runs <paramref name="f"/> on an open connection to the loaded system's database.</summary>
+        public static T WithDb<T>(Func<SQLiteConnection, T> f)
+        {
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try { return f(c); }
+            finally { SQLCommon.CloseDataBese(ref c); }
+        }
 
         public const string SystemName = "Site01";
         public string SystemPath => DataPath + "\\SystemData\\" + SystemName;

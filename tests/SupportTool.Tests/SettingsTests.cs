@@ -7,6 +7,7 @@ using SupportTool.ConfigFiles;
 using SupportTool.Displays;
 using SupportTool.Sql;
 using Xunit;
+using static SupportTool.Tests.ProgramFixture;
 
 namespace SupportTool.Tests
 {
@@ -16,13 +17,6 @@ namespace SupportTool.Tests
     {
         private readonly ProgramFixture m_Fx;
         public SettingsTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
-
-        private static T WithDb<T>(Func<SQLiteConnection, T> f)
-        {
-            SQLiteConnection c = SQLCommon.OpenDataBese(true);
-            try { return f(c); }
-            finally { SQLCommon.CloseDataBese(ref c); }
-        }
 
         private static string FileValue(string path, string key)
         {
