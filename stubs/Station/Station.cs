@@ -5,7 +5,7 @@
 //    a search (0001) gets one 255-byte 0101 reply per station (its number is the BI_NODE_NO of the
 //    setting file it holds, the command line's until it holds one); an IP setting (0002/0016, 132 bytes) gets
 //    the 0102 (8 bytes) / 0116 (45 bytes) acknowledgement for that MAC, and the station takes the
-//    address, mask and gateway it was given (it then listens on that address too);
+//    address, mask and gateway it was given (it then listens on that address too, if it is local here);
 //  - the TCP command protocol (CreateRequestHeader) on TCP_PORT_NUMBER: the reply carries the
 //    request's message type + 0x0100 and result 0000, and for the requests below the fields the
 //    parser reads: sound list (0019, a list of the .wav files in the folder), image list (001D, the
@@ -163,8 +163,21 @@ namespace Station
                     return;
                 }
             }
-            Listen(address, s_TcpPort, HandleCommand);
-            Listen(address, s_FilePort, HandleFileTransfer);
+            try
+            {
+                Listen(address, s_TcpPort, HandleCommand);
+                Listen(address, s_FilePort, HandleFileTransfer);
+            }
+            catch (SocketException ex)
+            {
+                // An address that is not local here (a planned subnet needs e.g. `ip route add local 192.168.1.0/24 dev lo`).
+                Log("not listening on " + address + ": " + ex.Message);
+                lock (s_Listening)
+                {
+                    s_Listening.Remove(address.ToString());
+                }
+                return;
+            }
             Log("listening on " + address + ": commands :" + s_TcpPort + ", files :" + s_FilePort);
         }
 
@@ -235,7 +248,6 @@ namespace Station
                     int replyPort = (request[130] << 8) | request[131];
                     Log(string.Format("  station {0} {1} takes {2}/{3} gateway {4} method {5} name [{6}], ack to port {7}",
                         unit.Number, unit.MacText, unit.Address, unit.Mask, unit.Gateway, unit.Method, unit.Name, replyPort));
-                    Listen(unit.Address);
                     byte[] ack = new byte[command == 0x0002 ? 8 : 45];
                     ack[0] = 0x01;
                     ack[1] = (byte)command;
@@ -248,6 +260,7 @@ namespace Station
                         Array.Copy(unit.Gateway.GetAddressBytes(), 0, ack, 29, 4);
                     }
                     udp.Send(ack, ack.Length, new IPEndPoint(remote.Address, replyPort));
+                    Listen(unit.Address);
                 }
             }
         }
@@ -413,6 +426,11 @@ namespace Station
                         {
                             list.WriteLine(line);
                         }
+                    }
+                    if (sounds.Length == 0)
+                    {
+                        // Mono's GZipStream writes not even its header when nothing is written: an empty gzip by hand.
+                        File.WriteAllBytes(Path.Combine(unit.Folder, "soundlist.txt.gz"), new byte[] { 0x1F, 0x8B, 8, 0, 0, 0, 0, 0, 0, 0xFF, 3, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
                     }
                     PutText(reply, 8, 64, "soundlist.txt.gz");
                     Log("  sound list: " + sounds.Length + " file(s)");
