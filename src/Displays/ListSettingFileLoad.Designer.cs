@@ -329,7 +329,7 @@ namespace SupportTool.Displays
                 SSCommon.WriteLog("Response::ListSettingFileLoad::" + System.Reflection.MethodBase.GetCurrentMethod().Name + "::OK");
 
                 //デバイスアップロード開始ステータス設定
-                this.m_Grid.SetData(this.m_Grid.Row, COL_STATUS, SSConstLanguage.LanguageData.StGridExec);
+                this.m_Grid.SetData(m_SelectRow, COL_STATUS, SSConstLanguage.LanguageData.StGridExec);
 
                 //端末リストから動作環境情報取得
                 TerminalBaseDataList baseList = MainDataList.TerminalBaseList[m_SelectDevice];
@@ -459,11 +459,11 @@ namespace SupportTool.Displays
 
                 string wKind = newBaseData.TerminalData["BI_DEVICE_TYPE"];
                 //端末リストに表示している情報を更新する
-                this.m_Grid.SetData(this.m_Grid.Row, COL_NUMBER, newBaseData.TerminalData["BI_NODE_NO"]);
-                this.m_Grid.SetData(this.m_Grid.Row, COL_NAME, newBaseData.TerminalData["BI_DEVICE_NAME"]);
-                this.m_Grid.SetData(this.m_Grid.Row, COL_LOCATION, SSCommon.TBDataListRead(newBaseData, "BI_LOCATION"));
-                this.m_Grid.SetData(this.m_Grid.Row, COL_KIND, Device.GetCompatibleTypeName(wKind));
-                this.m_Grid.SetData(this.m_Grid.Row, COL_STATUS, SSConstLanguage.LanguageData.StGridFin);
+                this.m_Grid.SetData(m_SelectRow, COL_NUMBER, newBaseData.TerminalData["BI_NODE_NO"]);
+                this.m_Grid.SetData(m_SelectRow, COL_NAME, newBaseData.TerminalData["BI_DEVICE_NAME"]);
+                this.m_Grid.SetData(m_SelectRow, COL_LOCATION, SSCommon.TBDataListRead(newBaseData, "BI_LOCATION"));
+                this.m_Grid.SetData(m_SelectRow, COL_KIND, Device.GetCompatibleTypeName(wKind));
+                this.m_Grid.SetData(m_SelectRow, COL_STATUS, SSConstLanguage.LanguageData.StGridFin);
 
                 retFlg = true;
                 return;
@@ -482,7 +482,7 @@ namespace SupportTool.Displays
                 // バージョンが正しくない場合等があれば失敗とする。（retFlag）
                 if (retFlg == false)
                 {
-                    this.m_Grid.SetData(this.m_Grid.Row, COL_STATUS, SSConstLanguage.LanguageData.StGridFailure);
+                    this.m_Grid.SetData(m_SelectRow, COL_STATUS, SSConstLanguage.LanguageData.StGridFailure);
                 }
 
                 if (stream != null)
