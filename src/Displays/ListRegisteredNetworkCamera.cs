@@ -661,7 +661,7 @@ namespace SupportTool.Displays
 
 				for (int iRow = iRowStart; iRow < this.gdBase.Rows.Count; iRow++)
 				{
-					strId = SSCommon.TryParseString(this.gdBase.GetData(iRow, COL_NUMBER));
+					strId = SSCommon.ZeroFillFormat(SSCommon.TryParseInt32(this.gdBase.GetData(iRow, COL_NUMBER)), SSCommon.GetMaximumNumberOfDisplayDigits(500));
 					// 削除する値リストから省く確認
 					if (orgCameraList.Contains(strId))
 					{

@@ -92,7 +92,7 @@ namespace SupportTool.Sql
 
         //! 表示キー SI_OTHER_PRODUCT_BOOK で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_OTHER_PRODUCT_BOOK = Keys(
-            "SI_OTHER_PRODUCT_BOOK", "SI_OTHER_PRODUCT_BOOK_VER3");
+            "SI_OTHER_PRODUCT_BOOK", "SI_OTHER_PRODUCT_BOOK_VER3", "FU_NW_CAMERA_VIDEO_SET");
 
         //! 表示キー SI_CALL_GROUP_INFO で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_CALL_GROUP_INFO = Keys(
