@@ -128,6 +128,96 @@ namespace SupportTool.Tests
             Assert.False(SSCommon.g_EditFlag);
         }
 
+        /// <summary>Registers the cameras as Register Cameras does once its dialog is closed: rows added, then saved with their profiles.</summary>
+        private void RegisterOnly(params string[] addresses)
+        {
+            SSCommon.WriteRegistedCamera(new Dictionary<int, List<string>>());
+            SSCommon.WriteProfileList(new List<string>());
+            string type = SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0001"], "BI_DEVICE_TYPE");
+            OnScreen(c => new ListRegisteredNetworkCamera(), SSConst.MainPanel.RegistCamera, p =>
+            {
+                var scr = (ListRegisteredNetworkCamera)p.MdiChildren[0];
+                var h = scr.Handle;
+                var profiles = addresses.ToDictionary(a => a, a => new List<string> { "rtsp://" + a + "/live" });
+                scr.RefRegistedData(addresses.ToDictionary(a => a, a => new System.Collections.ArrayList { a, "", "camuser", "campass", "", a }), profiles,
+                    addresses.ToDictionary(a => a, a => new Dictionary<string, List<string>> { { type, profiles[a] } }), new Dictionary<int, string>());
+                string msg = null;
+                Assert.True(ProgramFixture.WithDb(db => scr.IsSaveNetworkCamera(db, ref msg, true)), msg);
+            });
+        }
+
+        /// <summary>Saves Network Camera Addresses as the main window's save does.</summary>
+        private static void SaveAddresses(ListNetworkCameraAddressCreate scr)
+        {
+            string msg = null;
+            Assert.True(ProgramFixture.WithDb(db => scr.IsSaveCameraAddress(db, ref msg)), msg);
+        }
+
+        private static IEnumerable<int> LinkedCameras(string station)
+        {
+            var book = new Dictionary<int, List<string>>();
+            ProgramFixture.WithDb(db => { SSCommon.DBNwCameraAddressBookDataRead(db, station, ref book); return 0; });
+            return book.Values.Select(v => SSCommon.TryParseInt32(v[0])).OrderBy(n => n);
+        }
+
+        [Fact]
+        public void CameraAddressesSavedFromAnEarlierPageKeepTheLinksOfLaterPages()
+        {
+            RegisterOnly("127.0.0.31", "127.0.0.32");
+            SupportSoftData sd = MainDataList.SupportData;
+            int cols = sd.iCols_interval_NwCamera_Registration;
+            sd.iCols_interval_NwCamera_Registration = 1;
+            try
+            {
+                SSCommon.g_TerminalDispRowsOffset = 0;
+                SSCommon.g_TerminalDispColsOffset = 0;
+                OnScreen(c => new ListNetworkCameraAddressCreate(c), SSConst.MainPanel.Camera, p =>
+                {
+                    var scr = (ListNetworkCameraAddressCreate)p.MdiChildren[0];
+                    var h = scr.Handle;
+                    BasePanel b = p.m_SelListPanel.m_BasePanel;
+                    Click(b.btnButtonColsNext);
+                    scr.gdBase.SetData(4, 5, SSConstLanguage.LanguageData.AddLblGrid_2); // 0001 uses camera 2 (page 2)
+                    SaveAddresses(scr);
+                    Click(b.btnButtonColsPrev);
+                    scr.gdBase.SetData(4, 5, SSConstLanguage.LanguageData.AddLblGrid_2); // and camera 1 (page 1)
+                    SaveAddresses(scr);
+                });
+            }
+            finally
+            {
+                sd.iCols_interval_NwCamera_Registration = cols;
+                SSCommon.g_TerminalDispColsOffset = 0;
+            }
+            Assert.Equal(new[] { 1, 2 }, LinkedCameras("0001"));
+        }
+
+        [Fact]
+        public void DeletingARegisteredCameraKeepsTheLinksToTheOthers()
+        {
+            RegisterOnly("127.0.0.41", "127.0.0.42");
+            SSCommon.g_TerminalDispRowsOffset = 0;
+            SSCommon.g_TerminalDispColsOffset = 0;
+            OnScreen(c => new ListNetworkCameraAddressCreate(c), SSConst.MainPanel.Camera, p =>
+            {
+                var scr = (ListNetworkCameraAddressCreate)p.MdiChildren[0];
+                var h = scr.Handle;
+                scr.gdBase.SetData(4, 5, SSConstLanguage.LanguageData.AddLblGrid_2);
+                scr.gdBase.SetData(4, 8, SSConstLanguage.LanguageData.AddLblGrid_2);
+                SaveAddresses(scr);
+            });
+            OnScreen(c => new ListRegisteredNetworkCamera(), SSConst.MainPanel.RegistCamera, p =>
+            {
+                var scr = (ListRegisteredNetworkCamera)p.MdiChildren[0];
+                var h = scr.Handle;
+                scr.gdBase.SetData(2, 0, true); // camera 1 checked, then Delete and save
+                Click(Priv.Get<Button>(p.m_SelListPanel, "btnButton2"));
+                string msg = null;
+                Assert.True(ProgramFixture.WithDb(db => scr.IsSaveNetworkCamera(db, ref msg, false)), msg);
+            });
+            Assert.Equal(new[] { 2 }, LinkedCameras("0001"));
+        }
+
         [Fact]
         public void LoadSettingFileBeforeAnyClickLoadsIntoTheFirstStation()
         {

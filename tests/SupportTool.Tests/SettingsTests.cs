@@ -67,6 +67,7 @@ namespace SupportTool.Tests
                     var grid = Priv.Get<C1.Win.C1FlexGrid.C1FlexGrid>(scr, "m_Grid");
                     grid.Row = Enumerable.Range(1, grid.Rows.Count - 1).First(r => Convert.ToString(grid.GetData(r, 1)) == "0003");
                     typeof(ListSettingFileLoad).GetField("m_SelectDevice", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(scr, "0003");
+                    typeof(ListSettingFileLoad).GetField("m_SelectRow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(scr, grid.Row);
                     Priv.SetText(scr, "txtReference", file);
                     Priv.Call(scr, "btnLoadStart_Click");
                     status = Convert.ToString(grid.GetData(grid.Row, 5));
