@@ -802,12 +802,14 @@ namespace SupportTool.Controls
                         {
                             // This offset is the key's position in TerminalBaseList.Keys order,
                             // not a grid row index. Because the key was confirmed above, the loop
-                            // always finds it. This path selects nothing in the grid and only
-                            // records the number and offset in the shared SSCommon fields.
+                            // always finds it. This path selects nothing in the grid: it records
+                            // the number and offset in the shared SSCommon fields and asks the
+                            // caller to redraw the rows from that offset.
                             SSCommon.g_TerminalDispRowsOffset = intIndex;
 
                             // 当該行を選択状態へ。
                             SSCommon.g_TerminalNumber = strTermNo;
+                            blnRedrawFrag = true;
 
                             // 1件見つければ終了
                             break;

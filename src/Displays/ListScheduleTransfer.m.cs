@@ -1081,6 +1081,12 @@ namespace SupportTool.Displays
                         gdBase.MakeHeaderData(iRow, TBasePanelData, SSCommon.TryParseInt32(TBasePanelData.TerminalData["CONS_NUMBER"]));
 
                         gdBase.MakeListData(iRow, TDataList, m_aryMidList, strMidKeyName);
+                        // New IX interphones keep a destination per schedule; the single fixed
+                        // destination is saved only for the other models (WeeklySchedSave).
+                        if (Device.IsNewIXInterphone(strKeyName))
+                        {
+                            gdBase.GetCellRange(iRow, (int)ColType.TF_DST_NODE_NO).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+                        }
 
                         // m_aryMidListSchNodeBtn has one entry per schedule, so j is the schedule
                         // index and j * SCHEDULE_TIME is its first destination.
@@ -1359,6 +1365,10 @@ namespace SupportTool.Displays
                         gdBase.MakeHeaderData(iRow, TBasePanelData, SSCommon.TryParseInt32(TBasePanelData.TerminalData["CONS_NUMBER"]));
 
                         gdBase.MakeListData(iRow, TDataList, m_aryMidList, strMidKeyName);
+                        if (Device.IsNewIXInterphone(strKeyName))
+                        {
+                            gdBase.GetCellRange(iRow, (int)ColType.TF_DST_NODE_NO).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+                        }
 
                         for (int j = 0; j < m_aryMidListSchNodeBtn.Count; j++)
                         {

@@ -6,8 +6,10 @@ namespace SupportTool.Displays
     using SupportTool.ConfigFiles;
     using SupportTool.Controls;
     using SupportTool.Forms;
+    using SupportTool.Sql;
     using System;
     using System.Collections.Generic;
+    using System.Data.SQLite;
     using System.Drawing;
     using System.Reflection;
     using System.Windows.Forms;
@@ -48,6 +50,21 @@ namespace SupportTool.Displays
 
                 // リリース種別取得
                 m_ReleaseType = SSCommon.ChkReleaseType(cTerminalBaseDataList);
+
+                // New IX stations keep the call-report flag and the schedules in their schedule file,
+                // where the List View reads and writes them (the settings file drops the flag).
+                if ("NewIX" == m_ReleaseType)
+                {
+                    SQLiteConnection cn = SQLCommon.ROpenDataBese();
+                    try
+                    {
+                        SSCommon.IsScheduleDataReadTrandfer(cn, SSCommon.g_TerminalNumber, ref cTerminalDataList);
+                    }
+                    finally
+                    {
+                        SQLCommon.CloseDataBese(ref cn);
+                    }
+                }
 
                 // Order matters: the Clear methods load stored values first, then the InputControl
                 // methods disable and blank whatever the device model cannot use. Running them the
