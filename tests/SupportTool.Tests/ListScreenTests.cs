@@ -55,6 +55,28 @@ namespace SupportTool.Tests
             Assert.Contains("0002", saved);
         }
 
+        [Fact]
+        public void CallOriginationToneNumberEditIsSaved()
+        {
+            Ui.Run(() =>
+            {
+                var tree = Priv.Get<System.Windows.Forms.TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+                var h = tree.Handle;
+                SSCommon.g_EditFlag = false; // no edit of an earlier screen pending
+                if (m_Fx.MainForm.MdiChildren.Length == 0) // the tree replaces the screen shown, as after the program's start
+                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
+                var node = tree.Nodes.Find("CA_RING_CONF_TONE", true)[0]; // a click on the tree opens the screen
+                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new System.Windows.Forms.TreeNodeMouseClickEventArgs(node, System.Windows.Forms.MouseButtons.Left, 1, 0, 0));
+                var grid = ((ListCallSend)m_Fx.MainForm.MdiChildren[0]).gdBase;
+                int row = RowOf(grid, "0002");
+                grid.SetData(row, "CA_CALL_GROUP_PRI", 2); // a station calling always needs its priority
+                grid.CellEditable(row, grid.Cols["CA_CALL_BUSY_TONE_VER3_NO"].Index, "Tone 2"); // marks the row edited
+                grid.SetData(row, "CA_CALL_BUSY_TONE_VER3_NO", "Tone 2");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal("2&&&", WithDb(c => SSCommon.DBDataRead(c, "0002", "CA_CALL_BUSY_TONE_VER3")));
+        }
+
         private static string Cell<T>(Func<SQLiteConnection, T> open, string nodeNo, string col, Action<T, C1FlexGridBase, int, SQLiteConnection> edit = null)
             where T : System.Windows.Forms.Form
         {

@@ -97,6 +97,22 @@ namespace SupportTool.Tests
                 m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
             });
         }
+
+        [Fact]
+        public void ScheduledTransferCallReportOfANewIxStationIsReadAndKeptInItsScheduleFile()
+        {
+            // The New System wizard writes the flag "2" (off) into SCHED_TRANSFER_DATA.txt, where the List View keeps it.
+            Func<bool> off = () => Priv.Get<TransScheduleCall>(Open("0002", () => new TransferScheduleSetting("TS")), "m_Sche").rbOff.Checked;
+            Ui.Run(() =>
+            {
+                Assert.True(off());
+                ByKey<BaseTextBox>(m_Fx.MainForm.MdiChildren[0], "TS_DELAY_TIME").Text = "20";
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                Assert.True(off());
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
+            Assert.Equal(new[] { "20" }, Rows("0002", "TS_DELAY_TIME"));
+        }
         [Fact]
         public void FunctionScreenRadioGroupsShowAndSaveTheirOwnChoice()
         {
