@@ -1,9 +1,11 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
+using SupportTool.Controls;
 using SupportTool.Dialogs;
 using SupportTool.Displays;
 using SupportTool.Sql;
@@ -111,6 +113,34 @@ namespace SupportTool.Tests
             {
                 Select(ProgramFixture.SystemName);
             }
+        }
+
+        [Fact]
+        public void EveryTemplateValueOfAComboBoundKeyIsAValueOfItsCombo()
+        {
+            // Each template key gets its List View column and combo as SetColComboBox gives them. A blank is "not set";
+            // a time with a _TEXT or _FOR_JATE key holds seconds, which the grid splits into the select and the text.
+            var wrong = new List<string>();
+            Ui.Run(() =>
+            {
+                foreach (string file in Directory.GetFiles(Path.Combine(m_Fx.AppPath, "Template"), "TemplateSettingFile_*_ENG.txt"))
+                {
+                    var lines = File.ReadAllLines(file).Select(l => l.Split(new[] { '=' }, 2)).Where(kv => kv.Length == 2).ToDictionary(kv => kv[0], kv => kv[1]);
+                    using (var grid = new SystemConfigGrid())
+                    {
+                        foreach (var kv in lines.Where(kv => kv.Value != "" && !lines.ContainsKey(kv.Key + "_TEXT") && !lines.ContainsKey(kv.Key + "_FOR_JATE")))
+                        {
+                            var col = grid.Cols.Add();
+                            col.Name = kv.Key;
+                            Priv.Call(grid, "SetColComboBox", kv.Key);
+                            var items = col.DataMap?.Keys.Cast<object>() ?? (col.Editor as ComboBox)?.Items.Cast<object>();
+                            if (items != null && !items.Any(i => i.ToString() == kv.Value))
+                                wrong.Add(Path.GetFileName(file) + " " + kv.Key + "=" + kv.Value);
+                        }
+                    }
+                }
+            });
+            Assert.True(wrong.Count == 0, string.Join("\n", wrong));
         }
 
         /// <summary>A station's settings as the program reads them from the db.</summary>
