@@ -52,6 +52,8 @@ namespace SupportTool.Commons
                 {
                     rTDataList.AllSettingList.Add(strKey);
                 }
+                // 単位は間隔の値から決まる（AddSettingSubData）。保存済みの単位の行で上書きしない
+                if ("FU_SIF_PERIOD_SEND_INTERVAL_UNIT" == strKey && !string.IsNullOrEmpty(TDataListRead(rTDataList, "FU_SIF_PERIOD_SEND_INTERVAL"))) continue;
                 IsSettingDataAdd(ref rTDataList, strKey, strVal, strDevType, true, ref intCount, bRestore);
             }
         }

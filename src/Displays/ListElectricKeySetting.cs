@@ -513,7 +513,7 @@ namespace SupportTool.Displays
                                     // Each key error overwrites strMsg, so the message describes
                                     // the last failing cell, with its minimum and maximum length
                                     // filled in.
-                                    strMsg = MessageCommon.MsgComWarKeyLengthOver.Replace("[strReplace1]", SSCommon.TryParseString(tmpData.MinLength));                                   
+                                    strMsg = MessageCommon.MsgComWarKeyLengthOver.Replace("[strReplace1]", SSCommon.TryParseString(Math.Max(1, tmpData.MinLength)));                                   
                                     strMsg = strMsg.Replace("[strReplace2]", SSCommon.TryParseString(tmpData.MaxLength));
                                     strMsg = strMsg.Replace("[strReplace3]", SSConstLanguage.LanguageData.DlgGridUnlockKey);
                                 }
