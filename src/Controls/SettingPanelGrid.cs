@@ -35,7 +35,7 @@ namespace SupportTool.Controls
                     }
                     else if (MainDataList.HeaderCaptions.TryGetValue(colNames[col], out header))
                     {
-                        grid.SetData(0, col, header.Code1);
+                        grid.SetData(0, col, header.Code5);
                     }
                 }
             }
