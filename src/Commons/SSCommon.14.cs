@@ -171,6 +171,7 @@ namespace SupportTool.Commons
                 strKey = TBDataListRead(TBDataList, "BI_NODE_NO");
 
                 //登録されていない場合登録
+                lock (g_TcpMsgIdPw)
                 if (!g_TcpMsgIdPw.ContainsKey(strKey))
                 {
                     // ID and password fall back independently: memo A replaces BI_ADMIN_ID and
@@ -228,6 +229,7 @@ namespace SupportTool.Commons
                 if (strResult != null && strResult[0].Equals("0002"))
                 {
                     //筺体情報のID・PASSを保持
+                    lock (g_TcpMsgIdPw)
                     if (!g_TcpMsgIdPw.ContainsKey(strTermNo))
                     {
                         // At least one memo must be set. The pair stored for strTermNo is then the

@@ -109,6 +109,7 @@ namespace SupportTool.Commons
 
         #region 強制終了メッセージ閉じる時用の
         /// <summary>TCPメッセージ向け認証用データ</summary>
+        // The per-station worker threads share it: every access locks this dictionary.
         private static Dictionary<string, string[]> m_TcpMsgIdPw = new Dictionary<string, string[]>();
 
         /// <summary>

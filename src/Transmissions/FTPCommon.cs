@@ -127,6 +127,7 @@ namespace SupportTool.Transmissions
                 if (!IsIxTerminal(strDeviceTypeName))
                 {
                     // Admin Id/pwを取り出す
+                    lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
                     if (SupportTool.Commons.SSCommon.g_TcpMsgIdPw.ContainsKey(strTerNum))
                     {
                         strUser = SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0]; // "admin" 固定
@@ -183,6 +184,7 @@ namespace SupportTool.Transmissions
                         }
                     }
 
+                    lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
                     if (wTerBase != null)
                     {
                         strUser = SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0];
@@ -369,7 +371,8 @@ namespace SupportTool.Transmissions
 
                         if (isReceived && strReceiveResult[0].Equals(strMessegeResponse))
                         {
-                            strUser = SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0]; // "admin" 固定
+                            lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
+                                strUser = SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0]; // "admin" 固定
                             strPw = SupportTool.Commons.SSCommon.Base64Decode(strReceiveResult[2]);
                             strHostName = strReceiveResult[3];
 
@@ -480,6 +483,7 @@ namespace SupportTool.Transmissions
                 if (!IsIxTerminal(strDeviceTypeName))
                 {
                     // Admin Id/pwを取り出す
+                    lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
                     if (SupportTool.Commons.SSCommon.g_TcpMsgIdPw.ContainsKey(strTerNum))
                     {
                         strUser = SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0]; // "admin" 固定
@@ -528,6 +532,7 @@ namespace SupportTool.Transmissions
                         }
                     }
 
+                    lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
                     if (wTer != null)
                     {
                         strUser = SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0];
@@ -1664,7 +1669,8 @@ namespace SupportTool.Transmissions
 
                 strNonCompPath = strRemotePath;
 
-                strUser = string.IsNullOrEmpty(strInputID) ? SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0] : strInputID; // "admin" 固定
+                lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
+                    strUser = string.IsNullOrEmpty(strInputID) ? SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0] : strInputID; // "admin" 固定
                 strPw = SupportTool.Commons.SSCommon.Base64Decode(receiveResult[2]);
                 strHostName = receiveResult[3];
 
@@ -1770,7 +1776,9 @@ namespace SupportTool.Transmissions
                 string[] strRemotePath = new string[strlocalPath.Length];
                 string[] strLocalDownloadFileName = new string[strlocalPath.Length];
 
-                string strUser = string.IsNullOrEmpty(strInputID) ? SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0] : strInputID; // "admin" 固定
+                string strUser;
+                lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
+                    strUser = string.IsNullOrEmpty(strInputID) ? SupportTool.Commons.SSCommon.g_TcpMsgIdPw[strTerNum][0] : strInputID; // "admin" 固定
                 string strPw = SupportTool.Commons.SSCommon.Base64Decode(receiveResult[2]);
                 string strHostName = receiveResult[3];
 
@@ -2023,7 +2031,10 @@ namespace SupportTool.Transmissions
 
                         if (!SupportTool.Commons.Device.IsIxTerminal(strDeviceTypeName))
                         {
-                            if (SupportTool.Commons.SSCommon.g_TcpMsgIdPw.ContainsKey(strTerNum))
+                            bool blnRegistered;
+                            lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
+                                blnRegistered = SupportTool.Commons.SSCommon.g_TcpMsgIdPw.ContainsKey(strTerNum);
+                            if (blnRegistered)
                             {
                                 break;
                             }
@@ -2041,7 +2052,8 @@ namespace SupportTool.Transmissions
                                     m_strAdminPW = SupportTool.Commons.SSCommon.TBDataListRead(terminalBaseData, "BI_ADMIN_PASS");
 
                                     string[] sadpw = { m_strAdminID, m_strAdminPW };
-                                    SupportTool.Commons.SSCommon.g_TcpMsgIdPw.Add(strTerNum, sadpw);
+                                    lock (SupportTool.Commons.SSCommon.g_TcpMsgIdPw)
+                                        SupportTool.Commons.SSCommon.g_TcpMsgIdPw.Add(strTerNum, sadpw);
                                 }
 
                                 PrivateKeyFile keyFile;

@@ -2398,6 +2398,7 @@ namespace SupportTool.Transmissions
 					strID = SSConst.DefaultAdminID;
 					strPass = SSConst.DefaultAdminPASS;
 
+					lock (SSCommon.g_TcpMsgIdPw)
 					if (!SSCommon.g_TcpMsgIdPw.ContainsKey(tstrTerNum))
 					{
 						string[] strMsgIdPw = null;
@@ -2430,6 +2431,7 @@ namespace SupportTool.Transmissions
 					}
 
 					//'事前に指定されたIDとパスワードがIf文・IDは英数記号８桁以内
+					lock (SSCommon.g_TcpMsgIdPw)
 					if (SSCommon.g_TcpMsgIdPw.ContainsKey(tstrTerNum))
 					{
 						// A pair recorded in g_TcpMsgIdPw takes priority over the stored admin
