@@ -204,9 +204,10 @@ namespace SupportTool.Commons
                             // UploadFileでDIVが2、または、削除区分が2ではないファイルを
                             // 強制削除対象として、読み込んだファイルリストを繰り返し
                             strFind = strSettingDir + "\\" + strNumber + "\\" + arrData[key].strFileName;
-                            // This is an exact, case-sensitive full-path match, so a name that
-                            // differs only in letter case counts as unused and is deleted.
-                            if (strFile == strFind)
+                            // The file names are matched, case-sensitively, so a name that
+                            // differs only in letter case counts as unused and is deleted. The
+                            // folder is the same by construction, but its separators need not be.
+                            if (Path.GetFileName(strFile) == Path.GetFileName(strFind))
                             {
                                 blnExist = true;
                                 break;

@@ -3318,7 +3318,7 @@ namespace SupportTool.Commons
                         // The hidden flag is appended only when a path was stored and the name has
                         // no "&&&" yet. A name that already contains "&&&" is written as it is.
                         // For example, bg.png with DELFLG 1 gives bg.png&&&1, and any other DELFLG
-                        // value gives bg.png&&&0.
+                        // value gives bg.png&&&2 (the picker's and the image upload's values).
                         if (!String.IsNullOrEmpty(strKeyName) && !copyFileName.Contains("&&&"))
                         {
                             //非表示フラグ
@@ -3328,7 +3328,7 @@ namespace SupportTool.Commons
                             }
                             else
                             {
-                                copyFileName = copyFileName + "&&&" + "0";
+                                copyFileName = copyFileName + "&&&" + "2";
                             }
                         }
 
@@ -3359,7 +3359,7 @@ namespace SupportTool.Commons
                                                                                             63,
                                                                                             out copyFileName);
 
-                        // The flag rule is the same as for background 1: "&&&1" or "&&&0" is
+                        // The flag rule is the same as for background 1: "&&&1" or "&&&2" is
                         // appended only when a path was stored and the name has no "&&&".
                         if (!String.IsNullOrEmpty(strKeyName) && !copyFileName.Contains("&&&"))
                         {
@@ -3370,7 +3370,7 @@ namespace SupportTool.Commons
                             }
                             else
                             {
-                                copyFileName = copyFileName + "&&&" + "0";
+                                copyFileName = copyFileName + "&&&" + "2";
                             }
                         }
 
@@ -3400,7 +3400,7 @@ namespace SupportTool.Commons
                                                                                             63,
                                                                                             out copyFileName);
 
-                        // The flag rule is the same as for background 1: "&&&1" or "&&&0" is
+                        // The flag rule is the same as for background 1: "&&&1" or "&&&2" is
                         // appended only when a path was stored and the name has no "&&&".
                         if (!String.IsNullOrEmpty(strKeyName) && !copyFileName.Contains("&&&"))
                         {
@@ -3411,7 +3411,7 @@ namespace SupportTool.Commons
                             }
                             else
                             {
-                                copyFileName = copyFileName + "&&&" + "0";
+                                copyFileName = copyFileName + "&&&" + "2";
                             }
                         }
 
