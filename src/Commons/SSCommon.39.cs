@@ -1132,18 +1132,9 @@ namespace SupportTool.Commons
                 string strSetDir = $"{g_LoadSystemDirectry}\\Setting\\{strNodeOld}";
 
                 // ディレクトリを更新
-                if (blnProcessFlg)
-                {
-                    string strAftSetDir = $"{g_LoadSystemDirectry}\\Setting\\{strNodeNew}";
-
-                    // Moves only when the old folder exists and no folder for the new number does.
-                    // Otherwise both folders are left as they are and no error is raised.
-                    if (Directory.Exists(strSetDir) && !Directory.Exists(strAftSetDir))
-                    {
-                        Directory.Move(strSetDir, strAftSetDir);
-                    }
-                }
-                else
+                // A renumbered station's folder is moved once, by the wizard's Complete (Parent),
+                // which moves every renumbered folder by the old-to-new map; only removal acts here.
+                if (!blnProcessFlg)
                 {
                     // Removal deletes the station's setting folder.
                     DeleteDirectory(strSetDir);

@@ -302,7 +302,7 @@ namespace SupportTool.Displays
                                         {
                                             strFilePath = filePaths[i].Substring((SSCommon.g_LoadSystemDirectry + "\\Setting").Length);
                                             // #5558 old folder is not converted
-                                            if (strFilePath != "\\old")
+                                            if (Path.GetFileName(filePaths[i]) != "old")
                                             {
                                                 Directory.Move(filePaths[i], filePaths[i] + "work");
                                             }
@@ -316,7 +316,7 @@ namespace SupportTool.Displays
                                         {
                                             strFilePath = filePaths[i].Substring((SSCommon.g_LoadSystemDirectry + "\\Setting").Length);
                                             // #5558 old folder is not converted
-                                            if (strFilePath != "\\old")
+                                            if (Path.GetFileName(filePaths[i]) != "old")
                                             {
                                                 // Strips the leading backslash and the "work"
                                                 // suffix: "\Door1work" (length 10) gives
