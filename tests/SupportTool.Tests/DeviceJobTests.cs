@@ -159,6 +159,32 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void ARetrievedReceiptImageUploadsAgainAfterEachRetrieve()
+        {
+            OnStation(station =>
+            {
+                OnScreen(() => new ListSettingFileUpload(), s => RunOnRow(s, "gdBase", "btnSettingFileUpload_Click"));
+                string held = Gunzip(station.Files[station.SettingFile]);
+                station.Files[station.SettingFile] = Gzip(held.Replace("FU_RECEIPT_IMAGE1=\"\"", "FU_RECEIPT_IMAGE1=\"logo1a.png&&&2\""));
+                File.WriteAllBytes(Path.Combine(StationFolder, "logo1a.png"), new byte[] { 0x89, 0x50, 0x4E, 0x47 }); // as Retrieve > Images leaves it
+                for (int i = 0; i < 2; i++)
+                {
+                    OnScreen(() => new ListSettingFileDownload(), s => RunOnRow(s, "gdBase", "btnSettingFileDownload_Click"));
+                    Assert.Contains(MessageCommon.MsgCompDownload, Ui.Boxes);
+                    // Upload > Images reads the station's settings back from the database, as FileUploadOneBase does.
+                    TerminalDataList data = null;
+                    SSCommon.SettingDataInit(ref data);
+                    ProgramFixture.WithDb(c => SSCommon.IsDBDataAllRead(c, No, ref data, false, null));
+                    station.Files.Remove("logo1a.png");
+                    bool keyError = false;
+                    Assert.True(MethodCommon.ImageFileUploadOneBase(ref data, No, "admin", "admin", "127.0.0.1", "127.0.0.1", 1, ref keyError));
+                    Assert.True(station.Files.ContainsKey("logo1a.png"));
+                    Assert.Equal("logo1a.png&&&2", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, No, "FU_RECEIPT_IMAGE1")));
+                }
+            });
+        }
+
+        [Fact]
         public void CertificateInstallPutsTheStationsCertificatesAndRegistersThem()
         {
             OnStation(station =>

@@ -88,6 +88,55 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void WizardRenumberKeepsTheStationsScheduleFolder()
+        {
+            OnCopy("RenumberWizard", c =>
+            {
+                string setting = SSCommon.g_LoadSystemDirectry + "\\Setting\\";
+                Directory.CreateDirectory(setting + "0003");
+                File.WriteAllText(setting + "0003\\SCHED_REC.txt", "schedule of 0003");
+                bool renumbered = false;
+                Ui.Run(() =>
+                {
+                    // Tools > System Setup Wizard: System Details renumbers 0003 to 0009, Next completes, the upload step is left.
+                    var t = new Timer { Interval = 300 };
+                    t.Tick += (s, e) =>
+                    {
+                        var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                        if (forms.Any(f => f.GetType().Name == "MessageBoxForm")) return;
+                        var top = forms.LastOrDefault();
+                        if (top is SystemDetailSettingDialog sd && !renumbered)
+                        {
+                            renumbered = true;
+                            var grid = Priv.Get<C1FlexGrid>(sd, "gdTerList");
+                            for (int r = 1; r < grid.Rows.Count; r++)
+                                if ((string)grid.GetData(r, 0) == "0003") grid.SetData(r, 1, "0009");
+                            Priv.Call(sd, "btnExe_Click");
+                        }
+                        else if (top is SystemConfigDialog w && w.Tag == null)
+                        {
+                            w.Tag = "clicked";
+                            string handler = renumbered ? "btnNext_Click" : "btnSystemSetting_Click";
+                            w.BeginInvoke((MethodInvoker)(() => { Priv.Call(w, handler); if (handler == "btnSystemSetting_Click") w.Tag = null; }));
+                        }
+                        else if (top is SettingFileUploadingDialog up && up.Tag == null)
+                        {
+                            up.Tag = "cancelled";
+                            up.BeginInvoke((MethodInvoker)(() => Priv.Get<Button>(up, "btnCancel").PerformClick()));
+                        }
+                    };
+                    t.Start();
+                    Priv.Call(m_Fx.MainForm, "WizardMenu", "SupportTool.Dialogs.SystemConfigDialog", true, false);
+                    t.Dispose();
+                });
+                Assert.True(renumbered);
+                Assert.Equal("Tbl0009", ProgramFixture.WithDb(db => Read(db, "SELECT TABLENAME FROM TermNoList WHERE TERMNO='0009'")));
+                Assert.Equal("schedule of 0003", File.ReadAllText(setting + "0009\\SCHED_REC.txt"));
+                Assert.False(Directory.Exists(setting + "0003"));
+            });
+        }
+
+        [Fact]
         public void AddStationsFillsTheirTablesFromTheTemplateWithTheirOwnUnlockKeys()
         {
             OnCopy("Add", c =>
