@@ -3290,7 +3290,8 @@ namespace SupportTool.Commons
 
                     //背景1
                     case StructCommon.FU_RECEIPT_IMAGE1:
-                        strKeyName = TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE1);
+                        // A value this writer stored before is "name&&&flag"; only the name is a path.
+                        strKeyName = GetArrayItem(SubStringData(TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE1)), 0);
 
                         // The image is copied only when the stored path exists. File.Exists is
                         // false for an empty or missing path, so the name handling below still
@@ -3339,7 +3340,7 @@ namespace SupportTool.Commons
                         break;
                     //背景2
                     case StructCommon.FU_RECEIPT_IMAGE2:
-                        strKeyName = TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE2);
+                        strKeyName = GetArrayItem(SubStringData(TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE2)), 0);
 
                         if (File.Exists(strKeyName))
                         {
@@ -3381,7 +3382,7 @@ namespace SupportTool.Commons
                         break;
                     //背景3
                     case StructCommon.FU_RECEIPT_IMAGE_SPACE:
-                        strKeyName = TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE_SPACE);
+                        strKeyName = GetArrayItem(SubStringData(TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE_SPACE)), 0);
 
                         if (File.Exists(strKeyName))
                         {

@@ -1231,7 +1231,7 @@ namespace SupportTool.Commons
             foreach (string key in imageFileDataKeys)
             {
                 // ファイル名部分のみ取得
-                string fileName = Path.GetFileName(TDataListRead(TDataList, key));
+                string fileName = Path.GetFileName(GetArrayItem(SubStringData(TDataListRead(TDataList, key)), 0));
                 if (string.IsNullOrEmpty(fileName))
                 {
                     continue;
