@@ -3290,7 +3290,8 @@ namespace SupportTool.Commons
 
                     //背景1
                     case StructCommon.FU_RECEIPT_IMAGE1:
-                        strKeyName = TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE1);
+                        // A value this writer stored before is "name&&&flag"; only the name is a path.
+                        strKeyName = GetArrayItem(SubStringData(TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE1)), 0);
 
                         // The image is copied only when the stored path exists. File.Exists is
                         // false for an empty or missing path, so the name handling below still
@@ -3318,7 +3319,7 @@ namespace SupportTool.Commons
                         // The hidden flag is appended only when a path was stored and the name has
                         // no "&&&" yet. A name that already contains "&&&" is written as it is.
                         // For example, bg.png with DELFLG 1 gives bg.png&&&1, and any other DELFLG
-                        // value gives bg.png&&&0.
+                        // value gives bg.png&&&2 (the picker's and the image upload's values).
                         if (!String.IsNullOrEmpty(strKeyName) && !copyFileName.Contains("&&&"))
                         {
                             //非表示フラグ
@@ -3328,7 +3329,7 @@ namespace SupportTool.Commons
                             }
                             else
                             {
-                                copyFileName = copyFileName + "&&&" + "0";
+                                copyFileName = copyFileName + "&&&" + "2";
                             }
                         }
 
@@ -3339,7 +3340,7 @@ namespace SupportTool.Commons
                         break;
                     //背景2
                     case StructCommon.FU_RECEIPT_IMAGE2:
-                        strKeyName = TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE2);
+                        strKeyName = GetArrayItem(SubStringData(TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE2)), 0);
 
                         if (File.Exists(strKeyName))
                         {
@@ -3359,7 +3360,7 @@ namespace SupportTool.Commons
                                                                                             63,
                                                                                             out copyFileName);
 
-                        // The flag rule is the same as for background 1: "&&&1" or "&&&0" is
+                        // The flag rule is the same as for background 1: "&&&1" or "&&&2" is
                         // appended only when a path was stored and the name has no "&&&".
                         if (!String.IsNullOrEmpty(strKeyName) && !copyFileName.Contains("&&&"))
                         {
@@ -3370,7 +3371,7 @@ namespace SupportTool.Commons
                             }
                             else
                             {
-                                copyFileName = copyFileName + "&&&" + "0";
+                                copyFileName = copyFileName + "&&&" + "2";
                             }
                         }
 
@@ -3381,7 +3382,7 @@ namespace SupportTool.Commons
                         break;
                     //背景3
                     case StructCommon.FU_RECEIPT_IMAGE_SPACE:
-                        strKeyName = TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE_SPACE);
+                        strKeyName = GetArrayItem(SubStringData(TDataListRead(TDataList, StructCommon.FU_RECEIPT_IMAGE_SPACE)), 0);
 
                         if (File.Exists(strKeyName))
                         {
@@ -3400,7 +3401,7 @@ namespace SupportTool.Commons
                                                                                             63,
                                                                                             out copyFileName);
 
-                        // The flag rule is the same as for background 1: "&&&1" or "&&&0" is
+                        // The flag rule is the same as for background 1: "&&&1" or "&&&2" is
                         // appended only when a path was stored and the name has no "&&&".
                         if (!String.IsNullOrEmpty(strKeyName) && !copyFileName.Contains("&&&"))
                         {
@@ -3411,7 +3412,7 @@ namespace SupportTool.Commons
                             }
                             else
                             {
-                                copyFileName = copyFileName + "&&&" + "0";
+                                copyFileName = copyFileName + "&&&" + "2";
                             }
                         }
 
