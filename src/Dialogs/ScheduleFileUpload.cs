@@ -1406,6 +1406,7 @@ namespace SupportTool.Dialogs {
                         m_Complete = false;
                     }
                     else {
+                        lock (SSCommon.g_TcpMsgIdPw)
                         if(tblist != null) {
                             strAdminName = SSCommon.g_TcpMsgIdPw[strNo][0];
                         }
