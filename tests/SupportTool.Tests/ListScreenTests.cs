@@ -77,6 +77,32 @@ namespace SupportTool.Tests
             Assert.Equal("2&&&", WithDb(c => SSCommon.DBDataRead(c, "0002", "CA_CALL_BUSY_TONE_VER3")));
         }
 
+        [Fact]
+        public void OptionInputTimerChangeListIsSaved()
+        {
+            Ui.Run(() =>
+            {
+                var tree = Priv.Get<System.Windows.Forms.TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+                var h = tree.Handle;
+                SSCommon.g_EditFlag = false;
+                if (m_Fx.MainForm.MdiChildren.Length == 0)
+                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
+                var node = tree.Nodes.Find("CA_RING_CONF_TONE", true)[0];
+                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new System.Windows.Forms.TreeNodeMouseClickEventArgs(node, System.Windows.Forms.MouseButtons.Left, 1, 0, 0));
+                m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 1; // the kind combo: Option Input 1
+                var grid = ((ListCallSend)m_Fx.MainForm.MdiChildren[0]).gdBase;
+                int row = RowOf(grid, "0002");
+                Action<string, object> edit = (col, v) => { grid.CellEditable(row, grid.Cols[col].Index, Convert.ToString(v)); grid.SetData(row, col, v); };
+                edit("CA_CONTACT_INPUT1_MODE", 2); // Timer Change
+                edit("CA_CONTACT_INPUT1_GROUP", "7");
+                edit("CA_CONTACT_INPUT1_PRIORITY", 2);
+                edit("CA_CONTACT_INPUT1_TIMER_CHG_GRP_1", "04");
+                for (int k = 1; k <= 8; k++) edit("CA_CONTACT_INPUT1_TIMER_CHG_PRI_" + k, 2);
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal("04&&&2", WithDb(c => SSCommon.DBDataRead(c, "0002", "CA_CONTACT_INPUT1_TIMER_CHG")));
+        }
+
         private static string Cell<T>(Func<SQLiteConnection, T> open, string nodeNo, string col, Action<T, C1FlexGridBase, int, SQLiteConnection> edit = null)
             where T : System.Windows.Forms.Form
         {
