@@ -772,6 +772,7 @@ namespace SupportTool.Displays
 
                     // 一覧表示の度に端末情報を最小限読み込む
                     SSCommon.IsDBDataMinimumRead(SqlConn, arrKey[lstIndex], ref struTermData, "CA_RING_CONF_TONE", false, null);
+                    SSCommon.IsScheduleDataReadCallSend(arrKey[lstIndex], ref struTermData);
 
                     tTermBase = MainDataList.TerminalBaseList[arrKey[lstIndex]];
                     strTermDevType = tTermBase.TerminalData["BI_DEVICE_TYPE"];

@@ -70,6 +70,7 @@ namespace SupportTool.Displays
                         // layered on top. Data not shown on this screen, such as other kinds or
                         // other dates, is written back as read.
                         SSCommon.IsDBDataMinimumRead(SqlConn, strTermKey, ref TDataList, "CA_RING_CONF_TONE");
+                        SSCommon.IsScheduleDataReadCallSend(strTermKey, ref TDataList);
 
                         // グループ個別時間スケジュール設定の確認（グループ・個別・通報ボタン）
                         IndividualDataSetting(ref TDataList, nrow);
