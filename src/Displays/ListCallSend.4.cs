@@ -420,6 +420,11 @@ namespace SupportTool.Displays
                         {
                             case "1":
                                 {
+                                    // IX-MV7,MV7Tは接点入力1～4を右列（グループ・優先度）で設定する
+                                    if (("IX-MV7" == strKeyName || "IX-MV7T" == strKeyName) && 1 <= iDspNo && iDspNo <= 4)
+                                    {
+                                        break;
+                                    }
                                     var loopTo = intEndGrp;
                                     for (int col = intStartGrp; col <= loopTo; col++)
                                     {
@@ -458,6 +463,11 @@ namespace SupportTool.Displays
                                 }
                                 break;
                             case "3":
+                                // 親機の発信スケジュールはファイルに書かれない（WriteScheduleDataCallSend）
+                                if (Device.IsInterphone(strKeyName))
+                                {
+                                    break;
+                                }
                                 var loopTo2 = intEndSchCol;
                                 for (int col = intStartSchCol; col <= loopTo2; col++)
                                 {
