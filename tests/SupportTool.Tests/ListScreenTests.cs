@@ -103,6 +103,49 @@ namespace SupportTool.Tests
             Assert.Equal("04&&&2", WithDb(c => SSCommon.DBDataRead(c, "0002", "CA_CONTACT_INPUT1_TIMER_CHG")));
         }
 
+        [Fact]
+        public void CallAndOptionInputWeeklySchedulesAreBothKept()
+        {
+            string call = null, input = null;
+            Ui.Run(() =>
+            {
+                var tree = Priv.Get<System.Windows.Forms.TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+                var h = tree.Handle;
+                SSCommon.g_EditFlag = false;
+                if (m_Fx.MainForm.MdiChildren.Length == 0)
+                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
+                var node = tree.Nodes.Find("CA_RING_CONF_TONE", true)[0];
+                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new System.Windows.Forms.TreeNodeMouseClickEventArgs(node, System.Windows.Forms.MouseButtons.Left, 1, 0, 0));
+                var kind = m_Fx.MainForm.m_SelLinkPanel.cmbBox1;
+                Func<ListCallSend> scr = () => (ListCallSend)m_Fx.MainForm.MdiChildren[0];
+                Action<string, string, string, string> slot = (pre, hour, grp, mode) =>
+                {
+                    var grid = scr().gdBase;
+                    int row = RowOf(grid, "0003"); // the IX-DV
+                    foreach (var cv in new[] { (mode, "3"), (pre + "START_H_01", hour), (pre + "START_M_01", "30"), (pre + "END_H_01", "17"),
+                        (pre + "END_M_01", "00"), (pre + "GROUP_GRP_01", grp), (pre + "GROUP_PRI_01", "1") })
+                    {
+                        int col = grid.Cols[cv.Item1].Index;
+                        grid.CellEditable(row, col, cv.Item2);
+                        grid.SetData(row, col, cv.Item2);
+                        Priv.Call(scr(), "gdBase_AfterEdit", grid, new RowColEventArgs(row, col)); // Schedule mode unlocks the slots
+                    }
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                };
+                kind.SelectedIndex = 0; // Call
+                slot("CA_CALL_WEEKLY_SCHED_SUN_", "08", "02", "CA_CALL_MODE");
+                kind.SelectedIndex = 1; // Option Input 1
+                slot("CA_CONTACT_INPUT1_WEEKLY_SCHED_SUN_", "09", "03", "CA_CONTACT_INPUT1_MODE");
+                kind.SelectedIndex = 0; // each switch reads the screen again
+                call = Convert.ToString(scr().gdBase.GetData(RowOf(scr().gdBase, "0003"), "CA_CALL_WEEKLY_SCHED_SUN_START_H_01"));
+                kind.SelectedIndex = 1;
+                input = Convert.ToString(scr().gdBase.GetData(RowOf(scr().gdBase, "0003"), "CA_CONTACT_INPUT1_WEEKLY_SCHED_SUN_START_H_01"));
+                kind.SelectedIndex = 0;
+            });
+            Assert.Equal("08", call);
+            Assert.Equal("09", input);
+        }
+
         private static string Cell<T>(Func<SQLiteConnection, T> open, string nodeNo, string col, Action<T, C1FlexGridBase, int, SQLiteConnection> edit = null)
             where T : System.Windows.Forms.Form
         {
