@@ -1807,8 +1807,10 @@ namespace SupportTool.Commons
                                                         // ChkPNGFile rejects fails the same way.
                                                         int iPngWidth = 0, iPngHeight = 0;
                                                         // PNG画像の大きさチェック
-                                                        if (!SSCommon.ChkPNGFile(strImagePath, ref iPngWidth, ref iPngHeight)
-                                                            || iPngWidth < 400 || iPngWidth > 800 || iPngHeight < 80 || iPngHeight > 480)
+                                                        // A bare file name (no directory part) skips this check, as on Station View.
+                                                        if (Path.GetFileName(strImagePath) != strImagePath
+                                                            && (!SSCommon.ChkPNGFile(strImagePath, ref iPngWidth, ref iPngHeight)
+                                                            || iPngWidth < 400 || iPngWidth > 800 || iPngHeight < 80 || iPngHeight > 480))
                                                         {
                                                             switch (strKeyName)
                                                             {
