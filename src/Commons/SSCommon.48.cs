@@ -602,6 +602,16 @@ namespace SupportTool.Commons
                     }
                 }
 
+                // On Mono the dialog is shown on the calling thread, as in CreateMessageThread.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    g_MsgFormThread = null;
+                    g_MsgForm = CreateCountDialog((Form)objMsg[0], (string)objMsg[1], (string)objMsg[2], (string)objMsg[3]);
+                    g_MsgForm.Show();
+                    g_MsgForm.Refresh();
+                    return;
+                }
+
                 // This follows the same close-then-start sequence as CreateMessageThread, but the
                 // new thread runs MsgFormCntThread.
                 g_MsgFormThread = new Thread(new ParameterizedThreadStart(MsgFormCntThread));
