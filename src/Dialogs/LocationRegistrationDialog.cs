@@ -63,6 +63,8 @@ namespace SupportTool.Dialogs
                 m_Location.Dock = DockStyle.Fill;
                 this.pnlLocation.Controls.Add(m_Location);
                 m_Location.Show();
+                // ShowDialog's modal loop disables every open Form, this embedded one too: enable it once shown.
+                this.Shown += (s, e) => m_Location.Enabled = true;
             }
             catch (Exception ex)
             {
