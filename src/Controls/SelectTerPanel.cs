@@ -1746,12 +1746,12 @@ namespace SupportTool.Controls
                                         // BI_NTP_USE_FLAG is read from the source registration
                                         // data. If the target's registration data has the key,
                                         // both the BI flag and the NE flag there get the value.
-                                        // Otherwise only the NE flag in the target settings is
-                                        // written, and only if that flag exists.
+                                        // The NE flag in the target settings gets it too, if
+                                        // that flag exists.
                                         SSCommon.TBDataListWrite(ref DTBDataList, strDst, strCp);
                                         SSCommon.TBDataListWrite(ref DTBDataList, "NE_NTP_USE_FLAG", strCp);
                                     }
-                                    else if (TDst.TerminalData.ContainsKey("NE_NTP_USE_FLAG"))
+                                    if (TDst.TerminalData.ContainsKey("NE_NTP_USE_FLAG"))
                                     {
                                         SSCommon.TDataListWrite(ref TDst, "NE_NTP_USE_FLAG", strCp);
                                     }
@@ -1768,12 +1768,11 @@ namespace SupportTool.Controls
                                     {
                                         // This mirrors the BI_NTP_USE_FLAG case. The NE value from
                                         // the source settings goes to both flags in the target
-                                        // registration data, or to the target settings when the
-                                        // registration data lacks the key.
+                                        // registration data and to the target settings.
                                         SSCommon.TBDataListWrite(ref DTBDataList, "BI_NTP_USE_FLAG", strCp);
                                         SSCommon.TBDataListWrite(ref DTBDataList, strDst, strCp);
                                     }
-                                    else if (TDst.TerminalData.ContainsKey(strDst))
+                                    if (TDst.TerminalData.ContainsKey(strDst))
                                     {
                                         SSCommon.TDataListWrite(ref TDst, strDst, strCp);
                                     }

@@ -495,13 +495,15 @@ namespace SupportTool.Displays
                 {
                     if (m_Ntp.rbNtpServerUseYes.Checked == true)
                     {
-                        // For "NewIX" the flag goes to TerminalData only. Any other release type
-                        // writes no NTP flag.
+                        // For "NewIX" the flag goes to TerminalData, and its copy in base data
+                        // follows it. Any other release type writes no NTP flag.
                         SSCommon.TDataListWrite(ref TerminalData, "NE_NTP_USE_FLAG", "1");
+                        SSCommon.TBDataListWrite(ref TerminalBaseData, "NE_NTP_USE_FLAG", "1");
                     }
                     else if (m_Ntp.rbNtpServerUseNo.Checked == true)
                     {
                         SSCommon.TDataListWrite(ref TerminalData, "NE_NTP_USE_FLAG", "2");
+                        SSCommon.TBDataListWrite(ref TerminalBaseData, "NE_NTP_USE_FLAG", "2");
                     }
                 }
 
