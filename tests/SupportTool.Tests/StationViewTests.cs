@@ -168,5 +168,26 @@ namespace SupportTool.Tests
             Assert.Equal(new[] { "1" }, Rows("0002", "CA_AUTO_ANSWER"));
             Assert.Equal(new[] { "1" }, Rows("0003", "CA_AUTO_ANSWER"));
         }
+
+        [Fact]
+        public void NtpDisableAfterASavedEnableIsSaved()
+        {
+            Ui.Run(() =>
+            {
+                var ne = Open("0002", () => new NetworkSetting());
+                var ip = Priv.Get<IpAddressSetting>(ne, "m_IpAddress");
+                ip.txtIpAddress41.Text = "192"; ip.txtIpAddress42.Text = "168"; ip.txtIpAddress43.Text = "0"; ip.txtIpAddress44.Text = "12";
+                Priv.Get<NTP>(ne, "m_Ntp").rbNtpServerUseYes.Checked = true;
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                Assert.Equal(new[] { "1" }, Rows("0002", "NE_NTP_USE_FLAG"));
+                // Reopened, Disable differs from the saved Enable, so it is an edit and is saved.
+                SSCommon.g_EditFlag = false;
+                Priv.Get<NTP>(Open("0002", () => new NetworkSetting()), "m_Ntp").rbNtpServerUseNo.Checked = true;
+                Assert.True(SSCommon.g_EditFlag);
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
+            Assert.Equal(new[] { "2" }, Rows("0002", "NE_NTP_USE_FLAG"));
+        }
     }
 }
