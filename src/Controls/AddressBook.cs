@@ -18,10 +18,12 @@ namespace SupportTool.Controls
                     "ADIP_CAMERA_NO", "ADIP_CSEL" });
                 SettingPanelGrid.SetupList(this.gdNwCameraList, 2, 2, new string[] { "ADNW_NUM", "ADNW_TYPE", "ADNW_NO", "SI_OTHER_PRODUCT_BOOK_NAME", "SI_OTHER_PRODUCT_BOOK_KANA", "SI_OTHER_PRODUCT_BOOK_HOSTNAME",
                     "SI_OTHER_PRODUCT_BOOK_IPV4_1", "SI_OTHER_PRODUCT_BOOK_IPV6", "ADNW_VALUE", "ADNW_PORT", "ADNW_PICTURE", "ADNW_AUDIO", "ADNW_DEL" });
-                // The base grid paints columns 1-4 as titles, which refuse edits; these lists edit them.
+                // The base grid paints columns 1-4 as titles, which refuse edits. Every list edits its
+                // type column; the station lists show the stations' own number and name, so only the
+                // camera list edits columns 2-4.
                 foreach (BaseGrid grid in new BaseGrid[] { this.gdInterphoneList, this.gdIpTerminalList, this.gdNwCameraList })
                 {
-                    for (int col = 1; col < 5; col++)
+                    for (int col = 1; col < (grid == this.gdNwCameraList ? 5 : 2); col++)
                     {
                         grid.Cols[col].Style.BackColor = SSConst.m_ColorEditable;
                     }
