@@ -12,6 +12,8 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                this.btnIpTermRegist.Text = SSConstLanguage.LanguageData.SiLblAddBookBtnIpTerminal;
+                this.btnNwCameraRegist.Text = SSConstLanguage.LanguageData.SiLblAddBookBtnNwCamera;
                 SettingPanelGrid.SetupList(this.gdInterphoneList, 5, 5, new string[] { "ADIN_NUM", "ADIN_TYPE", "ADIN_NO", "ADIN_NAME", "ADIN_KANA", "ADIN_LOCATION",
                     "ADIN_DEVICE_TYPE", "ADIN_IPV4", "ADIN_IPV6", "ADIN_CAMERA_NO", "ADIN_CSEL" });
                 SettingPanelGrid.SetupList(this.gdIpTerminalList, 1, 1, new string[] { "ADIP_NUM", "ADIP_TYPE", "ADIP_NO", "ADIP_NAME", "ADIP_IPV4", "ADIP_IPV6",

@@ -12,6 +12,14 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.rbNtpServerUseYes.Text = lang.NeLblNtpServerUseRdoYes;
+                this.rbNtpServerUseNo.Text = lang.NeLblNtpServerUseRdoNo;
+                this.lblNtpPrimServerAddr.Text = lang.NeLblNtpPrimary;
+                this.lblNtpPrimServerPort.Text = lang.NeLblNtpPrimary + " " + lang.NeLblNtpServerPort;
+                this.lblNtpSecondServerAddr.Text = lang.NeLblNtpSecondary;
+                this.lblNtpSecondServerPort.Text = lang.NeLblNtpSecondary + " " + lang.NeLblNtpServerPort;
+                this.lblSyncInterval.Text = lang.NeLblNtpSyncInterval;
             }
             catch (Exception ex)
             {
