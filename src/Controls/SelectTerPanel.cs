@@ -1433,6 +1433,12 @@ namespace SupportTool.Controls
                 {
                     listChk = new List<string>(listIn);
                 }
+                // The NTP flag's copy in the registration data (BI_NTP_USE_FLAG) is saved with it.
+                if ("NE_NTP_USE_FLAG" == strDispKey)
+                {
+                    listNode.Add("BI");
+                    listChk.Add("BI_NTP_USE_FLAG");
+                }
 
                 ErrChkCommon cmnErr = new ErrChkCommon();
                 bool isSaveOk = false;
