@@ -12,6 +12,27 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.lblSipChannel.Text = lang.NeLblVideoSipChannel;
+                this.rbSipPictureDeliveryUseYes.Text = lang.NeLblVideoPictureDeliveryUseRdoYes;
+                this.rbSipPictureDeliveryUseNo.Text = lang.NeLblVideoPictureDeliveryUseRdoNo;
+                this.lblSipIPicture.Text = lang.NeLblVideoIPicture;
+                this.rbSipDisplayWide.Text = lang.NeLblVideoDisplayRdoEnable;
+                this.rbSipDisplayNormal.Text = lang.NeLblVideoDisplayRdoDisable;
+                this.lblOnvifDeliveryChannel.Text = lang.NeLblVideoOnvifDeliveryChannel;
+                this.rbOnvifPictureDeliveryUseYes.Text = lang.NeLblVideoPictureDeliveryUseRdoYes;
+                this.rbOnvifPictureDeliveryUseNo.Text = lang.NeLblVideoPictureDeliveryUseRdoNo;
+                this.rbOnvifDualStreamUse.Text = lang.NeLblVideoDisplayRdoEnable;
+                this.rbOnvifDualStreamNotUse.Text = lang.NeLblVideoDisplayRdoDisable;
+                this.lblOnvifIPicture.Text = lang.NeLblVideoIPicture;
+                this.rbDistortionCorrectionUse.Text = lang.NeLblVideoDisplayRdoEnable;
+                this.rbDistortionCorrectionNotUse.Text = lang.NeLblVideoDisplayRdoDisable;
+                this.lblSipRtpStartPort.Text = lang.NeLblVideoRtpStartPort;
+                this.lblSipRtpEndPort.Text = lang.NeLblVideoRtpEndPort;
+                this.lblOnvifDeliveryRtpStartPort.Text = lang.NeLblVideoRtpStartPort;
+                this.lblOnvifDeliveryRtpEndPort.Text = lang.NeLblVideoRtpEndPort;
+                this.lblOnvifReceiveRtpStartPort.Text = lang.NeLblVideoRtpStartPort;
+                this.lblOnvifReceiveRtpEndPort.Text = lang.NeLblVideoRtpEndPort;
             }
             catch (Exception ex)
             {

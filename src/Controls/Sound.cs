@@ -12,6 +12,18 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.rbG722.Text = lang.NeLblVoiceRdoG722;
+                this.rbUlaw.Text = lang.NeLblVoiceRdoULaw;
+                this.rbAlaw.Text = lang.NeLblVoiceRdoALaw;
+                this.lblSipRtpStartPort.Text = lang.NeLblVoiceRtpStartPort;
+                this.lblSipRtpEndPort.Text = lang.NeLblVoiceRtpEndPort;
+                this.lblOnvifDeliveryRtpStartPort.Text = lang.NeLblVoiceRtpStartPort;
+                this.lblOnvifDeliveryRtpEndPort.Text = lang.NeLblVoiceRtpEndPort;
+                this.lblOnvifReceiveRtpStartPort.Text = lang.NeLblVoiceRtpStartPort;
+                this.lblOnvifReceiveRtpEndPort.Text = lang.NeLblVoiceRtpEndPort;
+                this.lblMaxPacket.Text = lang.NeLblVoiceFluctuationMaxPacket;
+                this.lblRtpIdle.Text = lang.NeLblVoiceRtpIdel;
             }
             catch (Exception ex)
             {
