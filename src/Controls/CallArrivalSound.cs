@@ -12,6 +12,8 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                this.rbOn.Text = SSConstLanguage.LanguageData.CaLblIncomAutoAnswerRdoOn;
+                this.rbOff.Text = SSConstLanguage.LanguageData.CaLblIncomAutoAnswerRdoOff;
                 SettingPanelGrid.SetupList(this.ButtonSoundListGrid, 1, 1, new string[] { "CAB_TERM", "CAB_SOUND_1", "CAB_SOUND_2", "CAB_SOUND_3" });
                 SettingPanelGrid.SetupList(this.ContactSoundListGrid, 1, 1, new string[] { "CAC_TERM", "CAC_SOUND_1", "CAC_SOUND_2", "CAC_SOUND_3" });
             }

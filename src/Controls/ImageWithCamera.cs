@@ -22,11 +22,11 @@ namespace SupportTool.Controls
                 this.lblOnvifDeliveryChannel.Text = lang.NeLblVideoOnvifDeliveryChannel;
                 this.rbOnvifPictureDeliveryUseYes.Text = lang.NeLblVideoPictureDeliveryUseRdoYes;
                 this.rbOnvifPictureDeliveryUseNo.Text = lang.NeLblVideoPictureDeliveryUseRdoNo;
-                this.rbOnvifDualStreamUse.Text = lang.NeLblVideoDisplayRdoEnable;
-                this.rbOnvifDualStreamNotUse.Text = lang.NeLblVideoDisplayRdoDisable;
+                this.rbOnvifDualStreamUse.Text = lang.DtlCommonRdoUseYes;
+                this.rbOnvifDualStreamNotUse.Text = lang.DtlCommonRdoUseNo;
                 this.lblOnvifIPicture.Text = lang.NeLblVideoIPicture;
-                this.rbDistortionCorrectionUse.Text = lang.NeLblVideoDisplayRdoEnable;
-                this.rbDistortionCorrectionNotUse.Text = lang.NeLblVideoDisplayRdoDisable;
+                this.rbDistortionCorrectionUse.Text = lang.DtlCommonRdoUseYes;
+                this.rbDistortionCorrectionNotUse.Text = lang.DtlCommonRdoUseNo;
                 this.lblSipRtpStartPort.Text = lang.NeLblVideoRtpStartPort;
                 this.lblSipRtpEndPort.Text = lang.NeLblVideoRtpEndPort;
                 this.lblOnvifDeliveryRtpStartPort.Text = lang.NeLblVideoRtpStartPort;

@@ -12,6 +12,11 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.btnGetTime.Text = lang.BiLblTimeBtnGetTime;
+                this.btnReflectTime.Text = lang.BiLblTimeBtnReflectTime;
+                this.rbSummerTimeOn.Text = lang.BiLblTimeSummerTimeRdoYes;
+                this.rbSummerTimeOff.Text = lang.BiLblTimeSummerTimeRdoNo;
             }
             catch (Exception ex)
             {

@@ -12,6 +12,8 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                this.rbExtOn.Text = SSConstLanguage.LanguageData.BiLblExtSystemSettingRdoEnable;
+                this.rbExtOff.Text = SSConstLanguage.LanguageData.BiLblExtSystemSettingRdoDisable;
             }
             catch (Exception ex)
             {

@@ -12,6 +12,8 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                this.rbTofSensorFuncUse.Text = SSConstLanguage.LanguageData.DtlCommonRdoUseYes;
+                this.rbTofSensorFuncNotUse.Text = SSConstLanguage.LanguageData.DtlCommonRdoUseNo;
             }
             catch (Exception ex)
             {

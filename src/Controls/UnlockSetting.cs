@@ -12,6 +12,8 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                this.rbUnlockPermit.Text = SSConstLanguage.LanguageData.DsLblUnlockRdoPermit;
+                this.rbUnlockNotPermit.Text = SSConstLanguage.LanguageData.DsLblUnlockRdoNotPermit;
                 SettingPanelGrid.SetupList(this.UnlockKeyListGrid, 2, 2, new string[] { "UNL_TERM", "UNL_ENABLE", "UNL_WIRELESS" });
             }
             catch (Exception ex)
