@@ -12,6 +12,8 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                this.btnRefer.Text = SSConstLanguage.LanguageData.DtlCommonBtnRefer;
+                this.btnUpdate.Text = SSConstLanguage.LanguageData.MeLblFwBtnUpdate;
             }
             catch (Exception ex)
             {

@@ -12,6 +12,8 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                this.btnBackup.Text = ConfigFiles.MainDataList.TreeMenuNodes["ME_BACKUP"].NodeText;
+                this.btnUpload.Text = SSConstLanguage.LanguageData.DtlCommonBtnUpLoad;
             }
             catch (Exception ex)
             {
