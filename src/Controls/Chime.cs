@@ -13,6 +13,14 @@ namespace SupportTool.Controls
             {
                 InitializeComponent();
                 SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.lblWeeklySchedule.Text = lang.FuLblChimeWeeklySchedule;
+                this.lblIndividualListTitle.Text = lang.FuLblChimeIndividualListTitle;
+                this.lblNumberOfEntries.Text = string.Empty;
+                this.lblIndStartHM.Text = lang.FuLblChimeStartTime;
+                this.lblIndStartHour.Text = lang.DtlCommonLblHour;
+                this.lblIndStartMinute.Text = lang.DtlCommonLblMinute;
+                this.lblIndChimeSoundSelection.Text = lang.FuLblChimeSound;
+                this.btnAdd.Text = lang.FuLblChimeBtnAdd;
                 SettingPanelGrid.SetupWeekly(this.gdWeeklySchedule, 1, 2, 12, lang.DlgGridStartTime, lang.DlgGridStartTime, lang.DlgGridChimeSound);
                 SettingPanelGrid.SetupList(this.gdIndividualSchedule, 1, 25,
                     new string[] { "CHI_NUM", "CHI_KIND", "CHI_HOUR_START", "CHI_MIN_START", "CHI_SOUND", "CHI_DEL" },

@@ -12,6 +12,13 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.lblEventRegister.Text = lang.FuLblNwCamEvent;
+                this.btnRegistEvent.Text = lang.FuLblNwCamBtnEventRegistration;
+                this.lblCallNumberNotes.Text = lang.FuLblNwCamEventNotes;
+                this.lblCallNumberRange.Text = lang.FuLblNwCamCallNumberRange;
+                this.lblIDRange.Text = lang.FuLblNwCamIDRange;
+                this.lblPasswordRange.Text = lang.FuLblNwCamPassRange;
                 SettingPanelGrid.SetupList(this.gdProfile, 1, 1, new string[] { "NCLP_NUM", "NCLP_NAME", "NCLP_URL" });
                 SettingPanelGrid.SetupList(this.gdEvent, 1, 1, new string[] { "NCLE_NUM", "NCLE_NODE_NO", "NCLE_ADDRESS", "NCLE_ACTION", "NCLE_SOUND",
                     "NCLE_ID", "NCLE_PW", "NCLE_TNO", "NCLE_PTSEL", "NCLE_CALL_TNO", "NCLE_METHOD" });

@@ -12,6 +12,12 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.lblReceive.Text = lang.DsLblSoundAdjustVolumeRecv;
+                this.rbOperationToneOn.Text = lang.DsLblSoundAdjustVolumeOperationToneRdoYes;
+                this.rbOperationToneOff.Text = lang.DsLblSoundAdjustVolumeOperationToneRdoNo;
+                this.rbMic.Text = lang.DsLblSoundAdjustTonePinJackRdoMic;
+                this.rbHeadSet.Text = lang.DsLblSoundAdjustTonePinJackRdoHeadSet;
             }
             catch (Exception ex)
             {
