@@ -13,6 +13,25 @@ namespace SupportTool.Controls
             {
                 InitializeComponent();
                 SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.lblTransSchedule.Text = lang.TsLblScheduleTransfer;
+                this.rbOn.Text = lang.DtlCommonRdoUseYes;
+                this.rbOff.Text = lang.DtlCommonRdoUseNo;
+                this.lblWeeklySchedule.Text = lang.TsLblScheduleWeek;
+                this.lblScheduleNotes.Text = string.Empty;
+                this.lblIndividualScheduleTitle.Text = lang.TsLblScheduleIndividual;
+                this.lblNumberOfEntries.Text = string.Empty;
+                this.lblIndStartHM.Text = lang.TsLblScheduleStartTime;
+                this.lblIndStartHour.Text = lang.DtlCommonLblHour;
+                this.lblIndStartMinute.Text = lang.DtlCommonLblMinute;
+                this.lblIndEndHM.Text = lang.TsLblScheduleEndTime;
+                this.lblIndEndHour.Text = lang.DtlCommonLblHour;
+                this.lblIndEndMinute.Text = lang.DtlCommonLblMinute;
+                this.lblIndTransTermSub.Text = lang.TsLblScheduleTransferDstTermNo;
+                this.btnIndTermSelection.Text = lang.DtlCommonBtnSelTerm;
+                this.lblIndReTransTermSub.Text = lang.TsLblScheduleReTransferDstTermNo;
+                this.lblIndReTransTerm.Text = lang.TsLblScheduleReTransferDstTermNo;
+                this.btnIndReTermSelection.Text = lang.DtlCommonBtnSelTerm;
+                this.btnAdd.Text = lang.TsLblScheduleIndividualBtnAdd;
                 SettingPanelGrid.SetupList(this.gdIndividualSchedule, 2, 26,
                     new string[] { "TSI_NUM", "TSI_KIND", "TSI_DST_1", "TSI_DST_2", "TSI_DST_3", "TSI_DST_4", "TSI_DST_5", "TSI_DST_6", "TSI_DST_7",
                         "TSI_DST_8", "TSI_DST_9", "TSI_DST_10", "TSI_RE_DST", "TSI_HOUR_START", "TSI_MIN_START", "TSI_HOUR_END", "TSI_MIN_END", "TSI_DEL" },
