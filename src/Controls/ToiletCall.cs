@@ -12,6 +12,37 @@ namespace SupportTool.Controls
             try
             {
                 InitializeComponent();
+                SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.lblToiletCallSetting1.Text = lang.FuLblToiletCallSetting1;
+                this.lblToiletCallSetting2.Text = lang.FuLblToiletCallSetting2;
+                this.lblToiletCallSetting3.Text = lang.FuLblToiletCallSetting3;
+                this.lblRestorationNoticeSetting.Text = lang.FuLblToiletCallRestorationSetting;
+                this.btnSelectTerminal1.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete1.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal2.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete2.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal3.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete3.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal01.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete01.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal02.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete02.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal03.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete03.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal04.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete04.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal05.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete05.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal06.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete06.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal07.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete07.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal08.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete08.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal09.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete09.Text = lang.FuLblToiletCallDelete;
+                this.btnSelectTerminal10.Text = lang.DtlCommonBtnSelTerm;
+                this.btnDelete10.Text = lang.FuLblToiletCallDelete;
             }
             catch (Exception ex)
             {
