@@ -30,6 +30,12 @@ namespace SupportTool.Controls
                         grid.Cols[col].Style.BackColor = SSConst.m_ColorEditable;
                     }
                 }
+                // The stations' own location, model and addresses shown before the camera columns are read-only too.
+                for (int col = 5; col < (int)ADDLBL_GRID_COL.IPCAM; col++)
+                {
+                    this.gdInterphoneList.Cols[col].Style.BackColor = SSConst.m_ColorUnEditable;
+                }
+                this.gdIpTerminalList.Cols[5].Style.BackColor = SSConst.m_ColorUnEditable;
             }
             catch (Exception ex)
             {
