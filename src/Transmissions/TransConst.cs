@@ -1029,7 +1029,7 @@ namespace SupportTool.Transmissions {
     public const string AddressSetMethodIPv6Manual = "03";
     public const string AddressSetMethodIPv6DHCPv6 = "04";
     //! NE_ADDRESS_SET_METHOD の値（"2" 固定アドレスは計画したアドレスを送る側、"1" DHCP/ステートレスと "3" DHCPv6 は端末が得たアドレスのまま）
-    public const string AddressSetMethodManual_Text = "1";
+    public const string AddressSetMethodManual_Text = "2";
     public const string AddressSetMethodStateful_Text = "3";
     public const string AddressSetMethodIPv6AutomaticManual_Text = "4";
     //! NE_IP_VERSION の値（IPv4）

@@ -254,6 +254,43 @@ namespace SupportTool.Tests
             });
         }
 
+        [Fact]
+        public void TheIPSettingOfAStaticStationCarriesTheManualMethodAndItsPlannedAddress()
+        {
+            OnStation(station =>
+            {
+                string oldBroadcast = MainDataList.SupportData.UDPBroadcastAddress;
+                MainDataList.SupportData.UDPBroadcastAddress = "127.0.0.2";
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try
+                {
+                    // Planned Static (CMB_IP_SET_METHOD_V4 2) at an address other than the one the station reports.
+                    foreach (var kv in new Dictionary<string, string> { { "NE_ADDRESS_SET_METHOD", "2" }, { "NE_IP_VERSION", "1" } })
+                    {
+                        using (var cmd = new SQLiteCommand("UPDATE Tbl" + No + " SET VALUE = @v WHERE KEYNAME = @k", c))
+                        {
+                            cmd.Parameters.AddWithValue("@v", kv.Value);
+                            cmd.Parameters.AddWithValue("@k", kv.Key);
+                            Assert.Equal(1, cmd.ExecuteNonQuery());
+                        }
+                    }
+                    MainDataList.TerminalBaseList[No].TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0.5";
+                    using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
+                    {
+                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "SendNetworkSetting", c, No, "00:0B:5D:00:00:01"));
+                    }
+                    byte[] req = station.NetworkSettingRequest;
+                    Assert.Equal(0x02, req[8]); // IPv4 manual
+                    Assert.Equal(new byte[] { 127, 0, 0, 5 }, req.Skip(9).Take(4).ToArray());
+                }
+                finally
+                {
+                    SQLCommon.CloseDataBese(ref c);
+                    MainDataList.SupportData.UDPBroadcastAddress = oldBroadcast;
+                }
+            });
+        }
+
         /// <summary>
         /// A station as the program's parsers read it: replies carry the command + 0x0100 and result 0000 (0001 when
         /// the file named is not held), with the fields computed from the files it was given.
@@ -264,6 +301,7 @@ namespace SupportTool.Tests
             public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
             public readonly List<int> Commands = new List<int>();
             public string SettingFile, Unzipped, Applied;
+            public byte[] NetworkSettingRequest;
             public bool RefuseTransfer;
             private readonly TcpListener m_Cmd = new TcpListener(IPAddress.Loopback, 0), m_Files = new TcpListener(IPAddress.Loopback, 0);
             private readonly X509Certificate2 m_Cert;
@@ -394,6 +432,7 @@ namespace SupportTool.Tests
                             var from = new IPEndPoint(IPAddress.Any, 0);
                             byte[] req = udp.Receive(ref from);
                             if (req.Length < 2 || req[1] != 0x16) continue;
+                            NetworkSettingRequest = req;
                             var ack = new byte[45];
                             ack[0] = 0x01; ack[1] = 0x16;
                             Array.Copy(mac, 0, ack, 2, 6);
