@@ -170,7 +170,8 @@ namespace SupportTool.Commons
             string strIPKey = blnIPv4 ? "NE_IPV4_SRC_ADDR" : "NE_IPV6_SRC_ADDR";
             List<string> lstUsed = new List<string>();
             string strStart = string.Empty;
-            string strBaseNo = string.Empty;
+            // アドレスを持つ端末が無い時、サブネットマスクは指定端末の先頭の値を使う
+            string strBaseNo = lstTermNo.FirstOrDefault() ?? string.Empty;
             foreach (string strNo in MainDataList.TerminalBaseList.Keys)
             {
                 string strIP = TBDataListRead(MainDataList.TerminalBaseList[strNo], strIPKey);
@@ -188,7 +189,7 @@ namespace SupportTool.Commons
                     strBaseNo = strNo;
                 }
             }
-            if (string.IsNullOrEmpty(strStart))
+            if (string.IsNullOrEmpty(blnIPv4 ? strBaseNo : strStart))
             {
                 return;
             }
@@ -198,11 +199,15 @@ namespace SupportTool.Commons
                 string strSubnet = DBDataRead(SQLConst.g_SqlConn, strBaseNo, "NE_SUBNET_MASK");
                 List<string> lstSubnet;
                 List<string> lstStart;
-                if (!IsSubStringIPv4(strSubnet, out lstSubnet) || !IsSubStringIPv4(strStart, out lstStart))
+                if (!IsSubStringIPv4(strSubnet, out lstSubnet))
                 {
                     return;
                 }
                 rstrSubnet = lstSubnet.ToArray();
+                if (!IsSubStringIPv4(strStart, out lstStart))
+                {
+                    return;
+                }
                 int[] subnet = lstSubnet.Select(TryParseInt32).ToArray();
                 int[] ip = lstStart.Select(TryParseInt32).ToArray();
                 int[] iMax = new int[4];
