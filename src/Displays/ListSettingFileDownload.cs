@@ -918,9 +918,12 @@ namespace SupportTool.Displays
                         // The terminal is listed before its work item is queued, so the final wait
                         // cannot see an empty list before the callback has started. A terminal
                         // number shown on two rows is listed only once.
-                        if (!eThreadCntList.Contains(strTerminalNo))
+                        lock (m_lockThreadCntObject)
                         {
-                            eThreadCntList.Add(strTerminalNo);
+                            if (!eThreadCntList.Contains(strTerminalNo))
+                            {
+                                eThreadCntList.Add(strTerminalNo);
+                            }
                         }
                         // スレッドの実行
                         ThreadPool.QueueUserWorkItem(new WaitCallback(this.FileDownloadOneCallback), threadArgs);
@@ -1455,11 +1458,14 @@ namespace SupportTool.Displays
                 // ﾃﾞﾊﾞｯｸﾞﾛｸﾞ
                 SSCommon.WriteLog("Debug::" + this.GetType().Name + "::" + System.Reflection.MethodBase.GetCurrentMethod().Name + "::END");
 
-                if (eThreadCntList.Count > 0)
+                lock (m_lockThreadCntObject)
                 {
-                    if(eThreadCntList.Contains(strTerminalNo))
+                    if (eThreadCntList.Count > 0)
                     {
-                        eThreadCntList.Remove(strTerminalNo);
+                        if(eThreadCntList.Contains(strTerminalNo))
+                        {
+                            eThreadCntList.Remove(strTerminalNo);
+                        }
                     }
                 }
 
@@ -1616,9 +1622,12 @@ namespace SupportTool.Displays
                         object[] threadArgs = { row, sqlConnection, MainDataList.SupportData.iSettingfileDlThreadMax };
 
                         // スレッドリストに登録
-                        if (!eThreadCntList.Contains(strTerminalNo))
+                        lock (m_lockThreadCntObject)
                         {
-                            eThreadCntList.Add(strTerminalNo);
+                            if (!eThreadCntList.Contains(strTerminalNo))
+                            {
+                                eThreadCntList.Add(strTerminalNo);
+                            }
                         }
                         // スレッドの実行
                         ThreadPool.QueueUserWorkItem(new WaitCallback(this.ScheduleDownloadOneCallback), threadArgs);
@@ -1777,11 +1786,14 @@ namespace SupportTool.Displays
             }
             finally
             {
-                if (eThreadCntList.Count > 0)
+                lock (m_lockThreadCntObject)
                 {
-                    if(eThreadCntList.Contains(strTerminalNo))
+                    if (eThreadCntList.Count > 0)
                     {
-                        eThreadCntList.Remove(strTerminalNo);
+                        if(eThreadCntList.Contains(strTerminalNo))
+                        {
+                            eThreadCntList.Remove(strTerminalNo);
+                        }
                     }
                 }
             }
