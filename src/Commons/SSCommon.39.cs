@@ -14,6 +14,13 @@ namespace SupportTool.Commons
     public static partial class SSCommon
     {
         /// <summary>
+        /// Transfer schedules of the stations renumbered in the wizard, by their current number (null: no file).
+        /// Their Setting folders keep the old number until the wizard's Complete moves them, so later renumbers
+        /// update these and Complete writes them under the new numbers.
+        /// </summary>
+        public static Dictionary<string, SupportTool.ConfigFiles.TerminalDataList> g_RenumberTransferSched = new Dictionary<string, SupportTool.ConfigFiles.TerminalDataList>();
+
+        /// <summary>
         /// Renumbers the station when blnProcessFlg is true and removes it when false. Every other
         /// station's references, the association list, the folder, the saved file, the local table
         /// and the file list are updated to match. strNodeOld must be a key of TerminalBaseList, or
@@ -82,6 +89,16 @@ namespace SupportTool.Commons
 
                     // The global current number is switched before other stations are updated.
                     g_TerminalNumber = strNodeNew;
+
+                    // The station's transfer schedule is read from its folder at its first renumber.
+                    SupportTool.ConfigFiles.TerminalDataList tdlOwnTransfer = null;
+                    if (!g_RenumberTransferSched.TryGetValue(strNodeOld, out tdlOwnTransfer))
+                    {
+                        SettingDataInit(ref tdlOwnTransfer);
+                        tdlOwnTransfer = IsScheduleDataReadTrandfer(SqlConn, strNodeOld, ref tdlOwnTransfer) ? tdlOwnTransfer : null;
+                    }
+                    g_RenumberTransferSched.Remove(strNodeOld);
+                    g_RenumberTransferSched[strNodeNew] = tdlOwnTransfer;
                 }
 
                 if (!blnProcessFlg)
@@ -977,11 +994,23 @@ namespace SupportTool.Commons
                             // Non-IX schedule data is read from the database into this station's
                             // list and written straight back when changed. This write does not
                             // depend on blnWriteFlg and adds no code to the list.
-                            IsScheduleDataReadTrandfer(SqlConn, tmpKeyArray[i], ref tTermList);
-                            blnProcess = UpdateScheduleTransferTermNoDataNewIX(ref tTermList, strNodeOld, strNodeNew, blnProcessFlg);
-                            if (blnProcess)
+                            // A station renumbered before has its schedule held in g_RenumberTransferSched.
+                            SupportTool.ConfigFiles.TerminalDataList tdlTransfer = null;
+                            if (g_RenumberTransferSched.TryGetValue(tmpKeyArray[i], out tdlTransfer))
                             {
-                                WriteScheduleDataTransfer(SqlConn, tmpKeyArray[i], tTermList);
+                                if (tdlTransfer != null)
+                                {
+                                    UpdateScheduleTransferTermNoDataNewIX(ref tdlTransfer, strNodeOld, strNodeNew, blnProcessFlg);
+                                }
+                            }
+                            else
+                            {
+                                IsScheduleDataReadTrandfer(SqlConn, tmpKeyArray[i], ref tTermList);
+                                blnProcess = UpdateScheduleTransferTermNoDataNewIX(ref tTermList, strNodeOld, strNodeNew, blnProcessFlg);
+                                if (blnProcess)
+                                {
+                                    WriteScheduleDataTransfer(SqlConn, tmpKeyArray[i], tTermList);
+                                }
                             }
                         }
                         #endregion

@@ -257,6 +257,9 @@ namespace SupportTool.Displays
                             scForm.StartPosition = FormStartPosition.Manual;
                             scForm.Size = new System.Drawing.Size(scForm.Width, screen.WorkingArea.Height); 
                             scForm.ShowDialog();
+                            // Transfer schedules held for renumbered stations are written on Complete only.
+                            Dictionary<string, TerminalDataList> dicRenumberTransfer = new Dictionary<string, TerminalDataList>(SSCommon.g_RenumberTransferSched);
+                            SSCommon.g_RenumberTransferSched.Clear();
                             // Both values are passed on to the upload dialog.
                             strLastKind = scForm.g_strLastKind;
                             lLoadSetting = scForm.g_lElapsedMilliseconds;
@@ -346,6 +349,14 @@ namespace SupportTool.Displays
                                         }
 
                                         SSCommon.ChanegeCertificateSetting(previous);
+                                    }
+                                    // Renumbered stations' transfer schedules go into their folders, now under the new numbers.
+                                    foreach (KeyValuePair<string, TerminalDataList> kv in dicRenumberTransfer)
+                                    {
+                                        if (kv.Value != null && MainDataList.TerminalBaseList.ContainsKey(kv.Key))
+                                        {
+                                            SSCommon.WriteScheduleDataTransfer(conn, kv.Key, kv.Value);
+                                        }
                                     }
                                     // The edit was kept, so the schedule copies taken before the
                                     // dialog are no longer needed.
