@@ -953,8 +953,9 @@ namespace SupportTool.Transmissions
 					if (strAdmode.Equals(TransConst.AddressSetMethodManual_Text) || strAdmode.Equals(TransConst.AddressSetMethodIPv6AutomaticManual_Text))
 					{
 						strAdflag = TransConst.AddressSetMethodManual;
-						strSubnet = tstrSubnet;
-						strDefgw = tstrDefgateWay;
+						strSubnet = SSCommon.TDataListRead(TDataList, TransConst.Item_SubNetMask);
+						strDefgw = SSCommon.TDataListRead(TDataList, TransConst.Item_DefaultGateway);
+						tstrIPadd = SSCommon.TDataListRead(TDataList, TransConst.Item_IPv4_SrcAdd);
 
 						// An unparsable address is only logged here. tstrIPadd_CheckIP stays null,
 						// so the ByteChangeIP call below throws and no message is produced.
@@ -968,9 +969,9 @@ namespace SupportTool.Transmissions
 					{
 						//'端末IPv4自動
 						strAdflag = TransConst.AddressSetMethodSearch;
-						strSubnet = SSCommon.TDataListRead(TDataList, TransConst.Item_SubNetMask);
-						strDefgw = SSCommon.TDataListRead(TDataList, TransConst.Item_DefaultGateway);
-						strIpVerData = SSCommon.TDataListRead(TDataList, TransConst.Item_IPv4_SrcAdd);
+						strSubnet = tstrSubnet;
+						strDefgw = tstrDefgateWay;
+						strIpVerData = tstrIPadd;
 
 						if (!IPAddress.TryParse(strIpVerData, out tstrIPadd_CheckIP))
 						{
@@ -987,7 +988,8 @@ namespace SupportTool.Transmissions
 						// IPv6 modes send no netmask. strSubnet stays null, so the netmask field
 						// is written as zeros.
 						strAdflag = TransConst.AddressSetMethodIPv6Manual;
-						strDefgw = tstrDefgateWay;
+						strDefgw = SSCommon.TDataListRead(TDataList, "NE_IPV6_DEFAULT_GATEWAY");
+						tstrIPadd = SSCommon.TDataListRead(TDataList, TransConst.Item_IPv6_SrcAdd);
 
 						if (IPAddress.TryParse(tstrIPadd, out tstrIPadd_CheckIP) == false)
 						{
@@ -1010,9 +1012,8 @@ namespace SupportTool.Transmissions
 					{
 						//'端末IPv6自動
 						strAdflag = TransConst.AddressSetMethodIPv6Search;
-						// This item is read by a literal key, not by a TransConst name.
-						strDefgw = SSCommon.TDataListRead(TDataList, "NE_IPV6_DEFAULT_GATEWAY");
-						strIpVerData = SSCommon.TDataListRead(TDataList, TransConst.Item_IPv6_SrcAdd);
+						strDefgw = tstrDefgateWay;
+						strIpVerData = tstrIPadd;
 
 						if (IPAddress.TryParse(strIpVerData, out tstrIPadd_CheckIP) == false)
 						{

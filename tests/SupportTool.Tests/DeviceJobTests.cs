@@ -264,8 +264,8 @@ namespace SupportTool.Tests
                 SQLiteConnection c = SQLCommon.OpenDataBese(true);
                 try
                 {
-                    // Planned Static (CMB_IP_SET_METHOD_V4 2) at an address other than the one the station reports.
-                    foreach (var kv in new Dictionary<string, string> { { "NE_ADDRESS_SET_METHOD", "2" }, { "NE_IP_VERSION", "1" } })
+                    // Planned Static (CMB_IP_SET_METHOD_V4 2) at an address of its own.
+                    foreach (var kv in new Dictionary<string, string> { { "NE_ADDRESS_SET_METHOD", "2" }, { "NE_IP_VERSION", "1" }, { "NE_IPV4_SRC_ADDR", "127.0.0.5" } })
                     {
                         using (var cmd = new SQLiteCommand("UPDATE Tbl" + No + " SET VALUE = @v WHERE KEYNAME = @k", c))
                         {
@@ -274,7 +274,6 @@ namespace SupportTool.Tests
                             Assert.Equal(1, cmd.ExecuteNonQuery());
                         }
                     }
-                    MainDataList.TerminalBaseList[No].TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0.5";
                     using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
                     {
                         Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "SendNetworkSetting", c, No, "00:0B:5D:00:00:01"));
