@@ -125,7 +125,7 @@ namespace SupportTool.Tests
             {
                 foreach (string file in Directory.GetFiles(Path.Combine(m_Fx.AppPath, "Template"), "TemplateSettingFile_*_ENG.txt"))
                 {
-                    var lines = File.ReadAllLines(file).Select(l => l.Split(new[] { '=' }, 2)).Where(kv => kv.Length == 2).ToDictionary(kv => kv[0], kv => kv[1]);
+                    var lines = File.ReadAllLines(file).Select(l => l.Split(new[] { '=' }, 2)).Where(kv => kv.Length == 2).GroupBy(kv => kv[0]).ToDictionary(g => g.Key, g => g.First()[1]); // a list key repeats its line
                     using (var grid = new SystemConfigGrid())
                     {
                         foreach (var kv in lines.Where(kv => kv.Value != "" && !lines.ContainsKey(kv.Key + "_TEXT") && !lines.ContainsKey(kv.Key + "_FOR_JATE")))
