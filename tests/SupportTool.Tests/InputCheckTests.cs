@@ -1,5 +1,12 @@
+using System;
+using System.Data.SQLite;
+using System.Linq;
 using System.Net;
+using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
+using SupportTool.ConfigFiles;
+using SupportTool.Displays;
+using SupportTool.Sql;
 using Xunit;
 
 namespace SupportTool.Tests
@@ -9,7 +16,8 @@ namespace SupportTool.Tests
     public class InputCheckTests
     {
         private readonly ErrChkCommon m_Chk = new ErrChkCommon();
-        public InputCheckTests(ProgramFixture fx) { var loaded = fx.MainForm; }
+        private readonly ProgramFixture m_Fx;
+        public InputCheckTests(ProgramFixture fx) { m_Fx = fx; var loaded = fx.MainForm; }
 
         [Fact]
         public void Ipv4AddressMustHaveValidOctetsAUsableFirstOctetAndNotBeReserved()
@@ -63,6 +71,60 @@ namespace SupportTool.Tests
             Assert.Equal(MessageCommon.MsgComErrSeparatorData, m_Chk.IsUnjustString("a&&&b"));
             Assert.Equal(MessageCommon.MsgComErrNewlineConvertCode, m_Chk.IsUnjustString("a#&#b"));
             Assert.Equal(string.Empty, m_Chk.IsUnjustString("a&b"));
+        }
+        [Fact]
+        public void FreshStationEmailRowWithAnAddressIsSavedFromTheListView()
+        {
+            m_Fx.EnsureSystem();
+            Ui.Run(() =>
+            {
+                var tree = Priv.Get<System.Windows.Forms.TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+                var h = tree.Handle;
+                SSCommon.g_EditFlag = false;
+                if (m_Fx.MainForm.MdiChildren.Length == 0)
+                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
+                var node = tree.Nodes.Find("FU_SMTP_SERVER_NAME", true)[0]; // List View > E-mail
+                tree.SelectedNode = node;
+                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new System.Windows.Forms.TreeNodeMouseClickEventArgs(node, System.Windows.Forms.MouseButtons.Left, 1, 0, 0));
+                var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
+                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0003");
+                int col = grid.Cols["FU_DST_EMAIL_ADDR_1"].Index;
+                Priv.Call(grid, "CellEditable", row, col, "guard@example.local"); // marks the row edited, as the grid's edit does
+                grid.SetData(row, col, "guard@example.local");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal("guard@example.local", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0003", "FU_DST_EMAIL_ADDR_1")));
+        }
+
+        [Fact]
+        public void FreshIxDvCallButtonValuesPassTheStationViewCheck()
+        {
+            m_Fx.EnsureSystem();
+            string msg = string.Empty;
+            bool ok = false;
+            // The masters it calls have their addresses, as the IP allocation gives them.
+            var masters = new[] { "0001", "0002" }.Select(no => MainDataList.TerminalBaseList[no].TerminalData).ToList();
+            var before = masters.Select(t => t["NE_IPV4_SRC_ADDR"]).ToList();
+            masters.ForEach(t => t["NE_IPV4_SRC_ADDR"] = "127.0.0.1" + masters.IndexOf(t));
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try
+            {
+                SSCommon.g_TerminalNumber = "0003"; // the IX-DV, as the New System wizard made it
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SSCommon.IsDBDataAllRead(c, "0003", ref data, false, null);
+                MainDataList.TerminalList = data;
+                Ui.Run(() =>
+                {
+                    using (var scr = new CallSetting("CA") { MdiParent = m_Fx.MainForm })
+                    {
+                        scr.Show();
+                        ok = scr.IsInputData(c, ref msg);
+                    }
+                });
+            }
+            finally { SQLCommon.CloseDataBese(ref c); masters.ForEach(t => t["NE_IPV4_SRC_ADDR"] = before[masters.IndexOf(t)]); }
+            Assert.True(ok, msg);
         }
     }
 }
