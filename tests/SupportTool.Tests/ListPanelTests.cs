@@ -263,29 +263,21 @@ namespace SupportTool.Tests
                     return cmd.ExecuteNonQuery();
                 }
             });
-            // The packed "&&&" columns are no input column (asked of the list column styles)
-            var packed = new[] { "FU_RECEIPT_BUTTON_FUNC", "FU_RECEIPT_COMPANYNAME_SPACE", "FU_RECEIPT_GREETING_SPACE" }
-                .ToDictionary(k => k, k => MainDataList.HeaderStyles[k].Visible);
-            try
+            Ui.Run(() =>
             {
-                foreach (var k in packed.Keys) MainDataList.HeaderStyles[k].Visible = false;
-                Ui.Run(() =>
-                {
-                    var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                    var h = tree.Handle;
-                    SSCommon.g_EditFlag = false;
-                    if (m_Fx.MainForm.MdiChildren.Length == 0)
-                        m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
-                    var node = tree.Nodes.Find("FU_SCREEN_MODE", true)[0];
-                    Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
-                    var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
-                    int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0001");
-                    Assert.Equal("logo.png", Convert.ToString(grid.GetData(row, "FU_RECEIPT_IMAGE1")));
-                    Priv.Call(grid, "CellEditable", row, "FU_RECEIPT_NUMBER_NAME", Convert.ToString(grid.GetData(row, "FU_RECEIPT_NUMBER_NAME")), "Front Desk");
-                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
-                });
-            }
-            finally { foreach (var k in packed) MainDataList.HeaderStyles[k.Key].Visible = k.Value; }
+                var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+                var h = tree.Handle;
+                SSCommon.g_EditFlag = false;
+                if (m_Fx.MainForm.MdiChildren.Length == 0)
+                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
+                var node = tree.Nodes.Find("FU_SCREEN_MODE", true)[0];
+                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
+                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0001");
+                Assert.Equal("logo.png", Convert.ToString(grid.GetData(row, "FU_RECEIPT_IMAGE1")));
+                Priv.Call(grid, "CellEditable", row, "FU_RECEIPT_NUMBER_NAME", Convert.ToString(grid.GetData(row, "FU_RECEIPT_NUMBER_NAME")), "Front Desk");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
             Assert.Equal("Front Desk", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_RECEIPT_NUMBER_NAME")));
         }
     }
