@@ -78,14 +78,7 @@ namespace SupportTool.Tests
             m_Fx.EnsureSystem();
             Ui.Run(() =>
             {
-                var tree = Priv.Get<System.Windows.Forms.TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                var h = tree.Handle;
-                SSCommon.g_EditFlag = false;
-                if (m_Fx.MainForm.MdiChildren.Length == 0)
-                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
-                var node = tree.Nodes.Find("FU_SMTP_SERVER_NAME", true)[0]; // List View > E-mail
-                tree.SelectedNode = node;
-                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new System.Windows.Forms.TreeNodeMouseClickEventArgs(node, System.Windows.Forms.MouseButtons.Left, 1, 0, 0));
+                m_Fx.OpenListScreen("FU_SMTP_SERVER_NAME");
                 var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
                 int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0003");
                 int col = grid.Cols["FU_DST_EMAIL_ADDR_1"].Index;

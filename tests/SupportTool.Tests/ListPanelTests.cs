@@ -265,13 +265,7 @@ namespace SupportTool.Tests
             });
             Ui.Run(() =>
             {
-                var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                var h = tree.Handle;
-                SSCommon.g_EditFlag = false;
-                if (m_Fx.MainForm.MdiChildren.Length == 0)
-                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
-                var node = tree.Nodes.Find("FU_SCREEN_MODE", true)[0];
-                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                m_Fx.OpenListScreen("FU_SCREEN_MODE");
                 var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
                 int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0001");
                 Assert.Equal("logo.png", Convert.ToString(grid.GetData(row, "FU_RECEIPT_IMAGE1")));

@@ -60,13 +60,7 @@ namespace SupportTool.Tests
         {
             Ui.Run(() =>
             {
-                var tree = Priv.Get<System.Windows.Forms.TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                var h = tree.Handle;
-                SSCommon.g_EditFlag = false; // no edit of an earlier screen pending
-                if (m_Fx.MainForm.MdiChildren.Length == 0) // the tree replaces the screen shown, as after the program's start
-                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
-                var node = tree.Nodes.Find("CA_RING_CONF_TONE", true)[0]; // a click on the tree opens the screen
-                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new System.Windows.Forms.TreeNodeMouseClickEventArgs(node, System.Windows.Forms.MouseButtons.Left, 1, 0, 0));
+                m_Fx.OpenListScreen("CA_RING_CONF_TONE");
                 var grid = ((ListCallSend)m_Fx.MainForm.MdiChildren[0]).gdBase;
                 int row = RowOf(grid, "0002");
                 grid.SetData(row, "CA_CALL_GROUP_PRI", 2); // a station calling always needs its priority
@@ -82,13 +76,7 @@ namespace SupportTool.Tests
         {
             Ui.Run(() =>
             {
-                var tree = Priv.Get<System.Windows.Forms.TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                var h = tree.Handle;
-                SSCommon.g_EditFlag = false;
-                if (m_Fx.MainForm.MdiChildren.Length == 0)
-                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
-                var node = tree.Nodes.Find("CA_RING_CONF_TONE", true)[0];
-                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new System.Windows.Forms.TreeNodeMouseClickEventArgs(node, System.Windows.Forms.MouseButtons.Left, 1, 0, 0));
+                m_Fx.OpenListScreen("CA_RING_CONF_TONE");
                 m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 1; // the kind combo: Option Input 1
                 var grid = ((ListCallSend)m_Fx.MainForm.MdiChildren[0]).gdBase;
                 int row = RowOf(grid, "0002");
@@ -109,13 +97,7 @@ namespace SupportTool.Tests
             string call = null, input = null;
             Ui.Run(() =>
             {
-                var tree = Priv.Get<System.Windows.Forms.TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                var h = tree.Handle;
-                SSCommon.g_EditFlag = false;
-                if (m_Fx.MainForm.MdiChildren.Length == 0)
-                    m_Fx.MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
-                var node = tree.Nodes.Find("CA_RING_CONF_TONE", true)[0];
-                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new System.Windows.Forms.TreeNodeMouseClickEventArgs(node, System.Windows.Forms.MouseButtons.Left, 1, 0, 0));
+                m_Fx.OpenListScreen("CA_RING_CONF_TONE");
                 var kind = m_Fx.MainForm.m_SelLinkPanel.cmbBox1;
                 Func<ListCallSend> scr = () => (ListCallSend)m_Fx.MainForm.MdiChildren[0];
                 Action<string, string, string, string> slot = (pre, hour, grp, mode) =>

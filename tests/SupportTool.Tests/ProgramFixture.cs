@@ -51,6 +51,20 @@ namespace SupportTool.Tests
             return p;
         }));
 
+        /// <summary>On the UI thread: a click on the tree node of <paramref name="key"/> opens its List View screen, as after the program's start.</summary>
+        public Form OpenListScreen(string key)
+        {
+            var tree = Priv.Get<TreeView>(MainForm, "SysConfTreeMenu");
+            var h = tree.Handle;
+            SSCommon.g_EditFlag = false; // no edit of an earlier screen pending
+            if (MainForm.MdiChildren.Length == 0) // the tree replaces the screen shown
+                MainForm.SwitchShowChildForm(new ShowMessage("", "", System.Drawing.Color.Red), SSConst.MainPanel.None);
+            var node = tree.Nodes.Find(key, true)[0];
+            tree.SelectedNode = node;
+            Priv.Call(MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+            return MainForm.MdiChildren[0];
+        }
+
         /// <summary>Runs <paramref name="f"/> on an open connection to the loaded system's database.</summary>
         public static T WithDb<T>(Func<SQLiteConnection, T> f)
         {

@@ -87,6 +87,45 @@ namespace SupportTool.Tests
             });
         }
 
+        /// <summary>Tools > System Setup Wizard: one System Details pass renumbers the stations, Next completes, the upload step is left.</summary>
+        private void RunWizardRenumber(Dictionary<string, string> renumber)
+        {
+            bool renumbered = false;
+            Ui.Run(() =>
+            {
+                var t = new Timer { Interval = 300 };
+                t.Tick += (s, e) =>
+                {
+                    var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                    if (forms.Any(f => f.GetType().Name == "MessageBoxForm")) return;
+                    var top = forms.LastOrDefault();
+                    if (top is SystemDetailSettingDialog sd && !renumbered)
+                    {
+                        renumbered = true;
+                        var grid = Priv.Get<C1FlexGrid>(sd, "gdTerList");
+                        for (int r = 1; r < grid.Rows.Count; r++)
+                            if (renumber.ContainsKey((string)grid.GetData(r, 0))) grid.SetData(r, 1, renumber[(string)grid.GetData(r, 0)]);
+                        Priv.Call(sd, "btnExe_Click");
+                    }
+                    else if (top is SystemConfigDialog w && w.Tag == null)
+                    {
+                        w.Tag = "clicked";
+                        string handler = renumbered ? "btnNext_Click" : "btnSystemSetting_Click";
+                        w.BeginInvoke((MethodInvoker)(() => { Priv.Call(w, handler); if (handler == "btnSystemSetting_Click") w.Tag = null; }));
+                    }
+                    else if (top is SettingFileUploadingDialog up && up.Tag == null)
+                    {
+                        up.Tag = "cancelled";
+                        up.BeginInvoke((MethodInvoker)(() => Priv.Get<Button>(up, "btnCancel").PerformClick()));
+                    }
+                };
+                t.Start();
+                Priv.Call(m_Fx.MainForm, "WizardMenu", "SupportTool.Dialogs.SystemConfigDialog", true, false);
+                t.Dispose();
+            });
+            Assert.True(renumbered);
+        }
+
         [Fact]
         public void WizardRenumberKeepsTheStationsScheduleFolder()
         {
@@ -95,41 +134,7 @@ namespace SupportTool.Tests
                 string setting = SSCommon.g_LoadSystemDirectry + "\\Setting\\";
                 Directory.CreateDirectory(setting + "0003");
                 File.WriteAllText(setting + "0003\\SCHED_REC.txt", "schedule of 0003");
-                bool renumbered = false;
-                Ui.Run(() =>
-                {
-                    // Tools > System Setup Wizard: System Details renumbers 0003 to 0009, Next completes, the upload step is left.
-                    var t = new Timer { Interval = 300 };
-                    t.Tick += (s, e) =>
-                    {
-                        var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
-                        if (forms.Any(f => f.GetType().Name == "MessageBoxForm")) return;
-                        var top = forms.LastOrDefault();
-                        if (top is SystemDetailSettingDialog sd && !renumbered)
-                        {
-                            renumbered = true;
-                            var grid = Priv.Get<C1FlexGrid>(sd, "gdTerList");
-                            for (int r = 1; r < grid.Rows.Count; r++)
-                                if ((string)grid.GetData(r, 0) == "0003") grid.SetData(r, 1, "0009");
-                            Priv.Call(sd, "btnExe_Click");
-                        }
-                        else if (top is SystemConfigDialog w && w.Tag == null)
-                        {
-                            w.Tag = "clicked";
-                            string handler = renumbered ? "btnNext_Click" : "btnSystemSetting_Click";
-                            w.BeginInvoke((MethodInvoker)(() => { Priv.Call(w, handler); if (handler == "btnSystemSetting_Click") w.Tag = null; }));
-                        }
-                        else if (top is SettingFileUploadingDialog up && up.Tag == null)
-                        {
-                            up.Tag = "cancelled";
-                            up.BeginInvoke((MethodInvoker)(() => Priv.Get<Button>(up, "btnCancel").PerformClick()));
-                        }
-                    };
-                    t.Start();
-                    Priv.Call(m_Fx.MainForm, "WizardMenu", "SupportTool.Dialogs.SystemConfigDialog", true, false);
-                    t.Dispose();
-                });
-                Assert.True(renumbered);
+                RunWizardRenumber(new Dictionary<string, string> { { "0003", "0009" } });
                 Assert.Equal("Tbl0009", ProgramFixture.WithDb(db => Read(db, "SELECT TABLENAME FROM TermNoList WHERE TERMNO='0009'")));
                 Assert.Equal("schedule of 0003", File.ReadAllText(setting + "0009\\SCHED_REC.txt"));
                 Assert.False(Directory.Exists(setting + "0003"));
@@ -148,41 +153,7 @@ namespace SupportTool.Tests
                     File.WriteAllText(setting + own[0] + "\\SCHED_TRANSFER_DATA.txt",
                         "TS_CALL_REPORT_TRANSFER=\"1\"\r\nTS_WEEKLY_SCHED_TRANSFER_SUN_VER3=\"1&&&08:00&&&17:00&&&Tbl" + own[1] + string.Concat(Enumerable.Repeat("&&&", 10)) + "\"\r\n");
                 }
-                bool renumbered = false;
-                Ui.Run(() =>
-                {
-                    // System Setup Wizard: one System Details pass renumbers 0001 to 0011 and 0002 to 0012, Next completes.
-                    var t = new Timer { Interval = 300 };
-                    t.Tick += (s, e) =>
-                    {
-                        var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
-                        if (forms.Any(f => f.GetType().Name == "MessageBoxForm")) return;
-                        var top = forms.LastOrDefault();
-                        if (top is SystemDetailSettingDialog sd && !renumbered)
-                        {
-                            renumbered = true;
-                            var grid = Priv.Get<C1FlexGrid>(sd, "gdTerList");
-                            for (int r = 1; r < grid.Rows.Count; r++)
-                                if ((string)grid.GetData(r, 0) == "0001" || (string)grid.GetData(r, 0) == "0002") grid.SetData(r, 1, "001" + ((string)grid.GetData(r, 0)).Substring(3));
-                            Priv.Call(sd, "btnExe_Click");
-                        }
-                        else if (top is SystemConfigDialog w && w.Tag == null)
-                        {
-                            w.Tag = "clicked";
-                            string handler = renumbered ? "btnNext_Click" : "btnSystemSetting_Click";
-                            w.BeginInvoke((MethodInvoker)(() => { Priv.Call(w, handler); if (handler == "btnSystemSetting_Click") w.Tag = null; }));
-                        }
-                        else if (top is SettingFileUploadingDialog up && up.Tag == null)
-                        {
-                            up.Tag = "cancelled";
-                            up.BeginInvoke((MethodInvoker)(() => Priv.Get<Button>(up, "btnCancel").PerformClick()));
-                        }
-                    };
-                    t.Start();
-                    Priv.Call(m_Fx.MainForm, "WizardMenu", "SupportTool.Dialogs.SystemConfigDialog", true, false);
-                    t.Dispose();
-                });
-                Assert.True(renumbered);
+                RunWizardRenumber(new Dictionary<string, string> { { "0001", "0011" }, { "0002", "0012" } });
                 Assert.Contains("&&&Tbl0012&&&", File.ReadAllText(setting + "0011\\SCHED_TRANSFER_DATA.txt"));
                 Assert.Contains("&&&Tbl0011&&&", File.ReadAllText(setting + "0012\\SCHED_TRANSFER_DATA.txt"));
             });
