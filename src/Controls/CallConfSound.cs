@@ -18,6 +18,11 @@ namespace SupportTool.Controls
                 this.rbScheduleMode.Text = lang.CaLblTransCallModeRdoScheduleLink;
                 this.lblCallConfTime.Text = lang.CaLblTransCallTime;
                 this.lblSec.Text = lang.DtlCommonLblSec;
+                this.lblCallConfSound.Text = lang.CaLblTransCallSound;
+                this.lblCallCount.Text = lang.CaLblTransCallCount;
+                this.lblCallSound.Text = lang.CaLblTransTalkingSound;
+                this.lblErrSound.Text = lang.CaLblTransErrorSound;
+                this.lblCallRestart.Text = lang.CaLblTransCallReopen;
                 this.rbCallRestartOn.Text = lang.CaLblTransCallReopenRdoEnable;
                 this.rbCallRestartOff.Text = lang.CaLblTransCallReopenRdoDisable;
                 this.lblCallConfTarget.Text = lang.CaLblTransCallTarget;
@@ -25,6 +30,7 @@ namespace SupportTool.Controls
                 this.btnCallGroupSelection.Text = lang.DtlCommonBtnSelGroup;
                 this.lblCallPriority.Text = lang.CaLblTransPriority;
                 this.lblNormalModeSetting.Text = lang.CaLblTransNormalMode;
+                this.lblNormalGroupNumber.Text = lang.CaLblTransCallGroupNo;
                 this.lblNormalPriority.Text = lang.CaLblTransPriority;
                 this.lblTimerChangeSetting.Text = lang.CaLblTransTimerLink;
                 this.lblChangeGroupNumber.Text = lang.CaLblTransTimerLinkGroupNo;
