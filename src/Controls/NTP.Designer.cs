@@ -19,6 +19,7 @@ namespace SupportTool.Controls
         #region Component Designer generated code
         private void InitializeComponent()
         {
+            this.lblNtpServerUse = new Label();
             this.pnlGroup1 = new Panel();
             this.rbNtpServerUseYes = new BaseRadioButton();
             this.rbNtpServerUseNo = new BaseRadioButton();
@@ -46,7 +47,7 @@ namespace SupportTool.Controls
             this.SuspendLayout();
             this.pnlGroup1.Controls.Add(this.rbNtpServerUseYes);
             this.pnlGroup1.Controls.Add(this.rbNtpServerUseNo);
-            this.pnlGroup1.Location = new Point(24, 10);
+            this.pnlGroup1.Location = new Point(250, 10);
             this.pnlGroup1.Name = "pnlGroup1";
             this.pnlGroup1.Size = new Size(311, 31);
             this.pnlGroup1.TabIndex = 0;
@@ -60,7 +61,12 @@ namespace SupportTool.Controls
             this.rbNtpServerUseNo.Size = new Size(143, 18);
             this.rbNtpServerUseNo.TabIndex = 1;
             this.rbNtpServerUseNo.Text = "Ntp Server Use No";
-            this.lblNtpServerUseMark.Location = new Point(341, 10);
+            this.lblNtpServerUse.Location = new Point(27, 13);
+            this.lblNtpServerUse.Name = "lblNtpServerUse";
+            this.lblNtpServerUse.Size = new Size(200, 15);
+            this.lblNtpServerUse.TabIndex = 3;
+            this.lblNtpServerUse.Text = "Ntp Server Use";
+            this.lblNtpServerUseMark.Location = new Point(233, 13);
             this.lblNtpServerUseMark.Name = "lblNtpServerUseMark";
             this.lblNtpServerUseMark.Size = new Size(14, 15);
             this.lblNtpServerUseMark.TabIndex = 1;
@@ -173,6 +179,7 @@ namespace SupportTool.Controls
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.LightYellow;
+            this.Controls.Add(this.lblNtpServerUse);
             this.Controls.Add(this.pnlGroup1);
             this.Controls.Add(this.lblNtpServerUseMark);
             this.Controls.Add(this.plNtpServerUse);
@@ -184,6 +191,7 @@ namespace SupportTool.Controls
         }
         #endregion
 
+        public Label lblNtpServerUse;
         private Panel pnlGroup1;
         public BaseRadioButton rbNtpServerUseYes;
         public BaseRadioButton rbNtpServerUseNo;

@@ -13,6 +13,7 @@ namespace SupportTool.Controls
             {
                 InitializeComponent();
                 SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.lblNtpServerUse.Text = lang.NeLblNtpServerUse;
                 this.rbNtpServerUseYes.Text = lang.NeLblNtpServerUseRdoYes;
                 this.rbNtpServerUseNo.Text = lang.NeLblNtpServerUseRdoNo;
                 this.lblNtpPrimServerAddr.Text = lang.NeLblNtpPrimary;

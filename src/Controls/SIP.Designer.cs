@@ -19,6 +19,7 @@ namespace SupportTool.Controls
         #region Component Designer generated code
         private void InitializeComponent()
         {
+            this.lblSipServerType = new Label();
             this.cmbSipServerType = new BaseComboBox();
             this.lblSipServerTypeMark = new Label();
             this.pnlGroup1 = new Panel();
@@ -102,11 +103,16 @@ namespace SupportTool.Controls
             this.pnlGroup5.SuspendLayout();
             this.pnlGroup6.SuspendLayout();
             this.SuspendLayout();
-            this.cmbSipServerType.Location = new Point(24, 10);
+            this.lblSipServerType.Location = new Point(27, 10);
+            this.lblSipServerType.Name = "lblSipServerType";
+            this.lblSipServerType.Size = new Size(200, 15);
+            this.lblSipServerType.TabIndex = 11;
+            this.lblSipServerType.Text = "Sip Server Type";
+            this.cmbSipServerType.Location = new Point(253, 10);
             this.cmbSipServerType.Name = "cmbSipServerType";
             this.cmbSipServerType.Size = new Size(150, 20);
             this.cmbSipServerType.TabIndex = 0;
-            this.lblSipServerTypeMark.Location = new Point(180, 10);
+            this.lblSipServerTypeMark.Location = new Point(233, 10);
             this.lblSipServerTypeMark.Name = "lblSipServerTypeMark";
             this.lblSipServerTypeMark.Size = new Size(14, 15);
             this.lblSipServerTypeMark.TabIndex = 1;
@@ -543,6 +549,7 @@ namespace SupportTool.Controls
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.LightYellow;
+            this.Controls.Add(this.lblSipServerType);
             this.Controls.Add(this.cmbSipServerType);
             this.Controls.Add(this.lblSipServerTypeMark);
             this.Controls.Add(this.pnlGroup1);
@@ -566,6 +573,7 @@ namespace SupportTool.Controls
         }
         #endregion
 
+        public Label lblSipServerType;
         public BaseComboBox cmbSipServerType;
         public Label lblSipServerTypeMark;
         private Panel pnlGroup1;

@@ -14,6 +14,7 @@ namespace SupportTool.Controls
                 InitializeComponent();
                 // Labels take their language text; the server rows name their server, as the screen has no server headings.
                 SSConstLanguage lang = SSConstLanguage.LanguageData;
+                this.lblSipServerType.Text = lang.NeLblSipServerKind;
                 this.lblSipSigPort.Text = lang.NeLblSipSignalingPort;
                 this.lblUserAgentName.Text = lang.NeLblSipUserAgentName;
                 this.lblPrimUserId.Text = lang.NeLblSipPrimaryServer + " " + lang.NeLblSipUserId;
