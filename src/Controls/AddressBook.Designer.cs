@@ -40,7 +40,7 @@ namespace SupportTool.Controls
             this.gdIpTerminalList.TabIndex = 2;
             this.btnNwCameraRegist.Location = new Point(24, 454);
             this.btnNwCameraRegist.Name = "btnNwCameraRegist";
-            this.btnNwCameraRegist.Size = new Size(88, 23);
+            this.btnNwCameraRegist.Size = new Size(130, 23);
             this.btnNwCameraRegist.TabIndex = 3;
             this.btnNwCameraRegist.Text = "Nw Camera Regist";
             this.gdNwCameraList.Location = new Point(24, 484);
