@@ -43,6 +43,17 @@ namespace SupportTool.Controls
                 this.btnDelete09.Text = lang.FuLblToiletCallDelete;
                 this.btnSelectTerminal10.Text = lang.DtlCommonBtnSelTerm;
                 this.btnDelete10.Text = lang.FuLblToiletCallDelete;
+                // Each notice row is labelled with its number; its delete cell only shows by its colour whether the row can be edited.
+                Label[] selectionCells = { this.lblTerminalSelection01, this.lblTerminalSelection02, this.lblTerminalSelection03, this.lblTerminalSelection04,
+                    this.lblTerminalSelection05, this.lblTerminalSelection06, this.lblTerminalSelection07, this.lblTerminalSelection08,
+                    this.lblTerminalSelection09, this.lblTerminalSelection10 };
+                Label[] deleteCells = { this.lblDelete01, this.lblDelete02, this.lblDelete03, this.lblDelete04, this.lblDelete05,
+                    this.lblDelete06, this.lblDelete07, this.lblDelete08, this.lblDelete09, this.lblDelete10 };
+                for (int i = 0; i < selectionCells.Length; i++)
+                {
+                    selectionCells[i].Text = (i + 1).ToString();
+                    deleteCells[i].Text = string.Empty;
+                }
             }
             catch (Exception ex)
             {
