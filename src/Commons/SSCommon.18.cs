@@ -117,13 +117,13 @@ namespace SupportTool.Commons
                     tempData.CallTone_Ver2 = new Dictionary<string, string>();
                     tempData.ContactCallSound_Ver2 = new Dictionary<string, string>();
 
-                    foreach (string strTempIndex in tempData.CallTone.Values)
+                    foreach (string strTempIndex in tempData.CallTone.Keys)
                     {
                         strTempNameText = GetSoundIndexFromValue(tempData.CallTone[strTempIndex], tempData.UserSounds, g_SoundNameJPN);
                         tempData.CallTone_Ver2.Add(strTempIndex, strTempNameText);
                     }
 
-                    foreach (string strTempIndex in tempData.ContactCallSound.Values)
+                    foreach (string strTempIndex in tempData.ContactCallSound.Keys)
                     {
                         strTempNameText = GetSoundIndexFromValue(tempData.ContactCallSound[strTempIndex], tempData.UserSounds, g_SoundNameJPN);
                         tempData.ContactCallSound_Ver2.Add(strTempIndex, strTempNameText);
