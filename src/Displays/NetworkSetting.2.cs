@@ -478,15 +478,17 @@ namespace SupportTool.Displays
                 //-------------
                 if(m_ReleaseType == "IX")
                 {
-                    // For "IX" the NTP flag goes to base data only, under both the NE_ and BI_
-                    // keys, with the same value in each.
+                    // For "IX" the NTP flag goes to TerminalData under the NE_ key and to base
+                    // data under both the NE_ and BI_ keys, with the same value in each.
                     if (m_Ntp.rbNtpServerUseYes.Checked == true)
                     {
+                        SSCommon.TDataListWrite(ref TerminalData, "NE_NTP_USE_FLAG", "1");
                         SSCommon.TBDataListWrite(ref TerminalBaseData, "NE_NTP_USE_FLAG", "1");
                         SSCommon.TBDataListWrite(ref TerminalBaseData, "BI_NTP_USE_FLAG", "1");
                     }
                     else if (m_Ntp.rbNtpServerUseNo.Checked == true)
                     {
+                        SSCommon.TDataListWrite(ref TerminalData, "NE_NTP_USE_FLAG", "2");
                         SSCommon.TBDataListWrite(ref TerminalBaseData, "NE_NTP_USE_FLAG", "2");
                         SSCommon.TBDataListWrite(ref TerminalBaseData, "BI_NTP_USE_FLAG", "2");
                     }
