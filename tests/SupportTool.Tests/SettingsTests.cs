@@ -4,8 +4,11 @@ using System.IO;
 using System.Linq;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
+using SupportTool.Controls;
+using SupportTool.Dialogs;
 using SupportTool.Displays;
 using SupportTool.Sql;
+using System.Windows.Forms;
 using Xunit;
 using static SupportTool.Tests.ProgramFixture;
 
@@ -93,6 +96,115 @@ namespace SupportTool.Tests
             Assert.Equal(SSConstLanguage.LanguageData.StGridFailure, status);
             Assert.Equal(before, WithDb(c => SSCommon.DBDataRead(c, "0003", "BI_DEVICE_NAME")));
             Assert.Contains(MessageCommon.MsgErrFileLoadNotConsistency, Ui.Boxes);
+        }
+
+        /// <summary>
+        /// Runs <paramref name="body"/> in a new system made by the New System wizard's OK with the given station counts
+        /// (count box, count, ...), then loads the fixture's system again.
+        /// </summary>
+        private void InNewSystem(string name, Action body, params string[] counts)
+        {
+            Ui.Run(() =>
+            {
+                using (var dlg = new NewSystemCreate(m_Fx.MainForm, true))
+                {
+                    Priv.SetText(dlg, "txtSysName", name);
+                    Priv.SetText(dlg, "txtComp", "Builder Co");
+                    Priv.SetText(dlg, "txtData", "Data Co");
+                    Priv.SetText(dlg, "txtCall", "Call Co");
+                    Priv.SetText(dlg, "txtSystemId", "installer1");
+                    Priv.SetText(dlg, "txtSystemPassword", "secret123");
+                    for (int i = 0; i < counts.Length; i += 2) Priv.SetText(dlg, counts[i], counts[i + 1]);
+                    dlg.rbWizardNotUse.Checked = true;
+                    dlg.Shown += (s, e) => dlg.BeginInvoke((MethodInvoker)(() => { Priv.Call(dlg, "btnOk_Click"); if (dlg.Visible) dlg.Close(); }));
+                    dlg.ShowDialog();
+                }
+            });
+            try { body(); }
+            finally
+            {
+                Ui.Run(() =>
+                {
+                    using (var dlg = new SystemSelect(m_Fx.MainForm, true))
+                    {
+                        Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = ProgramFixture.SystemName;
+                        Priv.Call(dlg, "btnExe_Click");
+                    }
+                });
+            }
+        }
+
+        [Fact]
+        public void SettingFileLoadIntoAnIxMvWithAddressBookEntriesListsTheNewFile()
+        {
+            // 0003 is the IX-MV; its address book holds the two IX-MV7.
+            InNewSystem("MvLoad", () =>
+            {
+                string file = ExportedFile("0003", "Loaded");
+                Assert.Contains(File.ReadAllLines(file), l => l.StartsWith("SI_ADDRESS_BOOK=\"0001&&&"));
+                string status = Load(file);
+                Assert.Equal(new[] { MessageCommon.MsgConfFileLoad }, Ui.Boxes);
+                Assert.Equal(SSConstLanguage.LanguageData.StGridFin, status);
+                string loaded = Path.GetFileName(SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0003"], "LoadDirectory").Replace('\\', '/'));
+                Assert.Contains(loaded, File.ReadAllLines(SSCommon.g_LoadSystemDirectry + "\\CommonData\\SettingFileList.txt"));
+            }, "txtIxmv7", "2", "txtIxmv", "1");
+        }
+
+        private static int RowOf(C1.Win.C1FlexGrid.C1FlexGridBase grid, string nodeNo) =>
+            Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == nodeNo);
+
+        [Fact]
+        public void IxDaDoorStationCallGroup10ShowsItsCallDestinations()
+        {
+            // 0002 is the IX-DA; its group 10 (CA_DP_CALL_DST) calls the IX-MV7 0001.
+            InNewSystem("DaGroup", () =>
+            {
+                string cell = null;
+                Ui.Run(() =>
+                {
+                    m_Fx.OpenListScreen("CA_DP_CONTACT_GROUP01_VER3");
+                    m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 9; // Group 10
+                    var grid = ((ListDoorphoneContactGroup)m_Fx.MainForm.MdiChildren[0]).gdBase;
+                    cell = Convert.ToString(grid.GetData(RowOf(grid, "0002"), grid.Cols.Cast<C1.Win.C1FlexGrid.Column>().First(c => c.Name.StartsWith("CA_DP_CONTACT_GROUP10_VER3_0001")).Index));
+                });
+                Assert.Equal("1", cell);
+            }, "txtIxmv7", "1", "txtIxda", "1");
+        }
+
+        [Fact]
+        public void IxDaNtpFlagSavedOnEitherScreenIsStoredInBothFlags()
+        {
+            Func<string[]> flags = () => WithDb(c => new[] { SSCommon.DBDataRead(c, "0002", "NE_NTP_USE_FLAG"), SSCommon.DBDataRead(c, "0002", "BI_NTP_USE_FLAG") });
+            InNewSystem("DaNtp", () =>
+            {
+                Ui.Run(() =>
+                {
+                    // Station View of the IX-DA 0002, opened as the Station View does: its data read first.
+                    SSCommon.g_TerminalNumber = "0002";
+                    var data = new TerminalDataList();
+                    SSCommon.SettingDataInit(ref data);
+                    WithDb(c => SSCommon.IsDBDataAllRead(c, "0002", ref data, false, null));
+                    MainDataList.TerminalList = data;
+                    var ne = new NetworkSetting();
+                    m_Fx.MainForm.SwitchShowChildForm(ne, SSConst.MainPanel.NotList);
+                    SSCommon.g_ControlUpdateValue = true;
+                    var ip = Priv.Get<IpAddressSetting>(ne, "m_IpAddress");
+                    ip.txtIpAddress41.Text = "192"; ip.txtIpAddress42.Text = "168"; ip.txtIpAddress43.Text = "0"; ip.txtIpAddress44.Text = "12";
+                    Priv.Get<NTP>(ne, "m_Ntp").rbNtpServerUseYes.Checked = true;
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { "1", "1" }, flags());
+                Ui.Run(() =>
+                {
+                    m_Fx.OpenListScreen("NE_NTP_USE_FLAG");
+                    var grid = (C1.Win.C1FlexGrid.C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
+                    int row = RowOf(grid, "0002"), col = grid.Cols["NE_NTP_USE_FLAG"].Index;
+                    Priv.Call(grid, "CellEditable", row, col, "2"); // marks the row edited, as the grid's edit does
+                    grid.SetData(row, col, 2);
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { "2", "2" }, flags());
+            }, "txtIxmv7", "1", "txtIxda", "1");
         }
     }
 }
