@@ -1231,6 +1231,9 @@ namespace SupportTool.Commons
 
                     }
 
+                    // The old table is dropped below, so its name leaves TableList.
+                    SupportTool.ConfigFiles.MainDataList.TableList.Remove(strDBFileName);
+
                     // TableList is keyed by table name. An existing entry is overwritten rather
                     // than added, so Add never meets a duplicate key.
                     if (!SupportTool.ConfigFiles.MainDataList.TableList.ContainsKey("Tbl" + strNodeNew))
