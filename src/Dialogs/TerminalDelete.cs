@@ -206,6 +206,18 @@ namespace SupportTool.Dialogs
                     if (SSCommon.DeleteNodeNo(cnn, strNo, m_WizardFlg))
                     {
                         m_DelTerList.Add(strNo);
+                        // Transfer schedules held for stations renumbered in this session (written on
+                        // Complete) get the deleted station's number blanked in place, as a schedule
+                        // file's entry for a dropped table reads back empty. Its own held schedule goes.
+                        SSCommon.g_RenumberTransferSched.Remove(strNo);
+                        foreach (TerminalDataList tdlHeld in SSCommon.g_RenumberTransferSched.Values)
+                        {
+                            TerminalDataList tdlTransfer = tdlHeld;
+                            if (tdlTransfer != null)
+                            {
+                                SSCommon.UpdateScheduleTransferTermNoDataNewIX(ref tdlTransfer, strNo, string.Empty, true);
+                            }
+                        }
                     }
                 }
                 SSCommon.IsLoadTerminalFileList(SSCommon.g_LoadSystemDirectry + "\\CommonData\\SettingFileList.txt");
