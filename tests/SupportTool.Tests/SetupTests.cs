@@ -87,10 +87,14 @@ namespace SupportTool.Tests
             });
         }
 
-        /// <summary>Tools > System Setup Wizard: one System Details pass renumbers the stations, Next completes, the upload step is left.</summary>
-        private void RunWizardRenumber(Dictionary<string, string> renumber)
+        /// <summary>
+        /// Tools > System Setup Wizard: one System Details pass renumbers the stations, then (with <paramref name="stations"/>)
+        /// Delete Stations and Add Stations, each dialog handed to it; Next completes, the upload step is left.
+        /// </summary>
+        private void RunWizardRenumber(Dictionary<string, string> renumber, Action<Form> stations = null)
         {
             bool renumbered = false;
+            var steps = new Queue<string>(stations == null ? new string[0] : new[] { "btnTermDel_Click", "btnTerAdd_Click" });
             Ui.Run(() =>
             {
                 var t = new Timer { Interval = 300 };
@@ -110,8 +114,13 @@ namespace SupportTool.Tests
                     else if (top is SystemConfigDialog w && w.Tag == null)
                     {
                         w.Tag = "clicked";
-                        string handler = renumbered ? "btnNext_Click" : "btnSystemSetting_Click";
-                        w.BeginInvoke((MethodInvoker)(() => { Priv.Call(w, handler); if (handler == "btnSystemSetting_Click") w.Tag = null; }));
+                        string handler = !renumbered ? "btnSystemSetting_Click" : steps.Count > 0 ? steps.Dequeue() : "btnNext_Click";
+                        w.BeginInvoke((MethodInvoker)(() => { Priv.Call(w, handler); if (handler != "btnNext_Click") w.Tag = null; }));
+                    }
+                    else if ((top is TerminalDelete || top is TerminalAddExtensions) && top.Tag == null)
+                    {
+                        top.Tag = "done";
+                        top.BeginInvoke((MethodInvoker)(() => stations(top)));
                     }
                     else if (top is SettingFileUploadingDialog up && up.Tag == null)
                     {
@@ -156,6 +165,39 @@ namespace SupportTool.Tests
                 RunWizardRenumber(new Dictionary<string, string> { { "0001", "0011" }, { "0002", "0012" } });
                 Assert.Contains("&&&Tbl0012&&&", File.ReadAllText(setting + "0011\\SCHED_TRANSFER_DATA.txt"));
                 Assert.Contains("&&&Tbl0011&&&", File.ReadAllText(setting + "0012\\SCHED_TRANSFER_DATA.txt"));
+            });
+        }
+
+        [Fact]
+        public void WizardRenumberDeleteAndAddInOneSessionMakeTheAddedStationsWhole()
+        {
+            OnCopy("RenumberDeleteAdd", c =>
+            {
+                List<string> added = null;
+                RunWizardRenumber(new Dictionary<string, string> { { "0003", "0009" } }, f =>
+                {
+                    var grid = Priv.Get<C1FlexGrid>(f, "gdTerList");
+                    if (f is TerminalDelete)
+                    {
+                        for (int r = 1; r < grid.Rows.Count; r++)
+                            if ((string)grid.GetData(r, 1) == "0009") grid.SetCellCheck(r, 0, CheckEnum.Checked);
+                        Priv.Call(f, "btnExe_Click");
+                        return;
+                    }
+                    Priv.Get<ComboBox>(f, "cmbDeviceType").SelectedItem = "IX-DV";
+                    Priv.SetText(f, "txtNumber", "2");
+                    Priv.Call(f, "btnAdd_Click");
+                    added = Enumerable.Range(1, grid.Rows.Count - 1).Select(r => (string)grid.GetData(r, 0)).ToList();
+                    Priv.Call(f, "btnExe_Click");
+                });
+                // 0003 was renumbered to 0009, which was deleted: its old number is free again and added first.
+                Assert.Equal(new[] { "0003", "0004" }, added);
+                Assert.Equal(new[] { "0001", "0002", "0003", "0004" }, MainDataList.TerminalBaseList.Keys.OrderBy(k => k));
+                foreach (string no in added)
+                {
+                    Assert.Equal(no, ProgramFixture.WithDb(db => Read(db, "SELECT VALUE FROM " + Read(db, "SELECT TABLENAME FROM TermNoList WHERE TERMNO='" + no + "'") + " WHERE KEYNAME='BI_NODE_NO'")));
+                    Assert.True(Directory.Exists(SSCommon.g_LoadSystemDirectry + "\\Setting\\" + no));
+                }
             });
         }
 
