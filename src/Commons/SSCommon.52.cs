@@ -671,6 +671,18 @@ namespace SupportTool.Commons
                     }
                 }
             }
+            else if (StructCommon.FU_LOCATION_MESSAGE == strKey)
+            {
+                // キー1～4が1行ずつ 認証キー&&&番号&&&任意番号 で書かれる（WriteSettingFileDetailFU）ので、まだ読んでいない枠に順に入れる
+                TerminalDataList TDataList = rTDataList;
+                string strNo = new[] { "1", "2", "3", "4" }.FirstOrDefault(s => !TDataList.TerminalData.ContainsKey("FU_LOCATION_MESSAGE_KEY_CUSTOM_" + s));
+                if (strNo != null)
+                {
+                    TDataAdd(ref rTDataList, "FU_LOCATION_MESSAGE_KEY_AUTH_" + strNo, GetArrayItem(parts, 0));
+                    TDataAdd(ref rTDataList, "FU_LOCATION_MESSAGE_KEY_NO_" + strNo, GetArrayItem(parts, 1));
+                    TDataAdd(ref rTDataList, "FU_LOCATION_MESSAGE_KEY_CUSTOM_" + strNo, GetArrayItem(parts, 2));
+                }
+            }
             else if ((match = Regex.Match(strKey, @"^DS_SPEEDDIAL_BTN_(\d+)_VER3$")).Success)
             {
                 string strPrefix = "DS_SPEEDDIAL_BTN_" + match.Groups[1].Value + "_";
