@@ -90,6 +90,28 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void FreshStationLocationMessageRowPassesTheListViewSaveCheck()
+        {
+            m_Fx.EnsureSystem();
+            Ui.Run(() =>
+            {
+                m_Fx.OpenListScreen("FU_LOCATION_MESSAGE_TALK_NO");
+                var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
+                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0003");
+                // Key 1 gets a key and a message; keys 2-4 stay empty with their message None (0).
+                foreach (var cv in new[] { ("FU_LOCATION_MESSAGE_KEY_AUTH_1", "1234"), ("FU_LOCATION_MESSAGE_KEY_NO_1", "Tone 3") })
+                {
+                    Priv.Call(grid, "CellEditable", row, grid.Cols[cv.Item1].Index, cv.Item2);
+                    grid.SetData(row, cv.Item1, cv.Item2);
+                }
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal(new[] { "1234&&&3&&&", "&&&0&&&", "&&&0&&&", "&&&0&&&" },
+                ProgramFixture.WithDb(c => SQLCommon.ListSingleRead(c, "SELECT VALUE FROM Tbl0003 WHERE KEYNAME='FU_LOCATION_MESSAGE'")));
+        }
+
+        [Fact]
         public void FreshIxDvCallButtonValuesPassTheStationViewCheck()
         {
             m_Fx.EnsureSystem();

@@ -5,6 +5,7 @@ using System.Linq;
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
+using SupportTool.Dialogs;
 using SupportTool.Displays;
 using SupportTool.Sql;
 using Xunit;
@@ -126,6 +127,48 @@ namespace SupportTool.Tests
             });
             Assert.Equal("08", call);
             Assert.Equal("09", input);
+        }
+
+        [Fact]
+        public void FunctionSettingsScreenOpensAndSavesWithAnIxwMaStation()
+        {
+            Action<string> open = name => Ui.Run(() =>
+            {
+                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
+                {
+                    Priv.Get<System.Windows.Forms.ComboBox>(dlg, "cmbSystem").SelectedItem = name;
+                    Priv.Call(dlg, "btnExe_Click");
+                }
+            });
+            m_Fx.CopySystem("Wma");
+            open("Wma");
+            try
+            {
+                WithDb(c => Ui.Run(() => // added as the setup wizard does, on its open database
+                {
+                    using (var dlg = new TerminalAddExtensions(false))
+                    {
+                        var h = dlg.Handle;
+                        Priv.Get<System.Windows.Forms.ComboBox>(dlg, "cmbDeviceType").SelectedItem = "IXW-MA";
+                        Priv.SetText(dlg, "txtNumber", "1");
+                        Priv.Call(dlg, "btnAdd_Click");
+                        Priv.Call(dlg, "btnExe_Click");
+                    }
+                    return 0;
+                }));
+                open("Wma"); // reopened, as after a restart
+                Ui.Run(() =>
+                {
+                    m_Fx.OpenListScreen("FU_SCREEN_MODE"); // every row, the IXW-MA's too, gets the FU buttons
+                    var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
+                    int row = RowOf(grid, "0001"), col = grid.Cols["FU_RECEIPT_COMPANYNAME_SPACE_TEXT"].Index;
+                    Priv.Call(grid, "CellEditable", row, col, "ACME"); // marks the row edited, as the grid's edit does
+                    grid.SetData(row, col, "ACME");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            }
+            finally { open(SystemName); }
         }
 
         private static string Cell<T>(Func<SQLiteConnection, T> open, string nodeNo, string col, Action<T, C1FlexGridBase, int, SQLiteConnection> edit = null)
