@@ -620,7 +620,6 @@ namespace SupportTool.Dialogs
                                 string subnetMask = array2[4];
                                 string defGwAddress = array2[5];
                                 m_blnSearchRes = true;
-                                SSCommon.g_TerminalCount = 9999;
                                 UpdateSettingList(dispRow, SSConstLanguage.LanguageData.StGridComp, text5);
                                 flag2 = (termRow > 0);
                                 if (flag2)
@@ -639,10 +638,12 @@ namespace SupportTool.Dialogs
                                 bool flag3 = !text2.Equals("1") && !text2.Equals("3");
                                 if (flag3)
                                 {
+                                    SSCommon.g_TerminalCount = 9999;
                                     break;
                                 }
 
                                 SSCommon.WriteSettingFileIP(sqlite3Conn, termCode, text5, subnetMask, defGwAddress, oldIp);
+                                SSCommon.g_TerminalCount = 9999;
                                 break;
                             }
                         }

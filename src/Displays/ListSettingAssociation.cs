@@ -2333,7 +2333,6 @@ namespace SupportTool.Displays
                                 // m_blnSearchRes is set before the 9999 stop signal, so it is
                                 // already true when the sender's wait loop ends on that signal.
                                 m_blnSearchRes = true;
-                                Commons.SSCommon.g_TerminalCount = 9999;
                                 UpdateSettingList(settingRow, Commons.SSConstLanguage.LanguageData.StGridComp, strIpAdd);
                                 if (terminalListRow > 0)
                                 {
@@ -2349,6 +2348,7 @@ namespace SupportTool.Displays
                                 {
                                     Commons.SSCommon.WriteSettingFileIP(sqlConn, terminalNo, strIpAdd, strSubIp, strDefGateWay, strIpKey);
                                 }
+                                Commons.SSCommon.g_TerminalCount = 9999;
                                 break;
                             }
                         }
@@ -2564,10 +2564,9 @@ namespace SupportTool.Displays
                         //ｽレッドを停止する
                         if (threadCheckTerminal != null)
                         {
-                            // CheckNetworkSetThread sets 9999 before it updates the grids and
-                            // writes the setting file, so it may still be running here. Its
-                            // remaining work completes only if it finishes within this 100 ms
-                            // pause before Abort.
+                            // CheckNetworkSetThread sets 9999 only after it has updated the
+                            // grids and written the setting file, so on a matching reply only its
+                            // return is left for this 100 ms pause before Abort.
                             System.Threading.Thread.Sleep(100);
 
                             threadCheckTerminal.Abort();
