@@ -389,12 +389,12 @@ namespace SupportTool.Dialogs
                     if (bSearchRes)
                     {
                         // For methods "1" and "3" the replied address, mask and gateway are saved,
-                        // under the IPv4 key when m_strTrans is "1" and under the IPv6 key
+                        // under the IPv4 key when m_strTrans is "IPv4" and under the IPv6 key
                         // otherwise. For other methods nothing is saved, and the grid is given the
                         // address and mask already in setting columns 6 and 7.
                         if (strWaitTime.Equals("1") || strWaitTime.Equals("3"))
                         {
-                            if ("1" == assoInfo.m_strTrans)
+                            if ("IPv4" == assoInfo.m_strTrans)
                             {
                                 SSCommon.WriteSettingFileIP(assoInfo.m_SqlConn, assoInfo.m_StrDevice, strResIPaddress, strResSubAddress, strResDefGateWay, "NE_IPV4_SRC_ADDR");
                             }

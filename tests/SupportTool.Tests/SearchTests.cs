@@ -5,8 +5,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
+using SupportTool.Dialogs;
 using SupportTool.Displays;
 using SupportTool.Sql;
 using Xunit;
@@ -112,6 +114,62 @@ namespace SupportTool.Tests
                 Assert.Equal("127.0.0.11", SSCommon.DBDataRead(c, "0001", "NE_IPV4_SRC_ADDR"));
             }
             finally { SQLCommon.CloseDataBese(ref c); }
+        }
+
+        [Fact]
+        public void WizardAutomaticAssociationStoresADhcpStationsAddressUnderTheIPv4Key()
+        {
+            // A copy of the system whose IX-DV 0003 is DHCP (CMB_IP_SET_METHOD_V4 1) with an old planned address.
+            m_Fx.CopySystem("AutoDhcp");
+            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(m_Fx.DataPath, "SystemData", "NewIXSystemAutoDhcp.db")))
+            {
+                c.Open();
+                foreach (var kv in new Dictionary<string, string> { { "NE_ADDRESS_SET_METHOD", "1" }, { "NE_IPV4_SRC_ADDR", "127.0.0.13" } })
+                {
+                    using (var cmd = new SQLiteCommand("UPDATE Tbl0003 SET VALUE = @v WHERE KEYNAME = @k", c))
+                    {
+                        cmd.Parameters.AddWithValue("@v", kv.Value);
+                        cmd.Parameters.AddWithValue("@k", kv.Key);
+                        Assert.Equal(1, cmd.ExecuteNonQuery());
+                    }
+                }
+            }
+            Select("AutoDhcp");
+            SQLiteConnection db = SQLCommon.OpenDataBese(true); // the wizard's shared connection, as the program opens it
+            try
+            {
+                // System Setup Wizard: Search, then Automatic (the IX-MV7 group, 2 planned to 1 found, is left out).
+                Ui.Run(() =>
+                {
+                    using (var dlg = new SystemConfigDialog(m_Fx.MainForm, false, false))
+                    {
+                        var h = dlg.Handle;
+                        Priv.Call(dlg, "DispGridData");
+                        Priv.Call(dlg, "btnSearch_Click");
+                        Priv.Call(dlg, "btnAutomaticExec_Click");
+                    }
+                });
+                lock (m_Log) Assert.Contains(m_Log, l => l.Contains("station 0102 " + DV + " takes 127.0.0.2/") && l.Contains("method 0"));
+                Assert.Equal("127.0.0.2", SSCommon.DBDataRead(db, "0003", "NE_IPV4_SRC_ADDR"));
+                Assert.Equal(string.Empty, SSCommon.DBDataRead(db, "0003", "NE_IPV6_SRC_ADDR"));
+            }
+            finally
+            {
+                SQLCommon.CloseDataBese(ref db);
+                Select(ProgramFixture.SystemName);
+            }
+        }
+
+        private void Select(string name)
+        {
+            Ui.Run(() =>
+            {
+                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
+                {
+                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
+                    Priv.Call(dlg, "btnExe_Click");
+                }
+            });
         }
     }
 }
