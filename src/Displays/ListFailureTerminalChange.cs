@@ -222,6 +222,8 @@ namespace SupportTool.Displays
             gdTerList.SetData(row, COL_TER_KIND, Device.GetCompatibleTypeName(SSCommon.GetKeyNo(strKind)));
             gdTerList.SetUserData(row, COL_TER_KIND, strKind);
             gdTerList.SetData(row, 3, tstrMsg[3].Replace("\0", ""));
+            // 検索で得たアドレス・マスク・ゲートウェイ(DHCP の端末へはこれを送る)
+            gdTerList.SetUserData(row, 3, new string[] { tstrMsg[3], tstrMsg[4], tstrMsg[8] });
             gdTerList.SetData(row, COL_TER_MAC, strMac);
         }
 
@@ -262,12 +264,14 @@ namespace SupportTool.Displays
                 SqlConn = SQLCommon.OpenDataBese(true);
                 SQLiteConnection conn = SqlConn;
                 bool blnComplete = false;
-                TerminalListDisplay.RunWithTransDialog(this, MessageCommon.MsgTransSettingFileUpload, () => blnComplete = Exchange(conn, strNo, strMac));
+                string[] strSearched = (string[])gdTerList.GetUserData(terRow, 3);
+                TerminalListDisplay.RunWithTransDialog(this, MessageCommon.MsgTransSettingFileUpload, () => blnComplete = Exchange(conn, strNo, strMac, strSearched));
 
                 gdSettingList.SetData(setRow, COL_SET_STATUS, blnComplete ? LanguageData.StGridFin : LanguageData.StGridFailure);
                 if (blnComplete)
                 {
                     gdSettingList.SetData(setRow, COL_SET_MAC, strMac);
+                    gdSettingList.SetData(setRow, 5, TerminalListDisplay.GetTerminalAddress(MainDataList.TerminalBaseList[strNo]));
                     gdTerList.RemoveItem(terRow);
                     SSCommon.MessageComplete(MessageCommon.MsgCompExchange);
                 }
@@ -291,9 +295,9 @@ namespace SupportTool.Displays
         /// 交換(別スレッド): ネットワーク設定の送信、設定ファイルの送信と反映、関連付けの付け替え
         /// </summary>
         /// <returns>成功したとき true</returns>
-        private static bool Exchange(SQLiteConnection SqlConn, string strNo, string strMac)
+        private static bool Exchange(SQLiteConnection SqlConn, string strNo, string strMac, string[] strSearched)
         {
-            if (!SendNetworkSetting(SqlConn, strNo, strMac))
+            if (!SendNetworkSetting(SqlConn, strNo, strMac, strSearched))
             {
                 return false;
             }
@@ -345,8 +349,9 @@ namespace SupportTool.Displays
 
         /// <summary>
         /// 交換先の MAC へ交換元のネットワーク設定を送り(最大3回)、設定完了の応答を待ちます。
+        /// DHCP の端末へは検索で得たアドレス(strSearched: アドレス、マスク、ゲートウェイ)を送り、応答のアドレスを保存します(関連付けと同じ)。
         /// </summary>
-        private static bool SendNetworkSetting(SQLiteConnection SqlConn, string strNo, string strMac)
+        private static bool SendNetworkSetting(SQLiteConnection SqlConn, string strNo, string strMac, string[] strSearched)
         {
             TerminalBaseDataList tBaseData = MainDataList.TerminalBaseList[strNo];
             TerminalDataList configurationData = null;
@@ -354,10 +359,7 @@ namespace SupportTool.Displays
             SSCommon.IsDBDataAllRead(SqlConn, strNo, ref configurationData, false, null);
             bool blnIPv4 = "1" == SSCommon.TDataListRead(configurationData, "NE_IP_VERSION");
             NetworkCommon networkCommon = new NetworkCommon();
-            byte[] byteMessage = networkCommon.CreateNetworkSettingMsg(strNo, strMac,
-                SSCommon.TBDataListRead(tBaseData, blnIPv4 ? "NE_IPV4_SRC_ADDR" : "NE_IPV6_SRC_ADDR"),
-                SSCommon.TDataListRead(configurationData, "NE_SUBNET_MASK"),
-                SSCommon.TDataListRead(configurationData, blnIPv4 ? "NE_IPV4_DEFAULT_GATEWAY" : "NE_IPV6_DEFAULT_GATEWAY"),
+            byte[] byteMessage = networkCommon.CreateNetworkSettingMsg(strNo, strMac, strSearched[0], strSearched[1], strSearched[2],
                 TransConst.FirmwareVersion.VER2, configurationData);
             for (int i = 0; i < 3; i++)
             {
@@ -369,19 +371,25 @@ namespace SupportTool.Displays
                 }
                 networkCommon.ReceiveUDPBroadcastSearch(MainDataList.SupportData.iUDPPortNumber, MainDataList.SupportData.iBroadCastWaitTime);
                 bool blnSet = false;
+                string[] reply = null;
                 do
                 {
                     Thread.Sleep(1);
                     for (int j = 0; j < MainDataList.TerminalSearchRecieve.Count && !blnSet; j++)
                     {
                         object data;
-                        string[] reply = MainDataList.TerminalSearchRecieve.TryGetValue(j, out data) ? (string[])data : null;
+                        reply = MainDataList.TerminalSearchRecieve.TryGetValue(j, out data) ? (string[])data : null;
                         blnSet = reply != null && "0116".Equals(reply[0]) && strMac.Equals(reply[1].ToUpper()) && "00".Equals(reply[2]);
                     }
                 } while (!blnSet && !NetworkCommon.m_TimeOut);
                 networkCommon.CloseUDPBroadcastSearch();
                 if (blnSet)
                 {
+                    string strMethod = SSCommon.TDataListRead(configurationData, "NE_ADDRESS_SET_METHOD");
+                    if (strMethod.Equals("1") || strMethod.Equals("3"))
+                    {
+                        SSCommon.WriteSettingFileIP(SqlConn, strNo, reply[3], reply[4], reply[5], blnIPv4 ? "NE_IPV4_SRC_ADDR" : "NE_IPV6_SRC_ADDR");
+                    }
                     return true;
                 }
             }

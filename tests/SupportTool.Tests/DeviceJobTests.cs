@@ -31,6 +31,8 @@ namespace SupportTool.Tests
     {
         private const string SysName = "Dev01";
         private const string No = "0001";
+        /// <summary>Address, mask and gateway of the new station as Replace Station's search lists it.</summary>
+        private static readonly string[] Searched = { "127.0.0.1", "255.0.0.0", "0.0.0.0" };
         private readonly ProgramFixture m_Fx;
         public DeviceJobTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
 
@@ -237,14 +239,44 @@ namespace SupportTool.Tests
                     {
                         // The new station took the address but refuses the file transfer: the old MAC stays.
                         station.RefuseTransfer = true;
-                        Assert.False((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01"));
+                        Assert.False((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
                         Assert.Equal("00:0B:5D:00:00:09", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
 
                         station.RefuseTransfer = false;
-                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01"));
+                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
                     }
                     Assert.Contains("BI_ASSOCIATION_KEY=\"00:0B:5D:00:00:01\"", Gunzip(station.Files[station.SettingFile]));
                     Assert.Equal("00:0B:5D:00:00:01", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
+                }
+                finally
+                {
+                    SQLCommon.CloseDataBese(ref c);
+                    MainDataList.SupportData.UDPBroadcastAddress = oldBroadcast;
+                }
+            });
+        }
+
+        [Fact]
+        public void ReplacementOfADhcpStationGoesToTheAddressItHasAndStoresIt()
+        {
+            OnStation(station =>
+            {
+                string oldBroadcast = MainDataList.SupportData.UDPBroadcastAddress;
+                MainDataList.SupportData.UDPBroadcastAddress = "127.0.0.2";
+                SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                try
+                {
+                    // DHCP (CMB_IP_SET_METHOD_V4 1), the failed unit recorded at 127.0.0.9; the new unit has 127.0.0.1.
+                    MainDataList.TerminalBaseList[No].TerminalData["NE_ADDRESS_SET_METHOD"] = "1";
+                    SSCommon.WriteSettingFileIP(c, No, "127.0.0.9", "255.0.0.0", "", "NE_IPV4_SRC_ADDR");
+                    using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
+                    {
+                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
+                    }
+                    Assert.Equal(0x00, station.NetworkSettingRequest[8]); // IPv4 DHCP
+                    Assert.Equal(new byte[] { 127, 0, 0, 1 }, station.NetworkSettingRequest.Skip(9).Take(4).ToArray());
+                    Assert.Equal("127.0.0.1", SSCommon.DBDataRead(c, No, "NE_IPV4_SRC_ADDR"));
+                    Assert.Contains("NE_IPV4_SRC_ADDR=\"127.0.0.1\"", Gunzip(station.Files[station.SettingFile]));
                 }
                 finally
                 {
@@ -276,7 +308,7 @@ namespace SupportTool.Tests
                     }
                     using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
                     {
-                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "SendNetworkSetting", c, No, "00:0B:5D:00:00:01"));
+                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "SendNetworkSetting", c, No, "00:0B:5D:00:00:01", Searched));
                     }
                     byte[] req = station.NetworkSettingRequest;
                     Assert.Equal(0x02, req[8]); // IPv4 manual
@@ -435,6 +467,9 @@ namespace SupportTool.Tests
                             var ack = new byte[45];
                             ack[0] = 0x01; ack[1] = 0x16;
                             Array.Copy(mac, 0, ack, 2, 6);
+                            Array.Copy(req, 9, ack, 9, 4); // the address, mask and gateway it was given, which it takes
+                            Array.Copy(req, 25, ack, 25, 4);
+                            Array.Copy(req, 41, ack, 29, 4);
                             udp.Send(ack, ack.Length, new IPEndPoint(from.Address, MainDataList.SupportData.iUDPPortNumber));
                         }
                     }
