@@ -481,6 +481,9 @@ namespace SupportTool.Displays
                                 SSCommon.SettingDataInit(ref TempList);
                                 SSCommon.IsDBDataAllRead(
                                     SysConfDBFile, SSCommon.g_TerminalNumber, ref TempList);
+                                // A new IX station keeps the call-report flag and schedules in its
+                                // schedule file (as the transfer screen reads them on display).
+                                SSCommon.IsScheduleDataReadTrandfer(SysConfDBFile, SSCommon.g_TerminalNumber, ref TempList);
                                 MainDataList.TerminalList = TempList;
                             }
                         }

@@ -112,6 +112,21 @@ namespace SupportTool.Tests
                 m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
             });
             Assert.Equal(new[] { "20" }, Rows("0002", "TS_DELAY_TIME"));
+
+            // Edit > Station View and then a tree click re-read the station while the transfer screen stays: its save keeps the flag.
+            Ui.Run(() =>
+            {
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", MainDataList.MainMenuItems.First(kv => kv.Value == "EDIT_TERMINAL").Key, EventArgs.Empty);
+                var ts = Open("0002", () => new TransferScheduleSetting("TS"));
+                var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+                var node = tree.Nodes.Find("TS_ABSENCE_TRANSFER", true)[0];
+                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                Assert.Same(ts, m_Fx.MainForm.MdiChildren[0]);
+                ByKey<BaseTextBox>(ts, "TS_DELAY_TIME").Text = "25";
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
+            Assert.Contains("TS_CALL_REPORT_TRANSFER=\"2\"", System.IO.File.ReadAllText(m_Fx.SystemPath + "\\Setting\\0002\\SCHED_TRANSFER_DATA.txt"));
         }
         [Fact]
         public void FunctionScreenRadioGroupsShowAndSaveTheirOwnChoice()
