@@ -80,13 +80,23 @@ namespace SupportTool.Tests
             {
                 m_Fx.OpenListScreen("FU_SMTP_SERVER_NAME");
                 var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
-                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0003");
-                int col = grid.Cols["FU_DST_EMAIL_ADDR_1"].Index;
-                Priv.Call(grid, "CellEditable", row, col, "guard@example.local"); // marks the row edited, as the grid's edit does
-                grid.SetData(row, col, "guard@example.local");
+                // The IX-DV (0003) and an IX-MV7 (0001), whose Urgent Call trigger is set for the address.
+                foreach (var no in new[] { "0003", "0001" })
+                {
+                    int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == no);
+                    int col = grid.Cols["FU_DST_EMAIL_ADDR_1"].Index;
+                    Priv.Call(grid, "CellEditable", row, col, "guard@example.local"); // marks the row edited, as the grid's edit does
+                    grid.SetData(row, col, "guard@example.local");
+                }
+                int mv7 = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0001");
+                grid.SetCellCheck(mv7, grid.Cols["FU_URGENT_CALL_1"].Index, CheckEnum.Checked);
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
             });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
             Assert.Equal("guard@example.local", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0003", "FU_DST_EMAIL_ADDR_1")));
+            Assert.Equal("guard@example.local", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_DST_EMAIL_ADDR_1")));
+            // The writer packs the three addresses' flags (1 send, 2 not) and the subject.
+            Assert.Equal("1&&&2&&&2&&&", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_URGENT_CALL")));
         }
 
         [Fact]
