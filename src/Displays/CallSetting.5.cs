@@ -380,6 +380,8 @@ namespace SupportTool.Displays
 
                 TerminalDataList datas = MainDataList.TerminalList;
                 TerminalBaseDataList basedatas = MainDataList.TerminalBaseList[SSCommon.g_TerminalNumber];
+                // The call and option input schedules are kept in SCHED_GROUP.txt, where the List View reads them
+                SSCommon.IsScheduleDataReadCallSend(SSCommon.g_TerminalNumber, ref datas);
 
                 // 機器タイプ
                 m_DeviceType = SSCommon.TBDataListRead(basedatas, "BI_DEVICE_TYPE");

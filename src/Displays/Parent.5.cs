@@ -637,6 +637,7 @@ namespace SupportTool.Displays
                             }
                             else if (chrForm.GetType().Equals(typeof(CallSetting)))
                             {
+                                IsScheduleDataReadCallSend(g_TerminalNumber, ref curRecord);
                                 ((CallSetting)chrForm).UpdateCalendar(curRecord);
                                 ((CallSetting)chrForm).m_CallConf.cldIndividualSchedule.Invalidate();
 

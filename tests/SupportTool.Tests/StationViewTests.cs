@@ -99,6 +99,26 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void CallSchedulesOfTheScheduleFileAreShownOnTheCallButtonScreen()
+        {
+            // The List View keeps an IX-DV's call and option input slots in SCHED_GROUP.txt only.
+            var file = new TerminalDataList();
+            SSCommon.SettingDataInit(ref file);
+            file.CallWeeklySched[0].Add(1, "08:30&&&17:00&&&02&&&1");
+            file.ContactInputWeeklySched[1][0].Add(1, "09:30&&&17:00&&&03&&&1");
+            SSCommon.WriteScheduleDataCallSend("0003", file);
+            Ui.Run(() =>
+            {
+                var ca = Open("0003", () => new Displays.CallSetting("CA"));
+                Assert.Equal("08", Convert.ToString(ca.m_CallConf.gdWeeklySchedule.GetData(2, 1)));
+                ca.m_CallConf.cmbInputNumber.SelectedIndex = 1; // Option Input 1
+                Priv.Call(ca, "CallConf_cmbInputNumber_SelectionChangeCommitted");
+                Assert.Equal("09", Convert.ToString(ca.m_CallConf.gdWeeklySchedule.GetData(2, 1)));
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
+        }
+
+        [Fact]
         public void ScheduledTransferCallReportOfANewIxStationIsReadAndKeptInItsScheduleFile()
         {
             // The New System wizard writes the flag "2" (off) into SCHED_TRANSFER_DATA.txt, where the List View keeps it.
