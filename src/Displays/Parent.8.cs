@@ -482,8 +482,9 @@ namespace SupportTool.Displays
                                 SSCommon.IsDBDataAllRead(
                                     SysConfDBFile, SSCommon.g_TerminalNumber, ref TempList);
                                 // A new IX station keeps the call-report flag and schedules in its
-                                // schedule file (as the transfer screen reads them on display).
+                                // schedule files (as the transfer and call screens read them on display).
                                 SSCommon.IsScheduleDataReadTrandfer(SysConfDBFile, SSCommon.g_TerminalNumber, ref TempList);
+                                SSCommon.IsScheduleDataReadCallSend(SSCommon.g_TerminalNumber, ref TempList);
                                 MainDataList.TerminalList = TempList;
                             }
                         }

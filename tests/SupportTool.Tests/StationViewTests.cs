@@ -109,8 +109,14 @@ namespace SupportTool.Tests
             SSCommon.WriteScheduleDataCallSend("0003", file);
             Ui.Run(() =>
             {
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", MainDataList.MainMenuItems.First(kv => kv.Value == "EDIT_TERMINAL").Key, EventArgs.Empty);
                 var ca = Open("0003", () => new Displays.CallSetting("CA"));
                 Assert.Equal("08", Convert.ToString(ca.m_CallConf.gdWeeklySchedule.GetData(2, 1)));
+                // A tree click re-reads the station while the screen stays: the other inputs' slots are still there.
+                var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+                var node = tree.Nodes.Find("CA_CALLBTN_FUNC", true)[0];
+                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                Assert.Same(ca, m_Fx.MainForm.MdiChildren[0]);
                 ca.m_CallConf.cmbInputNumber.SelectedIndex = 1; // Option Input 1
                 Priv.Call(ca, "CallConf_cmbInputNumber_SelectionChangeCommitted");
                 Assert.Equal("09", Convert.ToString(ca.m_CallConf.gdWeeklySchedule.GetData(2, 1)));
