@@ -55,7 +55,7 @@ namespace SupportTool.Tests
                     }
                 }
             }
-            Select(SysName);
+            m_Fx.LoadSystem(SysName);
             try
             {
                 using (var station = new FakeStation(Path.Combine(m_Fx.AppPath, "Data", "station.pfx")))
@@ -63,19 +63,7 @@ namespace SupportTool.Tests
                     test(station);
                 }
             }
-            finally { Select(ProgramFixture.SystemName); }
-        }
-
-        private void Select(string name)
-        {
-            Ui.Run(() =>
-            {
-                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
-                {
-                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
-                    Priv.Call(dlg, "btnExe_Click");
-                }
-            });
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
 
         /// <summary>Checks the station's row of a screen's grid and calls the button's handler.</summary>

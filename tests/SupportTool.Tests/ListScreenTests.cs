@@ -132,16 +132,8 @@ namespace SupportTool.Tests
         [Fact]
         public void FunctionSettingsScreenOpensAndSavesWithAnIxwMaStation()
         {
-            Action<string> open = name => Ui.Run(() =>
-            {
-                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
-                {
-                    Priv.Get<System.Windows.Forms.ComboBox>(dlg, "cmbSystem").SelectedItem = name;
-                    Priv.Call(dlg, "btnExe_Click");
-                }
-            });
             m_Fx.CopySystem("Wma");
-            open("Wma");
+            m_Fx.LoadSystem("Wma");
             try
             {
                 WithDb(c => Ui.Run(() => // added as the setup wizard does, on its open database
@@ -156,7 +148,7 @@ namespace SupportTool.Tests
                     }
                     return 0;
                 }));
-                open("Wma"); // reopened, as after a restart
+                m_Fx.LoadSystem("Wma"); // reopened, as after a restart
                 Ui.Run(() =>
                 {
                     m_Fx.OpenListScreen("FU_SCREEN_MODE"); // every row, the IXW-MA's too, gets the FU buttons
@@ -168,7 +160,7 @@ namespace SupportTool.Tests
                 });
                 Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
             }
-            finally { open(SystemName); }
+            finally { m_Fx.LoadSystem(SystemName); }
         }
 
         private static string Cell<T>(Func<SQLiteConnection, T> open, string nodeNo, string col, Action<T, C1FlexGridBase, int, SQLiteConnection> edit = null)

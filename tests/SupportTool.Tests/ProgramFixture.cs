@@ -78,25 +78,32 @@ namespace SupportTool.Tests
         public string DbPath => DataPath + "\\SystemData\\NewIXSystem" + SystemName + ".db";
         private bool m_Created;
 
-        /// <summary>
-        /// Creates (once) and loads the system the way the New System wizard's OK does: 2 IX-MV7, 1 IX-DV, IPv4.
-        /// </summary>
+        /// <summary>Creates (once) and loads the system <see cref="SystemName"/>: 2 IX-MV7, 1 IX-DV, IPv4.</summary>
         public void EnsureSystem()
         {
             if (m_Created) return;
+            CreateSystem(SystemName, "txtIxmv7", "2", "txtIxdv", "1");
+            m_Created = true;
+        }
+
+        /// <summary>
+        /// Creates and loads a system the way the New System wizard's OK does, with the given station counts
+        /// (count box, count, ...).
+        /// </summary>
+        public void CreateSystem(string name, params string[] counts)
+        {
             var parent = MainForm;
             Ui.Run(() =>
             {
                 using (var dlg = new NewSystemCreate(parent, true))
                 {
-                    Priv.SetText(dlg, "txtSysName", SystemName);
+                    Priv.SetText(dlg, "txtSysName", name);
                     Priv.SetText(dlg, "txtComp", "Builder Co");
                     Priv.SetText(dlg, "txtData", "Data Co");
                     Priv.SetText(dlg, "txtCall", "Call Co");
                     Priv.SetText(dlg, "txtSystemId", "installer1");
                     Priv.SetText(dlg, "txtSystemPassword", "secret123");
-                    Priv.SetText(dlg, "txtIxmv7", "2");
-                    Priv.SetText(dlg, "txtIxdv", "1");
+                    for (int i = 0; i < counts.Length; i += 2) Priv.SetText(dlg, counts[i], counts[i + 1]);
                     dlg.rbWizardNotUse.Checked = true;
                     dlg.Shown += (s, e) => dlg.BeginInvoke((MethodInvoker)(() =>
                     {
@@ -106,7 +113,19 @@ namespace SupportTool.Tests
                     dlg.ShowDialog();
                 }
             });
-            m_Created = true;
+        }
+
+        /// <summary>Loads a system as File > Open System does.</summary>
+        public void LoadSystem(string name)
+        {
+            Ui.Run(() =>
+            {
+                using (var dlg = new SystemSelect(MainForm, true))
+                {
+                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
+                    Priv.Call(dlg, "btnExe_Click");
+                }
+            });
         }
 
         /// <summary>Copies the created system's folder and database under another name (a second system on disk).</summary>

@@ -134,7 +134,7 @@ namespace SupportTool.Tests
                     }
                 }
             }
-            Select("AutoDhcp");
+            m_Fx.LoadSystem("AutoDhcp");
             SQLiteConnection db = SQLCommon.OpenDataBese(true); // the wizard's shared connection, as the program opens it
             try
             {
@@ -156,20 +156,8 @@ namespace SupportTool.Tests
             finally
             {
                 SQLCommon.CloseDataBese(ref db);
-                Select(ProgramFixture.SystemName);
+                m_Fx.LoadSystem(ProgramFixture.SystemName);
             }
-        }
-
-        private void Select(string name)
-        {
-            Ui.Run(() =>
-            {
-                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
-                {
-                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
-                    Priv.Call(dlg, "btnExe_Click");
-                }
-            });
         }
     }
 }

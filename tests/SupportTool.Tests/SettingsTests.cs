@@ -104,34 +104,9 @@ namespace SupportTool.Tests
         /// </summary>
         private void InNewSystem(string name, Action body, params string[] counts)
         {
-            Ui.Run(() =>
-            {
-                using (var dlg = new NewSystemCreate(m_Fx.MainForm, true))
-                {
-                    Priv.SetText(dlg, "txtSysName", name);
-                    Priv.SetText(dlg, "txtComp", "Builder Co");
-                    Priv.SetText(dlg, "txtData", "Data Co");
-                    Priv.SetText(dlg, "txtCall", "Call Co");
-                    Priv.SetText(dlg, "txtSystemId", "installer1");
-                    Priv.SetText(dlg, "txtSystemPassword", "secret123");
-                    for (int i = 0; i < counts.Length; i += 2) Priv.SetText(dlg, counts[i], counts[i + 1]);
-                    dlg.rbWizardNotUse.Checked = true;
-                    dlg.Shown += (s, e) => dlg.BeginInvoke((MethodInvoker)(() => { Priv.Call(dlg, "btnOk_Click"); if (dlg.Visible) dlg.Close(); }));
-                    dlg.ShowDialog();
-                }
-            });
+            m_Fx.CreateSystem(name, counts);
             try { body(); }
-            finally
-            {
-                Ui.Run(() =>
-                {
-                    using (var dlg = new SystemSelect(m_Fx.MainForm, true))
-                    {
-                        Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = ProgramFixture.SystemName;
-                        Priv.Call(dlg, "btnExe_Click");
-                    }
-                });
-            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
 
         [Fact]

@@ -36,26 +36,14 @@ namespace SupportTool.Tests
         private void OnCopy(string name, Action<SQLiteConnection> body)
         {
             m_Fx.CopySystem(name);
-            Select(name);
+            m_Fx.LoadSystem(name);
             SQLiteConnection c = SQLConst.g_SqlConn ?? SQLCommon.OpenDataBese(true);
             try { body(c); }
             finally
             {
                 SQLCommon.CloseDataBese(ref c);
-                Select(ProgramFixture.SystemName);
+                m_Fx.LoadSystem(ProgramFixture.SystemName);
             }
-        }
-
-        private void Select(string name)
-        {
-            Ui.Run(() =>
-            {
-                using (var dlg = new SystemSelect(m_Fx.MainForm, true))
-                {
-                    Priv.Get<ComboBox>(dlg, "cmbSystem").SelectedItem = name;
-                    Priv.Call(dlg, "btnExe_Click");
-                }
-            });
         }
 
         [Fact]
@@ -387,7 +375,7 @@ namespace SupportTool.Tests
                 finally { SQLCommon.CloseDataBese(ref c); }
                 Assert.Equal(2, File.ReadAllLines(SSCommon.g_LoadSystemDirectry + "\\CommonData\\SettingFileList.txt").Count(l => l.Contains("config-")));
             }
-            finally { Select(ProgramFixture.SystemName); }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
 
         [Fact]
