@@ -303,6 +303,9 @@ namespace SupportTool.Displays
 
                 TerminalDataList datas = MainDataList.TerminalList;
                 TerminalBaseDataList baseData = MainDataList.TerminalBaseList[SSCommon.g_TerminalNumber];
+                // The chime and recording schedules are kept in SCHED_CHIME.txt and SCHED_REC.txt, where the List View reads them
+                SSCommon.IsScheduleDataReadChime(SSCommon.g_TerminalNumber, ref datas);
+                SSCommon.IsScheduleDataReadRecording(SSCommon.g_TerminalNumber, ref datas);
                 m_DeviceType = SSCommon.TBDataListRead(baseData, "BI_DEVICE_TYPE");
                 // An unknown device type aborts the load before the input checks are turned off
                 // and before any editor is touched.

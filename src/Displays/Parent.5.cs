@@ -632,6 +632,7 @@ namespace SupportTool.Displays
 
                             if (chrForm.GetType().Equals(typeof(TerminalUtilSetting)))
                             {
+                                IsScheduleDataReadContactOutput(g_TerminalNumber, ref curRecord);
                                 ((TerminalUtilSetting)chrForm).UpdateCalendar(curRecord);
                                 ((TerminalUtilSetting)chrForm).m_Output.cldIndividualSchedule.Invalidate();
                             }
@@ -644,6 +645,7 @@ namespace SupportTool.Displays
                             }
                             else if (chrForm.GetType().Equals(typeof(FunctionSetting)))
                             {
+                                IsScheduleDataReadChime(g_TerminalNumber, ref curRecord);
                                 ((FunctionSetting)chrForm).UpdateCalendar(curRecord);
                                 ((FunctionSetting)chrForm).m_Chime.cldIndividualSchedule.Invalidate();
                             }

@@ -482,9 +482,12 @@ namespace SupportTool.Displays
                                 SSCommon.IsDBDataAllRead(
                                     SysConfDBFile, SSCommon.g_TerminalNumber, ref TempList);
                                 // A new IX station keeps the call-report flag and schedules in its
-                                // schedule files (as the transfer and call screens read them on display).
+                                // schedule files (as the transfer, call, output and function screens read them on display).
                                 SSCommon.IsScheduleDataReadTrandfer(SysConfDBFile, SSCommon.g_TerminalNumber, ref TempList);
                                 SSCommon.IsScheduleDataReadCallSend(SSCommon.g_TerminalNumber, ref TempList);
+                                SSCommon.IsScheduleDataReadContactOutput(SSCommon.g_TerminalNumber, ref TempList);
+                                SSCommon.IsScheduleDataReadChime(SSCommon.g_TerminalNumber, ref TempList);
+                                SSCommon.IsScheduleDataReadRecording(SSCommon.g_TerminalNumber, ref TempList);
                                 MainDataList.TerminalList = TempList;
                             }
                         }

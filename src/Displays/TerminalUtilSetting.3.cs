@@ -33,6 +33,8 @@ namespace SupportTool.Displays
 
                 TerminalDataList datas = MainDataList.TerminalList;
                 TerminalBaseDataList baseData = MainDataList.TerminalBaseList[SSCommon.g_TerminalNumber];
+                // The contact output schedules are kept in SCHED_OUTPUT.txt, where the List View reads them
+                SSCommon.IsScheduleDataReadContactOutput(SSCommon.g_TerminalNumber, ref datas);
 
                 m_DeviceType = SSCommon.TBDataListRead(baseData, "BI_DEVICE_TYPE");
 

@@ -125,6 +125,56 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void ChimeAndRecordingSchedulesOfTheScheduleFilesAreShownOnTheFunctionScreen()
+        {
+            // The List View keeps an IX-DV's chime and recording slots in SCHED_CHIME.txt and SCHED_REC.txt only.
+            var file = new TerminalDataList();
+            SSCommon.SettingDataInit(ref file);
+            file.ChimeWeeklySched[0].Add(1, "08:30&&&2&&&");
+            file.RecordingWeeklySched[0].Add(1, "10:00&&&12:00");
+            SSCommon.WriteScheduleDataChime("0003", file);
+            SSCommon.WriteScheduleDataRecording("0003", file);
+            Ui.Run(() =>
+            {
+                var fu = Open("0003", () => new FunctionSetting("FU"));
+                Assert.Equal("08", Convert.ToString(fu.m_Chime.gdWeeklySchedule.GetData(2, 1)));
+                Assert.Equal("10", Convert.ToString(Priv.Get<RecordingSetting>(fu, "m_Recording").gdWeeklySchedule.GetData(2, 1)));
+                // The calendar drawn again after a save still marks the chime's Sunday.
+                SSCommon.g_EditFlag = true;
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                Assert.Contains(DayOfWeek.Sunday, fu.m_Chime.cldIndividualSchedule.m_WeekList);
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
+            Assert.Contains("FU_REC_WEEKLY_SCHED_SUN=\"1&&&10:00&&&12:00\"", System.IO.File.ReadAllText(m_Fx.SystemPath + "\\Setting\\0003\\SCHED_REC.txt"));
+        }
+
+        [Fact]
+        public void OutputSchedulesOfTheScheduleFileAreShownOnTheInputOutputScreen()
+        {
+            // The List View keeps an IX-DV's relay output slots in SCHED_OUTPUT.txt only.
+            var file = new TerminalDataList();
+            SSCommon.SettingDataInit(ref file);
+            file.ContactOutputWeeklySched[1][0].Add(1, "09:30&&&17:00");
+            file.ContactOutputWeeklySched[2][0].Add(1, "07:15&&&16:00");
+            SSCommon.WriteScheduleDataContactOutput("0003", file);
+            Ui.Run(() =>
+            {
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", MainDataList.MainMenuItems.First(kv => kv.Value == "EDIT_TERMINAL").Key, EventArgs.Empty);
+                var cu = Open("0003", () => new TerminalUtilSetting("CU"));
+                Assert.Equal("09", Convert.ToString(cu.m_Output.gdWeeklySchedule.GetData(2, 1)));
+                // A tree click re-reads the station while the screen stays: output 2's slot is still there.
+                var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+                var node = tree.Nodes.Find("CU_CONTACT_OUTPUT_1_NAME", true)[0];
+                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                Assert.Same(cu, m_Fx.MainForm.MdiChildren[0]);
+                cu.m_Output.cmbOutputNumber.SelectedIndex = 1; // Output 2
+                Priv.Call(cu, "Output_cmbOutputNumber_SelectionChangeCommitted");
+                Assert.Equal("07", Convert.ToString(cu.m_Output.gdWeeklySchedule.GetData(2, 1)));
+                m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+            });
+        }
+
+        [Fact]
         public void ScheduledTransferCallReportOfANewIxStationIsReadAndKeptInItsScheduleFile()
         {
             // The New System wizard writes the flag "2" (off) into SCHED_TRANSFER_DATA.txt, where the List View keeps it.
