@@ -577,6 +577,7 @@ namespace SupportTool.Displays
                         // reinitialised before each read.
                         SSCommon.SettingDataInit(ref terSetData);
                         SSCommon.IsDBDataMinimumRead(SqlConn, nodes[iAll], ref terSetData, "CU_CONTACT_OUTPUT_1_NAME");
+                        SSCommon.IsScheduleDataReadContactOutput(nodes[iAll], ref terSetData);
 
                         // A grid row exists only for terminals whose key name has a contact.
                         // flxRowIndex is always the row just added.

@@ -360,6 +360,7 @@ namespace SupportTool.Displays
                         {
                             SSCommon.SettingDataInit(ref work);
                             SSCommon.IsDBDataMinimumRead(SqlConn, strTermKey, ref work, "CU_CONTACT_OUTPUT_1_NAME", false, null);
+                            SSCommon.IsScheduleDataReadContactOutput(strTermKey, ref work);
 
 
                             // 週間スケジュールを設定
