@@ -201,6 +201,39 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void RelayOutputScheduleSavedToItsFileIsShownOnReopenAndKeptByTheOtherOutputsSave()
+        {
+            const string hour = "CU_CONTACT_OUTPUT_1_WEEKLY_SCHED_WED_START_H_01";
+            Func<SQLiteConnection, ListContactOutput> open = c => new ListContactOutput(c) { MdiParent = m_Fx.MainForm };
+            Action<ListContactOutput, C1FlexGridBase, SQLiteConnection, string> save = (scr, grid, c, slot) =>
+            {
+                int row = RowOf(grid, "0003");
+                grid.SetData(row, slot + "START_H_01", "06");
+                grid.SetData(row, slot + "START_M_01", "00");
+                grid.SetData(row, slot + "END_H_01", "07");
+                grid.SetData(row, slot + "END_M_01", "00");
+                grid.SetData(row, "EDIT_ROW", true);
+                string msg = string.Empty;
+                Assert.True(scr.IsCheckSched(ref msg), msg);
+                scr.SchedSave(c);
+            };
+            Cell(open, "0003", hour, (scr, grid, row, c) => save(scr, grid, c, "CU_CONTACT_OUTPUT_1_WEEKLY_SCHED_WED_"));
+            Assert.Equal("06", Cell(open, "0003", hour));
+
+            Cell(open, "0003", "BI_NODE_NO", (scr, grid, row, c) =>
+            {
+                SSCommon.g_EditFlag = false;
+                Assert.True(scr.DispChange(c, 1, false)); // Switch Destination: Output 2
+                save(scr, grid, c, "CU_CONTACT_OUTPUT_2_WEEKLY_SCHED_WED_");
+            });
+            var file = new TerminalDataList();
+            SSCommon.SettingDataInit(ref file);
+            SSCommon.IsScheduleDataReadContactOutput("0003", ref file);
+            Assert.Equal("06:00&&&07:00", file.ContactOutputWeeklySched[1][3][1]);
+            Assert.Equal("06:00&&&07:00", file.ContactOutputWeeklySched[2][3][1]);
+        }
+
+        [Fact]
         public void ScheduledTransferShowsTheFlagKeptInItsScheduleFile()
         {
             // The New System wizard writes SCHED_TRANSFER_DATA.txt with the call report flag "2".
