@@ -212,101 +212,88 @@ namespace SupportTool.Tests
             });
         }
 
-        [Fact]
-        public void ReplacementUploadsTheFileToTheNewStationThenMovesTheAssociation()
+        /// <summary>
+        /// Runs <paramref name="test"/> with the station and an open database, the search's broadcast pointed at the
+        /// station stand-in's address, as Replace Station searches for the new unit.
+        /// </summary>
+        private void OnReplacement(Action<FakeStation, SQLiteConnection> test)
         {
             OnStation(station =>
             {
                 string oldBroadcast = MainDataList.SupportData.UDPBroadcastAddress;
                 MainDataList.SupportData.UDPBroadcastAddress = "127.0.0.2";
-                SSCommon.g_TerminalNumber = No;
                 SQLiteConnection c = SQLCommon.OpenDataBese(true);
-                try
-                {
-                    using (var udp = station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
-                    {
-                        // The new station took the address but refuses the file transfer: the old MAC stays.
-                        station.RefuseTransfer = true;
-                        Assert.False((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
-                        Assert.Equal("00:0B:5D:00:00:09", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
-
-                        station.RefuseTransfer = false;
-                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
-                    }
-                    Assert.Contains("BI_ASSOCIATION_KEY=\"00:0B:5D:00:00:01\"", Gunzip(station.Files[station.SettingFile]));
-                    Assert.Equal("00:0B:5D:00:00:01", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
-                }
+                try { test(station, c); }
                 finally
                 {
                     SQLCommon.CloseDataBese(ref c);
                     MainDataList.SupportData.UDPBroadcastAddress = oldBroadcast;
                 }
+            });
+        }
+
+        [Fact]
+        public void ReplacementUploadsTheFileToTheNewStationThenMovesTheAssociation()
+        {
+            OnReplacement((station, c) =>
+            {
+                SSCommon.g_TerminalNumber = No;
+                using (var udp = station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
+                {
+                    // The new station took the address but refuses the file transfer: the old MAC stays.
+                    station.RefuseTransfer = true;
+                    Assert.False((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
+                    Assert.Equal("00:0B:5D:00:00:09", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
+
+                    station.RefuseTransfer = false;
+                    Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
+                }
+                Assert.Contains("BI_ASSOCIATION_KEY=\"00:0B:5D:00:00:01\"", Gunzip(station.Files[station.SettingFile]));
+                Assert.Equal("00:0B:5D:00:00:01", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
             });
         }
 
         [Fact]
         public void ReplacementOfADhcpStationGoesToTheAddressItHasAndStoresIt()
         {
-            OnStation(station =>
+            OnReplacement((station, c) =>
             {
-                string oldBroadcast = MainDataList.SupportData.UDPBroadcastAddress;
-                MainDataList.SupportData.UDPBroadcastAddress = "127.0.0.2";
-                SQLiteConnection c = SQLCommon.OpenDataBese(true);
-                try
+                // DHCP (CMB_IP_SET_METHOD_V4 1), the failed unit recorded at 127.0.0.9; the new unit has 127.0.0.1.
+                MainDataList.TerminalBaseList[No].TerminalData["NE_ADDRESS_SET_METHOD"] = "1";
+                SSCommon.WriteSettingFileIP(c, No, "127.0.0.9", "255.0.0.0", "", "NE_IPV4_SRC_ADDR");
+                using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
                 {
-                    // DHCP (CMB_IP_SET_METHOD_V4 1), the failed unit recorded at 127.0.0.9; the new unit has 127.0.0.1.
-                    MainDataList.TerminalBaseList[No].TerminalData["NE_ADDRESS_SET_METHOD"] = "1";
-                    SSCommon.WriteSettingFileIP(c, No, "127.0.0.9", "255.0.0.0", "", "NE_IPV4_SRC_ADDR");
-                    using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
-                    {
-                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
-                    }
-                    Assert.Equal(0x00, station.NetworkSettingRequest[8]); // IPv4 DHCP
-                    Assert.Equal(new byte[] { 127, 0, 0, 1 }, station.NetworkSettingRequest.Skip(9).Take(4).ToArray());
-                    Assert.Equal("127.0.0.1", SSCommon.DBDataRead(c, No, "NE_IPV4_SRC_ADDR"));
-                    Assert.Contains("NE_IPV4_SRC_ADDR=\"127.0.0.1\"", Gunzip(station.Files[station.SettingFile]));
+                    Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "Exchange", c, No, "00:0B:5D:00:00:01", Searched));
                 }
-                finally
-                {
-                    SQLCommon.CloseDataBese(ref c);
-                    MainDataList.SupportData.UDPBroadcastAddress = oldBroadcast;
-                }
+                Assert.Equal(0x00, station.NetworkSettingRequest[8]); // IPv4 DHCP
+                Assert.Equal(new byte[] { 127, 0, 0, 1 }, station.NetworkSettingRequest.Skip(9).Take(4).ToArray());
+                Assert.Equal("127.0.0.1", SSCommon.DBDataRead(c, No, "NE_IPV4_SRC_ADDR"));
+                Assert.Contains("NE_IPV4_SRC_ADDR=\"127.0.0.1\"", Gunzip(station.Files[station.SettingFile]));
             });
         }
 
         [Fact]
         public void TheIPSettingOfAStaticStationCarriesTheManualMethodAndItsPlannedAddress()
         {
-            OnStation(station =>
+            OnReplacement((station, c) =>
             {
-                string oldBroadcast = MainDataList.SupportData.UDPBroadcastAddress;
-                MainDataList.SupportData.UDPBroadcastAddress = "127.0.0.2";
-                SQLiteConnection c = SQLCommon.OpenDataBese(true);
-                try
+                // Planned Static (CMB_IP_SET_METHOD_V4 2) at an address of its own.
+                foreach (var kv in new Dictionary<string, string> { { "NE_ADDRESS_SET_METHOD", "2" }, { "NE_IP_VERSION", "1" }, { "NE_IPV4_SRC_ADDR", "127.0.0.5" } })
                 {
-                    // Planned Static (CMB_IP_SET_METHOD_V4 2) at an address of its own.
-                    foreach (var kv in new Dictionary<string, string> { { "NE_ADDRESS_SET_METHOD", "2" }, { "NE_IP_VERSION", "1" }, { "NE_IPV4_SRC_ADDR", "127.0.0.5" } })
+                    using (var cmd = new SQLiteCommand("UPDATE Tbl" + No + " SET VALUE = @v WHERE KEYNAME = @k", c))
                     {
-                        using (var cmd = new SQLiteCommand("UPDATE Tbl" + No + " SET VALUE = @v WHERE KEYNAME = @k", c))
-                        {
-                            cmd.Parameters.AddWithValue("@v", kv.Value);
-                            cmd.Parameters.AddWithValue("@k", kv.Key);
-                            Assert.Equal(1, cmd.ExecuteNonQuery());
-                        }
+                        cmd.Parameters.AddWithValue("@v", kv.Value);
+                        cmd.Parameters.AddWithValue("@k", kv.Key);
+                        Assert.Equal(1, cmd.ExecuteNonQuery());
                     }
-                    using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
-                    {
-                        Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "SendNetworkSetting", c, No, "00:0B:5D:00:00:01", Searched));
-                    }
-                    byte[] req = station.NetworkSettingRequest;
-                    Assert.Equal(0x02, req[8]); // IPv4 manual
-                    Assert.Equal(new byte[] { 127, 0, 0, 5 }, req.Skip(9).Take(4).ToArray());
                 }
-                finally
+                using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
                 {
-                    SQLCommon.CloseDataBese(ref c);
-                    MainDataList.SupportData.UDPBroadcastAddress = oldBroadcast;
+                    Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "SendNetworkSetting", c, No, "00:0B:5D:00:00:01", Searched));
                 }
+                byte[] req = station.NetworkSettingRequest;
+                Assert.Equal(0x02, req[8]); // IPv4 manual
+                Assert.Equal(new byte[] { 127, 0, 0, 5 }, req.Skip(9).Take(4).ToArray());
             });
         }
 
