@@ -98,6 +98,14 @@ namespace SupportTool.Tests
             });
         }
 
+        /// <summary>On the UI thread: a click on the tree node of <paramref name="key"/>, which in Station View re-reads the station.</summary>
+        private void ClickTree(string key)
+        {
+            var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
+            var node = tree.Nodes.Find(key, true)[0];
+            Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+        }
+
         [Fact]
         public void CallSchedulesOfTheScheduleFileAreShownOnTheCallButtonScreen()
         {
@@ -113,9 +121,7 @@ namespace SupportTool.Tests
                 var ca = Open("0003", () => new Displays.CallSetting("CA"));
                 Assert.Equal("08", Convert.ToString(ca.m_CallConf.gdWeeklySchedule.GetData(2, 1)));
                 // A tree click re-reads the station while the screen stays: the other inputs' slots are still there.
-                var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                var node = tree.Nodes.Find("CA_CALLBTN_FUNC", true)[0];
-                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                ClickTree("CA_CALLBTN_FUNC");
                 Assert.Same(ca, m_Fx.MainForm.MdiChildren[0]);
                 ca.m_CallConf.cmbInputNumber.SelectedIndex = 1; // Option Input 1
                 Priv.Call(ca, "CallConf_cmbInputNumber_SelectionChangeCommitted");
@@ -163,9 +169,7 @@ namespace SupportTool.Tests
                 var cu = Open("0003", () => new TerminalUtilSetting("CU"));
                 Assert.Equal("09", Convert.ToString(cu.m_Output.gdWeeklySchedule.GetData(2, 1)));
                 // A tree click re-reads the station while the screen stays: output 2's slot is still there.
-                var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                var node = tree.Nodes.Find("CU_CONTACT_OUTPUT_1_NAME", true)[0];
-                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                ClickTree("CU_CONTACT_OUTPUT_1_NAME");
                 Assert.Same(cu, m_Fx.MainForm.MdiChildren[0]);
                 cu.m_Output.cmbOutputNumber.SelectedIndex = 1; // Output 2
                 Priv.Call(cu, "Output_cmbOutputNumber_SelectionChangeCommitted");
@@ -194,9 +198,7 @@ namespace SupportTool.Tests
             {
                 Priv.Call(m_Fx.MainForm, "MenuEdit_Click", MainDataList.MainMenuItems.First(kv => kv.Value == "EDIT_TERMINAL").Key, EventArgs.Empty);
                 var ts = Open("0002", () => new TransferScheduleSetting("TS"));
-                var tree = Priv.Get<TreeView>(m_Fx.MainForm, "SysConfTreeMenu");
-                var node = tree.Nodes.Find("TS_ABSENCE_TRANSFER", true)[0];
-                Priv.Call(m_Fx.MainForm, "SysConfTreeMenu_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                ClickTree("TS_ABSENCE_TRANSFER");
                 Assert.Same(ts, m_Fx.MainForm.MdiChildren[0]);
                 ByKey<BaseTextBox>(ts, "TS_DELAY_TIME").Text = "25";
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
