@@ -671,6 +671,36 @@ namespace SupportTool.Commons
                     }
                 }
             }
+            else if (Regex.IsMatch(strKey, @"^FU_TOILET_CONTACT_INPUT\d_SET$"))
+            {
+                // 空でない枠がDBに1行ずつ 端末 で書かれる（WriteSettingFileDetailFU）ので、枠 _01～_10 の端末・IPv4・IPv6 を
+                // 用意し、空いた最初の枠に入れる。IPv4・IPv6 は保存時（IsSaveTerminalList）と同じく端末のホスト名かIPアドレス
+                string strNo = null;
+                for (int i = 10; i >= 1; i--)
+                {
+                    string strSlot = ZeroFillFormat(i, 2);
+                    if (string.IsNullOrEmpty(TDataListRead(rTDataList, strKey + "_NAME_" + strSlot) + TDataListRead(rTDataList, strKey + "_IPV4_" + strSlot)
+                        + TDataListRead(rTDataList, strKey + "_IPV6_" + strSlot)))
+                    {
+                        strNo = strSlot;
+                    }
+                    foreach (string strItem in new[] { "_NAME_", "_IPV4_", "_IPV6_" })
+                    {
+                        if (!rTDataList.TerminalData.ContainsKey(strKey + strItem + strSlot))
+                        {
+                            TDataAdd(ref rTDataList, strKey + strItem + strSlot, string.Empty);
+                        }
+                    }
+                }
+                TerminalBaseDataList TBData = MainDataList.TerminalBaseList.ContainsKey(strValue) ? MainDataList.TerminalBaseList[strValue] : null;
+                if (strNo != null && TBData != null)
+                {
+                    string strHostName = TBDataListRead(TBData, "NE_HOST_NAME");
+                    TDataAdd(ref rTDataList, strKey + "_NAME_" + strNo, strValue);
+                    TDataAdd(ref rTDataList, strKey + "_IPV4_" + strNo, string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV4_SRC_ADDR") : strHostName);
+                    TDataAdd(ref rTDataList, strKey + "_IPV6_" + strNo, string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV6_SRC_ADDR") : strHostName);
+                }
+            }
             else if (StructCommon.FU_LOCATION_MESSAGE == strKey)
             {
                 // キー1～4が1行ずつ 認証キー&&&番号&&&任意番号 で書かれる（WriteSettingFileDetailFU）ので、まだ読んでいない枠に順に入れる

@@ -218,7 +218,8 @@ namespace SupportTool.Sql
 
         //! 表示キー FU_TOILET_NOTICE_1_NAME で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_TOILET_NOTICE_1_NAME = Keys(
-            "FU_TOILET_NOTICE_1_SET", "FU_TOILET_NOTICE_2_SET", "FU_TOILET_NOTICE_3_SET");
+            "FU_TOILET_NOTICE_1_SET", "FU_TOILET_NOTICE_2_SET", "FU_TOILET_NOTICE_3_SET", "FU_TOILET_CONTACT_INPUT1_SET",
+            "FU_TOILET_CONTACT_INPUT2_SET", "FU_TOILET_CONTACT_INPUT3_SET", "FU_TOILET_CONTACT_INPUT4_SET");
 
         //! 表示キー FU_SMTP_SERVER_NAME で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_SMTP_SERVER_NAME = Keys(

@@ -181,5 +181,31 @@ namespace SupportTool.Tests
                 Assert.Equal(new[] { "2", "2" }, flags());
             }, "txtIxmv7", "1", "txtIxda", "1");
         }
+
+        [Fact]
+        public void EmergencyCallPickSavedFromTheListViewIsStored()
+        {
+            // 0001 is the IXW-MA, 0002 the IX-SPMIC, given an address as the IP allocation would.
+            InNewSystem("Emg", () =>
+            {
+                MainDataList.TerminalBaseList["0002"].TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0.12";
+                string shown = null;
+                Ui.Run(() =>
+                {
+                    m_Fx.OpenListScreen("FU_TOILET_NOTICE_1_NAME");
+                    m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 1; // Input 2
+                    var grid = (C1.Win.C1FlexGrid.C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
+                    Priv.Call(grid, "CellEditable", RowOf(grid, "0001"), grid.Cols["FU_TOILET_CONTACT_INPUT2_SET_NAME_05"].Index, "0002"); // as the select button's pick
+                    grid.SetData(RowOf(grid, "0001"), "FU_TOILET_CONTACT_INPUT2_SET_NAME_05", "0002");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    m_Fx.OpenListScreen("FU_TOILET_NOTICE_1_NAME");
+                    m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 1;
+                    grid = (C1.Win.C1FlexGrid.C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
+                    shown = Convert.ToString(grid.GetData(RowOf(grid, "0001"), "FU_TOILET_CONTACT_INPUT2_SET_NAME_01"));
+                });
+                Assert.Equal("Tbl0002", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_TOILET_CONTACT_INPUT2_SET")));
+                Assert.Equal("0002", shown); // the stored slots are packed, so the pick comes back in the first
+            }, "txtIxwma", "1", "txtIxspmic", "1");
+        }
     }
 }
