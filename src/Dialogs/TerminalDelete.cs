@@ -198,7 +198,10 @@ namespace SupportTool.Dialogs
                         MessageCommon.MsgComDataWrite.Replace("[ReplaceString]", SSCommon.ZeroFillFormat(iCnt, 4) + "/" + strTotal));
                     if (!delList.Contains(strNo))
                     {
-                        SSCommon.NodeInformationClear(cnn, strNo, delList, true, m_WizardFlg);
+                        // In the wizard too the deleted numbers leave the transfer schedule in the station's folder
+                        // (Cancel puts back the copy taken at the start), except for a renumbered station, whose
+                        // schedule is held until Complete and loses them below.
+                        SSCommon.NodeInformationClear(cnn, strNo, delList, true, m_WizardFlg && SSCommon.g_RenumberTransferSched.ContainsKey(strNo));
                     }
                 }
                 foreach (string strNo in delList)
@@ -207,15 +210,14 @@ namespace SupportTool.Dialogs
                     {
                         m_DelTerList.Add(strNo);
                         // Transfer schedules held for stations renumbered in this session (written on
-                        // Complete) get the deleted station's number blanked in place, as a schedule
-                        // file's entry for a dropped table reads back empty. Its own held schedule goes.
+                        // Complete) lose the deleted station as the schedule files above do. Its own held schedule goes.
                         SSCommon.g_RenumberTransferSched.Remove(strNo);
                         foreach (TerminalDataList tdlHeld in SSCommon.g_RenumberTransferSched.Values)
                         {
                             TerminalDataList tdlTransfer = tdlHeld;
                             if (tdlTransfer != null)
                             {
-                                SSCommon.UpdateScheduleTransferTermNoDataNewIX(ref tdlTransfer, strNo, string.Empty, true);
+                                SSCommon.UpdateScheduleTransferTermNoDataNewIX(ref tdlTransfer, strNo, string.Empty, false);
                             }
                         }
                     }

@@ -190,6 +190,38 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void WizardDeleteThenAddLeavesTheAddedStationNoTransferDestination()
+        {
+            OnCopy("DeleteAddTransfer", c =>
+            {
+                string file = SSCommon.g_LoadSystemDirectry + "\\Setting\\0001\\SCHED_TRANSFER_DATA.txt";
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, "TS_CALL_REPORT_TRANSFER=\"1\"\r\nTS_WEEKLY_SCHED_TRANSFER_SUN_VER3=\"1&&&08:00&&&17:00&&&Tbl0002&&&Tbl0003"
+                    + string.Concat(Enumerable.Repeat("&&&", 9)) + "\"\r\n");
+                RunWizardRenumber(new Dictionary<string, string>(), f =>
+                {
+                    var grid = Priv.Get<C1FlexGrid>(f, "gdTerList");
+                    if (f is TerminalDelete)
+                    {
+                        for (int r = 1; r < grid.Rows.Count; r++)
+                            if ((string)grid.GetData(r, 1) == "0003") grid.SetCellCheck(r, 0, CheckEnum.Checked);
+                        Priv.Call(f, "btnExe_Click");
+                        return;
+                    }
+                    Priv.Get<ComboBox>(f, "cmbDeviceType").SelectedItem = "IX-DV";
+                    Priv.SetText(f, "txtNumber", "1");
+                    Priv.Call(f, "btnAdd_Click");
+                    Priv.Call(f, "btnExe_Click");
+                });
+                // The added station takes the deleted one's number and table.
+                Assert.Equal("Tbl0003", ProgramFixture.WithDb(db => Read(db, "SELECT TABLENAME FROM TermNoList WHERE TERMNO='0003'")));
+                string text = File.ReadAllText(file);
+                Assert.Contains("&&&Tbl0002&&&", text);
+                Assert.DoesNotContain("Tbl0003", text);
+            });
+        }
+
+        [Fact]
         public void AddStationsFillsTheirTablesFromTheTemplateWithTheirOwnUnlockKeys()
         {
             OnCopy("Add", c =>
