@@ -143,6 +143,11 @@ namespace SupportTool.Commons
             }
             foreach (KeyValuePair<string, string> kv in ReadScheduleFile(strPath))
             {
+                // 一覧画面はスケジュール欄の編集可否を AllSettingList で見る（設定ファイル読込と同じく読んだキーを記録）
+                if (!TDataList.AllSettingList.Contains(kv.Key))
+                {
+                    TDataList.AllSettingList.Add(kv.Key);
+                }
                 SchReadContactOutput(ref TDataList, kv.Key, kv.Value);
             }
             return true;

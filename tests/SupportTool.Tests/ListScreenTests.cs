@@ -234,6 +234,28 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void RelayOutputWeeklySlotEnteredInTheGridEditorIsSaved()
+        {
+            Ui.Run(() =>
+            {
+                var grid = ((ListContactOutput)m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME")).gdBase;
+                int row = RowOf(grid, "0002");
+                foreach (var cv in new[] { ("START_H_01", "06"), ("START_M_01", "00"), ("END_H_01", "07"), ("END_M_01", "00") })
+                {
+                    grid.Select(row, grid.Cols["CU_CONTACT_OUTPUT_1_WEEKLY_SCHED_MON_" + cv.Item1].Index);
+                    Priv.Call(grid, "OnKeyDown", new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F2));
+                    ((System.Windows.Forms.ComboBox)grid.Editor).SelectedItem = cv.Item2; // null editor: the cell refused it
+                    grid.FinishEditing();
+                }
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            var file = new TerminalDataList();
+            SSCommon.SettingDataInit(ref file);
+            SSCommon.IsScheduleDataReadContactOutput("0002", ref file);
+            Assert.Equal("06:00&&&07:00", file.ContactOutputWeeklySched[1][1][1]);
+        }
+
+        [Fact]
         public void ScheduledTransferShowsTheFlagKeptInItsScheduleFile()
         {
             // The New System wizard writes SCHED_TRANSFER_DATA.txt with the call report flag "2".
