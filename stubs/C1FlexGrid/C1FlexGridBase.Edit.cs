@@ -217,14 +217,20 @@ namespace C1.Win.C1FlexGrid
                 BeginInvoke((Action)(() => { if (editor == sender) FinishEditing(); }));
         }
 
-        /// <summary>A check box click or Space: BeforeEdit (may cancel), the state flipped, CellChecked, AfterEdit.</summary>
+        /// <summary>
+        /// A check box click or Space: BeforeEdit (may cancel), ValidateEdit with the new state while the
+        /// cell still holds the old one (may cancel), the state flipped, CellChecked, AfterEdit.
+        /// </summary>
         private void ToggleCheck(int r, int c)
         {
             if (!CanEdit(r, c)) return;
             var be = new RowColEventArgs(r, c);
             OnBeforeEdit(be);
             if (be.Cancel) return;
-            SetCellCheck(r, c, GetCellCheck(r, c) == CheckEnum.Checked ? CheckEnum.Unchecked : CheckEnum.Checked);
+            var ve = new ValidateEditEventArgs(r, c, GetCellCheck(r, c) == CheckEnum.Checked ? CheckEnum.Unchecked : CheckEnum.Checked);
+            OnValidateEdit(ve);
+            if (ve.Cancel) return;
+            SetCellCheck(r, c, ve.Checkbox);
             OnCellChecked(new RowColEventArgs(r, c));
             OnAfterEdit(new RowColEventArgs(r, c));
         }

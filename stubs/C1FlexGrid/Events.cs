@@ -22,10 +22,15 @@ namespace C1.Win.C1FlexGrid
         public bool Cancel { get; set; }
     }
 
-    /// <summary>Raised before an edited value is stored; the editor still holds the new value.</summary>
+    /// <summary>
+    /// Raised before an edited value is stored; the editor still holds the new value (for a check box
+    /// toggle there is no editor and Checkbox holds the new state).
+    /// </summary>
     public class ValidateEditEventArgs : RowColEventArgs
     {
         public ValidateEditEventArgs(int row, int col) : base(row, col) { }
+        public ValidateEditEventArgs(int row, int col, CheckEnum checkbox) : base(row, col) { Checkbox = checkbox; }
+        public CheckEnum Checkbox { get; }
     }
 
     /// <summary>A key pressed down in the cell editor.</summary>
