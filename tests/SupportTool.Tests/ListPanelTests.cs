@@ -274,5 +274,21 @@ namespace SupportTool.Tests
             });
             Assert.Equal("Front Desk", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_RECEIPT_NUMBER_NAME")));
         }
+
+        [Fact]
+        public void EmailTriggerTickedAloneWithSpaceIsSaved()
+        {
+            Ui.Run(() =>
+            {
+                m_Fx.OpenListScreen("FU_SMTP_SERVER_NAME");
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
+                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0002");
+                grid.Select(row, grid.Cols["FU_CALL_FAIL_1"].Index);
+                Priv.Call(grid, "OnKeyPress", new KeyPressEventArgs(' ')); // Space on the box, as the grid gets it from the keyboard
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("1&&&2&&&2&&&", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0002", "FU_CALL_FAIL")));
+        }
     }
 }
