@@ -1,10 +1,13 @@
 using System;
 using System.Data.SQLite;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
 using SupportTool.Dialogs;
+using SupportTool.Displays;
 using SupportTool.Sql;
 using SupportTool.Transmissions;
 using Xunit;
@@ -16,7 +19,8 @@ namespace SupportTool.Tests
     [Collection("Program")]
     public class DataFileTests
     {
-        public DataFileTests(ProgramFixture fx) { fx.EnsureSystem(); }
+        private readonly ProgramFixture m_Fx;
+        public DataFileTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
 
         [Fact]
         public void IpVersionComboStoresTheValueTheCodeComparesWith()
@@ -52,6 +56,63 @@ namespace SupportTool.Tests
                 }
             });
             Assert.Contains("[IP Address]", title);
+        }
+
+        [Fact]
+        public void RecordingRowOfAStationSavedFromStationViewPassesTheListViewSaveCheck()
+        {
+            Func<string, object> edit = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
+            Ui.Run(() =>
+            {
+                // Edit > Station View, station 0001, Function Settings > Recording, saved.
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", edit("EDIT_TERMINAL"), EventArgs.Empty);
+                Priv.Get<ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = "0001";
+                Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
+                m_Fx.OpenListScreen("FU_REC_MODE");
+                SSCommon.g_EditFlag = true;
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", edit("EDIT_LIST"), EventArgs.Empty);
+            });
+            Assert.Contains("&&&", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_REC_SUPERVISION_TRIGGER")));
+            Ui.Run(() =>
+            {
+                var grid = ((ListRecordingSetting)m_Fx.OpenListScreen("FU_REC_MODE")).gdBase;
+                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0001");
+                Priv.Call(grid, "CellEditable", row, grid.Cols["FU_REC_SUPERVISION_TRIGGER_CALLING"].Index, "1");
+                grid.SetData(row, "FU_REC_SUPERVISION_TRIGGER_CALLING", "1");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("1", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_REC_SUPERVISION_TRIGGER")).Split(new[] { "&&&" }, StringSplitOptions.None)[1]);
+        }
+
+        [Fact]
+        public void IxMvSettingFileWrittenByTheProgramLoadsBackUnchanged()
+        {
+            m_Fx.CreateSystem("MvBack", "txtIxmv", "1");
+            try
+            {
+                Func<string[]> values = () => WithDb(c => new[] { SSCommon.DBDataRead(c, "0001", "DS_TIME_DISPLAY"), SSCommon.DBDataRead(c, "0001", "BI_TIMEZONE_VER2") });
+                var before = values();
+                string written = WithDb(c =>
+                {
+                    SSCommon.WriteSettingFile(c, "0001", true);
+                    return SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0001"], "LoadDirectory").Replace('\\', '/');
+                });
+                string file = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), Path.GetFileName(written));
+                File.Copy(written, file, true);
+                Ui.Run(() =>
+                {
+                    using (var scr = new ListSettingFileLoad { MdiParent = m_Fx.MainForm })
+                    {
+                        Priv.SetText(scr, "txtReference", file); // the only station is the one selected
+                        Priv.Call(scr, "btnLoadStart_Click");
+                    }
+                });
+                Assert.Equal(new[] { MessageCommon.MsgConfFileLoad }, Ui.Boxes);
+                Assert.Equal(before, values());
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
     }
 }
