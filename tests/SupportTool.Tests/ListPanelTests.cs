@@ -257,7 +257,7 @@ namespace SupportTool.Tests
                 using (var cmd = new SQLiteCommand("UPDATE Tbl0001 SET VALUE = CASE KEYNAME WHEN @img THEN @file ELSE @mode END WHERE KEYNAME IN (@img, @scr)", c))
                 {
                     cmd.Parameters.AddWithValue("@img", "FU_RECEIPT_IMAGE1");
-                    cmd.Parameters.AddWithValue("@file", "logo.png&&&2");
+                    cmd.Parameters.AddWithValue("@file", "logo.png&&&1");
                     cmd.Parameters.AddWithValue("@scr", "FU_SCREEN_MODE");
                     cmd.Parameters.AddWithValue("@mode", "2");
                     return cmd.ExecuteNonQuery();
@@ -273,6 +273,7 @@ namespace SupportTool.Tests
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
             });
             Assert.Equal("Front Desk", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_RECEIPT_NUMBER_NAME")));
+            Assert.Equal("logo.png&&&1", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_RECEIPT_IMAGE1"))); // the ticked delete flag is kept
         }
 
         [Fact]
