@@ -64,6 +64,16 @@ namespace SupportTool.Controls
                 grid.Cols.Count = colsBefore + days.Length * dayItems.Length;
                 grid.Cols.Fixed = 0;
                 grid.Cols.Frozen = colsBefore;
+                // BaseGrid gives rows and columns 0 to 4 the title colour, which locks a cell; here only
+                // the header rows and column 0 are titles, so the schedule rows and the other columns drop it.
+                for (int row = fixedRows; row < grid.Rows.Count; row++)
+                {
+                    grid.Rows[row].Style = null;
+                }
+                for (int col = 1; col < grid.Cols.Count; col++)
+                {
+                    grid.Cols[col].Style = null;
+                }
                 grid.SetData(0, 0, lang.DlgGridNo);
                 for (int day = 0; day < days.Length; day++)
                 {

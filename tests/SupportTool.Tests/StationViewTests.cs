@@ -282,5 +282,31 @@ namespace SupportTool.Tests
             });
             Assert.Equal(new[] { "2" }, Rows("0002", "NE_NTP_USE_FLAG"));
         }
+
+        [Fact]
+        public void SundayFirstRowTransferSlotEnteredInTheGridEditorIsSaved()
+        {
+            m_Fx.CopySystem("Sun01"); // the slot stays out of the shared system
+            m_Fx.LoadSystem("Sun01");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var grid = Open("0001", () => new TransferScheduleSetting("TS")).m_Sche.gdWeeklySchedule;
+                    // Row 3 is slot 01; Sunday's block starts at column 1: destination 1 in column 2, the times in 14 to 17.
+                    foreach (var cv in new[] { (2, "0002"), (14, "08"), (15, "30"), (16, "17"), (17, "00") })
+                    {
+                        grid.Select(3, cv.Item1);
+                        Priv.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.F2));
+                        if (grid.Editor is ComboBox cb) cb.SelectedItem = cv.Item2; else grid.Editor.Text = cv.Item2; // null editor: the cell refused it
+                        grid.FinishEditing();
+                    }
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.Contains("TS_WEEKLY_SCHED_TRANSFER_SUN_VER3=\"1&&&08:30&&&17:00&&&Tbl0002&&&", System.IO.File.ReadAllText(m_Fx.DataPath + "\\SystemData\\Sun01\\Setting\\0001\\SCHED_TRANSFER_DATA.txt"));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
