@@ -400,6 +400,9 @@ SSCommon.WriteLog("Error::Parent::" + System.Reflection.MethodBase.GetCurrentMet
 		/// </summary>
 		private void CloseMdiChildren()
 		{
+			// Mono validates every text box of a closing form (.NET only the focused one) and one
+			// showing a default (the CSR common name) marks an edit: closing a screen is no edit.
+			bool blnEditFlag = SSCommon.g_EditFlag;
 			try
 			{
 				foreach (Form fmTemp in MdiChildren)
@@ -413,6 +416,7 @@ SSCommon.WriteLog("Error::Parent::" + System.Reflection.MethodBase.GetCurrentMet
 						fmTemp.Dispose();
 					}
 				}
+				SSCommon.g_EditFlag = blnEditFlag;
 			}
 			catch (Exception)
 			{
