@@ -151,5 +151,33 @@ namespace SupportTool.Tests
             finally { SQLCommon.CloseDataBese(ref c); masters.ForEach(t => t["NE_IPV4_SRC_ADDR"] = before[masters.IndexOf(t)]); }
             Assert.True(ok, msg);
         }
+
+        [Fact]
+        public void FreshIxDaOptionInputValuesPassTheStationViewCheck()
+        {
+            m_Fx.EnsureSystem();
+            m_Fx.CreateSystem("IxDa01", "txtIxda", "1");
+            string msg = string.Empty;
+            bool ok = false;
+            SQLiteConnection c = SQLCommon.OpenDataBese(true);
+            try
+            {
+                SSCommon.g_TerminalNumber = MainDataList.TerminalBaseList.Keys.Single(); // the IX-DA, as the wizard made it
+                var data = new TerminalDataList();
+                SSCommon.SettingDataInit(ref data);
+                SSCommon.IsDBDataAllRead(c, SSCommon.g_TerminalNumber, ref data, false, null);
+                MainDataList.TerminalList = data;
+                Ui.Run(() =>
+                {
+                    using (var scr = new TerminalUtilSetting("CU") { MdiParent = m_Fx.MainForm })
+                    {
+                        scr.Show();
+                        ok = scr.IsInputData(ref msg);
+                    }
+                });
+            }
+            finally { SQLCommon.CloseDataBese(ref c); m_Fx.LoadSystem(ProgramFixture.SystemName); }
+            Assert.True(ok, msg);
+        }
     }
 }
