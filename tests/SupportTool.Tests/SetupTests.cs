@@ -79,6 +79,29 @@ namespace SupportTool.Tests
         /// Tools > System Setup Wizard: one System Details pass renumbers the stations, then (with <paramref name="stations"/>)
         /// Delete Stations and Add Stations, each dialog handed to it; Next completes, the upload step is left.
         /// </summary>
+        // The wizard renumbers, deletes the station now numbered `delete`, then adds `count` IX-DVs; returns their numbers.
+        private List<string> DeleteThenAdd(Dictionary<string, string> renumber, string delete, string count)
+        {
+            List<string> added = null;
+            RunWizardRenumber(renumber, f =>
+            {
+                var grid = Priv.Get<C1FlexGrid>(f, "gdTerList");
+                if (f is TerminalDelete)
+                {
+                    for (int r = 1; r < grid.Rows.Count; r++)
+                        if ((string)grid.GetData(r, 1) == delete) grid.SetCellCheck(r, 0, CheckEnum.Checked);
+                    Priv.Call(f, "btnExe_Click");
+                    return;
+                }
+                Priv.Get<ComboBox>(f, "cmbDeviceType").SelectedItem = "IX-DV";
+                Priv.SetText(f, "txtNumber", count);
+                Priv.Call(f, "btnAdd_Click");
+                added = Enumerable.Range(1, grid.Rows.Count - 1).Select(r => (string)grid.GetData(r, 0)).ToList();
+                Priv.Call(f, "btnExe_Click");
+            });
+            return added;
+        }
+
         private void RunWizardRenumber(Dictionary<string, string> renumber, Action<Form> stations = null)
         {
             bool renumbered = false;
@@ -161,23 +184,7 @@ namespace SupportTool.Tests
         {
             OnCopy("RenumberDeleteAdd", c =>
             {
-                List<string> added = null;
-                RunWizardRenumber(new Dictionary<string, string> { { "0003", "0009" } }, f =>
-                {
-                    var grid = Priv.Get<C1FlexGrid>(f, "gdTerList");
-                    if (f is TerminalDelete)
-                    {
-                        for (int r = 1; r < grid.Rows.Count; r++)
-                            if ((string)grid.GetData(r, 1) == "0009") grid.SetCellCheck(r, 0, CheckEnum.Checked);
-                        Priv.Call(f, "btnExe_Click");
-                        return;
-                    }
-                    Priv.Get<ComboBox>(f, "cmbDeviceType").SelectedItem = "IX-DV";
-                    Priv.SetText(f, "txtNumber", "2");
-                    Priv.Call(f, "btnAdd_Click");
-                    added = Enumerable.Range(1, grid.Rows.Count - 1).Select(r => (string)grid.GetData(r, 0)).ToList();
-                    Priv.Call(f, "btnExe_Click");
-                });
+                List<string> added = DeleteThenAdd(new Dictionary<string, string> { { "0003", "0009" } }, "0009", "2");
                 // 0003 was renumbered to 0009, which was deleted: its old number is free again and added first.
                 Assert.Equal(new[] { "0003", "0004" }, added);
                 Assert.Equal(new[] { "0001", "0002", "0003", "0004" }, MainDataList.TerminalBaseList.Keys.OrderBy(k => k));
@@ -198,21 +205,7 @@ namespace SupportTool.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 File.WriteAllText(file, "TS_CALL_REPORT_TRANSFER=\"1\"\r\nTS_WEEKLY_SCHED_TRANSFER_SUN_VER3=\"1&&&08:00&&&17:00&&&Tbl0002&&&Tbl0003"
                     + string.Concat(Enumerable.Repeat("&&&", 9)) + "\"\r\n");
-                RunWizardRenumber(new Dictionary<string, string>(), f =>
-                {
-                    var grid = Priv.Get<C1FlexGrid>(f, "gdTerList");
-                    if (f is TerminalDelete)
-                    {
-                        for (int r = 1; r < grid.Rows.Count; r++)
-                            if ((string)grid.GetData(r, 1) == "0003") grid.SetCellCheck(r, 0, CheckEnum.Checked);
-                        Priv.Call(f, "btnExe_Click");
-                        return;
-                    }
-                    Priv.Get<ComboBox>(f, "cmbDeviceType").SelectedItem = "IX-DV";
-                    Priv.SetText(f, "txtNumber", "1");
-                    Priv.Call(f, "btnAdd_Click");
-                    Priv.Call(f, "btnExe_Click");
-                });
+                DeleteThenAdd(new Dictionary<string, string>(), "0003", "1");
                 // The added station takes the deleted one's number and table.
                 Assert.Equal("Tbl0003", ProgramFixture.WithDb(db => Read(db, "SELECT TABLENAME FROM TermNoList WHERE TERMNO='0003'")));
                 string text = File.ReadAllText(file);
