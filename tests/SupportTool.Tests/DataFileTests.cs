@@ -77,7 +77,7 @@ namespace SupportTool.Tests
             Ui.Run(() =>
             {
                 var grid = ((ListRecordingSetting)m_Fx.OpenListScreen("FU_REC_MODE")).gdBase;
-                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0001");
+                int row = ProgramFixture.RowOf(grid, "0001");
                 Priv.Call(grid, "CellEditable", row, grid.Cols["FU_REC_SUPERVISION_TRIGGER_CALLING"].Index, "1");
                 grid.SetData(row, "FU_REC_SUPERVISION_TRIGGER_CALLING", "1");
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");

@@ -83,12 +83,12 @@ namespace SupportTool.Tests
                 // The IX-DV (0003) and an IX-MV7 (0001), whose Urgent Call trigger is set for the address.
                 foreach (var no in new[] { "0003", "0001" })
                 {
-                    int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == no);
+                    int row = ProgramFixture.RowOf(grid, no);
                     int col = grid.Cols["FU_DST_EMAIL_ADDR_1"].Index;
                     Priv.Call(grid, "CellEditable", row, col, "guard@example.local"); // marks the row edited, as the grid's edit does
                     grid.SetData(row, col, "guard@example.local");
                 }
-                int mv7 = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0001");
+                int mv7 = ProgramFixture.RowOf(grid, "0001");
                 grid.SetCellCheck(mv7, grid.Cols["FU_URGENT_CALL_1"].Index, CheckEnum.Checked);
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
             });
@@ -107,7 +107,7 @@ namespace SupportTool.Tests
             {
                 m_Fx.OpenListScreen("FU_LOCATION_MESSAGE_TALK_NO");
                 var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
-                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0003");
+                int row = ProgramFixture.RowOf(grid, "0003");
                 // Key 1 gets a key and a message; keys 2-4 stay empty with their message None (0).
                 foreach (var cv in new[] { ("FU_LOCATION_MESSAGE_KEY_AUTH_1", "1234"), ("FU_LOCATION_MESSAGE_KEY_NO_1", "Tone 3") })
                 {

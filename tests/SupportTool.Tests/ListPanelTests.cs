@@ -267,7 +267,7 @@ namespace SupportTool.Tests
             {
                 m_Fx.OpenListScreen("FU_SCREEN_MODE");
                 var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
-                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0001");
+                int row = ProgramFixture.RowOf(grid, "0001");
                 Assert.Equal("logo.png", Convert.ToString(grid.GetData(row, "FU_RECEIPT_IMAGE1")));
                 Priv.Call(grid, "CellEditable", row, "FU_RECEIPT_NUMBER_NAME", Convert.ToString(grid.GetData(row, "FU_RECEIPT_NUMBER_NAME")), "Front Desk");
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
@@ -283,7 +283,7 @@ namespace SupportTool.Tests
             {
                 m_Fx.OpenListScreen("FU_SMTP_SERVER_NAME");
                 var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
-                int row = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == "0002");
+                int row = ProgramFixture.RowOf(grid, "0002");
                 grid.Select(row, grid.Cols["FU_CALL_FAIL_1"].Index);
                 Priv.Call(grid, "OnKeyPress", new KeyPressEventArgs(' ')); // Space on the box, as the grid gets it from the keyboard
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");

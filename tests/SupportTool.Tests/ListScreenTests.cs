@@ -20,10 +20,6 @@ namespace SupportTool.Tests
         private readonly ProgramFixture m_Fx;
         public ListScreenTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
 
-        private static int RowOf(C1FlexGridBase grid, string nodeNo) =>
-            Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed)
-                .First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == nodeNo);
-
         [Fact]
         public void AllPageTickIsSavedForItsStation()
         {
@@ -40,7 +36,7 @@ namespace SupportTool.Tests
                     {
                         var h = scr.Handle;
                         var grid = scr.gdBase;
-                        int row = RowOf(grid, "0001"), col = grid.Cols["PA_ALL_PAGING_DST_0002"].Index;
+                        int row = ProgramFixture.RowOf(grid, "0001"), col = grid.Cols["PA_ALL_PAGING_DST_0002"].Index;
                         grid.SetCellCheck(row, col, CheckEnum.Checked); // the grid's own toggle, then its AfterEdit
                         Priv.Call(scr, "gdBase_AfterEdit", grid, new RowColEventArgs(row, col));
                         saved = WithDb(c =>
@@ -63,7 +59,7 @@ namespace SupportTool.Tests
             {
                 m_Fx.OpenListScreen("CA_RING_CONF_TONE");
                 var grid = ((ListCallSend)m_Fx.MainForm.MdiChildren[0]).gdBase;
-                int row = RowOf(grid, "0002");
+                int row = ProgramFixture.RowOf(grid, "0002");
                 grid.SetData(row, "CA_CALL_GROUP_PRI", 2); // a station calling always needs its priority
                 grid.CellEditable(row, grid.Cols["CA_CALL_BUSY_TONE_VER3_NO"].Index, "Tone 2"); // marks the row edited
                 grid.SetData(row, "CA_CALL_BUSY_TONE_VER3_NO", "Tone 2");
@@ -80,7 +76,7 @@ namespace SupportTool.Tests
                 m_Fx.OpenListScreen("CA_RING_CONF_TONE");
                 m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 1; // the kind combo: Option Input 1
                 var grid = ((ListCallSend)m_Fx.MainForm.MdiChildren[0]).gdBase;
-                int row = RowOf(grid, "0002");
+                int row = ProgramFixture.RowOf(grid, "0002");
                 Action<string, object> edit = (col, v) => { grid.CellEditable(row, grid.Cols[col].Index, Convert.ToString(v)); grid.SetData(row, col, v); };
                 edit("CA_CONTACT_INPUT1_MODE", 2); // Timer Change
                 edit("CA_CONTACT_INPUT1_GROUP", "7");
@@ -104,7 +100,7 @@ namespace SupportTool.Tests
                 Action<string, string, string, string> slot = (pre, hour, grp, mode) =>
                 {
                     var grid = scr().gdBase;
-                    int row = RowOf(grid, "0003"); // the IX-DV
+                    int row = ProgramFixture.RowOf(grid, "0003"); // the IX-DV
                     foreach (var cv in new[] { (mode, "3"), (pre + "START_H_01", hour), (pre + "START_M_01", "30"), (pre + "END_H_01", "17"),
                         (pre + "END_M_01", "00"), (pre + "GROUP_GRP_01", grp), (pre + "GROUP_PRI_01", "1") })
                     {
@@ -120,9 +116,9 @@ namespace SupportTool.Tests
                 kind.SelectedIndex = 1; // Option Input 1
                 slot("CA_CONTACT_INPUT1_WEEKLY_SCHED_SUN_", "09", "03", "CA_CONTACT_INPUT1_MODE");
                 kind.SelectedIndex = 0; // each switch reads the screen again
-                call = Convert.ToString(scr().gdBase.GetData(RowOf(scr().gdBase, "0003"), "CA_CALL_WEEKLY_SCHED_SUN_START_H_01"));
+                call = Convert.ToString(scr().gdBase.GetData(ProgramFixture.RowOf(scr().gdBase, "0003"), "CA_CALL_WEEKLY_SCHED_SUN_START_H_01"));
                 kind.SelectedIndex = 1;
-                input = Convert.ToString(scr().gdBase.GetData(RowOf(scr().gdBase, "0003"), "CA_CONTACT_INPUT1_WEEKLY_SCHED_SUN_START_H_01"));
+                input = Convert.ToString(scr().gdBase.GetData(ProgramFixture.RowOf(scr().gdBase, "0003"), "CA_CONTACT_INPUT1_WEEKLY_SCHED_SUN_START_H_01"));
                 kind.SelectedIndex = 0;
             });
             Assert.Equal("08", call);
@@ -153,7 +149,7 @@ namespace SupportTool.Tests
                 {
                     m_Fx.OpenListScreen("FU_SCREEN_MODE"); // every row, the IXW-MA's too, gets the FU buttons
                     var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
-                    int row = RowOf(grid, "0001"), col = grid.Cols["FU_RECEIPT_COMPANYNAME_SPACE_TEXT"].Index;
+                    int row = ProgramFixture.RowOf(grid, "0001"), col = grid.Cols["FU_RECEIPT_COMPANYNAME_SPACE_TEXT"].Index;
                     Priv.Call(grid, "CellEditable", row, col, "ACME"); // marks the row edited, as the grid's edit does
                     grid.SetData(row, col, "ACME");
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
@@ -175,7 +171,7 @@ namespace SupportTool.Tests
                     {
                         var h = scr.Handle;
                         var grid = Priv.Get<C1FlexGridBase>(scr, "gdBase");
-                        int row = RowOf(grid, nodeNo);
+                        int row = ProgramFixture.RowOf(grid, nodeNo);
                         if (edit != null) edit(scr, grid, row, c);
                         value = Convert.ToString(grid.GetData(row, col));
                     }
@@ -207,7 +203,7 @@ namespace SupportTool.Tests
             Func<SQLiteConnection, ListContactOutput> open = c => new ListContactOutput(c) { MdiParent = m_Fx.MainForm };
             Action<ListContactOutput, C1FlexGridBase, SQLiteConnection, string> save = (scr, grid, c, slot) =>
             {
-                int row = RowOf(grid, "0003");
+                int row = ProgramFixture.RowOf(grid, "0003");
                 grid.SetData(row, slot + "START_H_01", "06");
                 grid.SetData(row, slot + "START_M_01", "00");
                 grid.SetData(row, slot + "END_H_01", "07");
@@ -239,7 +235,7 @@ namespace SupportTool.Tests
             Ui.Run(() =>
             {
                 var grid = ((ListContactOutput)m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME")).gdBase;
-                int row = RowOf(grid, "0002");
+                int row = ProgramFixture.RowOf(grid, "0002");
                 foreach (var cv in new[] { ("START_H_01", "06"), ("START_M_01", "00"), ("END_H_01", "07"), ("END_M_01", "00") })
                 {
                     grid.Select(row, grid.Cols["CU_CONTACT_OUTPUT_1_WEEKLY_SCHED_MON_" + cv.Item1].Index);

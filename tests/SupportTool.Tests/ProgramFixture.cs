@@ -65,6 +65,11 @@ namespace SupportTool.Tests
             return MainForm.MdiChildren[0];
         }
 
+        /// <summary>The grid row of station <paramref name="nodeNo"/> on a List View screen.</summary>
+        public static int RowOf(C1.Win.C1FlexGrid.C1FlexGridBase grid, string nodeNo) =>
+            System.Linq.Enumerable.First(System.Linq.Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed),
+                r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == nodeNo);
+
         /// <summary>Runs <paramref name="f"/> on an open connection to the loaded system's database.</summary>
         public static T WithDb<T>(Func<SQLiteConnection, T> f)
         {

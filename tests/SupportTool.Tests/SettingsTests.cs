@@ -125,9 +125,6 @@ namespace SupportTool.Tests
             }, "txtIxmv7", "2", "txtIxmv", "1");
         }
 
-        private static int RowOf(C1.Win.C1FlexGrid.C1FlexGridBase grid, string nodeNo) =>
-            Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).First(r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == nodeNo);
-
         [Fact]
         public void IxDaDoorStationCallGroup10ShowsItsCallDestinations()
         {
@@ -140,7 +137,7 @@ namespace SupportTool.Tests
                     m_Fx.OpenListScreen("CA_DP_CONTACT_GROUP01_VER3");
                     m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 9; // Group 10
                     var grid = ((ListDoorphoneContactGroup)m_Fx.MainForm.MdiChildren[0]).gdBase;
-                    cell = Convert.ToString(grid.GetData(RowOf(grid, "0002"), grid.Cols.Cast<C1.Win.C1FlexGrid.Column>().First(c => c.Name.StartsWith("CA_DP_CONTACT_GROUP10_VER3_0001")).Index));
+                    cell = Convert.ToString(grid.GetData(ProgramFixture.RowOf(grid, "0002"), grid.Cols.Cast<C1.Win.C1FlexGrid.Column>().First(c => c.Name.StartsWith("CA_DP_CONTACT_GROUP10_VER3_0001")).Index));
                 });
                 Assert.Equal("1", cell);
             }, "txtIxmv7", "1", "txtIxda", "1");
@@ -173,7 +170,7 @@ namespace SupportTool.Tests
                 {
                     m_Fx.OpenListScreen("NE_NTP_USE_FLAG");
                     var grid = (C1.Win.C1FlexGrid.C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
-                    int row = RowOf(grid, "0002"), col = grid.Cols["NE_NTP_USE_FLAG"].Index;
+                    int row = ProgramFixture.RowOf(grid, "0002"), col = grid.Cols["NE_NTP_USE_FLAG"].Index;
                     Priv.Call(grid, "CellEditable", row, col, "2"); // marks the row edited, as the grid's edit does
                     grid.SetData(row, col, 2);
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
@@ -195,13 +192,13 @@ namespace SupportTool.Tests
                     m_Fx.OpenListScreen("FU_TOILET_NOTICE_1_NAME");
                     m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 1; // Input 2
                     var grid = (C1.Win.C1FlexGrid.C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
-                    Priv.Call(grid, "CellEditable", RowOf(grid, "0001"), grid.Cols["FU_TOILET_CONTACT_INPUT2_SET_NAME_05"].Index, "0002"); // as the select button's pick
-                    grid.SetData(RowOf(grid, "0001"), "FU_TOILET_CONTACT_INPUT2_SET_NAME_05", "0002");
+                    Priv.Call(grid, "CellEditable", ProgramFixture.RowOf(grid, "0001"), grid.Cols["FU_TOILET_CONTACT_INPUT2_SET_NAME_05"].Index, "0002"); // as the select button's pick
+                    grid.SetData(ProgramFixture.RowOf(grid, "0001"), "FU_TOILET_CONTACT_INPUT2_SET_NAME_05", "0002");
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
                     m_Fx.OpenListScreen("FU_TOILET_NOTICE_1_NAME");
                     m_Fx.MainForm.m_SelLinkPanel.cmbBox1.SelectedIndex = 1;
                     grid = (C1.Win.C1FlexGrid.C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
-                    shown = Convert.ToString(grid.GetData(RowOf(grid, "0001"), "FU_TOILET_CONTACT_INPUT2_SET_NAME_01"));
+                    shown = Convert.ToString(grid.GetData(ProgramFixture.RowOf(grid, "0001"), "FU_TOILET_CONTACT_INPUT2_SET_NAME_01"));
                 });
                 Assert.Equal("Tbl0002", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_TOILET_CONTACT_INPUT2_SET")));
                 Assert.Equal("0002", shown); // the stored slots are packed, so the pick comes back in the first
