@@ -639,8 +639,10 @@ namespace SupportTool.Commons
             }
             else if (Regex.IsMatch(strKey, @"^CU_CONTACT_INPUT_\d+_DECISION_TIME$"))
             {
-                // 判定時間はミリ秒のまま持ち、単位だけを求める
-                TDataAdd(ref rTDataList, strKey + "_UNIT", GetBoundaryUnit(strValue));
+                // 判定時間は単位と画面表示値（秒単位は秒、書出し WriteBoundaryData がミリ秒に戻す）に分ける
+                string strUnit = GetBoundaryUnit(strValue);
+                TDataAdd(ref rTDataList, strKey + "_UNIT", strUnit);
+                TDataAdd(ref rTDataList, strKey, "2" == strUnit ? TryParseString(TryParseInt32(strValue) / 1000) : strValue);
             }
             else if (Regex.IsMatch(strKey, @"^CU_CONTACT_OUTPUT_\d+_OUTPUT_TIME$"))
             {
@@ -697,11 +699,17 @@ namespace SupportTool.Commons
                         }
                     }
                 }
-                TerminalBaseDataList TBData = MainDataList.TerminalBaseList.ContainsKey(strValue) ? MainDataList.TerminalBaseList[strValue] : null;
+                // DBの行は端末番号、設定ファイルの行は書出し（WriteSettingFileDetailFU）と同じ端末のアドレス
+                // （ホスト名があれば ホスト名&&&ホスト名、無ければ IPv4&&&IPv6）なので、そのアドレスの端末に戻す
+                string strNodeNo = MainDataList.TerminalBaseList.ContainsKey(strValue) ? strValue : MainDataList.TerminalBaseList.FirstOrDefault(kv =>
+                    strValue == (string.IsNullOrEmpty(TBDataListRead(kv.Value, "NE_HOST_NAME"))
+                        ? TBDataListRead(kv.Value, "NE_IPV4_SRC_ADDR") + "&&&" + TBDataListRead(kv.Value, "NE_IPV6_SRC_ADDR")
+                        : TBDataListRead(kv.Value, "NE_HOST_NAME") + "&&&" + TBDataListRead(kv.Value, "NE_HOST_NAME"))).Key;
+                TerminalBaseDataList TBData = strNodeNo != null ? MainDataList.TerminalBaseList[strNodeNo] : null;
                 if (strNo != null && TBData != null)
                 {
                     string strHostName = TBDataListRead(TBData, "NE_HOST_NAME");
-                    TDataAdd(ref rTDataList, strKey + "_NAME_" + strNo, strValue);
+                    TDataAdd(ref rTDataList, strKey + "_NAME_" + strNo, strNodeNo);
                     TDataAdd(ref rTDataList, strKey + "_IPV4_" + strNo, string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV4_SRC_ADDR") : strHostName);
                     TDataAdd(ref rTDataList, strKey + "_IPV6_" + strNo, string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV6_SRC_ADDR") : strHostName);
                 }

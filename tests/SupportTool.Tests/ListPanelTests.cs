@@ -291,5 +291,49 @@ namespace SupportTool.Tests
             Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
             Assert.Equal("1&&&2&&&2&&&", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0002", "FU_CALL_FAIL")));
         }
+
+        [Fact]
+        public void OptionInputEdgeRowIsSavedAfterANameEdit()
+        {
+            Ui.Run(() =>
+            {
+                m_Fx.OpenListScreen("CU_CONTACT_INPUT_1_NAME");
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
+                int row = ProgramFixture.RowOf(grid, "0001"); // a new IX-MV7: detection time unit 0(edge)
+                Priv.Call(grid, "CellEditable", row, "CU_CONTACT_INPUT_1_NAME", Convert.ToString(grid.GetData(row, "CU_CONTACT_INPUT_1_NAME")), "Door");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("Door", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0001", "CU_CONTACT_INPUT_1_NAME")));
+        }
+
+        [Fact]
+        public void OptionInputTimeInSecondsReadsBackAsSeconds()
+        {
+            ProgramFixture.WithDb(c =>
+            {
+                // As a save of "5 sec" stores it
+                using (var cmd = new SQLiteCommand("UPDATE Tbl0002 SET VALUE = CASE KEYNAME WHEN @time THEN '5000' ELSE '2' END WHERE KEYNAME IN (@time, @unit)", c))
+                {
+                    cmd.Parameters.AddWithValue("@time", "CU_CONTACT_INPUT_1_DECISION_TIME");
+                    cmd.Parameters.AddWithValue("@unit", "CU_CONTACT_INPUT_1_DECISION_TIME_UNIT");
+                    return cmd.ExecuteNonQuery();
+                }
+            });
+            string shown = null;
+            Ui.Run(() =>
+            {
+                m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME"); // the screen is (re)opened from another one
+                m_Fx.OpenListScreen("CU_CONTACT_INPUT_1_NAME");
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
+                int row = ProgramFixture.RowOf(grid, "0002");
+                shown = Convert.ToString(grid.GetData(row, "CU_CONTACT_INPUT_1_DECISION_TIME"));
+                Priv.Call(grid, "CellEditable", row, "CU_CONTACT_INPUT_1_NAME", Convert.ToString(grid.GetData(row, "CU_CONTACT_INPUT_1_NAME")), "Gate");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal("5", shown);
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("5000", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0002", "CU_CONTACT_INPUT_1_DECISION_TIME")));
+        }
     }
 }

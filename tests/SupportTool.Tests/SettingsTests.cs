@@ -43,13 +43,13 @@ namespace SupportTool.Tests
             Assert.Equal("0002", FileValue(path, "BI_NODE_NO"));
         }
 
-        /// <summary>Exports station 0003's setting file to a folder of its own, with one line changed.</summary>
-        private string ExportedFile(string nodeNo, string name)
+        /// <summary>Exports station <paramref name="from"/>'s setting file to a folder of its own, with one line changed.</summary>
+        private string ExportedFile(string nodeNo, string name, string from = "0003")
         {
             string src = WithDb(c =>
             {
-                SSCommon.WriteSettingFile(c, "0003", true);
-                return SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0003"], "LoadDirectory");
+                SSCommon.WriteSettingFile(c, from, true);
+                return SSCommon.TBDataListRead(MainDataList.TerminalBaseList[from], "LoadDirectory");
             });
             string dir = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "load-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -60,7 +60,7 @@ namespace SupportTool.Tests
             return dst;
         }
 
-        private string Load(string file)
+        private string Load(string file, string nodeNo = "0003")
         {
             string status = null;
             Ui.Run(() =>
@@ -68,8 +68,8 @@ namespace SupportTool.Tests
                 using (var scr = new ListSettingFileLoad { MdiParent = m_Fx.MainForm })
                 {
                     var grid = Priv.Get<C1.Win.C1FlexGrid.C1FlexGrid>(scr, "m_Grid");
-                    grid.Row = Enumerable.Range(1, grid.Rows.Count - 1).First(r => Convert.ToString(grid.GetData(r, 1)) == "0003");
-                    typeof(ListSettingFileLoad).GetField("m_SelectDevice", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(scr, "0003");
+                    grid.Row = Enumerable.Range(1, grid.Rows.Count - 1).First(r => Convert.ToString(grid.GetData(r, 1)) == nodeNo);
+                    typeof(ListSettingFileLoad).GetField("m_SelectDevice", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(scr, nodeNo);
                     typeof(ListSettingFileLoad).GetField("m_SelectRow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(scr, grid.Row);
                     Priv.SetText(scr, "txtReference", file);
                     Priv.Call(scr, "btnLoadStart_Click");
@@ -202,6 +202,29 @@ namespace SupportTool.Tests
                 });
                 Assert.Equal("Tbl0002", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_TOILET_CONTACT_INPUT2_SET")));
                 Assert.Equal("0002", shown); // the stored slots are packed, so the pick comes back in the first
+            }, "txtIxwma", "1", "txtIxspmic", "1");
+        }
+
+        [Fact]
+        public void EmergencyCallPickInALoadedSettingFileIsKept()
+        {
+            // 0001 is the IXW-MA; its Emergency Call input 1 picks the IX-SPMIC 0002, whose address the file line holds.
+            InNewSystem("EmgLoad", () =>
+            {
+                WithDb(c =>
+                {
+                    Assert.True(SSCommon.WriteSettingFileIP(c, "0002", "127.0.0.12", "255.255.255.0", "", "NE_IPV4_SRC_ADDR"));
+                    using (var cmd = new SQLiteCommand("UPDATE Tbl0001 SET VALUE = @tbl WHERE KEYNAME = @key", c)) // as the List View save stores the pick
+                    {
+                        cmd.Parameters.AddWithValue("@tbl", "Tbl0002");
+                        cmd.Parameters.AddWithValue("@key", "FU_TOILET_CONTACT_INPUT1_SET");
+                        return cmd.ExecuteNonQuery();
+                    }
+                });
+                string file = ExportedFile("0001", "Loaded", "0001");
+                Assert.Contains("FU_TOILET_CONTACT_INPUT1_SET=\"127.0.0.12&&&\"", File.ReadAllLines(file));
+                Assert.Equal(SSConstLanguage.LanguageData.StGridFin, Load(file, "0001"));
+                Assert.Equal("Tbl0002", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_TOILET_CONTACT_INPUT1_SET")));
             }, "txtIxwma", "1", "txtIxspmic", "1");
         }
     }
