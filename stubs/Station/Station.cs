@@ -11,7 +11,8 @@
 //    parser reads: sound list (0019, a list of the .wav files in the folder), image list (001D, the
 //    .png files), firmware unzip / status / update / status (0006-0009, done once the uploaded file
 //    is held), mail test (001F, an SMTP dialogue with the server of the setting file held), CSR
-//    (0020, made from the fields sent), network camera and its video profiles (000D, 0011/0027, the
+//    (0020, made from the fields sent), SIF upload / download (0013 / 0014, the SIF file of each kind
+//    the upload named, once it is held), network camera and its video profiles (000D, 0011/0027, the
 //    cameras given on the command line);
 //  - the IX-SOFT file transfer (Transmissions/IXFileTransfer.cs, TLS with a self-signed certificate
 //    made at start) on TCP_FILE_TRANSPORT_PORT_NUMBER: files put are stored in the station's folder
@@ -67,6 +68,7 @@ namespace Station
         public string Name = string.Empty;
         public string Firmware;
         public string SettingFile;
+        public readonly Dictionary<byte, string> SifFiles = new Dictionary<byte, string>();
         public string Unzipped;
         public bool Updated;
 
@@ -417,6 +419,30 @@ namespace Station
                     Func<int, int> field = i => (request[HEADER + i * 4 + 2] << 8) | request[HEADER + i * 4 + 3];
                     Log(string.Format("  set time {0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}",
                         field(5) + 1900, field(4), field(3), field(2), field(1), field(0)));
+                    break;
+                case 0x0013: // SIFUpload: kind, file name; the file must have been put
+                    string sif = Path.GetFileName(Text(request, HEADER + 1, 64));
+                    bool put = File.Exists(Path.Combine(unit.Folder, sif));
+                    Log("  SIF kind " + request[HEADER] + " [" + sif + "] " + (put ? "taken" : "not found"));
+                    if (put)
+                    {
+                        unit.SifFiles[request[HEADER]] = sif;
+                    }
+                    else
+                    {
+                        reply[3] = 1;
+                    }
+                    break;
+                case 0x0014: // SIFDownload: kind; name of the SIF file of that kind held
+                    string sifHeld;
+                    if (!unit.SifFiles.TryGetValue(request[HEADER], out sifHeld))
+                    {
+                        Log("  no SIF file of kind " + request[HEADER]);
+                        reply[3] = 1;
+                        break;
+                    }
+                    Log("  SIF file [" + sifHeld + "]");
+                    PutText(reply, 8, 64, sifHeld);
                     break;
                 case 0x0019: // SoundFileListDownload: a list "number,name,size" of the sound files held (gzip)
                     string[] sounds = Directory.GetFiles(unit.Folder, "*.wav").OrderBy(f => f, StringComparer.Ordinal).ToArray();

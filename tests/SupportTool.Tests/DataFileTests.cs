@@ -114,5 +114,36 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void IxBaOldFormatSettingFileWithoutVer2LinesIsConvertedOnLoad()
+        {
+            m_Fx.CreateSystem("BaOld", "txtIxba", "1");
+            try
+            {
+                string written = WithDb(c =>
+                {
+                    SSCommon.WriteSettingFile(c, "0001", true);
+                    return SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0001"], "LoadDirectory").Replace('\\', '/');
+                });
+                // An old-format file: no version 2 lines, the time zone and unlock sound by name, a time display before 6.
+                var old = new[] { "BI_TIMEZONE=\"UTC+09:00\"", "FU_UNLOCK_SOUND=\"Tone 5\"", "DS_TIME_DISPLAY=\"0\"" };
+                string file = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "old_" + Path.GetFileName(written));
+                File.WriteAllLines(file, File.ReadAllLines(written).Where(l => !l.Split('=')[0].EndsWith("_VER2"))
+                    .Select(l => old.FirstOrDefault(o => o.Split('=')[0] == l.Split('=')[0]) ?? l));
+                Ui.Run(() =>
+                {
+                    using (var scr = new ListSettingFileLoad { MdiParent = m_Fx.MainForm })
+                    {
+                        Priv.SetText(scr, "txtReference", file);
+                        Priv.Call(scr, "btnLoadStart_Click");
+                    }
+                });
+                Assert.Equal(new[] { MessageCommon.MsgConfFileLoad }, Ui.Boxes);
+                Assert.Equal(new[] { "78", "6", "5" }, WithDb(c => new[] { "BI_TIMEZONE_VER2", "DS_TIME_DISPLAY", "FU_UNLOCK_SOUND_VER2" }
+                    .Select(k => SSCommon.DBDataRead(c, "0001", k)).ToArray()));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
