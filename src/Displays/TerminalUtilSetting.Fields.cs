@@ -158,7 +158,7 @@ namespace SupportTool.Displays
 		#region 初期化
 		/// <summary>
 		/// Builds the key sets: entry 0 is the IX terminal 1, the others are the NewIX numbers 1 to 6
-		/// (input) and 1 to 10 (output); the last output entry is the IX terminal 2.
+		/// (input) and 1 to 10 (output); the last output entry (IX models other than interphones) is the IX terminal 1 too.
 		/// </summary>
 		private void InitializeTermKeyNameList()
 		{
@@ -174,7 +174,7 @@ namespace SupportTool.Displays
 			for (int i = 0; i < m_OutputTermKeyNameList.Length; i++)
 			{
 				bool ix = (0 == i || (int)OutputTermNumber.Number1_IX_2 == i);
-				string k = "CU_CONTACT_OUTPUT_" + (ix ? (0 == i ? 1 : 2) : i) + "_";
+				string k = "CU_CONTACT_OUTPUT_" + (ix ? 1 : i) + "_";
 				string a = k + "ALARM_";
 				string f = k + "FLASHLIGHT_";
 				m_OutputTermKeyNameList[i] = new OutputTermKeyName(k + "NAME", k + (ix ? "USAGE" : "USAGE_VER3"),

@@ -308,5 +308,27 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void OptionInputSaveOfANewIxDaKeepsItsRelayOutputDoorRelease()
+        {
+            m_Fx.CreateSystem("IxDaOut", "txtIxda", "1"); // the wizard sets relay output 1 to door release
+            try
+            {
+                string no = MainDataList.TerminalBaseList.Keys.Single();
+                Ui.Run(() =>
+                {
+                    var cu = Open(no, () => new TerminalUtilSetting("CU"));
+                    Assert.True(cu.m_Output.rbUnlockKeyInput.Checked);
+                    Priv.Get<InputTerminal>(cu, "m_Input").rbBreak.Checked = true; // only the input polarity
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.Equal(new[] { "2" }, Rows(no, "CU_CONTACT_INPUT_1_PORARITY"));
+                Assert.Equal(new[] { "1" }, Rows(no, "CU_CONTACT_OUTPUT_1_USAGE"));
+                Assert.Equal("1", Rows(no, "FU_CONTACT_OUTPUT_1").Single().Split(new[] { "&&&" }, StringSplitOptions.None)[1]);
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
