@@ -297,12 +297,16 @@ namespace SupportTool.Displays
         /// <returns>成功したとき true</returns>
         private static bool Exchange(SQLiteConnection SqlConn, string strNo, string strMac, string[] strSearched)
         {
+            // DHCP の端末の応答のアドレスは送るファイルのため先に DB へ書くので、失敗したら元の値に戻す
+            TerminalDataList before = null;
+            SSCommon.SettingDataInit(ref before);
+            SSCommon.IsDBDataAllRead(SqlConn, strNo, ref before, false, null);
             if (!SendNetworkSetting(SqlConn, strNo, strMac, strSearched))
             {
                 return false;
             }
 
-            // 送る設定ファイルは交換先の MAC で作る(DB と関連付け一覧へは反映の成功後に書く)
+            // 送る設定ファイルは交換先の MAC で作る(MAC は DB と関連付け一覧へ反映の成功後に書く)
             TerminalBaseDataList tBaseData = MainDataList.TerminalBaseList[strNo];
             string strOldMac = SSCommon.TBDataListRead(tBaseData, "BI_ASSOCIATION_KEY");
             tBaseData.TerminalData["BI_ASSOCIATION_KEY"] = strMac;
@@ -320,6 +324,9 @@ namespace SupportTool.Displays
                 || !SendSettingUpdate(strNo, strFileName, strIPAddress, tBaseData))
             {
                 tBaseData.TerminalData["BI_ASSOCIATION_KEY"] = strOldMac;
+                tBaseData.TerminalData["NE_IPV4_SRC_ADDR"] = SSCommon.TDataListRead(before, "NE_IPV4_SRC_ADDR");
+                tBaseData.TerminalData["NE_IPV6_SRC_ADDR"] = SSCommon.TDataListRead(before, "NE_IPV6_SRC_ADDR");
+                SSCommon.ReadWriteSettingFile(SqlConn, strNo, before, tBaseData, new List<string> { "BI", "NE" }, false);
                 return false;
             }
 
