@@ -5,6 +5,7 @@ using System.Linq;
 using C1.Win.C1FlexGrid;
 using SupportTool.Commons;
 using SupportTool.ConfigFiles;
+using SupportTool.Controls;
 using SupportTool.Dialogs;
 using SupportTool.Displays;
 using SupportTool.Sql;
@@ -157,6 +158,70 @@ namespace SupportTool.Tests
                 Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
             }
             finally { m_Fx.LoadSystem(SystemName); }
+        }
+
+        [Fact]
+        public void AbsentTransferDestinationPickedWithTheButtonIsSaved()
+        {
+            // A destination is one once it has its address (as the IP allocation gives it).
+            var target = MainDataList.TerminalBaseList["0002"].TerminalData;
+            string address = target["NE_IPV4_SRC_ADDR"];
+            target["NE_IPV4_SRC_ADDR"] = "127.0.0.12";
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var grid = (SystemConfigGrid)m_Fx.OpenListScreen("TS_ABSENCE_TRANSFER").Controls["gdSysConf"];
+                    int row = ProgramFixture.RowOf(grid, "0001"), col = grid.Cols["TS_ABSENCE_TRANSFER_DST_NODE_NO_BTN"].Index;
+                    Priv.Call(grid, "CellEditable", row, grid.Cols["TS_ABSENCE_TRANSFER"].Index, "1");
+                    grid.SetData(row, "TS_ABSENCE_TRANSFER", "1");
+                    var pick = new System.Windows.Forms.Timer { Interval = 100 }; // Select Stations: 0002, OK
+                    pick.Tick += (s, e) =>
+                    {
+                        var dlg = System.Windows.Forms.Application.OpenForms.OfType<TerminalSelect>().FirstOrDefault(f => f.Visible);
+                        if (dlg == null) return;
+                        pick.Stop();
+                        Priv.Get<System.Windows.Forms.ListView>(dlg, "lvList").Items["0002"].Checked = true;
+                        Priv.Call(dlg, "btnOK_Click");
+                    };
+                    pick.Start();
+                    grid.Select(row, col);
+                    var at = Enumerable.Range(0, grid.ClientSize.Width * grid.ClientSize.Height / 16).Select(i => new System.Drawing.Point(i * 4 % grid.ClientSize.Width, i * 4 / grid.ClientSize.Width * 4))
+                        .First(pt => { var ht = grid.HitTest(pt.X, pt.Y); return ht.Row == row && ht.Column == col; });
+                    Priv.Call(grid, "SystemConfigGrid_MouseClick", grid, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, at.X + 2, at.Y + 2, 0));
+                    pick.Dispose();
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+            }
+            finally { target["NE_IPV4_SRC_ADDR"] = address; }
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("Tbl0002", WithDb(c => SSCommon.DBDataRead(c, "0001", "TS_ABSENCE_TRANSFER_DST_NODE_NO_VER3")));
+        }
+
+        [Fact]
+        public void RelayOutputUsagePickStoresTheCodeStationViewShowsUnderThatName()
+        {
+            Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var grid = ((ListContactOutput)m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME")).gdBase;
+                int row = ProgramFixture.RowOf(grid, "0003"), col = grid.Cols["CU_CONTACT_OUTPUT_1_USAGE_VER3"].Index; // the IX-DV
+                var map = grid.GetCellRange(row, col).StyleDisplay.DataMap;
+                object code = map.Keys.Cast<object>().First(k => Convert.ToString(map[k]) == "Flashing Light");
+                Priv.Call(grid, "CellEditable", row, col, Convert.ToString(code));
+                grid.SetData(row, col, code);
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                // Edit > Station View, station 0003, Relay Output
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), EventArgs.Empty);
+                Priv.Get<System.Windows.Forms.ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = "0003";
+                Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
+                var output = Priv.Get<OutputTerminal>(m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME"), "m_Output");
+                shown = new[] { output.rbFunctionNone, output.rbTransferOutput, output.rbPagingAmpControl, output.rbUnlockKeyInput,
+                    output.rbRevolvingLight, output.rbToiletIndicator, output.rbContactOutputChange }.Single(r => r.Checked).Text;
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), EventArgs.Empty);
+            });
+            Assert.Equal("Flashing Light", shown);
         }
 
         private static string Cell<T>(Func<SQLiteConnection, T> open, string nodeNo, string col, Action<T, C1FlexGridBase, int, SQLiteConnection> edit = null)

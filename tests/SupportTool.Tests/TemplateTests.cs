@@ -143,6 +143,49 @@ namespace SupportTool.Tests
             Assert.True(wrong.Count == 0, string.Join("\n", wrong));
         }
 
+        [Fact]
+        public void NewIxSpmicFunctionSavePasses()
+        {
+            m_Fx.CopySystem("Spm01");
+            Select("Spm01");
+            try
+            {
+                ProgramFixture.WithDb(c => Ui.Run(() => // added as the setup wizard does, on its open database
+                {
+                    using (var dlg = new TerminalAddExtensions(false))
+                    {
+                        var h = dlg.Handle;
+                        Priv.Get<ComboBox>(dlg, "cmbDeviceType").SelectedItem = "IX-SPMIC";
+                        Priv.SetText(dlg, "txtNumber", "1");
+                        Priv.Call(dlg, "btnAdd_Click");
+                        Priv.Call(dlg, "btnExe_Click");
+                    }
+                    return 0;
+                }));
+                Select("Spm01"); // reopened, as after a restart
+                string no = MainDataList.TerminalBaseList.Keys.Single(k => MainDataList.DeviceTypes[MainDataList.TerminalBaseList[k].TerminalData["BI_DEVICE_TYPE"]].KeyName == "IX-SPMIC");
+                System.Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
+                Ui.Run(() =>
+                {
+                    // Edit > Station View, the new IX-SPMIC, Function Settings > E-mail: a server name alone, saved
+                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), System.EventArgs.Empty);
+                    Priv.Get<ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = no;
+                    Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
+                    Control scr = m_Fx.OpenListScreen("FU_SMTP_SERVER_NAME");
+                    All(scr).OfType<BaseTextBox>().First(t => t.KeyName == "FU_SMTP_SERVER_NAME").Text = "mail.example.com";
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), System.EventArgs.Empty);
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            }
+            finally
+            {
+                Select(ProgramFixture.SystemName);
+            }
+        }
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
         /// <summary>A station's settings as the program reads them from the db.</summary>
         private static Dictionary<string, string> Read(string no)
         {
