@@ -22,6 +22,19 @@ namespace SupportTool.Tests
         private readonly ProgramFixture m_Fx;
         public ListPanelTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
 
+        /// <summary>Stores key/value pairs in a station's table, as a save of those values leaves them.</summary>
+        private static void Store(string nodeNo, params string[] keyValues) => ProgramFixture.WithDb(c =>
+        {
+            for (int i = 0; i < keyValues.Length; i += 2)
+                using (var cmd = new SQLiteCommand("UPDATE Tbl" + nodeNo + " SET VALUE = @value WHERE KEYNAME = @key", c))
+                {
+                    cmd.Parameters.AddWithValue("@key", keyValues[i]);
+                    cmd.Parameters.AddWithValue("@value", keyValues[i + 1]);
+                    cmd.ExecuteNonQuery();
+                }
+            return 0;
+        });
+
         /// <summary>Opens a list screen with its panel as the menus do, runs <paramref name="act"/>, then closes it.</summary>
         private void OnScreen(Func<SQLiteConnection, ChildDisplay> screen, SSConst.MainPanel mode, Action<Parent> act)
         {
@@ -251,18 +264,8 @@ namespace SupportTool.Tests
         [Fact]
         public void ScreenModeSaveOfAStationHoldingAReceiptImageIsSaved()
         {
-            ProgramFixture.WithDb(c =>
-            {
-                // As a save stores a picked image: its bare file name and the delete flag, on the reception screen
-                using (var cmd = new SQLiteCommand("UPDATE Tbl0001 SET VALUE = CASE KEYNAME WHEN @img THEN @file ELSE @mode END WHERE KEYNAME IN (@img, @scr)", c))
-                {
-                    cmd.Parameters.AddWithValue("@img", "FU_RECEIPT_IMAGE1");
-                    cmd.Parameters.AddWithValue("@file", "logo.png&&&1");
-                    cmd.Parameters.AddWithValue("@scr", "FU_SCREEN_MODE");
-                    cmd.Parameters.AddWithValue("@mode", "2");
-                    return cmd.ExecuteNonQuery();
-                }
-            });
+            // As a save stores a picked image: its bare file name and the delete flag, on the reception screen
+            Store("0001", "FU_RECEIPT_IMAGE1", "logo.png&&&1", "FU_SCREEN_MODE", "2");
             Ui.Run(() =>
             {
                 m_Fx.OpenListScreen("FU_SCREEN_MODE");
@@ -310,16 +313,7 @@ namespace SupportTool.Tests
         [Fact]
         public void OptionInputTimeInSecondsReadsBackAsSeconds()
         {
-            ProgramFixture.WithDb(c =>
-            {
-                // As a save of "5 sec" stores it
-                using (var cmd = new SQLiteCommand("UPDATE Tbl0002 SET VALUE = CASE KEYNAME WHEN @time THEN '5000' ELSE '2' END WHERE KEYNAME IN (@time, @unit)", c))
-                {
-                    cmd.Parameters.AddWithValue("@time", "CU_CONTACT_INPUT_1_DECISION_TIME");
-                    cmd.Parameters.AddWithValue("@unit", "CU_CONTACT_INPUT_1_DECISION_TIME_UNIT");
-                    return cmd.ExecuteNonQuery();
-                }
-            });
+            Store("0002", "CU_CONTACT_INPUT_1_DECISION_TIME", "5000", "CU_CONTACT_INPUT_1_DECISION_TIME_UNIT", "2"); // as a save of "5 sec" stores it
             string shown = null;
             Ui.Run(() =>
             {
