@@ -231,7 +231,8 @@ namespace SupportTool.Dialogs
                             strValue = MainDataList.SystemData.AutoUnlockSet ? "1" : strValue;
                             break;
                         case "CU_CONTACT_OUTPUT_1_USAGE_VER3":
-                            strValue = (MainDataList.SystemData.AutoUnlockSet && "IX-SPMIC" != strKind && "IXW-MA" != strKind) ? "4" : strValue;
+                            // IX端末はIXの用途コード(解錠=1)
+                            strValue = (MainDataList.SystemData.AutoUnlockSet && "IX-SPMIC" != strKind && "IXW-MA" != strKind) ? (Device.IsIxTerminal(strKind) ? "1" : "4") : strValue;
                             break;
                         case "FU_CONTACT_OUTPUT_1":
                             if (MainDataList.SystemData.AutoUnlockSet)

@@ -201,27 +201,41 @@ namespace SupportTool.Tests
         [Fact]
         public void RelayOutputUsagePickStoresTheCodeStationViewShowsUnderThatName()
         {
+            Assert.Equal("Flashing Light", PickUsageInListViewShowStationView("0003", "Flashing Light")); // the IX-DV
+        }
+
+        [Fact]
+        public void IxDaRelayOutputUsagePickStoresTheCodeStationViewShowsUnderThatName()
+        {
+            m_Fx.CreateSystem("IxDaUse", "txtIxda", "1"); // an IX row takes the IX usage codes
+            try { Assert.Equal("Paging Amplifier Control Output", PickUsageInListViewShowStationView(MainDataList.TerminalBaseList.Keys.Single(), "Paging Amplifier Control Output")); }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
+        /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
+        private string PickUsageInListViewShowStationView(string no, string name)
+        {
             Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
             string shown = null;
             Ui.Run(() =>
             {
                 var grid = ((ListContactOutput)m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME")).gdBase;
-                int row = ProgramFixture.RowOf(grid, "0003"), col = grid.Cols["CU_CONTACT_OUTPUT_1_USAGE_VER3"].Index; // the IX-DV
+                int row = ProgramFixture.RowOf(grid, no), col = grid.Cols["CU_CONTACT_OUTPUT_1_USAGE_VER3"].Index;
                 var map = grid.GetCellRange(row, col).StyleDisplay.DataMap;
-                object code = map.Keys.Cast<object>().First(k => Convert.ToString(map[k]) == "Flashing Light");
+                object code = map.Keys.Cast<object>().First(k => Convert.ToString(map[k]) == name);
                 Priv.Call(grid, "CellEditable", row, col, Convert.ToString(code));
                 grid.SetData(row, col, code);
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
-                // Edit > Station View, station 0003, Relay Output
+                // Edit > Station View, the station, Relay Output
                 Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), EventArgs.Empty);
-                Priv.Get<System.Windows.Forms.ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = "0003";
+                Priv.Get<System.Windows.Forms.ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = no;
                 Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
                 var output = Priv.Get<OutputTerminal>(m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME"), "m_Output");
                 shown = new[] { output.rbFunctionNone, output.rbTransferOutput, output.rbPagingAmpControl, output.rbUnlockKeyInput,
-                    output.rbRevolvingLight, output.rbToiletIndicator, output.rbContactOutputChange }.Single(r => r.Checked).Text;
+                    output.rbRevolvingLight, output.rbToiletIndicator, output.rbContactOutputChange, output.rbCallingOutput }.Single(r => r.Checked).Text;
                 Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), EventArgs.Empty);
             });
-            Assert.Equal("Flashing Light", shown);
+            return shown;
         }
 
         private static string Cell<T>(Func<SQLiteConnection, T> open, string nodeNo, string col, Action<T, C1FlexGridBase, int, SQLiteConnection> edit = null)
