@@ -1448,7 +1448,7 @@ namespace SupportTool.Dialogs
 						case "CU_CONTACT_OUTPUT_1_USAGE_VER3":
 							if (MainDataList.SystemData.AutoUnlockSet && "IX-SPMIC" != strKind && "IXW-MA" != strKind)
 							{
-								insertList.Add(SSCommon.CreateFileFormatLine(strTable, strKey, "4"));
+								insertList.Add(SSCommon.CreateFileFormatLine(strTable, strKey, Device.IsIxTerminal(strKind) ? "1" : "4"));
 							}
 							else
 							{
