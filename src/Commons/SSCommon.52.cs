@@ -656,25 +656,27 @@ namespace SupportTool.Commons
             }
             else if ("FU_TOILET_CONNECTED" == strKey)
             {
-                // DBの行は チャンネル&&&端末（設定ファイルの行は チャンネル&&&IPv4&&&IPv6）
+                // DBの行は チャンネル&&&端末、設定ファイルの行は チャンネル&&&端末のアドレス（GetPickedNodeNo）
                 TDataAdd(ref rTDataList, "FU_TOILET_CONNECTED_CHANNEL", GetArrayItem(parts, 0));
-                if (2 == parts.Count)
+                if (1 < parts.Count)
                 {
-                    TDataAdd(ref rTDataList, "FU_TOILET_CONNECTED_TERM", parts[1]);
+                    AddPickedNode(ref rTDataList, GetPickedNodeNo(string.Join("&&&", parts.Skip(1))), "FU_TOILET_CONNECTED_TERM", "FU_TOILET_CONNECTED_IPV4", "FU_TOILET_CONNECTED_IPV6");
                 }
             }
             else if ("FU_TOILET_DISPLAY_SET1" == strKey && 0 < strValue.Length)
             {
-                // 空でない枠が1行ずつ 出力番号&&&端末 で書かれる（WriteSettingFileDetailFU）ので、空いた枠に順に入れる
+                // 空でない枠が1行ずつ 出力番号&&&端末（設定ファイルは 出力番号&&&端末のアドレス）で書かれる
+                // （WriteSettingFileDetailFU）ので、空いた枠に順に入れる
                 TerminalDataList TDataList = rTDataList;
                 string strNo = new[] { "01", "02", "03" }.FirstOrDefault(s => string.IsNullOrEmpty(TDataListRead(TDataList, "FU_TOILET_DISPLAY_SET1_OUTPUT_NO_" + s))
                     && string.IsNullOrEmpty(TDataListRead(TDataList, "FU_TOILET_DISPLAY_SET1_TERM_" + s)));
                 if (strNo != null)
                 {
                     TDataAdd(ref rTDataList, "FU_TOILET_DISPLAY_SET1_OUTPUT_NO_" + strNo, GetArrayItem(parts, 0));
-                    if (2 == parts.Count)
+                    if (1 < parts.Count)
                     {
-                        TDataAdd(ref rTDataList, "FU_TOILET_DISPLAY_SET1_TERM_" + strNo, parts[1]);
+                        AddPickedNode(ref rTDataList, GetPickedNodeNo(string.Join("&&&", parts.Skip(1))), "FU_TOILET_DISPLAY_SET1_TERM_" + strNo,
+                            "FU_TOILET_DISPLAY_SET1_IPV4_" + strNo, "FU_TOILET_DISPLAY_SET1_IPV6_" + strNo);
                     }
                 }
             }
@@ -699,20 +701,18 @@ namespace SupportTool.Commons
                         }
                     }
                 }
-                // DBの行は端末番号、設定ファイルの行は書出し（WriteSettingFileDetailFU）と同じ端末のアドレス
-                // （ホスト名があれば ホスト名&&&ホスト名、無ければ IPv4&&&IPv6）なので、そのアドレスの端末に戻す
-                string strNodeNo = MainDataList.TerminalBaseList.ContainsKey(strValue) ? strValue : MainDataList.TerminalBaseList.FirstOrDefault(kv =>
-                    strValue == (string.IsNullOrEmpty(TBDataListRead(kv.Value, "NE_HOST_NAME"))
-                        ? TBDataListRead(kv.Value, "NE_IPV4_SRC_ADDR") + "&&&" + TBDataListRead(kv.Value, "NE_IPV6_SRC_ADDR")
-                        : TBDataListRead(kv.Value, "NE_HOST_NAME") + "&&&" + TBDataListRead(kv.Value, "NE_HOST_NAME"))).Key;
-                TerminalBaseDataList TBData = strNodeNo != null ? MainDataList.TerminalBaseList[strNodeNo] : null;
-                if (strNo != null && TBData != null)
+                // DBの行は端末番号、設定ファイルの行は端末のアドレス（GetPickedNodeNo）
+                string strNodeNo = GetPickedNodeNo(strValue);
+                if (strNo != null && strNodeNo != null)
                 {
-                    string strHostName = TBDataListRead(TBData, "NE_HOST_NAME");
-                    TDataAdd(ref rTDataList, strKey + "_NAME_" + strNo, strNodeNo);
-                    TDataAdd(ref rTDataList, strKey + "_IPV4_" + strNo, string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV4_SRC_ADDR") : strHostName);
-                    TDataAdd(ref rTDataList, strKey + "_IPV6_" + strNo, string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV6_SRC_ADDR") : strHostName);
+                    AddPickedNode(ref rTDataList, strNodeNo, strKey + "_NAME_" + strNo, strKey + "_IPV4_" + strNo, strKey + "_IPV6_" + strNo);
                 }
+            }
+            else if ((match = Regex.Match(strKey, @"^FU_TOILET_NOTICE_(\d)_SET$")).Success)
+            {
+                // DBの行は端末番号、設定ファイルの行は端末のアドレス（GetPickedNodeNo）。画面と保存（IsSaveTerminalList）は
+                // FU_TOILET_NOTICE_n_NAME と _SET_IPV4・_SET_IPV6 で扱うので、選んでいなくても空で用意する
+                AddPickedNode(ref rTDataList, GetPickedNodeNo(strValue), "FU_TOILET_NOTICE_" + match.Groups[1].Value + "_NAME", strKey + "_IPV4", strKey + "_IPV6");
             }
             else if (StructCommon.FU_LOCATION_MESSAGE == strKey)
             {
@@ -749,6 +749,39 @@ namespace SupportTool.Commons
                     TDataAdd(ref rTDataList, strKey + "_" + items[i], GetArrayItem(parts, i));
                 }
             }
+        }
+
+        /// <summary>
+        /// 選んだ端末の値を端末番号に戻す。DBの行は端末番号、設定ファイルの行は書出し（WriteSettingFileDetailFU）と同じ
+        /// 端末のアドレス（ホスト名があれば ホスト名&&&ホスト名、無ければ IPv4&&&IPv6）
+        /// </summary>
+        /// <returns>該当する端末が無い時（値が空の時を含む）は null</returns>
+        private static string GetPickedNodeNo(string strValue)
+        {
+            if (string.IsNullOrEmpty(strValue.Replace("&&&", string.Empty)))
+            {
+                return null;
+            }
+            return MainDataList.TerminalBaseList.ContainsKey(strValue) ? strValue
+                : MainDataList.TerminalBaseList.FirstOrDefault(kv => strValue == GetPickedNodeAddress(kv.Value)).Key;
+        }
+
+        private static string GetPickedNodeAddress(TerminalBaseDataList TBData)
+        {
+            string strHostName = TBDataListRead(TBData, "NE_HOST_NAME");
+            return string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV4_SRC_ADDR") + "&&&" + TBDataListRead(TBData, "NE_IPV6_SRC_ADDR") : strHostName + "&&&" + strHostName;
+        }
+
+        /// <summary>
+        /// 選んだ端末を端末キーに、IPv4・IPv6 キーには保存時（IsSaveTerminalList）と同じく端末のホスト名かIPアドレスを入れる
+        /// （端末が null の時は全て空）
+        /// </summary>
+        private static void AddPickedNode(ref TerminalDataList rTDataList, string strNodeNo, string strNodeKey, string strIPv4Key, string strIPv6Key)
+        {
+            List<string> addr = SubStringData(strNodeNo != null ? GetPickedNodeAddress(MainDataList.TerminalBaseList[strNodeNo]) : string.Empty);
+            TDataAdd(ref rTDataList, strNodeKey, strNodeNo ?? string.Empty);
+            TDataAdd(ref rTDataList, strIPv4Key, GetArrayItem(addr, 0));
+            TDataAdd(ref rTDataList, strIPv6Key, GetArrayItem(addr, 1));
         }
 
         /// <summary>

@@ -227,5 +227,31 @@ namespace SupportTool.Tests
                 Assert.Equal("Tbl0002", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_TOILET_CONTACT_INPUT1_SET")));
             }, "txtIxwma", "1", "txtIxspmic", "1");
         }
+
+        [Fact]
+        public void EmergencyCallStationPicksInLoadedSettingFilesAreKept()
+        {
+            // 0001 is the IXW-MA (notice destination: the IX-SPMIC 0002), 0002 the IX-SPMIC (linked station and indicator: 0001).
+            InNewSystem("EmgPicks", () =>
+            {
+                var picks = new[] { new[] { "0001", "FU_TOILET_NOTICE_2_SET", "Tbl0002" }, new[] { "0002", "FU_TOILET_CONNECTED", "2&&&Tbl0001" }, new[] { "0002", "FU_TOILET_DISPLAY_SET1", "3&&&Tbl0001" } };
+                WithDb(c =>
+                {
+                    Assert.True(SSCommon.WriteSettingFileIP(c, "0001", "127.0.0.11", "255.255.255.0", "", "NE_IPV4_SRC_ADDR"));
+                    Assert.True(SSCommon.WriteSettingFileIP(c, "0002", "127.0.0.12", "255.255.255.0", "", "NE_IPV4_SRC_ADDR"));
+                    foreach (var p in picks) // as a save stores the picks
+                        using (var cmd = new SQLiteCommand("UPDATE " + SSCommon.DBGetTable(c, p[0]) + " SET VALUE = @v WHERE KEYNAME = @key", c))
+                        {
+                            cmd.Parameters.AddWithValue("@v", p[2]);
+                            cmd.Parameters.AddWithValue("@key", p[1]);
+                            cmd.ExecuteNonQuery();
+                        }
+                    return 0;
+                });
+                foreach (var no in new[] { "0001", "0002" })
+                    Assert.Equal(SSConstLanguage.LanguageData.StGridFin, Load(ExportedFile(no, "Loaded", no), no));
+                Assert.Equal(picks.Select(p => p[2]), picks.Select(p => WithDb(c => SSCommon.DBDataRead(c, p[0], p[1]))));
+            }, "txtIxwma", "1", "txtIxspmic", "1");
+        }
     }
 }
