@@ -269,6 +269,7 @@ namespace SupportTool.Commons
             "FU_TROUBLE_SUPERVISION_ABNORMAL_6", "FU_TROUBLE_SUPERVISION_ABNORMAL_7", "FU_TROUBLE_SUPERVISION_ABNORMAL_8",
             "FU_TROUBLE_SUPERVISION_ABNORMAL_9", "FU_TROUBLE_SUPERVISION_ABNORMAL_10", "FU_TROUBLE_SUPERVISION_ABNORMAL_SUBJECT",
             "FU_PERIODIC_SEND_LOG_SUBJECT",
+            "FU_TOILET_NOTICE_1_NAME", "FU_TOILET_NOTICE_2_NAME", "FU_TOILET_NOTICE_3_NAME",
             "FU_TOILET_NOTICE_1_SELECT", "FU_TOILET_NOTICE_2_SELECT", "FU_TOILET_NOTICE_3_SELECT",
             "FU_TOILET_CONNECTED_TERM_SEL",
             "FU_RECEIPT_GREETING_SPACE_TEXT_BTN",
@@ -434,8 +435,7 @@ namespace SupportTool.Commons
             "ME_FORMAT", "ME_SYSLOG");
 
         // 一覧画面の各区分は、区分内の項目がノード内のどこにあっても表示できるよう、ノードのキー全体を範囲とする
-        // 非常呼出の区分 FU_TOILET_NOTICE_1_NAME は、ノードの書込みでDBの行が消えないよう KEY_DATA_FU に入れず区分にだけ加える
-        public static readonly ReadOnlyCollection<string> aryFUKeyNodeName = Keys(KEY_DATA_FU.Concat(new[] { "FU_TOILET_NOTICE_1_NAME" }).ToArray());
+        public static readonly ReadOnlyCollection<string> aryFUKeyNodeName = KEY_DATA_FU;
         public static readonly ReadOnlyCollection<string> aryFUKeyStartList = Keys(Enumerable.Repeat(KEY_DATA_FU[0], aryFUKeyNodeName.Count).ToArray());
         public static readonly ReadOnlyCollection<string> aryFUKeyEndList = Keys(Enumerable.Repeat(KEY_DATA_FU[KEY_DATA_FU.Count - 1], aryFUKeyNodeName.Count).ToArray());
         public static readonly ReadOnlyCollection<string> aryDSKeyNodeName = KEY_DATA_DS;

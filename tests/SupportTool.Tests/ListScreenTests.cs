@@ -161,6 +161,36 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void EmergencyCallNoticePickIsShownAndKeptByAnotherCellsSave()
+        {
+            m_Fx.CreateSystem("EmgNotice", "txtIxwma", "1", "txtIxspmic", "1"); // 0001 the IXW-MA, its notice 1 the IX-SPMIC 0002
+            try
+            {
+                WithDb(c =>
+                {
+                    Assert.True(SSCommon.WriteSettingFileIP(c, "0002", "127.0.0.12", "255.255.255.0", "", "NE_IPV4_SRC_ADDR"));
+                    using (var cmd = new SQLiteCommand("UPDATE Tbl0001 SET VALUE = 'Tbl0002' WHERE KEYNAME = 'FU_TOILET_NOTICE_1_SET'", c))
+                        return cmd.ExecuteNonQuery();
+                });
+                m_Fx.LoadSystem("EmgNotice");
+                string shown = null;
+                Ui.Run(() =>
+                {
+                    var grid = (C1FlexGridBase)m_Fx.OpenListScreen("FU_TOILET_NOTICE_1_NAME").Controls["gdSysConf"];
+                    int row = ProgramFixture.RowOf(grid, "0001"), col = grid.Cols["FU_TOILET_NOTICE_2_NAME"].Index;
+                    shown = Convert.ToString(grid.GetData(row, "FU_TOILET_NOTICE_1_NAME"));
+                    Priv.Call(grid, "CellEditable", row, col, "0002"); // another cell of the row: notice 2, as its select button's pick
+                    grid.SetData(row, col, "0002");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal("Tbl0002", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_TOILET_NOTICE_1_SET")));
+                Assert.Equal("0002", shown);
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
+        [Fact]
         public void AbsentTransferDestinationPickedWithTheButtonIsSaved()
         {
             // A destination is one once it has its address (as the IP allocation gives it).
