@@ -753,23 +753,18 @@ namespace SupportTool.Commons
 
         /// <summary>
         /// 選んだ端末の値を端末番号に戻す。DBの行は端末番号、設定ファイルの行は書出し（WriteSettingFileDetailFU）と同じ
-        /// 端末のアドレス（ホスト名があれば ホスト名&&&ホスト名、無ければ IPv4&&&IPv6）
+        /// 端末のアドレス（ホスト名があれば ホスト名&&&ホスト名、無ければ IPv4&&&IPv6）で、画面の保存と同じ GetTerminalNodeNo で戻す
         /// </summary>
         /// <returns>該当する端末が無い時（値が空の時を含む）は null</returns>
         private static string GetPickedNodeNo(string strValue)
         {
-            if (string.IsNullOrEmpty(strValue.Replace("&&&", string.Empty)))
+            if (MainDataList.TerminalBaseList.ContainsKey(strValue))
             {
-                return null;
+                return strValue;
             }
-            return MainDataList.TerminalBaseList.ContainsKey(strValue) ? strValue
-                : MainDataList.TerminalBaseList.FirstOrDefault(kv => strValue == GetPickedNodeAddress(kv.Value)).Key;
-        }
-
-        private static string GetPickedNodeAddress(TerminalBaseDataList TBData)
-        {
-            string strHostName = TBDataListRead(TBData, "NE_HOST_NAME");
-            return string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV4_SRC_ADDR") + "&&&" + TBDataListRead(TBData, "NE_IPV6_SRC_ADDR") : strHostName + "&&&" + strHostName;
+            List<string> addr = SubStringData(strValue);
+            string strNodeNo = GetTerminalNodeNo(GetArrayItem(addr, 0), GetArrayItem(addr, 1));
+            return string.IsNullOrEmpty(strNodeNo) ? null : strNodeNo;
         }
 
         /// <summary>
@@ -778,10 +773,11 @@ namespace SupportTool.Commons
         /// </summary>
         private static void AddPickedNode(ref TerminalDataList rTDataList, string strNodeNo, string strNodeKey, string strIPv4Key, string strIPv6Key)
         {
-            List<string> addr = SubStringData(strNodeNo != null ? GetPickedNodeAddress(MainDataList.TerminalBaseList[strNodeNo]) : string.Empty);
+            TerminalBaseDataList TBData = strNodeNo != null ? MainDataList.TerminalBaseList[strNodeNo] : null;
+            string strHostName = TBData != null ? TBDataListRead(TBData, "NE_HOST_NAME") : string.Empty;
             TDataAdd(ref rTDataList, strNodeKey, strNodeNo ?? string.Empty);
-            TDataAdd(ref rTDataList, strIPv4Key, GetArrayItem(addr, 0));
-            TDataAdd(ref rTDataList, strIPv6Key, GetArrayItem(addr, 1));
+            TDataAdd(ref rTDataList, strIPv4Key, TBData == null ? string.Empty : string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV4_SRC_ADDR") : strHostName);
+            TDataAdd(ref rTDataList, strIPv6Key, TBData == null ? string.Empty : string.IsNullOrEmpty(strHostName) ? TBDataListRead(TBData, "NE_IPV6_SRC_ADDR") : strHostName);
         }
 
         /// <summary>
