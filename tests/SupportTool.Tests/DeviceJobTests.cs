@@ -45,15 +45,7 @@ namespace SupportTool.Tests
             using (var c = new SQLiteConnection("Data Source=" + Path.Combine(m_Fx.DataPath, "SystemData", "NewIXSystem" + SysName + ".db")))
             {
                 c.Open();
-                foreach (var kv in new Dictionary<string, string> { { "BI_DEVICE_TYPE", "5" }, { "NE_IPV4_SRC_ADDR", "127.0.0.1" }, { "BI_ASSOCIATION_KEY", "00:0B:5D:00:00:09" } })
-                {
-                    using (var cmd = new SQLiteCommand("UPDATE Tbl" + No + " SET VALUE = @v WHERE KEYNAME = @k", c))
-                    {
-                        cmd.Parameters.AddWithValue("@v", kv.Value);
-                        cmd.Parameters.AddWithValue("@k", kv.Key);
-                        cmd.ExecuteNonQuery();
-                    }
-                }
+                ProgramFixture.Store(c, No, "BI_DEVICE_TYPE", "5", "NE_IPV4_SRC_ADDR", "127.0.0.1", "BI_ASSOCIATION_KEY", "00:0B:5D:00:00:09");
             }
             m_Fx.LoadSystem(SysName);
             try
@@ -278,15 +270,7 @@ namespace SupportTool.Tests
             OnReplacement((station, c) =>
             {
                 // Planned Static (CMB_IP_SET_METHOD_V4 2) at an address of its own.
-                foreach (var kv in new Dictionary<string, string> { { "NE_ADDRESS_SET_METHOD", "2" }, { "NE_IP_VERSION", "1" }, { "NE_IPV4_SRC_ADDR", "127.0.0.5" } })
-                {
-                    using (var cmd = new SQLiteCommand("UPDATE Tbl" + No + " SET VALUE = @v WHERE KEYNAME = @k", c))
-                    {
-                        cmd.Parameters.AddWithValue("@v", kv.Value);
-                        cmd.Parameters.AddWithValue("@k", kv.Key);
-                        Assert.Equal(1, cmd.ExecuteNonQuery());
-                    }
-                }
+                Assert.Equal(3, ProgramFixture.Store(c, No, "NE_ADDRESS_SET_METHOD", "2", "NE_IP_VERSION", "1", "NE_IPV4_SRC_ADDR", "127.0.0.5"));
                 using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
                 {
                     Assert.True((bool)Priv.Call(typeof(ListFailureTerminalChange), "SendNetworkSetting", c, No, "00:0B:5D:00:00:01", Searched));

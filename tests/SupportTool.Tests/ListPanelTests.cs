@@ -22,19 +22,6 @@ namespace SupportTool.Tests
         private readonly ProgramFixture m_Fx;
         public ListPanelTests(ProgramFixture fx) { m_Fx = fx; fx.EnsureSystem(); }
 
-        /// <summary>Stores key/value pairs in a station's table, as a save of those values leaves them.</summary>
-        private static void Store(string nodeNo, params string[] keyValues) => ProgramFixture.WithDb(c =>
-        {
-            for (int i = 0; i < keyValues.Length; i += 2)
-                using (var cmd = new SQLiteCommand("UPDATE Tbl" + nodeNo + " SET VALUE = @value WHERE KEYNAME = @key", c))
-                {
-                    cmd.Parameters.AddWithValue("@key", keyValues[i]);
-                    cmd.Parameters.AddWithValue("@value", keyValues[i + 1]);
-                    cmd.ExecuteNonQuery();
-                }
-            return 0;
-        });
-
         /// <summary>Opens a list screen with its panel as the menus do, runs <paramref name="act"/>, then closes it.</summary>
         private void OnScreen(Func<SQLiteConnection, ChildDisplay> screen, SSConst.MainPanel mode, Action<Parent> act)
         {
@@ -265,7 +252,7 @@ namespace SupportTool.Tests
         public void ScreenModeSaveOfAStationHoldingAReceiptImageIsSaved()
         {
             // As a save stores a picked image: its bare file name and the delete flag, on the reception screen
-            Store("0001", "FU_RECEIPT_IMAGE1", "logo.png&&&1", "FU_SCREEN_MODE", "2");
+            ProgramFixture.WithDb(c => ProgramFixture.Store(c, "0001", "FU_RECEIPT_IMAGE1", "logo.png&&&1", "FU_SCREEN_MODE", "2"));
             Ui.Run(() =>
             {
                 m_Fx.OpenListScreen("FU_SCREEN_MODE");
@@ -313,7 +300,7 @@ namespace SupportTool.Tests
         [Fact]
         public void OptionInputTimeInSecondsReadsBackAsSeconds()
         {
-            Store("0002", "CU_CONTACT_INPUT_1_DECISION_TIME", "5000", "CU_CONTACT_INPUT_1_DECISION_TIME_UNIT", "2"); // as a save of "5 sec" stores it
+            ProgramFixture.WithDb(c => ProgramFixture.Store(c, "0002", "CU_CONTACT_INPUT_1_DECISION_TIME", "5000", "CU_CONTACT_INPUT_1_DECISION_TIME_UNIT", "2")); // as a save of "5 sec" stores it
             string shown = null;
             Ui.Run(() =>
             {

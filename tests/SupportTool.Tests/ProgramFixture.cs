@@ -70,6 +70,20 @@ namespace SupportTool.Tests
             System.Linq.Enumerable.First(System.Linq.Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed),
                 r => Convert.ToString(grid.GetData(r, "BI_NODE_NO")) == nodeNo);
 
+        /// <summary>Stores key/value pairs in station <paramref name="nodeNo"/>'s table, as a save of those values leaves them; returns the rows changed.</summary>
+        public static int Store(SQLiteConnection c, string nodeNo, params string[] keyValues)
+        {
+            int changed = 0;
+            for (int i = 0; i < keyValues.Length; i += 2)
+                using (var cmd = new SQLiteCommand("UPDATE Tbl" + nodeNo + " SET VALUE = @value WHERE KEYNAME = @key", c))
+                {
+                    cmd.Parameters.AddWithValue("@key", keyValues[i]);
+                    cmd.Parameters.AddWithValue("@value", keyValues[i + 1]);
+                    changed += cmd.ExecuteNonQuery();
+                }
+            return changed;
+        }
+
         /// <summary>Runs <paramref name="f"/> on an open connection to the loaded system's database.</summary>
         public static T WithDb<T>(Func<SQLiteConnection, T> f)
         {

@@ -124,15 +124,7 @@ namespace SupportTool.Tests
             using (var c = new SQLiteConnection("Data Source=" + Path.Combine(m_Fx.DataPath, "SystemData", "NewIXSystemAutoDhcp.db")))
             {
                 c.Open();
-                foreach (var kv in new Dictionary<string, string> { { "NE_ADDRESS_SET_METHOD", "1" }, { "NE_IPV4_SRC_ADDR", "127.0.0.13" } })
-                {
-                    using (var cmd = new SQLiteCommand("UPDATE Tbl0003 SET VALUE = @v WHERE KEYNAME = @k", c))
-                    {
-                        cmd.Parameters.AddWithValue("@v", kv.Value);
-                        cmd.Parameters.AddWithValue("@k", kv.Key);
-                        Assert.Equal(1, cmd.ExecuteNonQuery());
-                    }
-                }
+                Assert.Equal(2, ProgramFixture.Store(c, "0003", "NE_ADDRESS_SET_METHOD", "1", "NE_IPV4_SRC_ADDR", "127.0.0.13"));
             }
             m_Fx.LoadSystem("AutoDhcp");
             SQLiteConnection db = SQLCommon.OpenDataBese(true); // the wizard's shared connection, as the program opens it

@@ -214,12 +214,7 @@ namespace SupportTool.Tests
                 WithDb(c =>
                 {
                     Assert.True(SSCommon.WriteSettingFileIP(c, "0002", "127.0.0.12", "255.255.255.0", "", "NE_IPV4_SRC_ADDR"));
-                    using (var cmd = new SQLiteCommand("UPDATE Tbl0001 SET VALUE = @tbl WHERE KEYNAME = @key", c)) // as the List View save stores the pick
-                    {
-                        cmd.Parameters.AddWithValue("@tbl", "Tbl0002");
-                        cmd.Parameters.AddWithValue("@key", "FU_TOILET_CONTACT_INPUT1_SET");
-                        return cmd.ExecuteNonQuery();
-                    }
+                    return ProgramFixture.Store(c, "0001", "FU_TOILET_CONTACT_INPUT1_SET", "Tbl0002"); // as the List View save stores the pick
                 });
                 string file = ExportedFile("0001", "Loaded", "0001");
                 Assert.Contains("FU_TOILET_CONTACT_INPUT1_SET=\"127.0.0.12&&&\"", File.ReadAllLines(file));
@@ -239,14 +234,7 @@ namespace SupportTool.Tests
                 {
                     Assert.True(SSCommon.WriteSettingFileIP(c, "0001", "127.0.0.11", "255.255.255.0", "", "NE_IPV4_SRC_ADDR"));
                     Assert.True(SSCommon.WriteSettingFileIP(c, "0002", "127.0.0.12", "255.255.255.0", "", "NE_IPV4_SRC_ADDR"));
-                    foreach (var p in picks) // as a save stores the picks
-                        using (var cmd = new SQLiteCommand("UPDATE " + SSCommon.DBGetTable(c, p[0]) + " SET VALUE = @v WHERE KEYNAME = @key", c))
-                        {
-                            cmd.Parameters.AddWithValue("@v", p[2]);
-                            cmd.Parameters.AddWithValue("@key", p[1]);
-                            cmd.ExecuteNonQuery();
-                        }
-                    return 0;
+                    return picks.Sum(p => ProgramFixture.Store(c, p[0], p[1], p[2])); // as a save stores the picks
                 });
                 foreach (var no in new[] { "0001", "0002" })
                     Assert.Equal(SSConstLanguage.LanguageData.StGridFin, Load(ExportedFile(no, "Loaded", no), no));
