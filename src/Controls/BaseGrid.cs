@@ -691,7 +691,11 @@ namespace SupportTool.Controls
                 }
 
                 //なければ終了（色変更は行うため）
-                if (!TDataList.AllSettingList.Contains(strColName))
+                // As in Station View, only contact models that are neither IX terminals nor IXW-MA
+                // have input and output names.
+                if (!TDataList.AllSettingList.Contains(strColName)
+                    || (strColName.StartsWith("CU_CONTACT_") && strColName.EndsWith("_NAME")
+                        && !(Device.HasContact(strDevTypeKey) && !Device.IsIxTerminal(strDevTypeKey) && "IXW-MA" != strDevTypeKey)))
                 {
                     //表示項目でなければ終了
                     if (!Cols[strColName].Visible) { return; }
