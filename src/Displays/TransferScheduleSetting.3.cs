@@ -905,11 +905,9 @@ namespace SupportTool.Displays
                 //スケジュールグリッドのループ(7)
                 for (int iDay = 0; iDay < 7; iDay++)
                 {
-                    // Each day's time block starts at GClsColStartTime past the day's first cell
-                    // and spans 4 columns. For example, a first cell of 20 and an offset of 2 give
-                    // columns 22 to 25.
+                    // In the IX grid a day's first cell is its start hour, and its time block spans
+                    // 4 columns. For example, Tuesday's block is columns 11 to 14.
                     int iCol = this.GetFirstCellColByDay(iDay);
-                    iCol += TransScheduleCall.GClsColStartTime;
                     chk = this.CheckWeeklyScheduleTime(iRow, iCol);
 
                     if (!chk)

@@ -330,5 +330,31 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void TransferSaveOfAnIxMvKeepsItsSaturdayTimes()
+        {
+            m_Fx.CreateSystem("IxMvTs", "txtIxmv", "1");
+            try
+            {
+                string no = MainDataList.TerminalBaseList.Keys.Single();
+                Ui.Run(() =>
+                {
+                    var grid = Open(no, () => new TransferScheduleSetting("TS")).m_Sche.gdWeeklySchedule;
+                    // The IX grid has one slot in row 2; Saturday's times are its last four columns.
+                    foreach (var cv in new[] { (27, "08"), (28, "30"), (29, "17"), (30, "45") })
+                    {
+                        grid.Select(2, cv.Item1);
+                        Priv.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.F2));
+                        ((ComboBox)grid.Editor).SelectedItem = cv.Item2;
+                        grid.FinishEditing();
+                    }
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.Equal(new[] { "08:30&&&17:45" }, Rows(no, "TS_WEEKLY_SCHED_TRANSFER_SAT"));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
