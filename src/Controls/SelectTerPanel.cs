@@ -1530,6 +1530,14 @@ namespace SupportTool.Controls
                             //キー項目取得
                             strDst = tDspKeyArray[j];
 
+                            // IX and NewIX stations keep other codes in the option input and relay
+                            // output usage keys (IX door release 1 is NewIX 4), so a usage goes only
+                            // to a station of the source's generation.
+                            if (strDst.StartsWith("CU_CONTACT_") && strDst.Contains("_USAGE") && copyOriginFileVersion != copyToFileVersion)
+                            {
+                                continue;
+                            }
+
                             // Inside this switch, continue moves on to the next key j and break
                             // leaves the switch. Nothing follows the switch in the key loop, so
                             // both end the work on the current key.
