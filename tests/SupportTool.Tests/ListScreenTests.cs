@@ -242,6 +242,49 @@ namespace SupportTool.Tests
             finally { m_Fx.LoadSystem(SystemName); }
         }
 
+        [Fact]
+        public void OptionInputUsagePickStoresTheCodeStationViewShowsUnderThatName()
+        {
+            Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
+            string shown = null;
+            Ui.Run(() =>
+            {
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("CU_CONTACT_INPUT_1_NAME"), "gdSysConf");
+                int row = ProgramFixture.RowOf(grid, "0003"), col = grid.Cols["CU_CONTACT_INPUT_1_USAGE_VER3"].Index; // the IX-DV
+                var map = grid.GetCellRange(row, col).StyleDisplay.DataMap;
+                object code = map.Keys.Cast<object>().First(k => Convert.ToString(map[k]) == "Call Answer");
+                Priv.Call(grid, "CellEditable", row, col, Convert.ToString(code));
+                grid.SetData(row, col, code);
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                // Edit > Station View, the station, Option Input
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), EventArgs.Empty);
+                Priv.Get<System.Windows.Forms.ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = "0003";
+                Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
+                var input = Priv.Get<InputTerminal>(m_Fx.OpenListScreen("CU_CONTACT_INPUT_1_NAME"), "m_Input");
+                shown = new[] { input.rbFunctionNone, input.rbCalling, input.rbCallResponse, input.rbPaging, input.rbMessagePaging, input.rbInputPaging,
+                    input.rbLcdBackLight, input.rbRevolvingLight, input.rbToiletIndicator, input.rbApiLink }.Single(r => r.Checked).Text;
+                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), EventArgs.Empty);
+            });
+            Assert.Equal("Call Answer", shown);
+        }
+
+        [Fact]
+        public void RelayOutputRowWithAnOptionSoundPickedInStationViewSaves()
+        {
+            WithDb(c => Store(c, "0002", "CU_CONTACT_OUTPUT_1_OPTION_SOUND_START", "3&&&")); // as Station View's Tone 3 pick stores it
+            Ui.Run(() =>
+            {
+                var grid = ((ListContactOutput)m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME")).gdBase;
+                int row = ProgramFixture.RowOf(grid, "0002"), col = grid.Cols["CU_CONTACT_OUTPUT_1_NAME"].Index;
+                Priv.Call(grid, "CellEditable", row, col, "Gate");
+                grid.SetData(row, col, "Gate");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Contains(MessageCommon.MsgCompUpdate, Ui.Boxes);
+            Assert.Equal(new[] { "Gate", "3&&&" }, WithDb(c => new[] { "CU_CONTACT_OUTPUT_1_NAME", "CU_CONTACT_OUTPUT_1_OPTION_SOUND_START" }
+                .Select(k => SSCommon.DBDataRead(c, "0002", k)).ToArray()));
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {
