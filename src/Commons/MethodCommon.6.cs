@@ -271,6 +271,9 @@ namespace SupportTool.Commons
                 // LoadDirectory. They are used to find the old entry in TerminalFileList.
                 string strPath = TBDataList.TerminalData["LoadDirectory"];
                 string strFileName = Path.GetFileName(TBDataList.TerminalData["LoadDirectory"]);
+                // The version 2 values are checked as the file holds them, before FileCreateNewMoveOld
+                // fills its absent keys from the template.
+                var blnVer2 = SSCommon.HasVer2KeyValue(TDataList, TBDataList, ConfigFiles.MainDataList.DeviceTypes[SSCommon.TBDataListRead(TBDataList, "BI_DEVICE_TYPE")].KeyName);
                 
                 SSCommon.FileCreateNewMoveOld(SqlConn, strNumber, ref TDataList, ref TBDataList, true, DateTime.Now, strtempPath, true, isSettingFileDownload);
 
@@ -285,7 +288,7 @@ namespace SupportTool.Commons
 
                 if (SSCommon.ChkReleaseType(TBDataList) == "IX")
                 {
-                    SupportTool.Commons.SSCommon.ReplaceSettingFileVerstion(ref TDataList, ref TBDataList, SSConst.UpdateInvoke.FileDownload);
+                    SupportTool.Commons.SSCommon.ReplaceSettingFileVerstion(ref TDataList, ref TBDataList, SSConst.UpdateInvoke.FileDownload, blnVer2);
                 }
 
                 var strDBFileList = new List<string>();

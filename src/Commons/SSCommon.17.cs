@@ -749,7 +749,7 @@ namespace SupportTool.Commons
 		/// Replace the setting information from version 2 to version 3
 		/// </summary>
 		/// <returns>Return[Boolean]</returns>
-		public static bool ReplaceSettingFileVerstion(ref TerminalDataList tempData, ref TerminalBaseDataList tempBData, SSConst.UpdateInvoke processInVoke)
+		public static bool ReplaceSettingFileVerstion(ref TerminalDataList tempData, ref TerminalBaseDataList tempBData, SSConst.UpdateInvoke processInVoke, bool blnFileVer2)
         {
             bool flg = false;
 
@@ -768,10 +768,10 @@ namespace SupportTool.Commons
                 }
 
 
-                // When all version 2 values are present, the file is rewritten only on OnlyUpdate
+                // When the file held all version 2 values, the file is rewritten only on OnlyUpdate
                 // and only if the values have drifted; other invoke kinds leave complete data
                 // untouched.
-                if (SSCommon.HasVer2KeyValue(tempData, tempBData, strKeyName))
+                if (blnFileVer2 && SSCommon.HasVer2KeyValue(tempData, tempBData, strKeyName))
                 {
 
                     // Check again if updating of the info is required
@@ -843,7 +843,7 @@ namespace SupportTool.Commons
 		/// Check if value of Version 2 exist
 		/// </summary>
 		/// <returns>Return[Bool]</returns>
-		private static bool HasVer2KeyValue(TerminalDataList tempData, TerminalBaseDataList tempBData, string strKeyName)
+		public static bool HasVer2KeyValue(TerminalDataList tempData, TerminalBaseDataList tempBData, string strKeyName)
         {
             // Returns true only when every version 2 value needed for this device kind is
             // non-empty. Shared checks run first, then interphone- or other-device-specific ones.

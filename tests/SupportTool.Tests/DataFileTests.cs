@@ -145,5 +145,33 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void IxDaOwnSettingFileWithSummerTimeYesKeepsItOnLoad()
+        {
+            m_Fx.CreateSystem("DaOwn", "txtIxda", "1");
+            try
+            {
+                string written = WithDb(c =>
+                {
+                    SSCommon.WriteSettingFile(c, "0001", true);
+                    return SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0001"], "LoadDirectory").Replace('\\', '/');
+                });
+                // The station's own file with summer time Yes (1), as the program writes it after that save.
+                string file = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "own_" + Path.GetFileName(written));
+                File.WriteAllLines(file, File.ReadAllLines(written).Select(l => l.Split('=')[0] == "BI_SUMMERTIME_FLAG" ? "BI_SUMMERTIME_FLAG=\"1\"" : l));
+                Ui.Run(() =>
+                {
+                    using (var scr = new ListSettingFileLoad { MdiParent = m_Fx.MainForm })
+                    {
+                        Priv.SetText(scr, "txtReference", file);
+                        Priv.Call(scr, "btnLoadStart_Click");
+                    }
+                });
+                Assert.Equal(new[] { MessageCommon.MsgConfFileLoad }, Ui.Boxes);
+                Assert.Equal("1", WithDb(c => SSCommon.DBDataRead(c, "0001", "BI_SUMMERTIME_FLAG")));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
