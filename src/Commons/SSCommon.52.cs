@@ -663,14 +663,20 @@ namespace SupportTool.Commons
                     AddPickedNode(ref rTDataList, GetPickedNodeNo(string.Join("&&&", parts.Skip(1))), "FU_TOILET_CONNECTED_TERM", "FU_TOILET_CONNECTED_IPV4", "FU_TOILET_CONNECTED_IPV6");
                 }
             }
-            else if ("FU_TOILET_DISPLAY_SET1" == strKey && 0 < strValue.Length)
+            else if ("FU_TOILET_DISPLAY_SET1" == strKey)
             {
                 // 空でない枠が1行ずつ 出力番号&&&端末（設定ファイルは 出力番号&&&端末のアドレス）で書かれる
-                // （WriteSettingFileDetailFU）ので、空いた枠に順に入れる
+                // （WriteSettingFileDetailFU）ので、空いた枠に順に入れる。画面の保存（SaveToiletIndicator）は
+                // 枠 _01～_03 の出力番号・端末・IPv4・IPv6 に書くので、無い枠は空で用意する
                 TerminalDataList TDataList = rTDataList;
-                string strNo = new[] { "01", "02", "03" }.FirstOrDefault(s => string.IsNullOrEmpty(TDataListRead(TDataList, "FU_TOILET_DISPLAY_SET1_OUTPUT_NO_" + s))
+                string[] aryNo = { "01", "02", "03" };
+                string strNo = aryNo.FirstOrDefault(s => string.IsNullOrEmpty(TDataListRead(TDataList, "FU_TOILET_DISPLAY_SET1_OUTPUT_NO_" + s))
                     && string.IsNullOrEmpty(TDataListRead(TDataList, "FU_TOILET_DISPLAY_SET1_TERM_" + s)));
-                if (strNo != null)
+                foreach (string strSubKey in aryNo.SelectMany(s => new[] { "_OUTPUT_NO_", "_TERM_", "_IPV4_", "_IPV6_" }.Select(k => strKey + k + s)).Where(s => !TDataList.TerminalData.ContainsKey(s)).ToList())
+                {
+                    TDataAdd(ref rTDataList, strSubKey, string.Empty);
+                }
+                if (strNo != null && 0 < strValue.Length)
                 {
                     TDataAdd(ref rTDataList, "FU_TOILET_DISPLAY_SET1_OUTPUT_NO_" + strNo, GetArrayItem(parts, 0));
                     if (1 < parts.Count)

@@ -184,6 +184,60 @@ namespace SupportTool.Tests
             }
         }
 
+        [Fact]
+        public void NewIxSpmicIndicatorPickIsStoredByItsFirstSave()
+        {
+            m_Fx.CreateSystem("SpmInd", "txtIxwma", "1", "txtIxspmic", "1");
+            try
+            {
+                System.Func<string, string> numberOf = model => MainDataList.TerminalBaseList.Keys.Single(k => MainDataList.DeviceTypes[MainDataList.TerminalBaseList[k].TerminalData["BI_DEVICE_TYPE"]].KeyName == model);
+                System.Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
+                System.Func<string, Control> stationView = key =>
+                {
+                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), System.EventArgs.Empty);
+                    Priv.Get<ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = numberOf("IX-SPMIC");
+                    Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
+                    return m_Fx.OpenListScreen(key);
+                };
+                Ui.Run(() =>
+                {
+                    // An earlier save of the station: Edit > Station View, the IX-SPMIC, E-mail, a server name, saved
+                    All(stationView("FU_SMTP_SERVER_NAME")).OfType<BaseTextBox>().First(t => t.KeyName == "FU_SMTP_SERVER_NAME").Text = "mail.example.com";
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), System.EventArgs.Empty);
+                });
+                Select("SpmInd"); // reopened, as after a restart
+                MainDataList.TerminalBaseList[numberOf("IXW-MA")].TerminalData["NE_IPV4_SRC_ADDR"] = "192.168.1.12"; // as the IP allocation gives it
+                Ui.Run(() =>
+                {
+                    // Station View, the IX-SPMIC, Emergency Call Connection: Indicator No.1 the IXW-MA, Relay Output Number 2, saved
+                    Control scr = stationView("FU_TOILET_CONNECTED_CHANNEL");
+                    var link = Priv.Get<ToiletLinkSetting>(scr, "m_ToiletLink");
+                    var pick = new Timer { Interval = 100 };
+                    pick.Tick += (s, e) =>
+                    {
+                        var dlg = Application.OpenForms.OfType<TerminalSelect>().FirstOrDefault(f => f.Visible);
+                        if (dlg == null) return;
+                        pick.Stop();
+                        Priv.Get<ListView>(dlg, "lvList").Items[numberOf("IXW-MA")].Selected = true;
+                        Priv.Call(dlg, "btnOK_Click");
+                    };
+                    pick.Start();
+                    Priv.Call(scr, "ToiletLink_btnSelectTerminal_Click", link.btnIndSelection01, System.EventArgs.Empty);
+                    pick.Dispose();
+                    link.cmbIndOutputNo01.Text = "2";
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), System.EventArgs.Empty);
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal("2&&&Tbl" + numberOf("IXW-MA"), ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, numberOf("IX-SPMIC"), "FU_TOILET_DISPLAY_SET1")));
+            }
+            finally
+            {
+                Select(ProgramFixture.SystemName);
+            }
+        }
+
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         /// <summary>A station's settings as the program reads them from the db.</summary>
