@@ -154,8 +154,8 @@ namespace SupportTool.Dialogs
 				lblExplain2.Text = string.Empty;
 				lblExplain3.Text = string.Empty;
 				// The program's own SystemData folder is refused as a target. This is an exact
-				// string comparison of the chosen path.
-				if (text == g_ProgramDataPath + "\\SystemData")
+				// string comparison of the chosen path with the folder as this platform spells it.
+				if (text == (g_ProgramDataPath + "\\SystemData").Replace('\\', Path.DirectorySeparatorChar))
 				{
 					SSCommon.MessageWarning(MessageCommon.MsgErrUpdate);
 					return;
