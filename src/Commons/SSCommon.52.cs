@@ -335,6 +335,12 @@ namespace SupportTool.Commons
                 SchReadRecording(ref rTDataList, strKey, strValue);
                 SchReadChime(ref rTDataList, strKey, strValue);
                 SchReadTrandfer(null, ref rTDataList, strKey, strValue, true);
+                // IX の転送スケジュールは曜日ごとに1件（開始&&&終了）で、書出しと画面は SCHE_TIME を使う
+                int intDay = SSConst.aryWeeklyScheBaseName_Transfer.IndexOf(strKey);
+                if (0 <= intDay && !string.IsNullOrEmpty(strValue) && MainDataList.DeviceTypes.ContainsKey(strDevType ?? string.Empty) && Device.IsIxTerminal(MainDataList.DeviceTypes[strDevType].KeyName))
+                {
+                    rTDataList.TransferWeeklySched[intDay][WEEKLY_TIME.SCHE_TIME] = strValue;
+                }
             }
 
             if (AddSettingListData(ref rTDataList, strKey, strValue, ref intCount))
