@@ -353,6 +353,13 @@ namespace SupportTool.Tests
                     m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
                 });
                 Assert.Equal(new[] { "08:30&&&17:45" }, Rows(no, "TS_WEEKLY_SCHED_TRANSFER_SAT"));
+                m_Fx.LoadSystem("IxMvTs"); // reopened, as after a restart: the screen reads the times back
+                Ui.Run(() =>
+                {
+                    var grid = Open(no, () => new TransferScheduleSetting("TS")).m_Sche.gdWeeklySchedule;
+                    Assert.Equal(new[] { "08", "30", "17", "45" }, new[] { 27, 28, 29, 30 }.Select(c => Convert.ToString(grid.GetData(2, c))));
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
