@@ -187,7 +187,7 @@ namespace SupportTool.Sql
             "CU_CONTACT_OUTPUT_8_SIF_EVENT_NODE_NO", "CU_CONTACT_OUTPUT_8_USAGE_VER3",
             "CU_CONTACT_OUTPUT_9_OPTIONRELAY", "CU_CONTACT_OUTPUT_9_OUTPUT_TIME",
             "CU_CONTACT_OUTPUT_9_SIF_EVENT_NODE_NO", "CU_CONTACT_OUTPUT_9_USAGE_VER3", "CU_OPTIONRELAY_KEY",
-            "FU_CONTACT_OUTPUT_1");
+            "FU_CONTACT_OUTPUT_1", "SI_USR_SOUND_SET");
 
         //! 表示キー PA_PAGING_MAX で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_PA_PAGING_MAX = Keys(
