@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -86,6 +87,27 @@ namespace SupportTool.Tests
             Assert.Equal("1", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_REC_SUPERVISION_TRIGGER")).Split(new[] { "&&&" }, StringSplitOptions.None)[1]);
         }
 
+        // Writes the only station's setting file, changes its lines with edit, and loads it with
+        // File > Load Setting File (the only station is the one selected).
+        private void LoadOwnFileOfTheOnlyStation(Func<IEnumerable<string>, IEnumerable<string>> edit)
+        {
+            string written = WithDb(c =>
+            {
+                SSCommon.WriteSettingFile(c, "0001", true);
+                return SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0001"], "LoadDirectory").Replace('\\', '/');
+            });
+            string file = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "edited_" + Path.GetFileName(written));
+            File.WriteAllLines(file, edit(File.ReadAllLines(written)));
+            Ui.Run(() =>
+            {
+                using (var scr = new ListSettingFileLoad { MdiParent = m_Fx.MainForm })
+                {
+                    Priv.SetText(scr, "txtReference", file);
+                    Priv.Call(scr, "btnLoadStart_Click");
+                }
+            });
+        }
+
         [Fact]
         public void IxMvSettingFileWrittenByTheProgramLoadsBackUnchanged()
         {
@@ -121,24 +143,10 @@ namespace SupportTool.Tests
             m_Fx.CreateSystem("BaOld", "txtIxba", "1");
             try
             {
-                string written = WithDb(c =>
-                {
-                    SSCommon.WriteSettingFile(c, "0001", true);
-                    return SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0001"], "LoadDirectory").Replace('\\', '/');
-                });
                 // An old-format file: no version 2 lines, the time zone and unlock sound by name, a time display before 6.
                 var old = new[] { "BI_TIMEZONE=\"UTC+09:00\"", "FU_UNLOCK_SOUND=\"Tone 5\"", "DS_TIME_DISPLAY=\"0\"" };
-                string file = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "old_" + Path.GetFileName(written));
-                File.WriteAllLines(file, File.ReadAllLines(written).Where(l => !l.Split('=')[0].EndsWith("_VER2"))
+                LoadOwnFileOfTheOnlyStation(lines => lines.Where(l => !l.Split('=')[0].EndsWith("_VER2"))
                     .Select(l => old.FirstOrDefault(o => o.Split('=')[0] == l.Split('=')[0]) ?? l));
-                Ui.Run(() =>
-                {
-                    using (var scr = new ListSettingFileLoad { MdiParent = m_Fx.MainForm })
-                    {
-                        Priv.SetText(scr, "txtReference", file);
-                        Priv.Call(scr, "btnLoadStart_Click");
-                    }
-                });
                 Assert.Equal(new[] { MessageCommon.MsgConfFileLoad }, Ui.Boxes);
                 Assert.Equal(new[] { "78", "6", "5" }, WithDb(c => new[] { "BI_TIMEZONE_VER2", "DS_TIME_DISPLAY", "FU_UNLOCK_SOUND_VER2" }
                     .Select(k => SSCommon.DBDataRead(c, "0001", k)).ToArray()));
@@ -152,22 +160,8 @@ namespace SupportTool.Tests
             m_Fx.CreateSystem("DaOwn", "txtIxda", "1");
             try
             {
-                string written = WithDb(c =>
-                {
-                    SSCommon.WriteSettingFile(c, "0001", true);
-                    return SSCommon.TBDataListRead(MainDataList.TerminalBaseList["0001"], "LoadDirectory").Replace('\\', '/');
-                });
                 // The station's own file with summer time Yes (1), as the program writes it after that save.
-                string file = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "own_" + Path.GetFileName(written));
-                File.WriteAllLines(file, File.ReadAllLines(written).Select(l => l.Split('=')[0] == "BI_SUMMERTIME_FLAG" ? "BI_SUMMERTIME_FLAG=\"1\"" : l));
-                Ui.Run(() =>
-                {
-                    using (var scr = new ListSettingFileLoad { MdiParent = m_Fx.MainForm })
-                    {
-                        Priv.SetText(scr, "txtReference", file);
-                        Priv.Call(scr, "btnLoadStart_Click");
-                    }
-                });
+                LoadOwnFileOfTheOnlyStation(lines => lines.Select(l => l.Split('=')[0] == "BI_SUMMERTIME_FLAG" ? "BI_SUMMERTIME_FLAG=\"1\"" : l));
                 Assert.Equal(new[] { MessageCommon.MsgConfFileLoad }, Ui.Boxes);
                 Assert.Equal("1", WithDb(c => SSCommon.DBDataRead(c, "0001", "BI_SUMMERTIME_FLAG")));
             }
