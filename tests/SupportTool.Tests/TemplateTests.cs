@@ -71,12 +71,12 @@ namespace SupportTool.Tests
                     Assert.Equal("0", SQLCommon.SingleRead(c, "SELECT COUNT(*) FROM TermNoList WHERE TERMNO='0003'"));
                 }
                 finally { SQLCommon.CloseDataBese(ref c); }
-                // Every setting of the other stations reads back as before, but for values that named 0003
-                // and the mark each rewritten section gets (*_SET_FROM_SUPPORTSOFT=1).
+                // Every setting of the other stations reads back as before (an absent key reads as empty), but for
+                // values that named 0003 and the mark each rewritten section gets (*_SET_FROM_SUPPORTSOFT=1).
                 foreach (string no in stations)
                 {
                     var after = Read(no);
-                    Assert.Empty(before[no].Where(kv => !kv.Value.Contains("0003") && !kv.Key.EndsWith("_SET_FROM_SUPPORTSOFT") && (!after.TryGetValue(kv.Key, out string v) || v != kv.Value))
+                    Assert.Empty(before[no].Where(kv => !kv.Value.Contains("0003") && !kv.Key.EndsWith("_SET_FROM_SUPPORTSOFT") && (after.TryGetValue(kv.Key, out string v) ? v : "") != kv.Value)
                         .Select(kv => kv.Key + "=" + kv.Value));
                 }
             }
