@@ -229,6 +229,15 @@ namespace SupportTool.Commons
         }
 
         /// <summary>
+        /// Whether the model's option inputs and relay outputs have names: contact models that are neither
+        /// IX terminals nor IXW-MA, as Station View's name boxes allow them
+        /// </summary>
+        public static bool HasContactName(string strDeviceType)
+        {
+            return HasContact(strDeviceType) && !IsIxTerminal(strDeviceType) && VALUE_MACHINE_TYPE_W_MA != strDeviceType;
+        }
+
+        /// <summary>
         /// 外部機器の情報を表示 機器種別を変換して返す
         /// </summary>
         /// <param name="strDeviceType">元の機器</param>

@@ -695,7 +695,7 @@ namespace SupportTool.Controls
                 // have input and output names.
                 if (!TDataList.AllSettingList.Contains(strColName)
                     || (strColName.StartsWith("CU_CONTACT_") && strColName.EndsWith("_NAME")
-                        && !(Device.HasContact(strDevTypeKey) && !Device.IsIxTerminal(strDevTypeKey) && "IXW-MA" != strDevTypeKey)))
+                        && !Device.HasContactName(strDevTypeKey)))
                 {
                     //表示項目でなければ終了
                     if (!Cols[strColName].Visible) { return; }

@@ -560,8 +560,7 @@ namespace SupportTool.Controls
                                 // As in Station View, only contact models that are neither IX terminals nor
                                 // IXW-MA have input and output names.
                                 if (!TermData.AllSettingList.Contains(SSConst.KEY_DATA_CU[k])
-                                    || (SSConst.KEY_DATA_CU[k].EndsWith("_NAME") && !(Device.HasContact(MainDataList.DeviceTypes[strType].KeyName)
-                                        && !Device.IsIxTerminal(MainDataList.DeviceTypes[strType].KeyName) && "IXW-MA" != MainDataList.DeviceTypes[strType].KeyName)))
+                                    || (SSConst.KEY_DATA_CU[k].EndsWith("_NAME") && !Device.HasContactName(MainDataList.DeviceTypes[strType].KeyName)))
                                 {
                                     GetCellRange(j, Cols[SSConst.KEY_DATA_CU[k]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
                                     SetData(j, SSConst.KEY_DATA_CU[k], string.Empty);
