@@ -285,6 +285,21 @@ namespace SupportTool.Tests
                 .Select(k => SSCommon.DBDataRead(c, "0002", k)).ToArray()));
         }
 
+        [Fact]
+        public void RelayOutputSoundPickedInTheGridEditorIsStoredAsStationViewStoresIt()
+        {
+            Ui.Run(() =>
+            {
+                var grid = ((ListContactOutput)m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME")).gdBase;
+                grid.Select(ProgramFixture.RowOf(grid, "0001"), grid.Cols["CU_CONTACT_OUTPUT_1_UNLOCK_SOUND_NO"].Index); // an IX-MV7
+                Priv.Call(grid, "OnKeyDown", new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F2));
+                ((System.Windows.Forms.ComboBox)grid.Editor).SelectedItem = "Tone 6";
+                grid.FinishEditing();
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal("6&&&", WithDb(c => SSCommon.DBDataRead(c, "0001", "CU_CONTACT_OUTPUT_1_UNLOCK_SOUND")));
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {
