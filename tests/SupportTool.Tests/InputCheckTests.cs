@@ -100,6 +100,24 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void EmptyAdministratorIdIsRefusedByTheListViewSave()
+        {
+            m_Fx.EnsureSystem();
+            Ui.Run(() =>
+            {
+                m_Fx.OpenListScreen("BI_ADMIN_ID");
+                var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
+                grid.Select(ProgramFixture.RowOf(grid, "0002"), grid.Cols["BI_ADMIN_ID"].Index);
+                Priv.Call(grid, "OnKeyDown", new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F2));
+                grid.Editor.Text = "";
+                grid.FinishEditing();
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgWarListUpdate }, Ui.Boxes);
+            Assert.Equal("installer1", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0002", "BI_ADMIN_ID")));
+        }
+
+        [Fact]
         public void FreshStationLocationMessageRowPassesTheListViewSaveCheck()
         {
             m_Fx.EnsureSystem();
