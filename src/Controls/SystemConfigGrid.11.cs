@@ -1581,6 +1581,18 @@ namespace SupportTool.Controls
                                                 SetTermData(j, SSConst.KEY_DATA_DS[k], TermData, strUseJpn);
                                             }
                                             break;
+                                        case ColumnName.DS_TIME_DISPLAY:
+                                            // As in Station View, only the IX-MV has a time display.
+                                            if (keyName != "IX-MV")
+                                            {
+                                                GetCellRange(j, Cols[SSConst.KEY_DATA_DS[k]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+                                                SetData(j, SSConst.KEY_DATA_DS[k], string.Empty);
+                                            }
+                                            else if (!string.IsNullOrEmpty(SSCommon.TDataListRead(TermData, SSConst.KEY_DATA_DS[k])))
+                                            {
+                                                SetTermData(j, SSConst.KEY_DATA_DS[k], TermData, strUseJpn);
+                                            }
+                                            break;
                                         case SSConst.SS_CTRL_LOCNAME_DS_AUTO_LINE_SUPERVISION_INTERVAL:
                                             if (string.IsNullOrEmpty(SSCommon.TDataListRead(TermData, SSConst.KEY_DATA_DS[k])))
                                             {
