@@ -381,9 +381,10 @@ namespace SupportTool.Controls
                     }
                 }
 
-                // For these three items the FU group is added to the node list handed to the write
-                // step, so it is saved along with the item's own group.
-                if ("CA_RING_CONF_TONE" == strDispKey || "PA_PAGING_MAX" == strDispKey || "DS_SND_SOUND_VOLUME" == strDispKey)
+                // For these four items the FU group is added to the node list handed to the write
+                // step, so it is saved along with the item's own group (for Relay Output, the
+                // FU_CONTACT_OUTPUT_1 line that CopyData fills for IX targets).
+                if ("CA_RING_CONF_TONE" == strDispKey || "PA_PAGING_MAX" == strDispKey || "DS_SND_SOUND_VOLUME" == strDispKey || "CU_CONTACT_OUTPUT_1_NAME" == strDispKey)
                 {
                     listKey.Add("FU");
                 }
@@ -1113,6 +1114,17 @@ namespace SupportTool.Controls
         };
 
         /// <summary>
+        /// Maps relay output 1's time, time unit and usage keys to the FU_CONTACT_OUTPUT_1 keys that
+        /// an IX station's save writes with the same values (TerminalUtilSetting).
+        /// </summary>
+        private Dictionary<string, string> m_IxContactOutput1Dic = new Dictionary<string, string>
+        {
+            {"CU_CONTACT_OUTPUT_1_OUTPUT_TIME", "FU_CONTACT_OUTPUT_1_TIME"},
+            {"CU_CONTACT_OUTPUT_1_OUTPUT_TIME_SEL", "FU_CONTACT_OUTPUT_1_TIME_SEL"},
+            {"CU_CONTACT_OUTPUT_1_USAGE", "FU_CONTACT_OUTPUT_1_USE"}
+        };
+
+        /// <summary>
         /// Maps each ring-time key to its plain text key, used for sources and targets that are not
         /// JATE. It holds exactly the seven keys of the CA_RING_TIME case.
         /// </summary>
@@ -1531,9 +1543,10 @@ namespace SupportTool.Controls
                             strDst = tDspKeyArray[j];
 
                             // IX and NewIX stations keep other codes in the option input and relay
-                            // output usage keys (IX door release 1 is NewIX 4), so a usage goes only
-                            // to a station of the source's generation.
-                            if (strDst.StartsWith("CU_CONTACT_") && strDst.Contains("_USAGE") && copyOriginFileVersion != copyToFileVersion)
+                            // output usage keys (IX door release 1 is NewIX 4), and the option input
+                            // detection time and its unit on other scales, so these go only to a
+                            // station of the source's generation.
+                            if (strDst.StartsWith("CU_CONTACT_") && (strDst.Contains("_USAGE") || strDst.Contains("_DECISION_TIME")) && copyOriginFileVersion != copyToFileVersion)
                             {
                                 continue;
                             }
@@ -2206,6 +2219,13 @@ namespace SupportTool.Controls
                                             // Keys that are neither a selector nor a partner are
                                             // copied through IsCopy.
                                             IsCopy(ref TDst, TDataList, strDst, strCp);
+                                            // An IX station's Relay Output save also writes output 1's
+                                            // time and usage to the FU_CONTACT_OUTPUT_1 keys, so a copied
+                                            // one goes there too.
+                                            if ("IX" == copyToFileVersion && m_IxContactOutput1Dic.ContainsKey(strDst))
+                                            {
+                                                SSCommon.TDataListWrite(ref TDst, m_IxContactOutput1Dic[strDst], strCp);
+                                            }
                                         }
                                     }
                                     break;

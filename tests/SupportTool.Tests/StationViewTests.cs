@@ -332,6 +332,31 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void OptionInputCopyFromAnIxMv7LeavesTheIxDaDetectionTime()
+        {
+            m_Fx.CreateSystem("Mv7DaIn", "txtIxmv7", "1", "txtIxda", "1");
+            try
+            {
+                Func<string, string> no = model => MainDataList.TerminalBaseList.Keys.Single(k => MainDataList.DeviceTypes[MainDataList.TerminalBaseList[k].TerminalData["BI_DEVICE_TYPE"]].KeyName == model);
+                Ui.Run(() =>
+                {
+                    Open(no("IX-MV7"), () => new TerminalUtilSetting("CU")); // its detection time is 0 sec
+                    SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
+                    SSCommon.g_NodeKey = "CU";
+                    panel.ClearTerminalPanel(no("IX-MV7"));
+                    Priv.Get<ComboBox>(panel, "cmbCopyItem").SelectedItem = MainDataList.TreeMenuNodes["CU_CONTACT_INPUT_1_NAME"].NodeText;
+                    Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
+                    var h = panel.Handle;
+                    Priv.Call(panel, "btnCopy_Click");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                Assert.Equal(new[] { "200" }, Rows(no("IX-DA"), "CU_CONTACT_INPUT_1_DECISION_TIME"));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
         public void TransferSaveOfAnIxMvKeepsItsSaturdayTimes()
         {
             m_Fx.CreateSystem("IxMvTs", "txtIxmv", "1");
