@@ -275,6 +275,9 @@ namespace SupportTool.Commons
                 // fills its absent keys from the template.
                 var blnVer2 = SSCommon.HasVer2KeyValue(TDataList, TBDataList, ConfigFiles.MainDataList.DeviceTypes[SSCommon.TBDataListRead(TBDataList, "BI_DEVICE_TYPE")].KeyName);
                 
+                // A retrieve gives the station's own ID and password: the login memos the upload
+                // wrote into its file are cleared, as after the upload.
+                if (isSettingFileDownload) SSCommon.AdminIDPWDelete(strNumber);
                 SSCommon.FileCreateNewMoveOld(SqlConn, strNumber, ref TDataList, ref TBDataList, true, DateTime.Now, strtempPath, true, isSettingFileDownload);
 
                 DeleteFile(strtempPath);

@@ -141,6 +141,21 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void AfterAnUploadedIdChangeIsRetrievedTheNextLoginUsesTheStationsId()
+        {
+            OnStation(station =>
+            {
+                // The new system's station is sent the system's administrator ID; the upload logs in with the old one (memo A).
+                OnScreen(() => new ListSettingFileUpload(), s => RunOnRow(s, "gdBase", "btnSettingFileUpload_Click"));
+                OnScreen(() => new ListSettingFileDownload(), s => RunOnRow(s, "gdBase", "btnSettingFileDownload_Click"));
+                Assert.Contains(MessageCommon.MsgCompDownload, Ui.Boxes);
+                station.Ids.Clear();
+                OnScreen(() => new ListSettingFileUpload(), s => RunOnRow(s, "gdBase", "btnSettingFileUpload_Click"));
+                Assert.Equal(new[] { "installer1" }, station.Ids.Distinct());
+            });
+        }
+
+        [Fact]
         public void ARetrievedReceiptImageUploadsAgainAfterEachRetrieve()
         {
             OnStation(station =>
@@ -290,6 +305,7 @@ namespace SupportTool.Tests
             private const int HEADER = 94;
             public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
             public readonly List<int> Commands = new List<int>();
+            public readonly List<string> Ids = new List<string>();
             public string SettingFile, Unzipped, Applied;
             public byte[] NetworkSettingRequest;
             public bool RefuseTransfer;
@@ -342,6 +358,7 @@ namespace SupportTool.Tests
                 lock (Files)
                 {
                     Commands.Add(cmd);
+                    Ids.Add(SSCommon.Base64Decode(Text(req, 2, 44)));
                     switch (cmd)
                     {
                         case 0x0003: case 0x0033: // FtpGet: user, password as sent, transfer host
