@@ -62,17 +62,13 @@ namespace SupportTool.Tests
         [Fact]
         public void RecordingRowOfAStationSavedFromStationViewPassesTheListViewSaveCheck()
         {
-            Func<string, object> edit = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
             Ui.Run(() =>
             {
                 // Edit > Station View, station 0001, Function Settings > Recording, saved.
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", edit("EDIT_TERMINAL"), EventArgs.Empty);
-                Priv.Get<ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = "0001";
-                Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
-                m_Fx.OpenListScreen("FU_REC_MODE");
+                m_Fx.OpenStationScreen("0001", "FU_REC_MODE");
                 SSCommon.g_EditFlag = true;
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", edit("EDIT_LIST"), EventArgs.Empty);
+                m_Fx.MenuEdit("EDIT_LIST");
             });
             Assert.Contains("&&&", WithDb(c => SSCommon.DBDataRead(c, "0001", "FU_REC_SUPERVISION_TRIGGER")));
             Ui.Run(() =>

@@ -107,10 +107,7 @@ namespace SupportTool.Tests
             {
                 m_Fx.OpenListScreen("BI_ADMIN_ID");
                 var grid = (C1FlexGridBase)m_Fx.MainForm.MdiChildren[0].Controls["gdSysConf"];
-                grid.Select(ProgramFixture.RowOf(grid, "0002"), grid.Cols["BI_ADMIN_ID"].Index);
-                Priv.Call(grid, "OnKeyDown", new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F2));
-                grid.Editor.Text = "";
-                grid.FinishEditing();
+                ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, "0002"), grid.Cols["BI_ADMIN_ID"].Index, "");
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
             });
             Assert.Equal(new[] { MessageCommon.MsgWarListUpdate }, Ui.Boxes);

@@ -245,7 +245,6 @@ namespace SupportTool.Tests
         [Fact]
         public void OptionInputUsagePickStoresTheCodeStationViewShowsUnderThatName()
         {
-            Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
             string shown = null;
             Ui.Run(() =>
             {
@@ -257,13 +256,10 @@ namespace SupportTool.Tests
                 grid.SetData(row, col, code);
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
                 // Edit > Station View, the station, Option Input
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), EventArgs.Empty);
-                Priv.Get<System.Windows.Forms.ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = "0003";
-                Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
-                var input = Priv.Get<InputTerminal>(m_Fx.OpenListScreen("CU_CONTACT_INPUT_1_NAME"), "m_Input");
+                var input = Priv.Get<InputTerminal>(m_Fx.OpenStationScreen("0003", "CU_CONTACT_INPUT_1_NAME"), "m_Input");
                 shown = new[] { input.rbFunctionNone, input.rbCalling, input.rbCallResponse, input.rbPaging, input.rbMessagePaging, input.rbInputPaging,
                     input.rbLcdBackLight, input.rbRevolvingLight, input.rbToiletIndicator, input.rbApiLink }.Single(r => r.Checked).Text;
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), EventArgs.Empty);
+                m_Fx.MenuEdit("EDIT_LIST");
             });
             Assert.Equal("Call Answer", shown);
         }
@@ -291,10 +287,7 @@ namespace SupportTool.Tests
             Ui.Run(() =>
             {
                 var grid = ((ListContactOutput)m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME")).gdBase;
-                grid.Select(ProgramFixture.RowOf(grid, "0001"), grid.Cols["CU_CONTACT_OUTPUT_1_UNLOCK_SOUND_NO"].Index); // an IX-MV7
-                Priv.Call(grid, "OnKeyDown", new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F2));
-                ((System.Windows.Forms.ComboBox)grid.Editor).SelectedItem = "Tone 6";
-                grid.FinishEditing();
+                ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, "0001"), grid.Cols["CU_CONTACT_OUTPUT_1_UNLOCK_SOUND_NO"].Index, "Tone 6"); // an IX-MV7
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
             });
             Assert.Equal("6&&&", WithDb(c => SSCommon.DBDataRead(c, "0001", "CU_CONTACT_OUTPUT_1_UNLOCK_SOUND")));
@@ -303,7 +296,6 @@ namespace SupportTool.Tests
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {
-            Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
             string shown = null;
             Ui.Run(() =>
             {
@@ -315,13 +307,10 @@ namespace SupportTool.Tests
                 grid.SetData(row, col, code);
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
                 // Edit > Station View, the station, Relay Output
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), EventArgs.Empty);
-                Priv.Get<System.Windows.Forms.ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = no;
-                Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
-                var output = Priv.Get<OutputTerminal>(m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME"), "m_Output");
+                var output = Priv.Get<OutputTerminal>(m_Fx.OpenStationScreen(no, "CU_CONTACT_OUTPUT_1_NAME"), "m_Output");
                 shown = new[] { output.rbFunctionNone, output.rbTransferOutput, output.rbPagingAmpControl, output.rbUnlockKeyInput,
                     output.rbRevolvingLight, output.rbToiletIndicator, output.rbContactOutputChange, output.rbCallingOutput }.Single(r => r.Checked).Text;
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), EventArgs.Empty);
+                m_Fx.MenuEdit("EDIT_LIST");
             });
             return shown;
         }
@@ -404,12 +393,7 @@ namespace SupportTool.Tests
                 var grid = ((ListContactOutput)m_Fx.OpenListScreen("CU_CONTACT_OUTPUT_1_NAME")).gdBase;
                 int row = ProgramFixture.RowOf(grid, "0002");
                 foreach (var cv in new[] { ("START_H_01", "06"), ("START_M_01", "00"), ("END_H_01", "07"), ("END_M_01", "00") })
-                {
-                    grid.Select(row, grid.Cols["CU_CONTACT_OUTPUT_1_WEEKLY_SCHED_MON_" + cv.Item1].Index);
-                    Priv.Call(grid, "OnKeyDown", new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F2));
-                    ((System.Windows.Forms.ComboBox)grid.Editor).SelectedItem = cv.Item2; // null editor: the cell refused it
-                    grid.FinishEditing();
-                }
+                    ProgramFixture.EditCell(grid, row, grid.Cols["CU_CONTACT_OUTPUT_1_WEEKLY_SCHED_MON_" + cv.Item1].Index, cv.Item2);
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
             });
             var file = new TerminalDataList();

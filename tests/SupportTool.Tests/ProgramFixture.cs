@@ -65,6 +65,32 @@ namespace SupportTool.Tests
             return MainForm.MdiChildren[0];
         }
 
+        /// <summary>On the UI thread: the Edit menu's command <paramref name="key"/> (EDIT_TERMINAL, EDIT_LIST), as a click on its item.</summary>
+        public void MenuEdit(string key) =>
+            Priv.Call(MainForm, "MenuEdit_Click", System.Linq.Enumerable.First(MainDataList.MainMenuItems, kv => kv.Value == key).Key, EventArgs.Empty);
+
+        /// <summary>On the UI thread: Edit > Station View, station <paramref name="no"/>, then the screen of tree node <paramref name="key"/>.</summary>
+        public Form OpenStationScreen(string no, string key)
+        {
+            MenuEdit("EDIT_TERMINAL");
+            Priv.Get<ComboBox>(MainForm.m_SelTerPanel, "cmbTerNumber").Text = no;
+            Priv.Call(MainForm.m_SelTerPanel, "btnExe_Click");
+            return OpenListScreen(key);
+        }
+
+        /// <summary>The number of the loaded system's station of <paramref name="model"/> (its only one).</summary>
+        public static string NumberOf(string model) => System.Linq.Enumerable.Single(MainDataList.TerminalBaseList.Keys,
+            k => MainDataList.DeviceTypes[MainDataList.TerminalBaseList[k].TerminalData["BI_DEVICE_TYPE"]].KeyName == model);
+
+        /// <summary>On the UI thread: edits a grid cell as F2 and its editor do: <paramref name="value"/> is picked in a combo, else typed (a null editor: the cell refused the edit).</summary>
+        public static void EditCell(C1.Win.C1FlexGrid.C1FlexGridBase grid, int row, int col, string value)
+        {
+            grid.Select(row, col);
+            Priv.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.F2));
+            if (grid.Editor is ComboBox cb) cb.SelectedItem = value; else grid.Editor.Text = value;
+            grid.FinishEditing();
+        }
+
         /// <summary>The grid row of station <paramref name="nodeNo"/> on a List View screen.</summary>
         public static int RowOf(C1.Win.C1FlexGrid.C1FlexGridBase grid, string nodeNo) =>
             System.Linq.Enumerable.First(System.Linq.Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed),

@@ -117,7 +117,7 @@ namespace SupportTool.Tests
             SSCommon.WriteScheduleDataCallSend("0003", file);
             Ui.Run(() =>
             {
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", MainDataList.MainMenuItems.First(kv => kv.Value == "EDIT_TERMINAL").Key, EventArgs.Empty);
+                m_Fx.MenuEdit("EDIT_TERMINAL");
                 var ca = Open("0003", () => new Displays.CallSetting("CA"));
                 Assert.Equal("08", Convert.ToString(ca.m_CallConf.gdWeeklySchedule.GetData(2, 1)));
                 // A tree click re-reads the station while the screen stays: the other inputs' slots are still there.
@@ -165,7 +165,7 @@ namespace SupportTool.Tests
             SSCommon.WriteScheduleDataContactOutput("0003", file);
             Ui.Run(() =>
             {
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", MainDataList.MainMenuItems.First(kv => kv.Value == "EDIT_TERMINAL").Key, EventArgs.Empty);
+                m_Fx.MenuEdit("EDIT_TERMINAL");
                 var cu = Open("0003", () => new TerminalUtilSetting("CU"));
                 Assert.Equal("09", Convert.ToString(cu.m_Output.gdWeeklySchedule.GetData(2, 1)));
                 // A tree click re-reads the station while the screen stays: output 2's slot is still there.
@@ -196,7 +196,7 @@ namespace SupportTool.Tests
             // Edit > Station View and then a tree click re-read the station while the transfer screen stays: its save keeps the flag.
             Ui.Run(() =>
             {
-                Priv.Call(m_Fx.MainForm, "MenuEdit_Click", MainDataList.MainMenuItems.First(kv => kv.Value == "EDIT_TERMINAL").Key, EventArgs.Empty);
+                m_Fx.MenuEdit("EDIT_TERMINAL");
                 var ts = Open("0002", () => new TransferScheduleSetting("TS"));
                 ClickTree("TS_ABSENCE_TRANSFER");
                 Assert.Same(ts, m_Fx.MainForm.MdiChildren[0]);
@@ -295,12 +295,7 @@ namespace SupportTool.Tests
                     var grid = Open("0001", () => new TransferScheduleSetting("TS")).m_Sche.gdWeeklySchedule;
                     // Row 3 is slot 01; Sunday's block starts at column 1: destination 1 in column 2, the times in 14 to 17.
                     foreach (var cv in new[] { (2, "0002"), (14, "08"), (15, "30"), (16, "17"), (17, "00") })
-                    {
-                        grid.Select(3, cv.Item1);
-                        Priv.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.F2));
-                        if (grid.Editor is ComboBox cb) cb.SelectedItem = cv.Item2; else grid.Editor.Text = cv.Item2; // null editor: the cell refused it
-                        grid.FinishEditing();
-                    }
+                        ProgramFixture.EditCell(grid, 3, cv.Item1, cv.Item2);
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
                     m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
                 });
@@ -337,13 +332,12 @@ namespace SupportTool.Tests
             m_Fx.CreateSystem("Mv7DaIn", "txtIxmv7", "1", "txtIxda", "1");
             try
             {
-                Func<string, string> no = model => MainDataList.TerminalBaseList.Keys.Single(k => MainDataList.DeviceTypes[MainDataList.TerminalBaseList[k].TerminalData["BI_DEVICE_TYPE"]].KeyName == model);
                 Ui.Run(() =>
                 {
-                    Open(no("IX-MV7"), () => new TerminalUtilSetting("CU")); // its detection time is 0 sec
+                    Open(ProgramFixture.NumberOf("IX-MV7"), () => new TerminalUtilSetting("CU")); // its detection time is 0 sec
                     SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
                     SSCommon.g_NodeKey = "CU";
-                    panel.ClearTerminalPanel(no("IX-MV7"));
+                    panel.ClearTerminalPanel(ProgramFixture.NumberOf("IX-MV7"));
                     Priv.Get<ComboBox>(panel, "cmbCopyItem").SelectedItem = MainDataList.TreeMenuNodes["CU_CONTACT_INPUT_1_NAME"].NodeText;
                     Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
                     var h = panel.Handle;
@@ -351,7 +345,7 @@ namespace SupportTool.Tests
                     m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
                 });
                 Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
-                Assert.Equal(new[] { "200" }, Rows(no("IX-DA"), "CU_CONTACT_INPUT_1_DECISION_TIME"));
+                Assert.Equal(new[] { "200" }, Rows(ProgramFixture.NumberOf("IX-DA"), "CU_CONTACT_INPUT_1_DECISION_TIME"));
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
@@ -368,12 +362,7 @@ namespace SupportTool.Tests
                     var grid = Open(no, () => new TransferScheduleSetting("TS")).m_Sche.gdWeeklySchedule;
                     // The IX grid has one slot in row 2; Saturday's times are its last four columns.
                     foreach (var cv in new[] { (27, "08"), (28, "30"), (29, "17"), (30, "45") })
-                    {
-                        grid.Select(2, cv.Item1);
-                        Priv.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.F2));
-                        ((ComboBox)grid.Editor).SelectedItem = cv.Item2;
-                        grid.FinishEditing();
-                    }
+                        ProgramFixture.EditCell(grid, 2, cv.Item1, cv.Item2);
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
                     m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
                 });

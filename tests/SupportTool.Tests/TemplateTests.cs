@@ -163,18 +163,13 @@ namespace SupportTool.Tests
                     return 0;
                 }));
                 Select("Spm01"); // reopened, as after a restart
-                string no = MainDataList.TerminalBaseList.Keys.Single(k => MainDataList.DeviceTypes[MainDataList.TerminalBaseList[k].TerminalData["BI_DEVICE_TYPE"]].KeyName == "IX-SPMIC");
-                System.Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
                 Ui.Run(() =>
                 {
                     // Edit > Station View, the new IX-SPMIC, Function Settings > E-mail: a server name alone, saved
-                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), System.EventArgs.Empty);
-                    Priv.Get<ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = no;
-                    Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
-                    Control scr = m_Fx.OpenListScreen("FU_SMTP_SERVER_NAME");
+                    Control scr = m_Fx.OpenStationScreen(ProgramFixture.NumberOf("IX-SPMIC"), "FU_SMTP_SERVER_NAME");
                     All(scr).OfType<BaseTextBox>().First(t => t.KeyName == "FU_SMTP_SERVER_NAME").Text = "mail.example.com";
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
-                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), System.EventArgs.Empty);
+                    m_Fx.MenuEdit("EDIT_LIST");
                 });
                 Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
             }
@@ -190,24 +185,16 @@ namespace SupportTool.Tests
             m_Fx.CreateSystem("SpmInd", "txtIxwma", "1", "txtIxspmic", "1");
             try
             {
-                System.Func<string, string> numberOf = model => MainDataList.TerminalBaseList.Keys.Single(k => MainDataList.DeviceTypes[MainDataList.TerminalBaseList[k].TerminalData["BI_DEVICE_TYPE"]].KeyName == model);
-                System.Func<string, object> menu = key => MainDataList.MainMenuItems.First(kv => kv.Value == key).Key;
-                System.Func<string, Control> stationView = key =>
-                {
-                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_TERMINAL"), System.EventArgs.Empty);
-                    Priv.Get<ComboBox>(m_Fx.MainForm.m_SelTerPanel, "cmbTerNumber").Text = numberOf("IX-SPMIC");
-                    Priv.Call(m_Fx.MainForm.m_SelTerPanel, "btnExe_Click");
-                    return m_Fx.OpenListScreen(key);
-                };
+                System.Func<string, Control> stationView = key => m_Fx.OpenStationScreen(ProgramFixture.NumberOf("IX-SPMIC"), key);
                 Ui.Run(() =>
                 {
                     // An earlier save of the station: Edit > Station View, the IX-SPMIC, E-mail, a server name, saved
                     All(stationView("FU_SMTP_SERVER_NAME")).OfType<BaseTextBox>().First(t => t.KeyName == "FU_SMTP_SERVER_NAME").Text = "mail.example.com";
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
-                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), System.EventArgs.Empty);
+                    m_Fx.MenuEdit("EDIT_LIST");
                 });
                 Select("SpmInd"); // reopened, as after a restart
-                MainDataList.TerminalBaseList[numberOf("IXW-MA")].TerminalData["NE_IPV4_SRC_ADDR"] = "192.168.1.12"; // as the IP allocation gives it
+                MainDataList.TerminalBaseList[ProgramFixture.NumberOf("IXW-MA")].TerminalData["NE_IPV4_SRC_ADDR"] = "192.168.1.12"; // as the IP allocation gives it
                 Ui.Run(() =>
                 {
                     // Station View, the IX-SPMIC, Emergency Call Connection: Indicator No.1 the IXW-MA, Relay Output Number 2, saved
@@ -219,7 +206,7 @@ namespace SupportTool.Tests
                         var dlg = Application.OpenForms.OfType<TerminalSelect>().FirstOrDefault(f => f.Visible);
                         if (dlg == null) return;
                         pick.Stop();
-                        Priv.Get<ListView>(dlg, "lvList").Items[numberOf("IXW-MA")].Selected = true;
+                        Priv.Get<ListView>(dlg, "lvList").Items[ProgramFixture.NumberOf("IXW-MA")].Selected = true;
                         Priv.Call(dlg, "btnOK_Click");
                     };
                     pick.Start();
@@ -227,10 +214,10 @@ namespace SupportTool.Tests
                     pick.Dispose();
                     link.cmbIndOutputNo01.Text = "2";
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
-                    Priv.Call(m_Fx.MainForm, "MenuEdit_Click", menu("EDIT_LIST"), System.EventArgs.Empty);
+                    m_Fx.MenuEdit("EDIT_LIST");
                 });
                 Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
-                Assert.Equal("2&&&Tbl" + numberOf("IXW-MA"), ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, numberOf("IX-SPMIC"), "FU_TOILET_DISPLAY_SET1")));
+                Assert.Equal("2&&&Tbl" + ProgramFixture.NumberOf("IXW-MA"), ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, ProgramFixture.NumberOf("IX-SPMIC"), "FU_TOILET_DISPLAY_SET1")));
             }
             finally
             {
