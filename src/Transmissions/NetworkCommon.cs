@@ -47,6 +47,8 @@ namespace SupportTool.Transmissions
 		/// something assigns it again.
 		/// </summary>
 		private static string m_PrivateKeyPassphrase = "";
+		/// <summary>Lock under which the first worker sets the passphrase, so all workers use that one.</summary>
+		private static readonly object m_lockPrivateKeyPassphrase = new object();
 
 		/// <summary>結合用バイト配列</summary>
 		public byte[] JoinMessage
@@ -4661,6 +4663,7 @@ namespace SupportTool.Transmissions
 
             // Passphrase fallback order: the registered terminal's admin ID, otherwise the adminId
             // argument. An unregistered terminal with no adminId throws ArgumentException.
+            lock (m_lockPrivateKeyPassphrase)
             if (string.IsNullOrEmpty(PrivateKeyPassphrase))
             {
                 if (MainDataList.TerminalBaseList.ContainsKey(strTerNum))
