@@ -1543,10 +1543,11 @@ namespace SupportTool.Controls
                             strDst = tDspKeyArray[j];
 
                             // IX and NewIX stations keep other codes in the option input and relay
-                            // output usage keys (IX door release 1 is NewIX 4), and the option input
-                            // detection time and its unit on other scales, so these go only to a
-                            // station of the source's generation.
-                            if (strDst.StartsWith("CU_CONTACT_") && (strDst.Contains("_USAGE") || strDst.Contains("_DECISION_TIME")) && copyOriginFileVersion != copyToFileVersion)
+                            // output usage keys (IX door release 1 is NewIX 4), the option input
+                            // detection time and its unit on other scales, and the relay output time
+                            // and its unit in other ranges (IX takes 3-300 sec or 200-2000 msec), so
+                            // these go only to a station of the source's generation.
+                            if (strDst.StartsWith("CU_CONTACT_") && (strDst.Contains("_USAGE") || strDst.Contains("_DECISION_TIME") || strDst.Contains("_OUTPUT_TIME")) && copyOriginFileVersion != copyToFileVersion)
                             {
                                 continue;
                             }
@@ -2102,6 +2103,9 @@ namespace SupportTool.Controls
                                         //値のコピー有無
                                         if (SSCommon.TBDataListRead(TBDataList, strDst, out strCp))
                                         {
+                                            // As a Station View save, BI_TIMEZONE is written from the
+                                            // zone in BI_TIMEZONE_VER2, "78" as "UTC+09:00".
+                                            if (strDst.Equals("BI_TIMEZONE")) strCp = "78" == SSCommon.TBDataListRead(TBDataList, "BI_TIMEZONE_VER2") ? "UTC+09:00" : SSCommon.TBDataListRead(TBDataList, "BI_TIMEZONE_VER2");
                                             SSCommon.TBDataListWrite(ref DTBDataList, strDst, strCp);
                                         }
                                     }
