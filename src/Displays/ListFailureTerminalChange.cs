@@ -261,6 +261,8 @@ namespace SupportTool.Displays
                 }
 
                 SSCommon.g_TcpMsgIdPw.Clear();
+                // 交換先は初期の管理者 ID・パスワードで接続する(NetworkCommon.CreateRequestHeader)
+                SSCommon.g_WorkFormTitle = TransConst.OperationTypChange;
                 SqlConn = SQLCommon.OpenDataBese(true);
                 SQLiteConnection conn = SqlConn;
                 bool blnComplete = false;
@@ -286,6 +288,7 @@ namespace SupportTool.Displays
             }
             finally
             {
+                SSCommon.g_WorkFormTitle = string.Empty;
                 SSCommon.g_TcpMsgIdPw.Clear();
                 SQLCommon.CloseDataBese(ref SqlConn);
             }

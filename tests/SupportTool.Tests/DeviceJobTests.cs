@@ -280,6 +280,34 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void AfterAnUploadReplaceStationLogsInToTheNewStationWithTheDefaultId()
+        {
+            OnReplacement((station, c) =>
+            {
+                OnScreen(() => new ListSettingFileUpload(), s => RunOnRow(s, "gdBase", "btnSettingFileUpload_Click"));
+                station.Ids.Clear();
+                using (station.AnswerNetworkSetting("127.0.0.2", new byte[] { 0x00, 0x0B, 0x5D, 0x00, 0x00, 0x01 }))
+                    OnScreen(() => new ListFailureTerminalChange(), s =>
+                    {
+                        // The search lists the new unit (MAC, address, mask, model, gateway, number) as it reports it.
+                        var found = Priv.Get<Controls.BaseGrid>(s, "gdTerList");
+                        found.Rows.Add();
+                        Priv.Call(s, "UpdateSearchTerList", (object)new[] { "", "00:0b:5d:00:00:01", "", Searched[0], Searched[1],
+                            MainDataList.DeviceTypes["5"].KeyName, "", "", Searched[2], "0001" });
+                        found.SetData(found.Rows.Count - 1, 0, true);
+                        RunOnRow(s, "gdSettingList", "btnExec_Click");
+                    });
+                Assert.Contains(MessageCommon.MsgCompExchange, Ui.Boxes);
+                Assert.Equal(new[] { "admin" }, station.Ids.Distinct());
+                Assert.Equal("00:0B:5D:00:00:01", SSCommon.DBDataRead(c, No, "BI_ASSOCIATION_KEY"));
+
+                station.Ids.Clear();
+                OnScreen(() => new ListSettingFileUpload(), s => RunOnRow(s, "gdBase", "btnSettingFileUpload_Click"));
+                Assert.Equal(new[] { "installer1" }, station.Ids.Distinct());
+            });
+        }
+
+        [Fact]
         public void TheIPSettingOfAStaticStationCarriesTheManualMethodAndItsPlannedAddress()
         {
             OnReplacement((station, c) =>
