@@ -351,6 +351,31 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void StationInformationCopyToAllStationsLeavesEachItsOwnNumberAndModel()
+        {
+            m_Fx.CreateSystem("InfoCopy", "txtIxmv7", "2", "txtIxda", "1");
+            try
+            {
+                string da = ProgramFixture.NumberOf("IX-DA");
+                Ui.Run(() =>
+                {
+                    SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
+                    SSCommon.g_NodeKey = "BI";
+                    panel.ClearTerminalPanel("0001");
+                    Priv.Get<ComboBox>(panel, "cmbCopyItem").SelectedItem = MainDataList.TreeMenuNodes["BI_NODE_NO"].NodeText;
+                    Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
+                    var h = panel.Handle;
+                    Priv.Call(panel, "btnCopy_Click");
+                });
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                m_Fx.LoadSystem("InfoCopy"); // reopened, as after a restart
+                Assert.Equal(new[] { "0001", "0002", da }, MainDataList.TerminalBaseList.Keys.Select(k => SSCommon.TBDataListRead(MainDataList.TerminalBaseList[k], "BI_NODE_NO")));
+                Assert.Equal("IX-DA", MainDataList.DeviceTypes[MainDataList.TerminalBaseList[da].TerminalData["BI_DEVICE_TYPE"]].KeyName);
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
         public void TransferSaveOfAnIxMvKeepsItsSaturdayTimes()
         {
             m_Fx.CreateSystem("IxMvTs", "txtIxmv", "1");
