@@ -234,6 +234,18 @@ namespace SupportTool.Tests
             Assert.Equal(new[] { "2" }, Rows("0003", "FU_USE_SIP_URI"));
         }
 
+        /// <summary>On the UI thread: Station View's Copy of item <paramref name="itemKey"/> (of group <paramref name="group"/>) from station <paramref name="no"/> to All Stations.</summary>
+        private void CopyToAll(string group, string no, string itemKey)
+        {
+            SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
+            SSCommon.g_NodeKey = group;
+            panel.ClearTerminalPanel(no);
+            Priv.Get<ComboBox>(panel, "cmbCopyItem").SelectedItem = MainDataList.TreeMenuNodes[itemKey].NodeText;
+            Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
+            var h = panel.Handle;
+            Priv.Call(panel, "btnCopy_Click");
+        }
+
         [Fact]
         public void CopiedItemReachesTheOtherStationsOfAModelThatHasIt()
         {
@@ -244,14 +256,7 @@ namespace SupportTool.Tests
                 All(ca).OfType<BaseRadioButton>().First(r => r.KeyName == "CA_AUTO_ANSWER" && r.Name == "rbOn").Checked = true;
                 Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
 
-                SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
-                SSCommon.g_NodeKey = "CA";
-                panel.ClearTerminalPanel("0001");
-                var items = Priv.Get<ComboBox>(panel, "cmbCopyItem");
-                items.SelectedItem = MainDataList.TreeMenuNodes["CA_AUTO_ANSWER"].NodeText;
-                Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
-                var h = panel.Handle;
-                Priv.Call(panel, "btnCopy_Click");
+                CopyToAll("CA", "0001", "CA_AUTO_ANSWER");
 
                 var other = Open("0003", () => new Displays.CallSetting("CA"));
                 Assert.True(All(other).OfType<BaseRadioButton>().First(r => r.KeyName == "CA_AUTO_ANSWER" && r.Name == "rbOn").Checked);
@@ -335,13 +340,7 @@ namespace SupportTool.Tests
                 Ui.Run(() =>
                 {
                     Open(ProgramFixture.NumberOf("IX-MV7"), () => new TerminalUtilSetting("CU")); // its detection time is 0 sec
-                    SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
-                    SSCommon.g_NodeKey = "CU";
-                    panel.ClearTerminalPanel(ProgramFixture.NumberOf("IX-MV7"));
-                    Priv.Get<ComboBox>(panel, "cmbCopyItem").SelectedItem = MainDataList.TreeMenuNodes["CU_CONTACT_INPUT_1_NAME"].NodeText;
-                    Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
-                    var h = panel.Handle;
-                    Priv.Call(panel, "btnCopy_Click");
+                    CopyToAll("CU", ProgramFixture.NumberOf("IX-MV7"), "CU_CONTACT_INPUT_1_NAME");
                     m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
                 });
                 Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
@@ -357,16 +356,7 @@ namespace SupportTool.Tests
             try
             {
                 string da = ProgramFixture.NumberOf("IX-DA");
-                Ui.Run(() =>
-                {
-                    SelectTerPanel panel = m_Fx.MainForm.m_SelTerPanel;
-                    SSCommon.g_NodeKey = "BI";
-                    panel.ClearTerminalPanel("0001");
-                    Priv.Get<ComboBox>(panel, "cmbCopyItem").SelectedItem = MainDataList.TreeMenuNodes["BI_NODE_NO"].NodeText;
-                    Priv.Get<RadioButton>(panel, "rbAll").Checked = true;
-                    var h = panel.Handle;
-                    Priv.Call(panel, "btnCopy_Click");
-                });
+                Ui.Run(() => CopyToAll("BI", "0001", "BI_NODE_NO"));
                 Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
                 m_Fx.LoadSystem("InfoCopy"); // reopened, as after a restart
                 Assert.Equal(new[] { "0001", "0002", da }, MainDataList.TerminalBaseList.Keys.Select(k => SSCommon.TBDataListRead(MainDataList.TerminalBaseList[k], "BI_NODE_NO")));
