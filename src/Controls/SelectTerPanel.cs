@@ -2041,7 +2041,10 @@ namespace SupportTool.Controls
                                 //最大モニター時間のコピー
                                 case "DS_MAX_MONITOR_TIME_SELECT":
                                     //値のコピー
-                                    if (!SSCommon.TDataListRead(TDataList, strDst, out strCp) || (strCp == "-1" && copyToDeviceType == "IX-MV"))
+                                    // An IX-MV target is left alone for "-1" and for a source time
+                                    // (DS_MAX_MONITOR_TIME_VER3, 10-180) its own DS_MAX_MONITOR_TIME refuses.
+                                    if (!SSCommon.TDataListRead(TDataList, strDst, out strCp) || (strCp == "-1" && copyToDeviceType == "IX-MV")
+                                        || (copyToDeviceType == "IX-MV" && !cmnErr.IsInputItem("DS_MAX_MONITOR_TIME", SSCommon.TDataListRead(TDataList, "DS_MAX_MONITOR_TIME_VER3"))))
                                     {
                                         continue;
                                     }
