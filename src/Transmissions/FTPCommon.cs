@@ -1464,8 +1464,11 @@ namespace SupportTool.Transmissions
                     case "IX-RST":
                     case "IX-SS-2G":
                     case "IX-SS-2GT":
-                    case "IX-SPMIC":
                         arrImgName.Add("SCHED_OUTPUT.txt");
+                        arrImgName.Add("SCHED_GROUP.txt");
+                        arrImgName.Add("SCHED_CHIME.txt");
+                        break;
+                    case "IX-SPMIC":
                         arrImgName.Add("SCHED_GROUP.txt");
                         arrImgName.Add("SCHED_CHIME.txt");
                         break;
