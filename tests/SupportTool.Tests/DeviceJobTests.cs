@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -117,6 +118,56 @@ namespace SupportTool.Tests
                 Assert.Contains("TS_CALL_REPORT_TRANSFER=\"1\"", sent);
                 Assert.Contains("TS_WEEKLY_SCHED_TRANSFER_SUN_VER3=\"1&&&0900&&&1700&&&0002\"", sent);
             });
+        }
+
+        [Fact]
+        public void RetrieveSchedulesOfAnIxSpmicBringsBackItsGroupAndChimeSchedules()
+        {
+            m_Fx.CreateSystem("Spmic01", "txtIxspmic", "1");
+            var data = MainDataList.TerminalBaseList[No].TerminalData; // as the association and the IP allocation leave it
+            data["BI_ASSOCIATION_KEY"] = "00:0B:5D:00:00:09";
+            data["NE_IPV4_SRC_ADDR"] = "127.0.0.1";
+            // The station stand-in (SFTP logins by key) and an SSH server whose station folder is the stand-in's (as stubs/Station/Station.cs says).
+            string tmp = Path.GetDirectoryName(m_Fx.DataPath), dir = Path.Combine(tmp, "spmic"), own = Path.Combine(m_Fx.DataPath, "SystemData", "Spmic01", "Setting", No);
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(tmp, "passwd"), File.ReadAllText("/etc/passwd") + "admin:x:0:0::/home/root:/bin/sh\n"); // the login of a new system's station
+            var station = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" \"{2}\" key", Path.Combine(m_Fx.AppPath, "Station.exe"),
+                Path.Combine(m_Fx.AppPath, "Config", "SupportSoftReadOnly.XML"), dir)) { UseShellExecute = false, RedirectStandardOutput = true });
+            station.BeginOutputReadLine();
+            var sshd = Process.Start("unshare", string.Format("-m bash -c \"mount --make-rprivate / && mount -t tmpfs tmpfs /home && mkdir -p /home/root/valbeto/tmp/supportsoft /run/sshd" +
+                " && mount --bind {0} /home/root/valbeto/tmp/supportsoft && mount --bind {1}/passwd /etc/passwd && ssh-keygen -q -t ed25519 -N '' -f {1}/host_key" +
+                " && exec /usr/sbin/sshd -D -f /dev/null -o ListenAddress=127.0.0.1 -o HostKey={1}/host_key -o PidFile=none -o StrictModes=no" +
+                " -o AuthorizedKeysFile={0}/authorized_keys -o 'Subsystem sftp internal-sftp' -o PubkeyAcceptedAlgorithms=+ssh-rsa\"", dir, tmp));
+            try
+            {
+                Func<int, bool> up = port => { try { using (new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; } };
+                for (int i = 0; i < 300 && !(up(22) && up(MainDataList.SupportData.iTCPPortNumber)); i++) Thread.Sleep(100);
+
+                // A group and a chime schedule where the program keeps them (Setting\<no>), uploaded by File > Upload Schedules.
+                var schedules = new Dictionary<string, string> {
+                    { "SCHED_GROUP.txt", "CA_CALL_WEEKLY_SCHED_MON=\"1&&&0800&&&1700\"\r\n" }, { "SCHED_CHIME.txt", "FU_CHIME_WEEKLY_SCHED_MON=\"1&&&0900&&&1&&&0\"\r\n" } };
+                foreach (var f in schedules) File.WriteAllText(Path.Combine(own, f.Key), f.Value);
+                Ui.Run(() =>
+                {
+                    using (var dlg = new ScheduleFileUpload(new List<string> { No }))
+                    {
+                        var h = dlg.Handle;
+                        RunOnRow(dlg, "gdUpload", "btnUpload_Click", 5, 8); // the group and chime columns
+                    }
+                });
+                Assert.Contains(MessageCommon.MsgCompUpload, Ui.Boxes);
+
+                // The system's own copies changed since: the retrieve brings back what the station holds.
+                foreach (var f in schedules) File.WriteAllText(Path.Combine(own, f.Key), string.Empty);
+                OnScreen(() => new ListSettingFileDownload(), s => RunOnRow(s, "gdBase", "btnScheduleFileDownload_Click"));
+                Assert.Contains(MessageCommon.MsgCompDownload, Ui.Boxes);
+                foreach (var f in schedules) Assert.Equal(f.Value, File.ReadAllText(Path.Combine(own, f.Key)));
+            }
+            finally
+            {
+                foreach (var p in new[] { sshd, station }) { p.Kill(); p.WaitForExit(); }
+                m_Fx.LoadSystem(ProgramFixture.SystemName);
+            }
         }
 
         [Fact]
