@@ -2043,8 +2043,8 @@ namespace SupportTool.Controls
                                     //値のコピー
                                     // An IX-MV target is left alone for "-1" and for a source time
                                     // (DS_MAX_MONITOR_TIME_VER3, 10-180) its own DS_MAX_MONITOR_TIME refuses.
-                                    if (!SSCommon.TDataListRead(TDataList, strDst, out strCp) || (strCp == "-1" && copyToDeviceType == "IX-MV")
-                                        || (copyToDeviceType == "IX-MV" && !cmnErr.IsInputItem("DS_MAX_MONITOR_TIME", SSCommon.TDataListRead(TDataList, "DS_MAX_MONITOR_TIME_VER3"))))
+                                    if (!SSCommon.TDataListRead(TDataList, strDst, out strCp) || (copyToDeviceType == "IX-MV"
+                                        && (strCp == "-1" || !cmnErr.IsInputItem("DS_MAX_MONITOR_TIME", SSCommon.TDataListRead(TDataList, "DS_MAX_MONITOR_TIME_VER3")))))
                                     {
                                         continue;
                                     }
