@@ -388,6 +388,11 @@ namespace SupportTool.Controls
                 {
                     listKey.Add("FU");
                 }
+                // Volume and Tone also saves the IX models' ring tone output, CU_AUDIO_OUTPUT.
+                if ("DS_SND_SOUND_VOLUME" == strDispKey)
+                {
+                    listKey.Add("CU");
+                }
 
                 try
                 {
