@@ -293,6 +293,38 @@ namespace SupportTool.Tests
             Assert.Equal("6&&&", WithDb(c => SSCommon.DBDataRead(c, "0001", "CU_CONTACT_OUTPUT_1_UNLOCK_SOUND")));
         }
 
+        [Fact]
+        public void LineSupervisionIntervalAndStartTimeEditIsSaved()
+        {
+            Ui.Run(() =>
+            {
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("DS_AUTO_LINE_SUPERVISION_INTERVAL"), "gdSysConf");
+                int row = ProgramFixture.RowOf(grid, "0001");
+                foreach (var cv in new[] { ("INTERVAL", "60 min"), ("START_H", "08"), ("START_M", "02") })
+                    ProgramFixture.EditCell(grid, row, grid.Cols["DS_AUTO_LINE_SUPERVISION_" + cv.Item1].Index, cv.Item2);
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("5&&&&&&08&&&02", WithDb(c => SSCommon.DBDataRead(c, "0001", "DS_AUTO_LINE_SUPERVISION")));
+        }
+
+        [Fact]
+        public void VideoFrameRateSaveOfANewSystemKeepsTheStationsPorts()
+        {
+            var ports = new[] { "START_PORT_1", "END_PORT_1", "START_PORT_2", "END_PORT_2", "START_PORT_ONVIF", "END_PORT_ONVIF" }.Select(k => "NE_VIDEO_RTP_" + k).ToArray();
+            Func<string[]> stored = () => WithDb(c => ports.Select(k => SSCommon.DBDataRead(c, "0001", k)).ToArray());
+            string[] before = stored();
+            Ui.Run(() =>
+            {
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("NE_VIDEO_1_ENCODER"), "gdSysConf");
+                ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, "0001"), grid.Cols["NE_VIDEO_1_FRAMERATE"].Index, "10");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("10", WithDb(c => SSCommon.DBDataRead(c, "0001", "NE_VIDEO_1_FRAMERATE")));
+            Assert.Equal(before, stored());
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {
