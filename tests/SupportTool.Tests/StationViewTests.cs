@@ -350,6 +350,21 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void CameraCopyFromAnIxMv7LeavesTheIxDaCameraValues()
+        {
+            m_Fx.CreateSystem("Mv7DaCam", "txtIxmv7", "1", "txtIxda", "1");
+            try
+            {
+                string da = ProgramFixture.NumberOf("IX-DA");
+                ProgramFixture.WithDb(c => ProgramFixture.Store(c, da, "DS_WLED_CTRL_CALLING", "1")); // White LED On, as its Camera panel saves it
+                Ui.Run(() => CopyToAll("DS", ProgramFixture.NumberOf("IX-MV7"), "DS_BACKLIGHT_COMPENSATION")); // the IX-MV7's panel greys them
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                Assert.Equal(new[] { "5", "5", "1" }, new[] { "DS_BRIHTNESS_SETTING", "DS_HUE_SETTING", "DS_WLED_CTRL_CALLING" }.Select(k => Rows(da, k).Single()));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
         public void StationInformationCopyToAllStationsLeavesEachItsOwnNumberAndModel()
         {
             m_Fx.CreateSystem("InfoCopy", "txtIxmv7", "2", "txtIxda", "1");
