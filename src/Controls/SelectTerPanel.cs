@@ -1551,8 +1551,10 @@ namespace SupportTool.Controls
                             // output usage keys (IX door release 1 is NewIX 4), the option input
                             // detection time and its unit on other scales, and the relay output time
                             // and its unit in other ranges (IX takes 3-300 sec or 200-2000 msec), so
-                            // these go only to a station of the source's generation.
-                            if (strDst.StartsWith("CU_CONTACT_") && (strDst.Contains("_USAGE") || strDst.Contains("_DECISION_TIME") || strDst.Contains("_OUTPUT_TIME")) && copyOriginFileVersion != copyToFileVersion)
+                            // these go only to a station of the source's generation. So does
+                            // FU_DP_GENERIC_AMP_PAGING, which the panel writes with its ring tone
+                            // output key (CU_AUDIO_OUTPUT on IX, DS_RCV_SOUND_OUTPUT on NewIX).
+                            if ((strDst == "FU_DP_GENERIC_AMP_PAGING" || strDst.StartsWith("CU_CONTACT_") && (strDst.Contains("_USAGE") || strDst.Contains("_DECISION_TIME") || strDst.Contains("_OUTPUT_TIME"))) && copyOriginFileVersion != copyToFileVersion)
                             {
                                 continue;
                             }
