@@ -1061,6 +1061,12 @@ namespace SupportTool.Controls
 					{
 						SetCellDataMap(SupportTool.ConfigFiles.ComboBoxItems.DpGenericAmpPaging, intSetRow, Cols["DS_RCV_SOUND_OUTPUT"].Index);
 						SetTermData(intSetRow, "DS_RCV_SOUND_OUTPUT", TDataList, _releaseType);
+						// An IX station keeps its ring tone output in CU_AUDIO_OUTPUT, which the save
+						// writes from this cell.
+						if ("IX" == _releaseType)
+						{
+							SetData(intSetRow, "DS_RCV_SOUND_OUTPUT", SupportTool.Commons.SSCommon.TDataListRead(TDataList, "CU_AUDIO_OUTPUT"));
+						}
 					}
 
 					_soundsList.Clear();
