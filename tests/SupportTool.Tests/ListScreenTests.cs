@@ -325,6 +325,52 @@ namespace SupportTool.Tests
             Assert.Equal(before, stored());
         }
 
+        [Fact]
+        public void VolumeAndToneRowWithAStoredToneIsSavedAfterTheListIsReopened()
+        {
+            Action<string, object> edit = (col, value) =>
+            {
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("DS_SND_SOUND_VOLUME"), "gdSysConf");
+                int row = ProgramFixture.RowOf(grid, "0002");
+                Priv.Call(grid, "CellEditable", row, grid.Cols[col].Index, Convert.ToString(value)); // marks the row edited
+                grid.SetData(row, col, value);
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            };
+            Ui.Run(() => edit("DS_END_NOTICE_TONE_KIND_NO", "Tone 7"));
+            Assert.Equal("7&&&", WithDb(c => SSCommon.DBDataRead(c, "0002", "DS_END_NOTICE_TONE_KIND")));
+            Ui.Run(() => edit("DS_HS_RCV_SOUND_VOLUME", 3)); // the list reopened
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("3", WithDb(c => SSCommon.DBDataRead(c, "0002", "DS_HS_RCV_SOUND_VOLUME")));
+        }
+
+        [Fact]
+        public void IxMvAudioSaveAfterAStationViewPacketPrioritySaveIsStored()
+        {
+            m_Fx.CreateSystem("IxMvAudio", "txtIxmv", "1");
+            try
+            {
+                string no = MainDataList.TerminalBaseList.Keys.Single();
+                Ui.Run(() =>
+                {
+                    var ne = m_Fx.OpenStationScreen(no, "NE_AUDIO_TOS_VALUE"); // Edit > Station View, Network > Packet Priority
+                    var ip = Priv.Get<IpAddressSetting>(ne, "m_IpAddress");
+                    ip.txtIpAddress41.Text = "192"; ip.txtIpAddress42.Text = "168"; ip.txtIpAddress43.Text = "0"; ip.txtIpAddress44.Text = "12";
+                    Priv.Get<PriorityPacket>(ne, "m_Packet").txtAudioTosValue.Text = "20";
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    m_Fx.MenuEdit("EDIT_LIST");
+                });
+                Ui.Run(() =>
+                {
+                    var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("NE_AUDIO_ENCODER"), "gdSysConf");
+                    ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, no), grid.Cols["NE_RTP_IDLE_NOTICE_TIMER"].Index, "40");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(new[] { "20", "40" }, WithDb(c => new[] { "NE_AUDIO_TOS_VALUE", "NE_RTP_IDLE_NOTICE_TIMER" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {

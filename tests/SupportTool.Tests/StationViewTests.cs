@@ -268,6 +268,33 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void OptionInputPagingCopyReachesAnotherStationOfTheSameModel()
+        {
+            m_Fx.CreateSystem("PaInCopy", "txtIxmv7", "2");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    foreach (var no in new[] { "0001", "0002" }) // Option Input 1 used as Paging input
+                    {
+                        Priv.Get<InputTerminal>(m_Fx.OpenStationScreen(no, "CU_CONTACT_INPUT_1_NAME"), "m_Input").rbPaging.Checked = true;
+                        Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    }
+                    var org = Priv.Get<PageOriginationSetting>(m_Fx.OpenStationScreen("0001", "PA_CONTACT_INPUT1_DST_TARGET"), "m_OriginationSetting");
+                    org.rbAll.Checked = true;
+                    org.rbPriorityUrgent.Checked = true;
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    CopyToAll("PA", "0001", "PA_CONTACT_INPUT1_DST_TARGET");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                Assert.Equal(new[] { "1&&&&&&3&&&&&&&&&" }, Rows("0001", "PA_CONTACT_INPUT1_DST_GRUP"));
+                Assert.Equal(Rows("0001", "PA_CONTACT_INPUT1_DST_GRUP"), Rows("0002", "PA_CONTACT_INPUT1_DST_GRUP"));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
         public void NtpDisableAfterASavedEnableIsSaved()
         {
             Ui.Run(() =>
