@@ -570,8 +570,8 @@ namespace SupportTool.Displays
                     // ONVIF映像受信設定
                     m_Image.rbSipPictureDeliveryUseYes.Enabled = false;
                     // Non-interphones cannot choose picture delivery for SIP or ONVIF and have no
-                    // ONVIF receive port. These radio buttons are only disabled, not unchecked, so
-                    // their checked state is kept.
+                    // ONVIF receive port. These radio buttons are only disabled, not unchecked; the
+                    // ONVIF pair sits in plOnvifReceiveRtpPort and is unchecked with it below.
                     m_Image.rbSipPictureDeliveryUseNo.Enabled = false;
                     m_Image.lblSipPictureDeliveryUseMark.Visible = false;
 
