@@ -191,7 +191,7 @@ namespace SupportTool.Sql
 
         //! 表示キー PA_PAGING_MAX で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_PA_PAGING_MAX = Keys(
-            "PA_PAGING_LOCK", "PA_PAGING_MAX", "PA_PAGING_WAIT_TIME", "PA_URGENT_CALL_FUNC");
+            "FU_PAGING_MAX", "PA_PAGING_LOCK", "PA_PAGING_MAX", "PA_PAGING_WAIT_TIME", "PA_URGENT_CALL_FUNC");
 
         //! 表示キー PA_ALL_PAGING_DST で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_PA_ALL_PAGING_DST = Keys(
@@ -383,7 +383,7 @@ namespace SupportTool.Sql
             "DS_OPERATION_TONE", "DS_PAGING_NOTICE_TONE_KIND", "DS_PINJACK_CONNECT_MACHINE",
             "DS_PINJACK_RCV_SOUND_VOLUME", "DS_PINJACK_SND_SOUND_VOLUME", "DS_RCV_SOUND_OUTPUT", "DS_RCV_SOUND_VOLUME",
             "DS_RECEIVE_NOTICE_TONE_KIND", "DS_RESERVE_TONE_KIND", "DS_SND_SOUND_MIC", "DS_SND_SOUND_VOLUME",
-            "DS_TIMEOUT_TONE_KIND", "FU_DP_GENERIC_AMP_PAGING", "FU_PAGING_NOTICE_TONE");
+            "DS_TIMEOUT_TONE_KIND", "FU_DP_GENERIC_AMP_PAGING", "FU_PAGING_NOTICE_TONE", "FU_PAGING_NOTICE_TONE_KIND");
 
         //! 表示キー DS_MAX_CALL_TIME で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_MAX_CALL_TIME = Keys(
