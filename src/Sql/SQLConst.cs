@@ -199,8 +199,9 @@ namespace SupportTool.Sql
 
         //! 表示キー PA_CONTACT_INPUT1_DST_TARGET で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_PA_CONTACT_INPUT1_DST_TARGET = Keys(
-            "PA_CONTACT_INPUT1_DST_GRUP", "PA_CONTACT_INPUT2_DST_GRUP", "PA_CONTACT_INPUT3_DST_GRUP",
-            "PA_CONTACT_INPUT4_DST_GRUP");
+            "CU_CONTACT_INPUT_1_USAGE_VER3", "CU_CONTACT_INPUT_2_USAGE_VER3", "CU_CONTACT_INPUT_3_USAGE_VER3",
+            "CU_CONTACT_INPUT_4_USAGE_VER3", "PA_CONTACT_INPUT1_DST_GRUP", "PA_CONTACT_INPUT2_DST_GRUP",
+            "PA_CONTACT_INPUT3_DST_GRUP", "PA_CONTACT_INPUT4_DST_GRUP");
 
         //! 表示キー FU_PAGING_MAX で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_PAGING_MAX = Keys(
