@@ -1559,6 +1559,19 @@ namespace SupportTool.Controls
                                 continue;
                             }
 
+                            // Option input n's paging destination goes only where input n is a paging
+                            // input (usage 4, 5 or 6, the inputs the Paging panel offers) on both the
+                            // source and the target.
+                            if (strDst.StartsWith("PA_CONTACT_INPUT") && strDst.Contains("_DST_"))
+                            {
+                                string[] pagingUsages = { "4", "5", "6" };
+                                string strUsageKey = "CU_CONTACT_INPUT_" + strDst.Substring(16, 1) + "_USAGE_VER3";
+                                if (!pagingUsages.Contains(SSCommon.TDataListRead(TDataList, strUsageKey)) || !pagingUsages.Contains(SSCommon.TDataListRead(TDst, strUsageKey)))
+                                {
+                                    continue;
+                                }
+                            }
+
                             // Inside this switch, continue moves on to the next key j and break
                             // leaves the switch. Nothing follows the switch in the key loop, so
                             // both end the work on the current key.
