@@ -270,6 +270,24 @@ namespace SupportTool.Tests
             });
         }
 
+        [Fact]
+        public void IxSs2gtFirmwareFilePassesTheFirmwareCheckAndAnIxSs2gFileDoesNot()
+        {
+            Func<string, string> file = name => // the 18-byte header: 4 bytes, the 8-byte model name, 2 bytes, the body's size
+            {
+                string fw = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), name + ".bin");
+                using (var w = new BinaryWriter(File.Create(fw)))
+                {
+                    w.Write(0u); w.Write(Encoding.ASCII.GetBytes(name.PadRight(8, '\0'))); w.Write((ushort)0); w.Write(1000); w.Write(new byte[1000]);
+                }
+                return fw;
+            };
+            bool own = false, other = true;
+            Ui.Run(() => { own = MethodCommon.IsFirmwareFile(file("IX-SS2GT"), "IX-SS-2GT"); other = MethodCommon.IsFirmwareFile(file("IX-SS-2G"), "IX-SS-2GT"); });
+            Assert.True(own);
+            Assert.False(other);
+        }
+
         /// <summary>
         /// Runs <paramref name="test"/> with the station and an open database, the search's broadcast pointed at the
         /// station stand-in's address, as Replace Station searches for the new unit.

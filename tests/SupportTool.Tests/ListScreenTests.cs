@@ -371,6 +371,58 @@ namespace SupportTool.Tests
             finally { m_Fx.LoadSystem(SystemName); }
         }
 
+        [Fact]
+        public void PagingMaximumSavedInTheListIsAlsoStoredAsTheStationsFunctionValue()
+        {
+            Ui.Run(() =>
+            {
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("PA_PAGING_MAX"), "gdSysConf");
+                ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, "0001"), grid.Cols["PA_PAGING_MAX"].Index, "120");
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal(new[] { "120", "120" }, WithDb(c => new[] { "PA_PAGING_MAX", "FU_PAGING_MAX" }.Select(k => SSCommon.DBDataRead(c, "0001", k)).ToArray()));
+        }
+
+        [Fact]
+        public void OptionInputPagingDestinationSetInTheListIsStoredAndShownByStationView()
+        {
+            m_Fx.CreateSystem("PaInList", "txtIxmv7", "1");
+            try
+            {
+                bool all = false, urgent = false;
+                string no = MainDataList.TerminalBaseList.Keys.Single(), shown = null;
+                Func<PageOriginationSetting> org = () => Priv.Get<PageOriginationSetting>(m_Fx.OpenStationScreen(no, "PA_CONTACT_INPUT1_DST_TARGET"), "m_OriginationSetting");
+                Ui.Run(() =>
+                {
+                    Priv.Get<InputTerminal>(m_Fx.OpenStationScreen(no, "CU_CONTACT_INPUT_1_NAME"), "m_Input").rbPaging.Checked = true; // Option Input 1 a Paging input
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    org().rbAll.Checked = true; // its destination All Stations, Normal
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    m_Fx.MenuEdit("EDIT_LIST");
+                });
+                Ui.Run(() =>
+                {
+                    var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("PA_CONTACT_INPUT1_DST_TARGET"), "gdSysConf");
+                    int row = ProgramFixture.RowOf(grid, no);
+                    shown = grid.GetDataDisplay(row, grid.Cols["PA_CONTACT_INPUT1_DST_TARGET"].Index);
+                    ProgramFixture.EditCell(grid, row, grid.Cols["PA_CONTACT_INPUT1_DST_PRIORITY"].Index, "Urgent");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal("All Stations", shown);
+                Assert.Equal("1&&&&&&3&&&&&&&&&", WithDb(c => SSCommon.DBDataRead(c, no, "PA_CONTACT_INPUT1_DST_GRUP")));
+                Ui.Run(() =>
+                {
+                    var o = org();
+                    all = o.rbAll.Checked; urgent = o.rbPriorityUrgent.Checked;
+                    m_Fx.MenuEdit("EDIT_LIST");
+                });
+                Assert.True(all && urgent);
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {

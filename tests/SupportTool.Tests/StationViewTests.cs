@@ -295,6 +295,42 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void IxDvVideoWithH264ChosenOpensBitRateAndGreysImageQuality()
+        {
+            bool bitRate = false, quality = true;
+            Ui.Run(() =>
+            {
+                var image = Priv.Get<ImageWithCamera>(m_Fx.OpenStationScreen("0003", "NE_VIDEO_1_ENCODER"), "m_Image"); // the IX-DV's Video panel
+                image.cmbOnvifCodingMethod.SelectedItem = "H.264/AVC";
+                bitRate = image.cmbOnvifBitRate.Enabled;
+                quality = image.cmbOnvifImageQuality.Enabled;
+                m_Fx.MenuEdit("EDIT_LIST");
+            });
+            Assert.True(bitRate);
+            Assert.False(quality);
+        }
+
+        [Fact]
+        public void VolumeAndToneCopyOfTone18FromAnIxDvReachesAnIxMv7()
+        {
+            m_Fx.CreateSystem("ToneCopy", "txtIxmv7", "1", "txtIxdv", "1");
+            try
+            {
+                string dv = ProgramFixture.NumberOf("IX-DV");
+                Ui.Run(() =>
+                {
+                    Priv.Get<SoundControl>(m_Fx.OpenStationScreen(dv, "DS_SND_SOUND_VOLUME"), "m_Sound").cmbAutoReceiveTone.SelectedItem = "Tone 18";
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    CopyToAll("DS", dv, "DS_SND_SOUND_VOLUME");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                Assert.Equal(new[] { "22&&&", "22&&&" }, new[] { dv, ProgramFixture.NumberOf("IX-MV7") }.Select(n => Rows(n, "DS_AUTO_RECEIVE_TONE_KIND").Single())); // Tone 18's code
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
         public void NtpDisableAfterASavedEnableIsSaved()
         {
             Ui.Run(() =>
