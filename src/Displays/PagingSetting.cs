@@ -1548,7 +1548,7 @@ namespace SupportTool.Displays
                 this.m_OriginationSetting.rbPriorityUrgent.KeyName = this.m_InputTermKeyNameList[intContactInNumber].m_DstPriority;
                 //--発報音--//
                 //--発報音のファイル名--//
-                this.m_OriginationSetting.cmbFileName.KeyName = this.m_InputTermKeyNameList[intContactInNumber].m_DstSound;
+                this.m_OriginationSetting.cmbFileName.KeyName = this.m_InputTermKeyNameList[intContactInNumber].m_DstSoundNo;
                 //--呼出し回数--//
                 this.m_OriginationSetting.cmbRingingCount.KeyName = this.m_InputTermKeyNameList[intContactInNumber].m_DstRinginCount;
 
