@@ -1561,10 +1561,11 @@ namespace SupportTool.Controls
 
                             // Option input n's paging destination goes only where input n is a paging
                             // input (usage 4, 5 or 6, the inputs the Paging panel offers) on both the
-                            // source and the target.
+                            // source and the target; its sound and ringing count only where input n is
+                            // a Message Paging Input (5) on both, the only usage whose panel opens them.
                             if (strDst.StartsWith("PA_CONTACT_INPUT") && strDst.Contains("_DST_"))
                             {
-                                string[] pagingUsages = { "4", "5", "6" };
+                                string[] pagingUsages = strDst.Contains("_DST_SOUND_") || strDst.EndsWith("_RINGING_COUNT") ? new[] { "5" } : new[] { "4", "5", "6" };
                                 string strUsageKey = "CU_CONTACT_INPUT_" + strDst.Substring(16, 1) + "_USAGE_VER3";
                                 if (!pagingUsages.Contains(SSCommon.TDataListRead(TDataList, strUsageKey)) || !pagingUsages.Contains(SSCommon.TDataListRead(TDst, strUsageKey)))
                                 {
