@@ -1456,6 +1456,13 @@ namespace SupportTool.Controls
                     listNode.Add("BI");
                     listChk.Add("BI_NTP_USE_FLAG");
                 }
+                // So is the Paging maximum's copy in PA_PAGING_MAX, which IsCopy writes with
+                // FU_PAGING_MAX and the read fills from it, as the Paging copy saves FU_PAGING_MAX.
+                if ("FU_PAGING_MAX" == strDispKey)
+                {
+                    listNode.Add("PA");
+                    listChk.Add("PA_PAGING_MAX");
+                }
 
                 ErrChkCommon cmnErr = new ErrChkCommon();
                 bool isSaveOk = false;
