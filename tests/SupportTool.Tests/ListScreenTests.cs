@@ -423,6 +423,31 @@ namespace SupportTool.Tests
             finally { m_Fx.LoadSystem(SystemName); }
         }
 
+        [Fact]
+        public void OptionInputPagingAllStationsPickedForInput2StoresNoGroupNumberAndLeavesInput3()
+        {
+            m_Fx.CreateSystem("PaIn2All", "txtIxmv7", "1");
+            try
+            {
+                string no = MainDataList.TerminalBaseList.Keys.Single();
+                // Inputs 2 and 3 Paging inputs (4) to Group 05 and Group 07, Normal (target, group, priority, sound, custom, count)
+                Assert.Equal(4, WithDb(c => Store(c, no, "CU_CONTACT_INPUT_2_USAGE_VER3", "4", "CU_CONTACT_INPUT_3_USAGE_VER3", "4",
+                    "PA_CONTACT_INPUT2_DST_GRUP", "2&&&05&&&1&&&&&&&&&", "PA_CONTACT_INPUT3_DST_GRUP", "2&&&07&&&1&&&&&&&&&")));
+                Ui.Run(() =>
+                {
+                    m_Fx.OpenListScreen("PA_CONTACT_INPUT1_DST_TARGET");
+                    Priv.Get<System.Windows.Forms.ComboBox>(m_Fx.MainForm.m_SelListPanel, "cmbBox1").SelectedIndex = 1; // Option Input 2
+                    var grid = Priv.Get<SystemConfigGrid>(m_Fx.MainForm.MdiChildren[0], "gdSysConf");
+                    ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, no), grid.Cols["PA_CONTACT_INPUT2_DST_TARGET"].Index, "All Stations");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(new[] { "1&&&&&&1&&&&&&&&&", "2&&&07&&&1&&&&&&&&&" },
+                    WithDb(c => new[] { "PA_CONTACT_INPUT2_DST_GRUP", "PA_CONTACT_INPUT3_DST_GRUP" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {

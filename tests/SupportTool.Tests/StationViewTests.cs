@@ -331,6 +331,75 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void OptionInputPagingCopyCarriesRingingCountAndSoundOnlyBetweenMessagePagingInputs()
+        {
+            m_Fx.CreateSystem("PaMsgCopy", "txtIxmv7", "3");
+            try
+            {
+                // Input 2: 0001 and 0002 Message Paging (5), 0003 Input Paging (6); 0001 to All Stations, Normal, Tone 5, 3 times
+                ProgramFixture.WithDb(c => new[] { "0001", "0002", "0003" }.Sum(no => ProgramFixture.Store(c, no, "CU_CONTACT_INPUT_2_USAGE_VER3", no == "0003" ? "6" : "5")));
+                ProgramFixture.WithDb(c => ProgramFixture.Store(c, "0001", "PA_CONTACT_INPUT2_DST_GRUP", "1&&&&&&1&&&5&&&&&&3"));
+                Ui.Run(() =>
+                {
+                    m_Fx.OpenStationScreen("0001", "PA_CONTACT_INPUT1_DST_TARGET");
+                    CopyToAll("PA", "0001", "PA_CONTACT_INPUT1_DST_TARGET");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                Assert.Equal(new[] { "1&&&&&&1&&&5&&&&&&3", "1&&&&&&1&&&&&&&&&" }, new[] { "0002", "0003" }.Select(n => Rows(n, "PA_CONTACT_INPUT2_DST_GRUP").Single()));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
+        public void CallAndPagingFunctionsCopyFromAnIxMvLeavesTheIxMv7PagingMaximaEqual()
+        {
+            m_Fx.CreateSystem("PaMaxCopy", "txtIxmv", "1", "txtIxmv7", "1");
+            try
+            {
+                string mv = ProgramFixture.NumberOf("IX-MV"), mv7 = ProgramFixture.NumberOf("IX-MV7");
+                ProgramFixture.WithDb(c => ProgramFixture.Store(c, mv, "FU_PAGING_MAX", "300", "PA_PAGING_MAX", "300")); // as its Station View saves a Paging maximum of 300
+                Ui.Run(() =>
+                {
+                    m_Fx.OpenStationScreen(mv, "FU_PAGING_MAX");
+                    CopyToAll("FU", mv, "FU_PAGING_MAX");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                Assert.Equal(new[] { "300", "300" }, new[] { "FU_PAGING_MAX", "PA_PAGING_MAX" }.Select(k => Rows(mv7, k).Single()));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
+        public void IxwMaSipGreysTheCallHealthCheckTimerAndAnIxMv7AfterItSavesItsChange()
+        {
+            m_Fx.CreateSystem("WmaSip", "txtIxwma", "1", "txtIxmv7", "1");
+            try
+            {
+                string mv7 = ProgramFixture.NumberOf("IX-MV7");
+                bool wma = true, open = false;
+                Ui.Run(() =>
+                {
+                    wma = Priv.Get<SIP>(m_Fx.OpenStationScreen(ProgramFixture.NumberOf("IXW-MA"), "NE_SIP_SIGNALING_PORT"), "m_Sip").cmbCallHealthCheckTimer.Enabled;
+                    var ne = m_Fx.OpenStationScreen(mv7, "NE_SIP_SIGNALING_PORT");
+                    var ip = Priv.Get<IpAddressSetting>(ne, "m_IpAddress");
+                    ip.txtIpAddress41.Text = "192"; ip.txtIpAddress42.Text = "168"; ip.txtIpAddress43.Text = "0"; ip.txtIpAddress44.Text = "12";
+                    var cmb = Priv.Get<SIP>(ne, "m_Sip").cmbCallHealthCheckTimer;
+                    open = cmb.Enabled;
+                    cmb.SelectedValue = "-1"; // Off
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.False(wma);
+                Assert.True(open);
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(new[] { "-1" }, Rows(mv7, "NE_SIP_HEALTCH_CHECK_TIMER"));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
         public void NtpDisableAfterASavedEnableIsSaved()
         {
             Ui.Run(() =>
