@@ -137,7 +137,8 @@ namespace SupportTool.Sql
             "CA_CONTACT_INPUT5_DST_GRUP", "CA_CONTACT_INPUT5_MODE", "CA_CONTACT_INPUT5_TIMER_CHGTIME",
             "CA_CONTACT_INPUT6_CALL_RING_COUNT", "CA_CONTACT_INPUT6_CALL_RING_TIME", "CA_CONTACT_INPUT6_CALL_TONE_KIND",
             "CA_CONTACT_INPUT6_DST_GRUP", "CA_CONTACT_INPUT6_MODE", "CA_CONTACT_INPUT6_TIMER_CHGTIME",
-            "CA_RING_CONF_TONE", "CA_RING_CONF_TONE_VER2", "CA_RING_CONF_TONE_VER3", "CA_RING_COUNT", "CA_RING_TIME");
+            "CA_RING_CONF_TONE", "CA_RING_CONF_TONE_VER2", "CA_RING_CONF_TONE_VER3", "CA_RING_COUNT", "CA_RING_TIME",
+            "SI_USR_SOUND_SET");
 
         //! 表示キー CA_AUTO_ANSWER で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_AUTO_ANSWER = Keys(
@@ -201,11 +202,12 @@ namespace SupportTool.Sql
         public static readonly ReadOnlyCollection<string> ListKey_PA_CONTACT_INPUT1_DST_TARGET = Keys(
             "CU_CONTACT_INPUT_1_USAGE_VER3", "CU_CONTACT_INPUT_2_USAGE_VER3", "CU_CONTACT_INPUT_3_USAGE_VER3",
             "CU_CONTACT_INPUT_4_USAGE_VER3", "PA_CONTACT_INPUT1_DST_GRUP", "PA_CONTACT_INPUT2_DST_GRUP",
-            "PA_CONTACT_INPUT3_DST_GRUP", "PA_CONTACT_INPUT4_DST_GRUP");
+            "PA_CONTACT_INPUT3_DST_GRUP", "PA_CONTACT_INPUT4_DST_GRUP", "SI_USR_SOUND_SET");
 
         //! 表示キー FU_PAGING_MAX で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_PAGING_MAX = Keys(
-            "FU_PAGING_MAX", "FU_PAGING_NOTICE_TONE", "FU_PAGING_NOTICE_TONE_KIND");
+            "FU_PAGING_MAX", "FU_PAGING_NOTICE_TONE", "FU_PAGING_NOTICE_TONE_KIND",
+            "SI_USR_SOUND_SET");
 
         //! 表示キー FU_UNLOCK_SOUND で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_UNLOCK_SOUND = Keys(
@@ -215,7 +217,7 @@ namespace SupportTool.Sql
         public static readonly ReadOnlyCollection<string> ListKey_NW_CAMERA_REPORT_TONE_COUNT = Keys(
             "FU_NW_CAMERA_INTERLOCK", "FU_NW_CAMERA_INTERLOCK_VER3", "FU_NW_CAMERA_REPORT_TONE",
             "FU_NW_CAMERA_REPORT_TONE_COUNT", "FU_NW_CAMERA_REPORT_TONE_VER2", "FU_NW_CAMERA_VIDEO_SET",
-            "SI_ADDRESS_BOOK");
+            "SI_ADDRESS_BOOK", "SI_USR_SOUND_SET");
 
         //! 表示キー FU_TOILET_NOTICE_1_NAME で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_TOILET_NOTICE_1_NAME = Keys(
@@ -270,13 +272,13 @@ namespace SupportTool.Sql
 
         //! 表示キー FU_LOCATION_MESSAGE_TALK_NO で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_LOCATION_MESSAGE_TALK_NO = Keys(
-            "FU_LOCATION_MESSAGE", "FU_LOCATION_MESSAGE_TALK");
+            "FU_LOCATION_MESSAGE", "FU_LOCATION_MESSAGE_TALK", "SI_USR_SOUND_SET");
 
         //! 表示キー FU_CHIME_WEEKLY_SCHED_SUN で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_CHIME_WEEKLY_SCHED_SUN = Keys(
             "FU_CHIME_INDIVIDUAL_SCHED", "FU_CHIME_WEEKLY_SCHED_FRI", "FU_CHIME_WEEKLY_SCHED_MON",
             "FU_CHIME_WEEKLY_SCHED_SAT", "FU_CHIME_WEEKLY_SCHED_SUN", "FU_CHIME_WEEKLY_SCHED_THR",
-            "FU_CHIME_WEEKLY_SCHED_TUE", "FU_CHIME_WEEKLY_SCHED_WED");
+            "FU_CHIME_WEEKLY_SCHED_TUE", "FU_CHIME_WEEKLY_SCHED_WED", "SI_USR_SOUND_SET");
 
         //! 表示キー FU_HTTPS_SERVER_CERTIFICATE_NAME で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_HTTPS_SERVER_CERTIFICATE_NAME = Keys(
@@ -369,7 +371,7 @@ namespace SupportTool.Sql
             "DS_SPEEDDIAL_BTN_6_DEVICE_LIST", "DS_SPEEDDIAL_BTN_6_VER3", "DS_SPEEDDIAL_BTN_7",
             "DS_SPEEDDIAL_BTN_7_DEVICE_LIST", "DS_SPEEDDIAL_BTN_7_VER3", "DS_SPEEDDIAL_BTN_8",
             "DS_SPEEDDIAL_BTN_8_DEVICE_LIST", "DS_SPEEDDIAL_BTN_8_VER3", "DS_SPEEDDIAL_BTN_9",
-            "DS_SPEEDDIAL_BTN_9_DEVICE_LIST", "DS_SPEEDDIAL_BTN_9_VER3", "SI_ADDRESS_BOOK");
+            "DS_SPEEDDIAL_BTN_9_DEVICE_LIST", "DS_SPEEDDIAL_BTN_9_VER3", "SI_ADDRESS_BOOK", "SI_USR_SOUND_SET");
 
         //! 表示キー DS_PRIVACY_SETTING で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_PRIVACY_SETTING = Keys(
@@ -384,17 +386,18 @@ namespace SupportTool.Sql
             "DS_OPERATION_TONE", "DS_PAGING_NOTICE_TONE_KIND", "DS_PINJACK_CONNECT_MACHINE",
             "DS_PINJACK_RCV_SOUND_VOLUME", "DS_PINJACK_SND_SOUND_VOLUME", "DS_RCV_SOUND_OUTPUT", "DS_RCV_SOUND_VOLUME",
             "DS_RECEIVE_NOTICE_TONE_KIND", "DS_RESERVE_TONE_KIND", "DS_SND_SOUND_MIC", "DS_SND_SOUND_VOLUME",
-            "DS_TIMEOUT_TONE_KIND", "FU_DP_GENERIC_AMP_PAGING", "FU_PAGING_NOTICE_TONE", "FU_PAGING_NOTICE_TONE_KIND");
+            "DS_TIMEOUT_TONE_KIND", "FU_DP_GENERIC_AMP_PAGING", "FU_PAGING_NOTICE_TONE", "FU_PAGING_NOTICE_TONE_KIND",
+            "SI_USR_SOUND_SET");
 
         //! 表示キー DS_MAX_CALL_TIME で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_MAX_CALL_TIME = Keys(
-            "DS_CONTINUOUS_PRESSTALK", "DS_MAX_CALL_TIME", "DS_TALK_START_MESSAGE_KIND");
+            "DS_CONTINUOUS_PRESSTALK", "DS_MAX_CALL_TIME", "DS_TALK_START_MESSAGE_KIND", "SI_USR_SOUND_SET");
 
         //! 表示キー DS_MAX_MONITOR_TIME で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_MAX_MONITOR_TIME = Keys(
             "DS_MAX_MONITOR_TIME", "DS_MAX_MONITOR_TIME_VER3", "DS_MONITORING_NOTICE_TONE_KIND",
             "DS_MONITORING_RECEIVE_LED", "DS_MONITORING_REFUSE_SET", "DS_SCAN_MONITORING",
-            "DS_SCAN_MONITORING_CHG_SINK", "SI_ADDRESS_BOOK");
+            "DS_SCAN_MONITORING_CHG_SINK", "SI_ADDRESS_BOOK", "SI_USR_SOUND_SET");
 
         //! 表示キー DS_LCD_BRIGHTNESS で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_LCD_BRIGHTNESS = Keys(
