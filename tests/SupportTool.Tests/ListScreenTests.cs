@@ -448,6 +448,33 @@ namespace SupportTool.Tests
             finally { m_Fx.LoadSystem(SystemName); }
         }
 
+        [Fact]
+        public void CommunicationListSaveOfPressToTalkKeepsTheTalkStartCustomSound()
+        {
+            m_Fx.CreateSystem("TalkSound", "txtIxdv", "1");
+            try
+            {
+                string no = NumberOf("IX-DV");
+                // Custom Sound Registry's sound 001, picked in Station View as the talk start message (tone 12, custom 001)
+                Assert.Equal(2, WithDb(c => Store(c, no, "SI_USR_SOUND_SET", "001&&&chime&&&chime.wav&&&0", "DS_TALK_START_MESSAGE_KIND", "12&&&001")));
+                m_Fx.LoadSystem("TalkSound");
+                string shown = null;
+                Ui.Run(() =>
+                {
+                    var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("DS_MAX_CALL_TIME"), "gdSysConf");
+                    int row = ProgramFixture.RowOf(grid, no);
+                    shown = grid.GetDataDisplay(row, grid.Cols["DS_TALK_START_MESSAGE_KIND_NO"].Index);
+                    ProgramFixture.EditCell(grid, row, grid.Cols["DS_CONTINUOUS_PRESSTALK"].Index, "Enable");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(new[] { "1", "12&&&001" }, // Press-to-Talk saved as Enable, the talk start message kept
+                    WithDb(c => new[] { "DS_CONTINUOUS_PRESSTALK", "DS_TALK_START_MESSAGE_KIND" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
+                Assert.Equal("chime", shown);
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {
