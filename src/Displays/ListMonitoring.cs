@@ -803,6 +803,9 @@ namespace SupportTool.Displays
 
                     // グリッド編集に反映
                     gdBase.SetTermData(intRow, "DS_MONITORING_NOTICE_TONE_KIND_NO", TermDataList, strCheckView);
+                    // This list has no custom column, so the custom sound number is read from its own
+                    // key rather than from the column to the right.
+                    gdBase.SetData(intRow, "DS_MONITORING_NOTICE_TONE_KIND_NO", SSCommon.GetComboData(TermDataList, "DS_MONITORING_NOTICE_TONE_KIND_NO", "DS_MONITORING_NOTICE_TONE_KIND_CUSTOM", strCheckView, strDevice));
                     // 受話LED点灯
                     gdBase.SetTermData(intRow, "DS_MONITORING_RECEIVE_LED", TermDataList, strCheckView);
 
