@@ -475,6 +475,32 @@ namespace SupportTool.Tests
             finally { m_Fx.LoadSystem(SystemName); }
         }
 
+        [Fact]
+        public void MonitorListSaveOfTheReceiveLedKeepsTheMonitoringNoticeCustomSound()
+        {
+            m_Fx.CreateSystem("MonSound", "txtIxdv", "1");
+            try
+            {
+                string no = NumberOf("IX-DV");
+                Assert.Equal(2, WithDb(c => Store(c, no, "SI_USR_SOUND_SET", "001&&&chime&&&chime.wav&&&0", "DS_MONITORING_NOTICE_TONE_KIND", "12&&&001")));
+                m_Fx.LoadSystem("MonSound");
+                string shown = null;
+                Ui.Run(() =>
+                {
+                    var grid = ((ListMonitoring)m_Fx.OpenListScreen("DS_MAX_MONITOR_TIME")).gdBase;
+                    int row = ProgramFixture.RowOf(grid, no);
+                    shown = grid.GetDataDisplay(row, grid.Cols["DS_MONITORING_NOTICE_TONE_KIND_NO"].Index);
+                    ProgramFixture.EditCell(grid, row, grid.Cols["DS_MONITORING_RECEIVE_LED"].Index, "On");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(new[] { "1", "12&&&001" }, // the LED saved as On, the notice tone kept
+                    WithDb(c => new[] { "DS_MONITORING_RECEIVE_LED", "DS_MONITORING_NOTICE_TONE_KIND" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
+                Assert.Equal("chime", shown);
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {
