@@ -501,6 +501,30 @@ namespace SupportTool.Tests
             finally { m_Fx.LoadSystem(SystemName); }
         }
 
+        [Fact]
+        public void SpeedDialListPickOfAToneReplacesTheAllMessagePagingCustomSound()
+        {
+            m_Fx.CreateSystem("DialSound", "txtIxmv7", "1");
+            try
+            {
+                string no = NumberOf("IX-MV7");
+                // Button 1 All Message Paging (6) with the custom sound 001, Urgent, 2 rings, as Station View stores it
+                const string dial = "&&&6&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&12&&&001&&&1&&&2&&&&&&&&&&&&&&&&&&2";
+                Assert.Equal(3, WithDb(c => Store(c, no, "SI_USR_SOUND_SET", "001&&&chime&&&chime.wav&&&0",
+                    "DS_SPEEDDIAL_BTN_1", "6&&&&&&&&&", "DS_SPEEDDIAL_BTN_1_VER3", dial)));
+                m_Fx.LoadSystem("DialSound");
+                Ui.Run(() =>
+                {
+                    var grid = ((ListSpeedDialBtn)m_Fx.OpenListScreen("DS_SPEEDDIAL_BTN_1_MODE")).gdBase;
+                    ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, no), grid.Cols["DS_SPEEDDIAL_BTN_1_AMPA_NO"].Index, "Tone 5");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(dial.Replace("&&&12&&&001&&&", "&&&5&&&&&&"), WithDb(c => SSCommon.DBDataRead(c, no, "DS_SPEEDDIAL_BTN_1_VER3")));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {
