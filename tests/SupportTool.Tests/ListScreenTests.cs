@@ -525,6 +525,25 @@ namespace SupportTool.Tests
             finally { m_Fx.LoadSystem(SystemName); }
         }
 
+        [Fact]
+        public void IxMvNetworkCameraEventTone6IsSaved()
+        {
+            m_Fx.CreateSystem("CamTone", "txtIxmv", "1");
+            try
+            {
+                string no = NumberOf("IX-MV");
+                Ui.Run(() =>
+                {
+                    var grid = ((ListNwCameraEvent)m_Fx.OpenListScreen("FU_NW_CAMERA_REPORT_TONE_COUNT")).gdBase;
+                    ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, no), grid.Cols["FU_NW_CAMERA_REPORT_TONE_VER2"].Index, "Tone 6");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(new[] { "Tone 6", "6" }, WithDb(c => new[] { "FU_NW_CAMERA_REPORT_TONE", "FU_NW_CAMERA_REPORT_TONE_VER2" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
         /// <summary>Picks the relay output 1 usage <paramref name="name"/> of a station in List View, saves, and returns the usage Station View shows.</summary>
         private string PickUsageInListViewShowStationView(string no, string name)
         {
