@@ -502,6 +502,28 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void IxMvSpeedDialPriorityPickedInTheListIsStoredInTheButtonsKey()
+        {
+            m_Fx.CreateSystem("IxMvDial", "txtIxmv", "1");
+            try
+            {
+                string no = NumberOf("IX-MV");
+                Ui.Run(() =>
+                {
+                    var grid = ((ListSpeedDialBtn)m_Fx.OpenListScreen("DS_SPEEDDIAL_BTN_1_MODE")).gdBase;
+                    int row = ProgramFixture.RowOf(grid, no);
+                    ProgramFixture.EditCell(grid, row, grid.Cols["DS_SPEEDDIAL_BTN_1_MODE"].Index, "All Paging");
+                    ProgramFixture.EditCell(grid, row, grid.Cols["DS_SPEEDDIAL_BTN_1_APA_PRI"].Index, "Urgent");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                // An IX-MV button is MODE, GNO, TNO and PRI (All Page Urgent: 1), as its Station View, the list and the export read it
+                Assert.Equal("4&&&&&&&&&1", WithDb(c => SSCommon.DBDataRead(c, no, "DS_SPEEDDIAL_BTN_1")));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
+        [Fact]
         public void SpeedDialListPickOfAToneReplacesTheAllMessagePagingCustomSound()
         {
             m_Fx.CreateSystem("DialSound", "txtIxmv7", "1");
