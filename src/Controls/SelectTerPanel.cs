@@ -1560,8 +1560,11 @@ namespace SupportTool.Controls
                             // and its unit in other ranges (IX takes 3-300 sec or 200-2000 msec), so
                             // these go only to a station of the source's generation. So does
                             // FU_DP_GENERIC_AMP_PAGING, which the panel writes with its ring tone
-                            // output key (CU_AUDIO_OUTPUT on IX, DS_RCV_SOUND_OUTPUT on NewIX).
-                            if ((strDst == "FU_DP_GENERIC_AMP_PAGING" || strDst.StartsWith("CU_CONTACT_") && (strDst.Contains("_USAGE") || strDst.Contains("_DECISION_TIME") || strDst.Contains("_OUTPUT_TIME"))) && copyOriginFileVersion != copyToFileVersion)
+                            // output key (CU_AUDIO_OUTPUT on IX, DS_RCV_SOUND_OUTPUT on NewIX), and so
+                            // do the speed dial keys (DS_SPEEDDIAL_BTN_n, _VER3, _DEVICE_LIST and the
+                            // rest), whose function codes differ (NewIX All Message Paging 6 is no IX-MV
+                            // function) and whose priority the IX-MV keeps in DS_SPEEDDIAL_BTN_n.
+                            if ((strDst == "FU_DP_GENERIC_AMP_PAGING" || strDst.StartsWith("DS_SPEEDDIAL_BTN_") || strDst.StartsWith("CU_CONTACT_") && (strDst.Contains("_USAGE") || strDst.Contains("_DECISION_TIME") || strDst.Contains("_OUTPUT_TIME"))) && copyOriginFileVersion != copyToFileVersion)
                             {
                                 continue;
                             }
