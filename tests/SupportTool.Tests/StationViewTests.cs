@@ -295,6 +295,25 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void SpeedDialCopyFromAnIxMv7LeavesTheIxMvButtonsAsTheyWere()
+        {
+            m_Fx.CreateSystem("DialCopy", "txtIxmv7", "1", "txtIxmv", "1");
+            try
+            {
+                string mv7 = ProgramFixture.NumberOf("IX-MV7"), mv = ProgramFixture.NumberOf("IX-MV");
+                var keys = new[] { "DS_SPEEDDIAL_BTN_1", "DS_SPEEDDIAL_BTN_1_VER3" };
+                var before = keys.SelectMany(k => Rows(mv, k)).ToList();
+                // Button 1 All Message Paging (6) Tone 5, Normal, 1 play, as the IX-MV7's Station View stores it
+                Assert.Equal(2, ProgramFixture.WithDb(c => ProgramFixture.Store(c, mv7, keys[0], "6&&&&&&&&&",
+                    keys[1], "&&&6&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&&5&&&&&&0&&&1&&&&&&&&&&&&&&&&&&2")));
+                Ui.Run(() => CopyToAll("DS", mv7, "DS_SPEEDDIAL_BTN_1_MODE"));
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                Assert.Equal(before, keys.SelectMany(k => Rows(mv, k)));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
+
+        [Fact]
         public void IxDvVideoWithH264ChosenOpensBitRateAndGreysImageQuality()
         {
             bool bitRate = false, quality = true;
