@@ -451,52 +451,43 @@ namespace SupportTool.Tests
         [Fact]
         public void CommunicationListSaveOfPressToTalkKeepsTheTalkStartCustomSound()
         {
-            m_Fx.CreateSystem("TalkSound", "txtIxdv", "1");
-            try
-            {
-                string no = NumberOf("IX-DV");
-                // Custom Sound Registry's sound 001, picked in Station View as the talk start message (tone 12, custom 001)
-                Assert.Equal(2, WithDb(c => Store(c, no, "SI_USR_SOUND_SET", "001&&&chime&&&chime.wav&&&0", "DS_TALK_START_MESSAGE_KIND", "12&&&001")));
-                m_Fx.LoadSystem("TalkSound");
-                string shown = null;
-                Ui.Run(() =>
-                {
-                    var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("DS_MAX_CALL_TIME"), "gdSysConf");
-                    int row = ProgramFixture.RowOf(grid, no);
-                    shown = grid.GetDataDisplay(row, grid.Cols["DS_TALK_START_MESSAGE_KIND_NO"].Index);
-                    ProgramFixture.EditCell(grid, row, grid.Cols["DS_CONTINUOUS_PRESSTALK"].Index, "Enable");
-                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
-                });
-                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
-                Assert.Equal(new[] { "1", "12&&&001" }, // Press-to-Talk saved as Enable, the talk start message kept
-                    WithDb(c => new[] { "DS_CONTINUOUS_PRESSTALK", "DS_TALK_START_MESSAGE_KIND" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
-                Assert.Equal("chime", shown);
-            }
-            finally { m_Fx.LoadSystem(SystemName); }
+            // Press-to-Talk saved as Enable, the talk start message kept
+            Assert.Equal(new[] { "chime", "1", "12&&&001" }, SaveBesideACustomSound("TalkSound", "DS_TALK_START_MESSAGE_KIND",
+                () => Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("DS_MAX_CALL_TIME"), "gdSysConf"), "DS_CONTINUOUS_PRESSTALK", "Enable"));
         }
 
         [Fact]
         public void MonitorListSaveOfTheReceiveLedKeepsTheMonitoringNoticeCustomSound()
         {
-            m_Fx.CreateSystem("MonSound", "txtIxdv", "1");
+            // the LED saved as On, the notice tone kept
+            Assert.Equal(new[] { "chime", "1", "12&&&001" }, SaveBesideACustomSound("MonSound", "DS_MONITORING_NOTICE_TONE_KIND",
+                () => ((ListMonitoring)m_Fx.OpenListScreen("DS_MAX_MONITOR_TIME")).gdBase, "DS_MONITORING_RECEIVE_LED", "On"));
+        }
+
+        /// <summary>
+        /// On a new system of one IX-DV whose <paramref name="toneKey"/> holds Custom Sound Registry's sound 001 (tone 12,
+        /// custom 001, as Station View stores it): opens the list, picks <paramref name="value"/> in <paramref name="editKey"/>
+        /// and saves; returns the tone cell shown, then <paramref name="editKey"/> and <paramref name="toneKey"/> as stored.
+        /// </summary>
+        private string[] SaveBesideACustomSound(string system, string toneKey, Func<C1FlexGridBase> openGrid, string editKey, string value)
+        {
+            m_Fx.CreateSystem(system, "txtIxdv", "1");
             try
             {
                 string no = NumberOf("IX-DV");
-                Assert.Equal(2, WithDb(c => Store(c, no, "SI_USR_SOUND_SET", "001&&&chime&&&chime.wav&&&0", "DS_MONITORING_NOTICE_TONE_KIND", "12&&&001")));
-                m_Fx.LoadSystem("MonSound");
+                Assert.Equal(2, WithDb(c => Store(c, no, "SI_USR_SOUND_SET", "001&&&chime&&&chime.wav&&&0", toneKey, "12&&&001")));
+                m_Fx.LoadSystem(system);
                 string shown = null;
                 Ui.Run(() =>
                 {
-                    var grid = ((ListMonitoring)m_Fx.OpenListScreen("DS_MAX_MONITOR_TIME")).gdBase;
+                    var grid = openGrid();
                     int row = ProgramFixture.RowOf(grid, no);
-                    shown = grid.GetDataDisplay(row, grid.Cols["DS_MONITORING_NOTICE_TONE_KIND_NO"].Index);
-                    ProgramFixture.EditCell(grid, row, grid.Cols["DS_MONITORING_RECEIVE_LED"].Index, "On");
+                    shown = grid.GetDataDisplay(row, grid.Cols[toneKey + "_NO"].Index);
+                    ProgramFixture.EditCell(grid, row, grid.Cols[editKey].Index, value);
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
                 });
                 Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
-                Assert.Equal(new[] { "1", "12&&&001" }, // the LED saved as On, the notice tone kept
-                    WithDb(c => new[] { "DS_MONITORING_RECEIVE_LED", "DS_MONITORING_NOTICE_TONE_KIND" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
-                Assert.Equal("chime", shown);
+                return new[] { shown }.Concat(WithDb(c => new[] { editKey, toneKey }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray())).ToArray();
             }
             finally { m_Fx.LoadSystem(SystemName); }
         }
