@@ -96,7 +96,7 @@ namespace SupportTool.Sql
 
         //! 表示キー SI_CALL_GROUP_INFO で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_CALL_GROUP_INFO = Keys(
-            "SI_CALL_GROUP_COM_MODE", "SI_CALL_GROUP_INFO");
+            "SI_CALL_GROUP_COM_MODE", "SI_CALL_GROUP_INFO", "SI_MULTI_CALL_GROUP_ORG", "SI_UNI_SET_CALL_GROUP_ORG");
 
         //! 表示キー SI_USR_SOUND_SET_NO で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_USR_SOUND_SET_NO = Keys(

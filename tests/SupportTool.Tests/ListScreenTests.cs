@@ -723,5 +723,29 @@ namespace SupportTool.Tests
             string path = Wav("s" + channels + "-" + rate + "-" + bits + ".wav", channels, rate, bits);
             Assert.Equal(accepted, SSCommon.WavFileCheck(path, "IX-MV7", ref over));
         }
+
+        [Fact]
+        public void IxMvGroupListSaveStoresTheMembers()
+        {
+            m_Fx.CreateSystem("GroupMv", "txtIxmv", "1", "txtIxdv", "1");
+            try
+            {
+                string mv = NumberOf("IX-MV"), dv = NumberOf("IX-DV");
+                MainDataList.TerminalBaseList[dv].TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0.15"; // a member needs its address
+                Ui.Run(() =>
+                {
+                    var grid = ((ListGroupCreate)m_Fx.OpenListScreen("SI_CALL_GROUP_INFO")).gdBase;
+                    int row = ProgramFixture.RowOf(grid, mv);
+                    ProgramFixture.EditCell(grid, row, grid.Cols["SI_CALL_GROUP_INFO_NO_1"].Index, "01");
+                    ProgramFixture.EditCell(grid, row, grid.Cols["SI_CALL_GROUP_INFO_NAME_1"].Index, "Zone1");
+                    ProgramFixture.EditCell(grid, row, grid.Cols.Cast<Column>().First(col => col.Name.StartsWith("SI_CALL_GROUP_VER3_" + dv)).Index, "U");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                // As Station View stores an IX master's members: the member's table and its group numbers
+                Assert.Equal("Tbl" + dv + "&&&01", WithDb(c => SSCommon.DBDataRead(c, mv, "SI_UNI_SET_CALL_GROUP_ORG")));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
     }
 }
