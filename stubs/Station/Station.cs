@@ -12,8 +12,8 @@
 //    .png files), firmware unzip / status / update / status (0006-0009, done once the uploaded file
 //    is held), mail test (001F, an SMTP dialogue with the server of the setting file held), CSR
 //    (0020, made from the fields sent), SIF upload / download (0013 / 0014, the SIF file of each kind
-//    the upload named, once it is held), network camera and its video profiles (000D, 0011/0027, the
-//    cameras given on the command line);
+//    the upload named, once it is held), network camera, its video profiles and its events (000D,
+//    0011/0027, 0012/0028, the cameras given on the command line);
 //  - the IX-SOFT file transfer (Transmissions/IXFileTransfer.cs, TLS with a self-signed certificate
 //    made at start) on TCP_FILE_TRANSPORT_PORT_NUMBER: files put are stored in the station's folder
 //    and served back.
@@ -21,7 +21,7 @@
 // SettingUpdate is the one SettingDownload names. A public key sent by SetPubKey is kept in
 // <folder>/authorized_keys, for an SSH server whose SFTP upload folder is <folder> (models other
 // than IX-SOFT transfer files by SFTP).
-// Usage: mono Station.exe <SupportSoftReadOnly.XML> <address> <station>... [camera=<address>,<profile>...]...
+// Usage: mono Station.exe <SupportSoftReadOnly.XML> <address> <station>... [camera=<address>,<profile>...[,event=<event>]...]...
 //   <station> = <model>,<MAC>,<number>,<folder>[,fw=<version>][,ip=<address>][,key]   e.g. IX-MV7,00:0B:5D:00:00:01,0101,/tmp/st1
 //   (firmware version 6.00 and <address> unless given; ip= for a station that already took its address)
 //   or:        mono Station.exe <SupportSoftReadOnly.XML> [folder] [key]   (one station on 127.0.0.1, no UDP side)
@@ -89,7 +89,7 @@ namespace Station
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: Station.exe <SupportSoftReadOnly.XML> <address> <model>,<MAC>,<number>,<folder>[,fw=<version>][,ip=<address>][,key]... [camera=<address>,<profile>...]...");
+                Console.Error.WriteLine("usage: Station.exe <SupportSoftReadOnly.XML> <address> <model>,<MAC>,<number>,<folder>[,fw=<version>][,ip=<address>][,key]... [camera=<address>,<profile>...[,event=<event>]...]...");
                 Console.Error.WriteLine("   or: Station.exe <SupportSoftReadOnly.XML> [folder] [key]");
                 return 2;
             }
@@ -396,14 +396,30 @@ namespace Station
                     break;
                 case 0x0011: // GetCameraImage: kind, address 16, ID, password
                 case 0x0027: // GetCameraImageVer2: kind, address or host name 64, ID, password
+                case 0x0012: // GetCameraEvent: as GetCameraImage
+                case 0x0028: // GetCameraEventVer2: as GetCameraImageVer2
                     byte kind = request[HEADER]; // 00 IPv4, 01 IPv6, 02 host name
                     string camera = kind == 2 ? Text(request, HEADER + 1, 64)
                         : new IPAddress(request.Skip(HEADER + 1).Take(kind == 1 ? 16 : 4).ToArray()).ToString();
-                    string[] profiles;
-                    if (!s_Cameras.TryGetValue(camera, out profiles))
+                    string[] given;
+                    if (!s_Cameras.TryGetValue(camera, out given))
                     {
                         Log("  no camera " + camera);
                         reply[3] = 1;
+                        break;
+                    }
+                    string[] profiles = given.Where(g => !g.StartsWith("event=")).ToArray();
+                    string[] events = given.Where(g => g.StartsWith("event=")).Select(g => g.Substring("event=".Length)).ToArray();
+                    if (command == 0x0012 || command == 0x0028)
+                    {
+                        // Count, then the events (topics) 256 bytes each.
+                        reply = reply.Concat(new byte[Math.Max(0, 9 + events.Length * 256 - reply.Length)]).ToArray();
+                        reply[8] = (byte)events.Length;
+                        for (int i = 0; i < events.Length; i++)
+                        {
+                            PutText(reply, 9 + i * 256, 256, events[i]);
+                        }
+                        Log("  camera " + camera + " events: " + string.Join(" ", events));
                         break;
                     }
                     // Still image 128, moving image 128, count, then the video profiles 65 bytes each.
