@@ -38,7 +38,7 @@ namespace SupportTool.Dialogs
         public string SelTermNode { get; private set; }
 
         /// <summary>
-        /// 登録するイベント(0～。値: イベント名, カメラ名, トピック, 動作, ID, パスワード)
+        /// 登録するイベント(0～。値: カメラ番号, カメラ名, トピック, 動作, ID, パスワード)
         /// </summary>
         public Dictionary<int, List<string>> CameraEventList { get; private set; }
 
@@ -202,10 +202,8 @@ namespace SupportTool.Dialogs
                 }
                 foreach (ListViewItem item in lvEvent.CheckedItems)
                 {
-                    // イベント名はトピックの最後の要素
-                    string strTopic = item.Text;
                     CameraEventList.Add(CameraEventList.Count, new List<string> {
-                        strTopic.Substring(strTopic.LastIndexOf('/') + 1), strCameraName, strTopic, string.Empty, txtId.Text, txtPassword.Text });
+                        SSCommon.GetArrayItem(camera, 0), strCameraName, item.Text, string.Empty, txtId.Text, txtPassword.Text });
                 }
                 SelTermNode = strNo;
                 this.DialogResult = DialogResult.OK;
