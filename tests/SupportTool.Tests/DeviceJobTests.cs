@@ -563,5 +563,73 @@ namespace SupportTool.Tests
                 MainDataList.SupportData.iTCPFileTransferPortNumber = m_OldFiles;
             }
         }
+
+        [Fact]
+        public void AnEventRegistrationThroughTheStandInListsTheCamerasEventsAndAnAddedEventRowIsSaved()
+        {
+            m_Fx.CreateSystem("Cam01", "txtIxmv7", "1");
+            string no = ProgramFixture.NumberOf("IX-MV7");
+            // The station at the stand-in's address (as List View > IP Address leaves it) and its camera (as Register Cameras leaves it).
+            MainDataList.TerminalBaseList[no].TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0.11";
+            ProgramFixture.WithDb(c => ProgramFixture.Store(c, no, "NE_IPV4_SRC_ADDR", "127.0.0.11"));
+            SSCommon.WriteRegistedCamera(new Dictionary<int, List<string>> { { 0, new List<string> { "001", "127.0.0.20", "", "camuser", "campass", "", "127.0.0.20", "" } } });
+            var ready = new ManualResetEventSlim();
+            var station = new Process
+            {
+                StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" 127.0.0.2 IX-MV7,00:0B:5D:00:00:01,{2},\"{3}\",ip=127.0.0.11 " +
+                    "camera=127.0.0.20,rtsp://127.0.0.20/live,event=tns1:VideoSource/MotionAlarm,event=tns1:Device/Trigger/DigitalInput",
+                    Path.Combine(m_Fx.AppPath, "Station.exe"), Path.Combine(m_Fx.AppPath, "Config", "SupportSoftReadOnly.XML"), no,
+                    Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "cam-station"))) { UseShellExecute = false, RedirectStandardOutput = true },
+            };
+            station.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening on")) ready.Set(); };
+            station.Start();
+            station.BeginOutputReadLine();
+            try
+            {
+                Assert.True(ready.Wait(TimeSpan.FromSeconds(30)), "the stand-in did not start");
+                var listed = new List<string>();
+                Ui.Run(() =>
+                {
+                    var scr = m_Fx.OpenStationScreen(no, "FU_NW_CAMERA_REPORT_TONE_COUNT");
+                    var h = scr.Handle;
+                    // Network Camera Event > Register Events: the camera, Get, the first event checked, OK.
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var dlg = Application.OpenForms.OfType<NetworkCameraEventRegistration>().FirstOrDefault();
+                        if (dlg == null || !dlg.Visible) return;
+                        timer.Stop();
+                        Priv.Get<ListView>(dlg, "lvCamera").Items[0].Selected = true;
+                        Priv.SetText(dlg, "txtId", "camuser");
+                        Priv.SetText(dlg, "txtPassword", "campass");
+                        Priv.Call(dlg, "btnGet_Click");
+                        var events = Priv.Get<ListView>(dlg, "lvEvent").Items.Cast<ListViewItem>().ToList();
+                        listed.AddRange(events.Select(i => i.Text));
+                        if (events.Count > 0) events[0].Checked = true;
+                        Priv.Call(dlg, "btnOK_Click");
+                        if (dlg.Visible) dlg.Close();
+                    };
+                    timer.Start();
+                    Priv.Call(scr, "Camera_btnRegistEvent_Click");
+                    timer.Dispose();
+                    Assert.Equal(new[] { "tns1:VideoSource/MotionAlarm", "tns1:Device/Trigger/DigitalInput" }, listed);
+
+                    // The added row's action and delay as their picks leave them, then the main window's save.
+                    var grid = Priv.Get<Controls.NetWorkCameraLink>(scr, "m_Camera").gdEvent;
+                    grid.SetData(1, 3, ComboBoxItems.NwCameraSelectAction["1"]);
+                    grid.SetData(1, 10, ComboBoxItems.Priority4["1"]);
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                // Camera number, camera name, topic, action (Call), ID, password, ..., delay (Normal), tone.
+                Assert.Equal("001&&&127.0.0.20&&&tns1:VideoSource/MotionAlarm&&&1&&&camuser&&&campass&&&&&&&&&1&&&3&&&",
+                    ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, no, "FU_NW_CAMERA_INTERLOCK_VER3")));
+            }
+            finally
+            {
+                station.Kill();
+                station.WaitForExit();
+                m_Fx.LoadSystem(ProgramFixture.SystemName);
+            }
+        }
     }
 }
