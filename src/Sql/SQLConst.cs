@@ -142,8 +142,9 @@ namespace SupportTool.Sql
 
         //! 表示キー CA_AUTO_ANSWER で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_AUTO_ANSWER = Keys(
-            "CA_AUTO_ANSWER", "CA_IPCALL_PRIORITY", "CA_RINGING_COUNT", "CA_RINGING_COUNT_CALLBTN",
-            "CA_RINGING_COUNT_CONTACT_INPUT", "CA_RINGING_TONE_VER3");
+            "CA_AUTO_ANSWER", "CA_CALL_TONE", "CA_CALL_TONE_VER2", "CA_IPCALL_PRIORITY", "CA_RINGING_COUNT",
+            "CA_RINGING_COUNT_CALLBTN", "CA_RINGING_COUNT_CONTACT_INPUT", "CA_RINGING_TONE_VER3", "FU_CONTACT_CALL_SOUND",
+            "FU_CONTACT_CALL_SOUND_VER2", "SI_USR_SOUND_SET");
 
         //! 表示キー CU_CONTACT_INPUT_1_NAME で読み込むキー
         public static readonly ReadOnlyCollection<string> ListKey_CONTACT_INPUT_1_NAME = Keys(

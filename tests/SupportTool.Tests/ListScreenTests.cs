@@ -723,5 +723,33 @@ namespace SupportTool.Tests
             string path = Wav("s" + channels + "-" + rate + "-" + bits + ".wav", channels, rate, bits);
             Assert.Equal(accepted, SSCommon.WavFileCheck(path, "IX-MV7", ref over));
         }
+
+        [Fact]
+        public void IxMvIncomingCallListPickIsStoredInCaCallTone()
+        {
+            m_Fx.CreateSystem("MvCallTone", "txtIxmv7", "1", "txtIxmv", "1");
+            try
+            {
+                string mv = NumberOf("IX-MV"), mv7 = NumberOf("IX-MV7");
+                Ui.Run(() =>
+                {
+                    var grid = ((ListCallToneRegist)m_Fx.OpenListScreen("CA_AUTO_ANSWER")).gdBase;
+                    ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, mv), grid.Cols["CA_RING_TONE_KIND_CALL_USUALLY_NO_" + mv7].Index, "Tone 7");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                // the call tone of the IX-MV7 as Station View stores it: its table with the tone name, and the tone number
+                Assert.Equal(new[] { "Tbl" + mv7 + "&&&Tone 7", "Tbl" + mv7 + "&&&7" }, WithDb(c => new[] { "CA_CALL_TONE", "CA_CALL_TONE_VER2" }.Select(k => SSCommon.DBDataRead(c, mv, k)).ToArray()));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
+        [Fact]
+        public void IncomingCallListRingingCountSaveKeepsTheCustomRingingTone()
+        {
+            // the ringing count saved as 3, the ringing tone kept
+            Assert.Equal(new[] { "chime", "3", "12&&&001" }, SaveBesideACustomSound("RingSound", "CA_RINGING_TONE_VER3",
+                () => ((ListCallToneRegist)m_Fx.OpenListScreen("CA_AUTO_ANSWER")).gdBase, "CA_RINGING_COUNT", "3"));
+        }
     }
 }
