@@ -343,6 +343,11 @@ namespace SupportTool.Commons
                 }
             }
 
+            // 全館呼出先は一覧の書込み（ListAllPaging）と同じく IX 端末は CA_、他は PA_ALL_PAGING_DST から読む（もう一方の行で上書きしない）
+            if (strKey.EndsWith("_ALL_PAGING_DST") && strKey.StartsWith("CA_") != (MainDataList.DeviceTypes.ContainsKey(strDevType ?? string.Empty) && Device.IsIxTerminal(MainDataList.DeviceTypes[strDevType].KeyName)))
+            {
+                return;
+            }
             if (AddSettingListData(ref rTDataList, strKey, strValue, ref intCount))
             {
                 return;

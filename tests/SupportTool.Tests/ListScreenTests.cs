@@ -723,5 +723,35 @@ namespace SupportTool.Tests
             string path = Wav("s" + channels + "-" + rate + "-" + bits + ".wav", channels, rate, bits);
             Assert.Equal(accepted, SSCommon.WavFileCheck(path, "IX-MV7", ref over));
         }
+
+        [Fact]
+        public void IxMvAllPageListSaveKeepsTheStationViewDestinationsItShows()
+        {
+            m_Fx.CreateSystem("IxMvPage", "txtIxmv7", "3", "txtIxmv", "1");
+            try
+            {
+                string no = NumberOf("IX-MV");
+                // Destinations 0001 and 0002 as Station View stores them for an IX station; the template's PA_ALL_PAGING_DST stays empty
+                Assert.Equal(1, WithDb(c => Store(c, no, "CA_ALL_PAGING_DST", "Tbl0001&&&Tbl0002")));
+                m_Fx.LoadSystem("IxMvPage");
+                foreach (string dst in new[] { "0001", "0002", "0003" }) // destinations need their addresses
+                    MainDataList.TerminalBaseList[dst].TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0.1" + dst.Substring(3);
+                Ui.Run(() =>
+                {
+                    using (var scr = WithDb(c => new ListAllPaging(c) { MdiParent = m_Fx.MainForm }))
+                    {
+                        var h = scr.Handle;
+                        var grid = scr.gdBase;
+                        int row = ProgramFixture.RowOf(grid, no), col = grid.Cols["PA_ALL_PAGING_DST_0003"].Index;
+                        grid.SetCellCheck(row, col, CheckEnum.Checked);
+                        Priv.Call(scr, "gdBase_AfterEdit", grid, new RowColEventArgs(row, col));
+                        string msg = string.Empty;
+                        Assert.True(WithDb(c => scr.IsSaveAllPaging(c, ref msg)), msg);
+                    }
+                });
+                Assert.Equal("Tbl0001&&&Tbl0002&&&Tbl0003", WithDb(c => SSCommon.DBDataRead(c, no, "CA_ALL_PAGING_DST")));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
     }
 }
