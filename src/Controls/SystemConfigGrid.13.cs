@@ -915,33 +915,27 @@ namespace SupportTool.Controls
 					{
 						if(TDataList.TerminalData.ContainsKey("DS_MAX_CALL_TIME"))
 						{
-							//ミニハウス以外
-							if(_deviceKey != "IX-MV")
+							//ミニハウスは選択を変更できない（選択と時間は保存値を表示する）
+							if(_deviceKey == "IX-MV")
 							{
-								SetCellDataMap(SupportTool.ConfigFiles.ComboBoxItems.MaxCallTime, intSetRow, Cols["DS_MAX_CALL_TIME"].Index);
+								_cell.StyleNew.BackColor = SSConst.m_ColorUnEditable;
+							}
+							SetCellDataMap(SupportTool.ConfigFiles.ComboBoxItems.MaxCallTime, intSetRow, Cols["DS_MAX_CALL_TIME"].Index);
 
-								// A stored "-1" gives selector "-1" with empty, locked text. Any
-								// other value gives selector "0" with text from
-								// DS_MAX_CALL_TIME_TEXT.
-								if(SupportTool.Commons.SSCommon.TDataListRead(TDataList, "DS_MAX_CALL_TIME") == "-1")
-								{
-									_cell2.StyleNew.BackColor = SSConst.m_ColorUnEditable;
-									this.SetData(intSetRow, "DS_MAX_CALL_TIME", "-1");
-									this.SetData(intSetRow, "DS_MAX_CALL_TIME_TEXT", String.Empty);
-								}
-								else
-								{
-									_cell2.StyleNew.BackColor = SSConst.m_ColorEditable;
-									this.SetData(intSetRow, "DS_MAX_CALL_TIME", "0");
-									this.SetData(intSetRow, "DS_MAX_CALL_TIME_TEXT", SupportTool.Commons.SSCommon.TDataListRead(TDataList, "DS_MAX_CALL_TIME_TEXT"));
-								}
+							// A stored "-1" gives selector "-1" with empty, locked text. Any
+							// other value gives selector "0" with text from
+							// DS_MAX_CALL_TIME_TEXT.
+							if(SupportTool.Commons.SSCommon.TDataListRead(TDataList, "DS_MAX_CALL_TIME") == "-1")
+							{
+								_cell2.StyleNew.BackColor = SSConst.m_ColorUnEditable;
+								this.SetData(intSetRow, "DS_MAX_CALL_TIME", "-1");
+								this.SetData(intSetRow, "DS_MAX_CALL_TIME_TEXT", String.Empty);
 							}
 							else
 							{
-								_cell.StyleNew.BackColor = SSConst.m_ColorUnEditable;
-								// For IX-MV the cell is locked and set to the MaxCallTime entry
-								// for key "0", which is the entry's value, not the key.
-								this.SetData(intSetRow, "DS_MAX_CALL_TIME", SupportTool.ConfigFiles.ComboBoxItems.MaxCallTime["0"]);
+								_cell2.StyleNew.BackColor = SSConst.m_ColorEditable;
+								this.SetData(intSetRow, "DS_MAX_CALL_TIME", "0");
+								this.SetData(intSetRow, "DS_MAX_CALL_TIME_TEXT", SupportTool.Commons.SSCommon.TDataListRead(TDataList, "DS_MAX_CALL_TIME_TEXT"));
 							}
 						}
 						else

@@ -753,5 +753,26 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(SystemName); }
         }
+
+        [Fact]
+        public void IxMvCommunicationListSaveKeepsTheMaximumCallTime()
+        {
+            m_Fx.CreateSystem("IxMvTime", "txtIxmv", "1");
+            try
+            {
+                string no = NumberOf("IX-MV");
+                Assert.Equal(1, WithDb(c => Store(c, no, "DS_MAX_CALL_TIME", "60"))); // 60 sec, as a save of the time stores it
+                m_Fx.LoadSystem("IxMvTime");
+                Ui.Run(() =>
+                {
+                    var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("DS_MAX_CALL_TIME"), "gdSysConf");
+                    ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, no), grid.Cols["DS_CONTINUOUS_PRESSTALK"].Index, "Enable");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(new[] { "1", "60" }, WithDb(c => new[] { "DS_CONTINUOUS_PRESSTALK", "DS_MAX_CALL_TIME" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
     }
 }
