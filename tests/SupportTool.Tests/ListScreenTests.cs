@@ -749,6 +749,36 @@ namespace SupportTool.Tests
         }
 
         [Fact]
+        public void IxMvAllPageListSaveKeepsTheStationViewDestinationsItShows()
+        {
+            m_Fx.CreateSystem("IxMvPage", "txtIxmv7", "3", "txtIxmv", "1");
+            try
+            {
+                string no = NumberOf("IX-MV");
+                // Destinations 0001 and 0002 as Station View stores them for an IX station; the template's PA_ALL_PAGING_DST stays empty
+                Assert.Equal(1, WithDb(c => Store(c, no, "CA_ALL_PAGING_DST", "Tbl0001&&&Tbl0002")));
+                m_Fx.LoadSystem("IxMvPage");
+                foreach (string dst in new[] { "0001", "0002", "0003" }) // destinations need their addresses
+                    MainDataList.TerminalBaseList[dst].TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0.1" + dst.Substring(3);
+                Ui.Run(() =>
+                {
+                    using (var scr = WithDb(c => new ListAllPaging(c) { MdiParent = m_Fx.MainForm }))
+                    {
+                        var h = scr.Handle;
+                        var grid = scr.gdBase;
+                        int row = ProgramFixture.RowOf(grid, no), col = grid.Cols["PA_ALL_PAGING_DST_0003"].Index;
+                        grid.SetCellCheck(row, col, CheckEnum.Checked);
+                        Priv.Call(scr, "gdBase_AfterEdit", grid, new RowColEventArgs(row, col));
+                        string msg = string.Empty;
+                        Assert.True(WithDb(c => scr.IsSaveAllPaging(c, ref msg)), msg);
+                    }
+                });
+                Assert.Equal("Tbl0001&&&Tbl0002&&&Tbl0003", WithDb(c => SSCommon.DBDataRead(c, no, "CA_ALL_PAGING_DST")));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
+
+        [Fact]
         public void IxMvIncomingCallListPickIsStoredInCaCallTone()
         {
             m_Fx.CreateSystem("MvCallTone", "txtIxmv7", "1", "txtIxmv", "1");
@@ -774,6 +804,27 @@ namespace SupportTool.Tests
             // the ringing count saved as 3, the ringing tone kept
             Assert.Equal(new[] { "chime", "3", "12&&&001" }, SaveBesideACustomSound("RingSound", "CA_RINGING_TONE_VER3",
                 () => ((ListCallToneRegist)m_Fx.OpenListScreen("CA_AUTO_ANSWER")).gdBase, "CA_RINGING_COUNT", "3"));
+        }
+
+        [Fact]
+        public void IxMvCommunicationListSaveKeepsTheMaximumCallTime()
+        {
+            m_Fx.CreateSystem("IxMvTime", "txtIxmv", "1");
+            try
+            {
+                string no = NumberOf("IX-MV");
+                Assert.Equal(1, WithDb(c => Store(c, no, "DS_MAX_CALL_TIME", "60"))); // 60 sec, as a save of the time stores it
+                m_Fx.LoadSystem("IxMvTime");
+                Ui.Run(() =>
+                {
+                    var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("DS_MAX_CALL_TIME"), "gdSysConf");
+                    ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, no), grid.Cols["DS_CONTINUOUS_PRESSTALK"].Index, "Enable");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(new[] { "1", "60" }, WithDb(c => new[] { "DS_CONTINUOUS_PRESSTALK", "DS_MAX_CALL_TIME" }.Select(k => SSCommon.DBDataRead(c, no, k)).ToArray()));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
         }
     }
 }
