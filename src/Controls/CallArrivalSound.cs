@@ -16,6 +16,8 @@ namespace SupportTool.Controls
                 this.rbOff.Text = SSConstLanguage.LanguageData.CaLblIncomAutoAnswerRdoOff;
                 SettingPanelGrid.SetupList(this.ButtonSoundListGrid, 1, 1, new string[] { "CAB_TERM", "CAB_SOUND_1", "CAB_SOUND_2", "CAB_SOUND_3" });
                 SettingPanelGrid.SetupList(this.ContactSoundListGrid, 1, 1, new string[] { "CAC_TERM", "CAC_SOUND_1", "CAC_SOUND_2", "CAC_SOUND_3" });
+                SettingPanelGrid.SetupStyles(this.ButtonSoundListGrid, 1, 2, 3);
+                SettingPanelGrid.SetupStyles(this.ContactSoundListGrid, 1, 2, 3);
             }
             catch (Exception ex)
             {

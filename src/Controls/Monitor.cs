@@ -22,6 +22,7 @@ namespace SupportTool.Controls
                 this.rbLedNotShow.Text = lang.DsLblMonitorRdoNotLedShow;
                 this.lblScanMonitoring.Text = lang.DsLblMonitorScanMonitoring;
                 SettingPanelGrid.SetupList(this.ScanMonitoringListGrid, 1, 1, new string[] { "MON_NUM", "MON_KIND", "MON_TNO", "MON_TSEL", "MON_CAMERA", "MON_CSEL" });
+                SettingPanelGrid.SetupStyles(this.ScanMonitoringListGrid);
             }
             catch (Exception ex)
             {

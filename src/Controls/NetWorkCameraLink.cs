@@ -22,6 +22,8 @@ namespace SupportTool.Controls
                 SettingPanelGrid.SetupList(this.gdProfile, 1, 1, new string[] { "NCLP_NUM", "NCLP_NAME", "NCLP_URL" });
                 SettingPanelGrid.SetupList(this.gdEvent, 1, 1, new string[] { "NCLE_NUM", "NCLE_NODE_NO", "NCLE_ADDRESS", "NCLE_ACTION", "NCLE_SOUND",
                     "NCLE_ID", "NCLE_PW", "NCLE_TNO", "NCLE_PTSEL", "NCLE_CALL_TNO", "NCLE_METHOD" });
+                SettingPanelGrid.SetupStyles(this.gdProfile, 2);
+                SettingPanelGrid.SetupStyles(this.gdEvent, 2, 3, 4);
             }
             catch (Exception ex)
             {

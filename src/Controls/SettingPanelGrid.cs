@@ -46,6 +46,22 @@ namespace SupportTool.Controls
         }
 
         /// <summary>
+        /// Adds the named styles with which the settings code marks a list grid's cells (editable, uneditable,
+        /// error), as DoorGroupSetting adds its own, and gives the editable one to the given columns, whose cells
+        /// the code gives an editor: BaseGrid gives columns 1 to 4 the title colour, which locks a cell.
+        /// </summary>
+        internal static void SetupStyles(BaseGrid grid, params int[] editableCols)
+        {
+            grid.Styles.Add("StyleEditable").BackColor = SSConst.m_ColorEditable;
+            grid.Styles.Add("StyleUnEditable").BackColor = SSConst.m_ColorUnEditable;
+            grid.Styles.Add("StyleError").BackColor = SSConst.m_ColorErr;
+            foreach (int col in editableCols)
+            {
+                grid.Cols[col].Style = grid.Styles["StyleEditable"];
+            }
+        }
+
+        /// <summary>
         /// Sizes a weekly schedule grid: colsBefore leading columns, then one block of dayItems columns
         /// per day from Sunday. Row 0 names the day over its block, the last fixed row names the items,
         /// and column 0 numbers the schedule rows from 1.

@@ -15,6 +15,7 @@ namespace SupportTool.Controls
                 this.rbUnlockPermit.Text = SSConstLanguage.LanguageData.DsLblUnlockRdoPermit;
                 this.rbUnlockNotPermit.Text = SSConstLanguage.LanguageData.DsLblUnlockRdoNotPermit;
                 SettingPanelGrid.SetupList(this.UnlockKeyListGrid, 2, 2, new string[] { "UNL_TERM", "UNL_ENABLE", "UNL_WIRELESS" });
+                SettingPanelGrid.SetupStyles(this.UnlockKeyListGrid);
             }
             catch (Exception ex)
             {
