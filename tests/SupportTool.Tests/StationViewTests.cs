@@ -558,5 +558,25 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void IncomingCallToneCellOfAnIxMv7OpensItsEditorAndThePickIsSaved()
+        {
+            m_Fx.CopySystem("CaTone"); // the pick stays out of the shared system
+            m_Fx.LoadSystem("CaTone");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var scr = Open("0001", () => new Displays.CallSetting("CA"));
+                    // Row 1 is station 0002; column 1 its normal call tone (BaseGrid gives the column the title colour).
+                    ProgramFixture.EditCell(Priv.Get<CallArrivalSound>(scr, "m_CallAri").ButtonSoundListGrid, 1, 1, "Tone 5");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+                Assert.StartsWith("Tbl0002&&&5&&&", Rows("0001", "CA_RING_TONE_KIND").Single(v => v.StartsWith("Tbl0002&&&")));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
