@@ -37,12 +37,12 @@ namespace SupportTool.Controls
             NodeNo = 1,
             DestinationAddress = 2,
             CameraType = 3,
-            Interlock = 4,
             ID = 5,
             PW = 6,
             RingSwAction = 7,
             Method = 8,
             CallTerminal = 9,
+            Interlock = 10,
         }
     }
 }
