@@ -614,14 +614,14 @@ namespace SupportTool.Tests
                     timer.Dispose();
                     Assert.Equal(new[] { "tns1:VideoSource/MotionAlarm", "tns1:Device/Trigger/DigitalInput" }, listed);
 
-                    // The added row's action and delay as their picks leave them, then the main window's save.
+                    // The added row's action and sound picked in the grid (an action other than a call needs no destination), then the main window's save.
                     var grid = Priv.Get<Controls.NetWorkCameraLink>(scr, "m_Camera").gdEvent;
-                    grid.SetData(1, 3, ComboBoxItems.NwCameraSelectAction["1"]);
-                    grid.SetData(1, 10, ComboBoxItems.Priority4["1"]);
+                    ProgramFixture.EditCell(grid, 1, 3, ComboBoxItems.NwCameraSelectAction["1"]);
+                    ProgramFixture.EditCell(grid, 1, 4, "Tone 5");
                     Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
                 });
-                // Camera number, camera name, topic, action (Call), ID, password, ..., delay (Normal), tone.
-                Assert.Equal("001&&&127.0.0.20&&&tns1:VideoSource/MotionAlarm&&&1&&&camuser&&&campass&&&&&&&&&1&&&3&&&",
+                // Camera number, camera name, topic, action, ID, password, ..., tone.
+                Assert.Equal("001&&&127.0.0.20&&&tns1:VideoSource/MotionAlarm&&&1&&&camuser&&&campass&&&&&&&&&&&&5&&&",
                     ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, no, "FU_NW_CAMERA_INTERLOCK_VER3")));
             }
             finally
