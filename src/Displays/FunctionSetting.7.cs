@@ -26,7 +26,7 @@ namespace SupportTool.Displays
         private enum ConstGridDefCamera
         {
             m_NO, m_NETWORK_CAMERA_INTERLOCK_NO, m_enable, m_ACTION,
-            m_DATABASE_DATA_DISPLAY_MODE = 5, m_Password, m_REMARKS, m_NETWORK_CAMERA_LINK_NAME, m_CALL_TERMINAL,
+            m_DATABASE_DATA_DISPLAY_MODE = 5, m_Password, m_CALL_TERMINAL, m_NETWORK_CAMERA_LINK_NAME, m_REMARKS,
         }
 
         /// <summary>電気錠一覧の列</summary>
