@@ -337,14 +337,14 @@ namespace SupportTool.Commons
                 SchReadTrandfer(null, ref rTDataList, strKey, strValue, true);
                 // IX の転送スケジュールは曜日ごとに1件（開始&&&終了）で、書出しと画面は SCHE_TIME を使う
                 int intDay = SSConst.aryWeeklyScheBaseName_Transfer.IndexOf(strKey);
-                if (0 <= intDay && !string.IsNullOrEmpty(strValue) && MainDataList.DeviceTypes.ContainsKey(strDevType ?? string.Empty) && Device.IsIxTerminal(MainDataList.DeviceTypes[strDevType].KeyName))
+                if (0 <= intDay && !string.IsNullOrEmpty(strValue) && Device.IsIxTerminal(DeviceKeyName(strDevType)))
                 {
                     rTDataList.TransferWeeklySched[intDay][WEEKLY_TIME.SCHE_TIME] = strValue;
                 }
             }
 
             // 全館呼出先は一覧の書込み（ListAllPaging）と同じく IX 端末は CA_、他は PA_ALL_PAGING_DST から読む（もう一方の行で上書きしない）
-            if (strKey.EndsWith("_ALL_PAGING_DST") && strKey.StartsWith("CA_") != (MainDataList.DeviceTypes.ContainsKey(strDevType ?? string.Empty) && Device.IsIxTerminal(MainDataList.DeviceTypes[strDevType].KeyName)))
+            if (strKey.EndsWith("_ALL_PAGING_DST") && strKey.StartsWith("CA_") != Device.IsIxTerminal(DeviceKeyName(strDevType)))
             {
                 return;
             }
@@ -515,6 +515,12 @@ namespace SupportTool.Commons
             }
         }
 
+        /// <summary>機器種別（BI_DEVICE_TYPE の値）の機種名。未登録なら null</summary>
+        private static string DeviceKeyName(string strDevType)
+        {
+            return MainDataList.DeviceTypes.ContainsKey(strDevType ?? string.Empty) ? MainDataList.DeviceTypes[strDevType].KeyName : null;
+        }
+
         private static void SetListData(List<string> lst, List<string> parts)
         {
             lst.Clear();
@@ -555,7 +561,7 @@ namespace SupportTool.Commons
             }
             else if (m_DeviceSettingKeys.Contains(strKey))
             {
-                bool blnInterphone = MainDataList.DeviceTypes.ContainsKey(strDevType ?? string.Empty) && Device.IsInterphone(MainDataList.DeviceTypes[strDevType].KeyName);
+                bool blnInterphone = Device.IsInterphone(DeviceKeyName(strDevType));
                 TDataAdd(ref rTDataList, strKey + (blnInterphone ? "_INTERPHONE" : "_DOORPHONE"), strValue);
             }
             else if ("CA_RING_TIME" == strKey || Regex.IsMatch(strKey, @"^CA_CONTACT_INPUT\d_CALL_RING_TIME$"))
@@ -570,7 +576,7 @@ namespace SupportTool.Commons
             else if (m_MailTriggerKeys.Contains(strKey))
             {
                 // 宛先は IX-SOFT が10件、ほかは3件で、最後が件名
-                bool blnSoft = MainDataList.DeviceTypes.ContainsKey(strDevType ?? string.Empty) && SSConst.DEV_TYPE_NAME_IX_SOFT == MainDataList.DeviceTypes[strDevType].KeyName;
+                bool blnSoft = SSConst.DEV_TYPE_NAME_IX_SOFT == DeviceKeyName(strDevType);
                 int intAddr = blnSoft ? 10 : 3;
                 for (int i = 0; i < intAddr; i++)
                 {
