@@ -1446,11 +1446,14 @@ namespace SupportTool.Commons
                                                                 string strSubKeyName = string.Format("CU_CONTACT_INPUT_{0}_USAGE_VER3", j + 1);
                                                                 if (strSubKeyName != strKeyName)
                                                                 {
-                                                                    // The other five inputs are read with DBDataRead
-                                                                    // from the stored terminal named by strKeyNoEdit,
-                                                                    // not from the grid. The first input that also holds
+                                                                    // The other five inputs are read from the edited
+                                                                    // grid row; an input without a grid column is read
+                                                                    // with DBDataRead from the stored terminal named by
+                                                                    // strKeyNoEdit. The first input that also holds
                                                                     // "6" flags this cell and ends the loop.
-                                                                    strUsage = SSCommon.DBDataRead(SqlConn, strKeyNoEdit, strSubKeyName);
+                                                                    strUsage = grdTerminal.Cols.Contains(strSubKeyName)
+                                                                        ? SSCommon.TryParseString(grdTerminal.GetData(iRow, strSubKeyName))
+                                                                        : SSCommon.DBDataRead(SqlConn, strKeyNoEdit, strSubKeyName);
 
                                                                     if ("6" == strUsage)
                                                                     {
