@@ -319,7 +319,7 @@ namespace SupportTool.Commons {
             char[] unsubstitutedIPAdressBit = unsubstitutedIPAdress.ToString().ToCharArray();
 
             //ホスト部の該当ビットを抽出
-            for (int i = 0; i < substitutedIPAdress.Length; i++) {
+            for (int i = 0; i < substitudIPAdressBit.Length; i++) {
                 if (unsubstitutedIPAdressBit[i].Equals('0')) {
                     CheckIPAdress.Append(substitudIPAdressBit[i]);
                 }
