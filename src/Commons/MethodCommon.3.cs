@@ -694,11 +694,11 @@ namespace SupportTool.Commons
                                                         }
                                                         else
                                                         {
-                                                            // SIP targets keep their stored ring tone data
+                                                            // Non-SIP targets keep their stored ring tone data
                                                             // unchanged.
-                                                            if ("SIP" != strValue)
+                                                            if ("SIP" == strValue)
                                                             {
-                                                                // Existing non-SIP ring tone data keeps its first
+                                                                // Existing SIP ring tone data keeps its first
                                                                 // six fields, sets fields 6, 8 and 10 to "0" and
                                                                 // empties 7, 9 and 11. For example, strContact's
                                                                 // layout ending "2&&&&&&2&&&&&&2&&&" ends as
