@@ -102,6 +102,7 @@ namespace SupportTool.Commons
                 int digits = 0;
                 bool isUsed = false;
                 Dictionary<string, string> dicNew = new Dictionary<string, string>();
+                List<int> listUnmatched = new List<int>();
                 string ipAddress = string.Empty;
 
                 intAssociationTgt = TDataList.NwCameraAddressBook.Keys.ToArray<int>();
@@ -214,6 +215,7 @@ namespace SupportTool.Commons
                             // An empty target marks a camera that matches no registered camera, so
                             // the next pass gives it a free number.
                             dicNew.Add(TDataList.NwCameraAddressBook[intAssociationTgt[i]][0], string.Empty);
+                            listUnmatched.Add(intAssociationTgt[i]);
                         }
                     }
                 }
@@ -221,7 +223,7 @@ namespace SupportTool.Commons
                 // IDを入れないと、Keystring更新でKey生成されないから無理やり入れる
                 for (int i = 0; i < intAssociationTgt.Length; i++)
                 {
-                    if (TDataList.NwCameraAddressBook[intAssociationTgt[i]].Count > 0 && dicNew.ContainsKey(TDataList.NwCameraAddressBook[intAssociationTgt[i]][0]) &&
+                    if (listUnmatched.Contains(intAssociationTgt[i]) && dicNew.ContainsKey(TDataList.NwCameraAddressBook[intAssociationTgt[i]][0]) &&
                         string.IsNullOrEmpty(dicNew[TDataList.NwCameraAddressBook[intAssociationTgt[i]][0]]))
                     {
                         for (int key = 1; key <= intMax; key++)
