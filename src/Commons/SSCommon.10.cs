@@ -45,7 +45,7 @@ namespace SupportTool.Commons
                     List<string> oneData = TDataList.UserSounds[index];
 
                     // 削除項目
-                    if (oneData[3].Equals("1"))
+                    if (oneData.Count > 3 && oneData[3].Equals("1"))
                     {
                         // IX-release terminals refer to a user sound by its file path (field 1),
                         // all others by its number (field 0). Only one of the two lists is filled
