@@ -183,6 +183,7 @@ namespace SupportTool.Commons
                 //内部無線通信設定データから、親機無線機のMACアドレスのデータを取り出せばよい
                 if (blnRet == false)
                 {
+                    File.WriteAllText(filePath, string.Empty, g_FileFormatEncoding);
                     string strPMacAds = string.Empty;
                     // Each terminal whose BI_ASSOCIATION_KEY is non-empty is passed to
                     // WriteAssociationList, with its terminal key as No and flag "1".
@@ -357,10 +358,11 @@ namespace SupportTool.Commons
                 const string strFileName = @"\SettingAssociationList.txt";
                 string strPath = g_LoadSystemDirectry + strDirPath + strFileName;
 
-                // When the file is missing, the terminals' association keys are passed to
-                // WriteAssociationList first. Reading then proceeds at the same path.
+                // When the file is missing, an empty file is created and the terminals' association
+                // keys are passed to WriteAssociationList first. Reading then proceeds at the same path.
                 if (File.Exists(strPath) == false)
                 {
+                    File.WriteAllText(strPath, string.Empty, g_FileFormatEncoding);
                     string strPMacAds = string.Empty;
                     arrTbKeys = MainDataList.TerminalBaseList.Keys.ToArray();
                     for (int intIdx = 0; intIdx < arrTbKeys.Length; intIdx++)
