@@ -599,7 +599,7 @@ namespace SupportTool.Commons
                     if (("IX-RS".Equals(strDeviceType2) || "IX-RST".Equals(strDeviceType2)))
                     {
                         // Vr2.0.5.1 2015/09/29 匠対応th修正
-                        aryInsertSQL.Add(CreateFileFormatLine(strAddTable, strKey, string.Empty));
+                        aryInsertSQL.Add(CreateFileFormatLine(strAddTable, "DS_UNLOCK_OPERATION_GROUP1", string.Empty));
                     }
                 }
             }
