@@ -682,7 +682,7 @@ namespace SupportTool.Commons
             {
                 if (!string.IsNullOrEmpty(strFormat))
                 {
-                    DateTime.TryParse(string.Format(TryParseString(tvalues), strFormat), out blnResult);
+                    DateTime.TryParseExact(TryParseString(tvalues), strFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out blnResult);
                 }
                 else
                 {
@@ -1114,10 +1114,10 @@ namespace SupportTool.Commons
                             }
 
                             //ipv4の配列後半分をipv6に変更
-                            listIPv6.Add(Convert.ToString(TryParseInt32(strDataIpv4[0]), 16) +
-                                         Convert.ToString(TryParseInt32(strDataIpv4[1]), 16));
-                            listIPv6.Add(Convert.ToString(TryParseInt32(strDataIpv4[2]), 16) +
-                                         Convert.ToString(TryParseInt32(strDataIpv4[3]), 16));
+                            listIPv6.Add(Convert.ToString(TryParseInt32(strDataIpv4[0]), 16).PadLeft(2, '0') +
+                                         Convert.ToString(TryParseInt32(strDataIpv4[1]), 16).PadLeft(2, '0'));
+                            listIPv6.Add(Convert.ToString(TryParseInt32(strDataIpv4[2]), 16).PadLeft(2, '0') +
+                                         Convert.ToString(TryParseInt32(strDataIpv4[3]), 16).PadLeft(2, '0'));
 
                             strIPv6Data = listIPv6.ToArray();
                         }
