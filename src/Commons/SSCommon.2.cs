@@ -76,7 +76,7 @@ namespace SupportTool.Commons
 
                 for (int lineLoop = 0; lineLoop < arySettingAll.Length; lineLoop++)
                 {
-                    ArrData.Clear();
+                    ArrData = new List<string>();
                     // Blank lines and lines starting with # are skipped. The empty check must come
                     // first so Substring is never called on an empty line.
                     if (!(string.IsNullOrEmpty(arySettingAll[lineLoop]))
