@@ -194,7 +194,7 @@ namespace SupportTool.Commons
                         TBDataAdd(ref rTBDataList, strKey, strValue);
                         // The raw value is stored first, then split into six separate keys (year
                         // through second) so each part can be edited on its own.
-                        DateTime tdtDateTime = TryParseDate(strValue, "yyyy/MM/dd hh:mm:ss");
+                        DateTime tdtDateTime = TryParseDate(strValue, "yyyy/M/d H:m:s");
                         TBDataAdd(ref rTBDataList, "BI_DATETIME_YEAR", TryParseString(tdtDateTime.Year));
                         TBDataAdd(ref rTBDataList, "BI_DATETIME_MONTH", TryParseString(tdtDateTime.Month));
                         TBDataAdd(ref rTBDataList, "BI_DATETIME_DAY", TryParseString(tdtDateTime.Day));
