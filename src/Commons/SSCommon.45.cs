@@ -640,6 +640,21 @@ namespace SupportTool.Commons
                             certificateTable.Add(newID, strCertificateFile);
                         }
                     }
+
+                    // Terminals that were not renumbered get their original folder name and key back.
+                    for (int i = 0; i < strKeys.Length; i++)
+                    {
+                        if (certificateTable.ContainsKey(strKeys[i] + "work"))
+                        {
+                            string workDirPath = Path.GetDirectoryName(GetCertificateSettingPath()) + @"\" + strKeys[i] + "work";
+                            if (Directory.Exists(workDirPath))
+                            {
+                                Directory.Move(workDirPath, Path.GetDirectoryName(GetCertificateSettingPath()) + @"\" + strKeys[i]);
+                            }
+                            certificateTable.Add(strKeys[i], certificateTable[strKeys[i] + "work"]);
+                            certificateTable.Remove(strKeys[i] + "work");
+                        }
+                    }
                 }
 
                 WriteCertificateSettingFile(certificateTable);
