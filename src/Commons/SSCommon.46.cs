@@ -150,7 +150,10 @@ namespace SupportTool.Commons
                         //基本設定情報を登録
                         TBDataAdd(ref rSettingBaseData, strSettingKey, tmpData);
                         //基本設定情報を登録
-                        TBDataAdd(ref rTBData, strSettingKey, tmpData);
+                        if (!ReferenceEquals(rTBData, rSettingBaseData))
+                        {
+                            TBDataAdd(ref rTBData, strSettingKey, tmpData);
+                        }
 
                         // The grouping is built once, when the first missing key is found. It
                         // groups each template line under the first field SubStringData gives for
@@ -179,7 +182,10 @@ namespace SupportTool.Commons
                         if (dicSplitData.ContainsKey(strSettingKey))
                         {
                             rSettingBaseData.SettingList.AddRange(dicSplitData[strSettingKey]);
-                            rTBData.SettingList.AddRange(dicSplitData[strSettingKey]);
+                            if (!ReferenceEquals(rTBData, rSettingBaseData))
+                            {
+                                rTBData.SettingList.AddRange(dicSplitData[strSettingKey]);
+                            }
                         }
 
 
@@ -265,9 +271,9 @@ namespace SupportTool.Commons
 
                 if (bFileWrite == false)
                 {
-                    // Only the file name without directory or extension is tested for the same
-                    // characters.
-                    if (new List<string>() { "FU_RECEIPT_IMAGE1", "FU_RECEIPT_IMAGE2", "FU_RECEIPT_IMAGE_SPACE" }.Exists(x => Regex.IsMatch(Path.GetFileNameWithoutExtension(TDataListRead(rSettingData, x)), "[\"&()*,/:;?\\[\\]^`{|}~<=>\\\\']")))
+                    // The file name without directory or extension is tested for the same
+                    // characters. Characters that a path cannot hold also force a rewrite.
+                    if (new List<string>() { "FU_RECEIPT_IMAGE1", "FU_RECEIPT_IMAGE2", "FU_RECEIPT_IMAGE_SPACE" }.Exists(x => TDataListRead(rSettingData, x).IndexOfAny(Path.GetInvalidPathChars()) >= 0 || Regex.IsMatch(Path.GetFileNameWithoutExtension(TDataListRead(rSettingData, x)), "[\"&()*,/:;?\\[\\]^`{|}~<=>\\\\']")))
                     {
                         bFileWrite = true;
                     }
