@@ -264,7 +264,7 @@ namespace SupportTool.Commons
                 List<string> ListInsertSQL = new List<string>();
                 // When strReades is not null, it is used as the template lines in place of the
                 // template file.
-                MakeWriteData(SqlConn, strTerNum, wkTBDataList, wkTDataList, strReades, null, null, null, ref ListToBeWritten, ref ListDeleteSQL, ref ListInsertSQL, null, blnOutputFlg);
+                MakeWriteData(SqlConn, strTerNum, TBDataList, wkTDataListTemp, strReades, null, null, null, ref ListToBeWritten, ref ListDeleteSQL, ref ListInsertSQL, null, blnOutputFlg);
 
                 if (blnOutputFlg)
                 {
