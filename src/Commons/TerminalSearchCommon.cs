@@ -106,6 +106,11 @@ namespace SupportTool.Commons
             {
                 SSCommon.MessageError(GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
             }
+            finally
+            {
+                // スレッドフラグ
+                m_DspThreadFlg = false;
+            }
         }
 
         /// <summary>
