@@ -33,8 +33,10 @@ namespace SupportTool.ConfigFiles
         {
             try
             {
-                // Only TerminalData is emptied; SettingList and AllSettingList keep their entries.
+                // TerminalData, SettingList and AllSettingList are all emptied.
                 TerminalData.Clear();
+                SettingList.Clear();
+                AllSettingList.Clear();
             }
             catch (Exception)
             {
