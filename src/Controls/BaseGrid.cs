@@ -1623,6 +1623,10 @@ namespace SupportTool.Controls
                             case MainDataList.ELECT_LOCK_UNLOCK:
                             case MainDataList.DLG_UNLOCK_SET:
                                 {
+                                    if (!MainDataList.TerminalBaseList.ContainsKey(SSCommon.g_TerminalNumber))
+                                    {
+                                        break;
+                                    }
                                     string strDevType = SSCommon.TBDataListRead(MainDataList.TerminalBaseList[SSCommon.g_TerminalNumber], MainDataList.BI_DEVICE_TYPE);
                                     // strColName now holds the device type key name. The case has
                                     // already been chosen, so this only feeds the "IX-MV" test
@@ -4402,6 +4406,8 @@ namespace SupportTool.Controls
                                                 SetData(rowindex, colindex, keystr);
                                             }
                                         }
+                                        sc.StyleNew.BackColor = SSConst.m_ColorEditing;
+                                        intSetColMemory++;
                                         continue;
                                     }
                                     foreach (int keyint in sc.StyleDisplay.DataMap.Keys)
@@ -4412,6 +4418,8 @@ namespace SupportTool.Controls
                                             SetData(rowindex, colindex, keyint);
                                         }
                                     }
+                                    sc.StyleNew.BackColor = SSConst.m_ColorEditing;
+                                    intSetColMemory++;
                                     continue;
                                 }
 
@@ -4656,9 +4664,10 @@ namespace SupportTool.Controls
                         //visibleで除外
                         if (!this.Rows[rowindex].Visible)
                         {
-                            // Here a hidden row is skipped without extending the end row and
-                            // without advancing intSetRowMemory. The next visible row therefore
+                            // Here a hidden row is skipped, the end row moves down by one, and
+                            // intSetRowMemory is not advanced. The next visible row therefore
                             // takes the line the hidden row would have taken.
+                            intRowEnd++;
                             continue;
                         }
 
@@ -4752,12 +4761,11 @@ namespace SupportTool.Controls
                             else if (sc.StyleDisplay.DataMap != null && sc.StyleDisplay.DataMap.Count > 0)
                             {
                                 // In this paste the choice between string and int keys comes from
-                                // the DataType of the selection captured before the loop
-                                // (tmpRange), not from the target cell.
+                                // the DataType of the target cell.
                                 ComboBox cmbTemp = (ComboBox)(object)sc.StyleDisplay.Editor;	//キャストが必要
                                 if (cmbTemp == null)
                                 {
-                                    if (tmpRange.StyleDisplay.DataType == typeof(string))
+                                    if (sc.StyleDisplay.DataType == typeof(string))
                                     {
                                         foreach (string keystr in sc.StyleDisplay.DataMap.Keys)
                                         {
@@ -4767,6 +4775,8 @@ namespace SupportTool.Controls
                                                 SetData(rowindex, colindex, keystr);
                                             }
                                         }
+                                        sc.StyleNew.BackColor = SSConst.m_ColorEditing;
+                                        intSetColMemory++;
                                         continue;
                                     }
                                     foreach (int keyint in sc.StyleDisplay.DataMap.Keys)
@@ -4777,6 +4787,8 @@ namespace SupportTool.Controls
                                             SetData(rowindex, colindex, keyint);
                                         }
                                     }
+                                    sc.StyleNew.BackColor = SSConst.m_ColorEditing;
+                                    intSetColMemory++;
                                     continue;
                                 }
 
