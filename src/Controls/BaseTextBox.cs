@@ -306,7 +306,7 @@ namespace SupportTool.Controls
                 {
                     tstrValue = SSCommon.TBDataListRead(TermBaseDataSupport, this.m_KeyName);
                 }
-                else if (TermDataSupport.TerminalData.ContainsKey(this.m_KeyName))
+                else if (TermDataSupport != null && TermDataSupport.TerminalData.ContainsKey(this.m_KeyName))
                 {
                     tstrValue = SSCommon.TDataListRead(TermDataSupport, this.m_KeyName);
                 }
