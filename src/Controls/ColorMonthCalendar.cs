@@ -47,8 +47,11 @@ namespace SupportTool.Controls
                 // The native control paints itself without raising OnPaint, so after the default
                 // WM_PAINT handling this builds its own PaintEventArgs over the whole control and
                 // calls OnPaint to draw the colours on top.
-                System.Windows.Forms.PaintEventArgs e = new System.Windows.Forms.PaintEventArgs(System.Drawing.Graphics.FromHwnd(base.Handle), new System.Drawing.Rectangle(0, 0, base.Width, base.Height));
-                OnPaint(e);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(base.Handle))
+                {
+                    System.Windows.Forms.PaintEventArgs e = new System.Windows.Forms.PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, base.Width, base.Height));
+                    OnPaint(e);
+                }
             }
         }
 
@@ -278,7 +281,7 @@ namespace SupportTool.Controls
                     }
                     //該当日付彩色
                     if (tmpTime >= viewDisplayRange.Start &&
-                        tmpTime >= viewDisplayRange.Start && tmpTime.Month == viewDisplayRange.Start.Month)
+                        tmpTime <= viewDisplayRange.End && tmpTime.Month == SelectionStart.Month)
                     {
                         // Drawn last so today's colour stays over any weekday or individual
                         // colour.
