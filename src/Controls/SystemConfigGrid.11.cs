@@ -166,7 +166,7 @@ namespace SupportTool.Controls
 
                     // Rows past the device list become blank rows. They are marked "Add", have an
                     // empty previous node number and are numbered by position w + 1.
-                    if( w >= tstrNodeNoArray.Length )
+                    if( w + i >= tstrNodeNoArray.Length )
                     {
                         // 空行を作成
 
@@ -1430,10 +1430,10 @@ namespace SupportTool.Controls
                             {
                                 SetData(j, SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_NAME_RE, SSCommon.TDataListRead(TermData, SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_NAME));
                             }
-                            if (TermData.TerminalData.ContainsKey(SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_TIME) &&
-                                (!string.IsNullOrEmpty(SSCommon.TDataListRead(TermData, SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_TIME))))
+                            if (TermData.TerminalData.ContainsKey(SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_TIME_SEL) &&
+                                (!string.IsNullOrEmpty(SSCommon.TDataListRead(TermData, SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_TIME_SEL))))
                             {
-                                SetData(j, SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_TIME_RE, SSCommon.TDataListRead(TermData, SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_TIME));
+                                SetData(j, SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_TIME_SEL_RE, SSCommon.TDataListRead(TermData, SSConst.SS_CTRL_LOCNAME_FU_CONTACT_OUTPUT_1_TIME_SEL));
                             }
                         }
 
@@ -1723,7 +1723,7 @@ namespace SupportTool.Controls
                         }
                         // Called for every device row after the node pass, whatever node is
                         // written. When BI is written, TermData is null here.
-                        SetSpecialItemData(j, TermData, TermBaseData, tstrNodeNoArray[w], strWriteNode);
+                        SetSpecialItemData(j, TermData, TermBaseData, tstrNodeNoArray[w + i], strWriteNode);
                         // Runs after all node passes, so the device type cell ends with the title
                         // colour. This replaces the uneditable colour set near the top of the row
                         // and anything a pass set.
