@@ -157,13 +157,15 @@ namespace SupportTool.Controls
                     //行非表示である場合スルー
                     if (Rows[lintRowCnt].Visible)
                     {
+                        bool bolFirstCol = true;
                         for (int lintColCnt = cr.c1; lintColCnt <= cr.c2; lintColCnt++)
                         {
                             //列非表示である場合スルー
                             if (Cols[lintColCnt].Visible)
                             {
+                                if (!bolFirstCol) strClip += "\t";
+                                bolFirstCol = false;
                                 strClip += SSCommon.TryParseString(GetCellRange(lintRowCnt, lintColCnt).DataDisplay);
-                                if (lintColCnt != cr.c2) strClip += "\t";
                             }
                         }
                         strClip += "\n";
