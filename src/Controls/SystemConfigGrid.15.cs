@@ -31,7 +31,7 @@ namespace SupportTool.Controls
 
             try
             {
-                // Any NE_IP_VERSION value other than "2", including an empty cell, takes the else
+                // Any NE_IP_VERSION value other than "1", including an empty cell, takes the else
                 // branch below, so there only the IPv6 keys can fail.
                 string strKey = SupportTool.Commons.SSCommon.TryParseString(this[intRow, Cols["NE_IP_VERSION"].Index]);
                 string strKey2 = SupportTool.Commons.SSCommon.TryParseString(this[intRow, Cols["NE_ADDRESS_SET_METHOD"].Index]);// [DeviceEditing(設置編集)] [EnvironmentConfigurationEditing(保守装置編集)] 様々な場面で利用
@@ -41,7 +41,7 @@ namespace SupportTool.Controls
                 bool blnTermFlg = SupportTool.ConfigFiles.MainDataList.SystemData.Transmission.Equals("IPv4");// [DeviceEditing(設置編集)] [EnvironmentConfigurationEditing(保守装置編集)] 様々な場面で利用
                 
                 // IPバージョン=[IPv4]
-                if (strKey.Equals("2"))
+                if (strKey.Equals("1"))
                 {
 
                     // Whichever octet key triggers the check, all four octets of its group are
