@@ -431,7 +431,8 @@ namespace SupportTool.Controls
                                     }
                                 }
                             }
-                            // Only the six certificate-related cells are examined for this row.
+                            // The six certificate-related cells and every visible non-frozen
+                            // column are examined for this row.
                             // EDIT_ROW is cleared when none of them shows the editing or error
                             // color, and this pass never sets it to true.
                             bChangedRow = false;
@@ -470,6 +471,15 @@ namespace SupportTool.Controls
                             {
                                 // 変更行判定フラグ
                                 bChangedRow = true;
+                            }
+                            for (int cols = this.Cols.Frozen; cols < this.Cols.Count && !bChangedRow; cols++)
+                            {
+                                if (this.Cols[cols].Visible &&
+                                    (this.GetCellRange(r, cols).StyleNew.BackColor == SSConst.m_ColorEditing ||
+                                     this.GetCellRange(r, cols).StyleNew.BackColor == SSConst.m_ColorErr))
+                                {
+                                    bChangedRow = true;
+                                }
                             }
                             if (!bChangedRow)
                             {
@@ -618,7 +628,7 @@ namespace SupportTool.Controls
                     {
                         for (int c = selCol; c <= selColE; c++)
                         {
-                            if (this.Cols[selColE].Visible) //2014.09.12 非表示文チェック対応
+                            if (this.Cols[c].Visible) //2014.09.12 非表示文チェック対応
                             {
                                 //チェックボックスの場合
                                 if (this.Cols[c].DataType != null)
