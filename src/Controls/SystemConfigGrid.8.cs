@@ -73,17 +73,17 @@ namespace SupportTool.Controls
                                             break;
                                     }                                    
                                 }
+                                // The grid's current column count caps how many elements are read.
+                                // Reading stops at the first element past it, and later elements
+                                // are ignored without a log entry.
+                                if (Cols.Count <= nCols) break;
+
                                 // Header rows are filled in attribute order, not by the number in
                                 // ROWn. ROW3 written first in the file lands in row 0.
                                 for (int j = 0; j < listDvStyles.Count; j++)
                                 {
                                     this[j, nCols] = listDvStyles[j];
                                 }
-
-                                // The grid's current column count caps how many elements are read.
-                                // Reading stops at the first element past it, and later elements
-                                // are ignored without a log entry.
-                                if (Cols.Count <= nCols) break;
 
                                 Cols[nCols].Name = strKeyName;
 
