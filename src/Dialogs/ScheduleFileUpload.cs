@@ -537,7 +537,7 @@ namespace SupportTool.Dialogs {
                     // Pre-checks rows whose number is in ListTermNo, and only when they are
                     // selectable and not of the IX release type. An empty list leaves every row
                     // unchecked.
-                    if(gdUpload.Rows[strTerno].StyleNew.BackColor != SSConst.m_ColorUnSelect && ListTermNo.Contains(strNo) && SSCommon.ChkReleaseType(data) != "IX") {
+                    if(r.StyleNew.BackColor != SSConst.m_ColorUnSelect && ListTermNo.Contains(strNo) && SSCommon.ChkReleaseType(data) != "IX") {
                         gdUpload.SetCellCheck(strTerno, COL_SELECT, C1.Win.C1FlexGrid.CheckEnum.Checked);
                     }
                     // The m_ColorUnSelect background is the only record that a cell is disabled:
@@ -1475,6 +1475,7 @@ namespace SupportTool.Dialogs {
                 SSCommon.WriteLog("Debug::ScheduleFileUpload::" + System.Reflection.MethodBase.GetCurrentMethod().Name + "::START");
             }
             catch(Exception ex) {
+                m_Complete = false;
                 this.Invoke(new ChangeStatusDelegate(ChangeStatus), new object[] { param.m_iRow, SSConstLanguage.LanguageData.StGridFailure });
                 SSCommon.WriteLog("Exception::ScheduleFileUpload::MethodBase.GetCurrentMethod().Name::" + ex);
             }
