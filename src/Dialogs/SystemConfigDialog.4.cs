@@ -540,6 +540,7 @@ namespace SupportTool.Dialogs
                             // For IX-SOFT, every terminal row of the group is tried. The first one
                             // whose kind, address and, for IPv4, subnet match the settings row is
                             // used.
+                            AssocInfo = null;
                             for (int iIXCnt = 0; iIXCnt < lstTerrow[cmbSetKey].Count; iIXCnt++)
                             {
                                 dicTerk = SSCommon.GetKeyName(SSCommon.TryParseString(gdTerList.GetData(lstTerrow[cmbSetKey][iIXCnt], 4)));
@@ -579,8 +580,8 @@ namespace SupportTool.Dialogs
                                             continue;
                                         }
                                     }
-                                    ttip = SSCommon.TryParseString(gdTerList.GetData(lstTerrow[cmbSetKey][iCnt], 7)).ToUpper();
-                                    AssocInfo = new AssocInfo(v4ip, v6ip, subnet, lstTerrow[cmbSetKey][iIXCnt], lstSetrow[cmbSetKey][iIXCnt], dicTerk, ttip, terIPVersion, SqlConn);
+                                    ttip = SSCommon.TryParseString(gdTerList.GetData(lstTerrow[cmbSetKey][iIXCnt], 7)).ToUpper();
+                                    AssocInfo = new AssocInfo(v4ip, v6ip, subnet, lstTerrow[cmbSetKey][iIXCnt], lstSetrow[cmbSetKey][iCnt], dicTerk, ttip, terIPVersion, SqlConn);
                                     // A match clears any flags raised by earlier candidates, so
                                     // the warnings survive only when no terminal row in the group
                                     // matched.
