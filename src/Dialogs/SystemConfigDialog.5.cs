@@ -450,15 +450,18 @@ namespace SupportTool.Dialogs
                 {
                     SSCommon.WriteLog("Error::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::IsReadAssociationList=[" + flag.ToString() + "]");
                 }
-                // Here m_aryListMac follows the file order and includes entries whose node is not
-                // in TerminalBaseList. DispGridData skips those entries.
+                // Here m_aryListMac follows the file order and, as in DispGridData, skips entries
+                // whose node is not in TerminalBaseList.
                 m_aryListMac.Clear();
                 j = 0;
                 num = checked(m_DicAssFile.Count - 1);
                 while (j <= num)
                 {
                     List<string> list = m_DicAssFile[j];
-                    m_aryListMac.Add(list[1].ToUpper());
+                    if (MainDataList.TerminalBaseList.ContainsKey(list[0]))
+                    {
+                        m_aryListMac.Add(list[1].ToUpper());
+                    }
                     checked { j += 1; }
                 }
                 // Runs only when gdTerList has a data row besides the header. The first
