@@ -63,7 +63,7 @@ namespace SupportTool.Dialogs
             catch (Exception ex)
             {
                 SSCommon.WriteLog("Exception::" + this.GetType().Name + "::" + MethodBase.GetCurrentMethod().Name + "::" + ex.ToString());
-                bResult = true;
+                bResult = false;
                 SSCommon.g_TerminalCount = 9999;    //強制にwhile文抜け出す
             }
             return bResult;
