@@ -741,6 +741,8 @@ namespace SupportTool.Displays
 
                 // 端末情報クリア
                 ClearTerminalData();
+
+                bRet = true;
             }
             catch (Exception ex) { SSCommon.MessageError(GetType().Name, MethodBase.GetCurrentMethod().Name, ex); throw; }
             return bRet;
