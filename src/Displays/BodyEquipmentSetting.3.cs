@@ -744,8 +744,7 @@ namespace SupportTool.Displays
                         }
                         break;
                     case 5:
-                        // Selecting the single cell also moves the cursor to it, which lets the
-                        // CellChanged handler see this row when the camera is written.
+                        // Selecting the single cell also moves the cursor to it.
                         grid.Select(row, col);
                         // ネット選択
                         using (NetworkCameraSelect dialog = new NetworkCameraSelect(conn, SSCommon.g_TerminalNumber))
@@ -993,12 +992,10 @@ namespace SupportTool.Displays
                 {
                     return;
                 }
-                // This uses the grid's cursor cell (Row, Col), not e.Row and e.Col, so a change
-                // written to another cell is judged by whatever cell the cursor is on. The click
-                // handler calls grid.Select before its dialog so that the cursor sits on the
-                // clicked row when the dialog result is written.
-                int row = grid.Row;     // 選択中の行
-                int col = grid.Col;     // 選択中の列
+                // This uses the changed cell (e.Row, e.Col), not the grid's cursor cell, so a
+                // change is judged by the cell it was written to, wherever the cursor is.
+                int row = e.Row;     // 変更された行
+                int col = e.Col;     // 変更された列
                 if ((int)COLIDX_ScanMonitoring.Terminal == col || (int)COLIDX_ScanMonitoring.NetCamara == col)
                 {
                     string gridVal = SSCommon.TryParseString(grid.GetData(row, col));    // グリッドの値
