@@ -328,7 +328,7 @@ namespace SupportTool.Displays
                         m_Sound.cmbRingToneOutputSpec.KeyName = "DS_RCV_SOUND_OUTPUT";
                         break;
                     default:
-                        m_Sound.cmbAudioOutputSpec.KeyName = null;
+                        m_Sound.cmbRingToneOutputSpec.KeyName = null;
                         break;
                 }
 
