@@ -813,6 +813,11 @@ namespace SupportTool.Displays
                     // テーブルの端末数情報
                     foreach (string key in MainDataList.TerminalBaseList.Keys)
                     {
+                        if (Device.IsNewIXInterphone(m_DeviceTypeName)
+                            && SSCommon.g_TerminalNumber == key)
+                        {
+                            continue;
+                        }
                         if (datas.AddressBook.ContainsKey(key))
                         {
                             strLocation = SSCommon.TBDataListRead(MainDataList.TerminalBaseList[key], "BI_DEVICE_TYPE");
