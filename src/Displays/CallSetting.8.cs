@@ -475,6 +475,10 @@ namespace SupportTool.Displays
                 }
                 for (int i = 1; i <= 6; i++)
                 {
+                    if (!datas.ContactInputWeeklySched.ContainsKey(i))
+                    {
+                        continue;
+                    }
                     for (int j = 0; j < datas.ContactInputWeeklySched[i].Count; j++)
                     {
                         if (0 < datas.ContactInputWeeklySched[i][j].Count)
