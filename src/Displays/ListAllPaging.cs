@@ -1227,6 +1227,7 @@ namespace SupportTool.Displays
             // Uses the shared connection if one exists; otherwise a read connection is opened for
             // the selection dialog.
             SQLiteConnection SqlConnLoc = SQLConst.g_SqlConn;
+            bool blnOwnConn = false;
             try {
                 int iCol = e.Col;
                 int iRow = e.Row;
@@ -1237,6 +1238,7 @@ namespace SupportTool.Displays
                 if (SSCommon.IsExistExtendMode()) {
                     if (SqlConnLoc == null) {
                         SqlConnLoc = SQLCommon.ROpenDataBese();
+                        blnOwnConn = true;
                     }
 
                     if (this.gdBase.Cols[iCol].Name.Equals("PA_ALL_PAGING_SEL_BTN")) {
@@ -1396,7 +1398,9 @@ namespace SupportTool.Displays
             }
             finally {
                 //サーバ接続の解除
-                SQLCommon.CloseDataBese(ref SqlConnLoc);
+                if (blnOwnConn) {
+                    SQLCommon.CloseDataBese(ref SqlConnLoc);
+                }
             }
         }
 
