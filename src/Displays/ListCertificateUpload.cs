@@ -853,9 +853,9 @@ namespace SupportTool.Displays
         /// </summary>
         private static List<string> eThreadCntList
         {
-            // The lock covers only reading or replacing the list reference. Add, Remove, Contains
-            // and Count on the returned list run outside it, on the worker thread and on pool
-            // threads. The list is static, so every instance of this screen shares it.
+            // The lock here covers reading or replacing the list reference. The worker thread and
+            // pool threads take the same lock around Contains, Add and Remove on the returned
+            // list. The list is static, so every instance of this screen shares it.
             get
             {
                 lock (m_lockThreadCntObject)
@@ -985,9 +985,12 @@ namespace SupportTool.Displays
                         //NWアクセスを完了する前に次のアクセスを始めてしまい、
                         //処理の引き当てを間違えないよう、スレッドカウントダウンインスタンスを
                         //インクリメントしてから呼び出す。
-                        if (!eThreadCntList.Contains(terminalNumber))
+                        lock (m_lockThreadCntObject)
                         {
-                            eThreadCntList.Add(terminalNumber);
+                            if (!eThreadCntList.Contains(terminalNumber))
+                            {
+                                eThreadCntList.Add(terminalNumber);
+                            }
                         }
                         ThreadPool.QueueUserWorkItem(SecurityUpdateOneCallback, tempArgs);
                     }
@@ -1007,6 +1010,11 @@ namespace SupportTool.Displays
                 // Marks the row being queued when the exception occurred. iGridRow is 0, the
                 // header row, if no row was reached yet. ChangeStatus changes nothing on a row
                 // whose status is not not-executed or executing.
+                m_Complete = false;
+                while (eThreadCntList.Count > 0)
+                {
+                    Thread.Sleep(100);
+                }
                 this.Invoke(new ChangeStatusDelegate(ChangeStatus), iGridRow, LanguageData.StGridFailure);
                 SSCommon.WriteLog("Exception::" + this.GetType().Name + "::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
             }
@@ -1103,17 +1111,21 @@ namespace SupportTool.Displays
             }
             catch (Exception ex)
             {
+                m_Complete = false;
                 this.Invoke(new ChangeStatusDelegate(ChangeStatus), iGridRow, LanguageData.StGridFailure);
                 SSCommon.WriteLog("Exception::" + this.GetType().Name + "::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
             }
             finally
             {
                 //終了処理
-                if (eThreadCntList.Count > 0)
+                lock (m_lockThreadCntObject)
                 {
-                    if (eThreadCntList.Contains(strTerminalNo))
+                    if (eThreadCntList.Count > 0)
                     {
-                        eThreadCntList.Remove(strTerminalNo);
+                        if (eThreadCntList.Contains(strTerminalNo))
+                        {
+                            eThreadCntList.Remove(strTerminalNo);
+                        }
                     }
                 }
             }
