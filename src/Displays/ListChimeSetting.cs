@@ -1021,7 +1021,7 @@ namespace SupportTool.Displays
                 //カーソル位置指定なしの場合はチャイム週スケジュール(日曜)の開始カラムに移動
                 if (string.IsNullOrEmpty(strColName))
                 {
-                    strColName = "FU_CHIME_WEEKLY_SCHED_SUN_START";
+                    strColName = "FU_CHIME_WEEKLY_SCHED_SUN_START_H_01";
                 }
 
                 // The first Sunday hour column scrolls to index COLS_FIXED, the first column past
