@@ -397,7 +397,7 @@ namespace SupportTool.Displays
                 // notSearch
                 if (string.IsNullOrEmpty(strColName))
                 {
-                    strColName = "CA_DP_CONTACT_GROUP_VER3_TOTAL";
+                    strColName = "CA_DP_CONTACT_GROUP_VER3_TOTAL_" + SSCommon.TryParseString(m_DspGrpNo + 1);
                 }
 
                 // With no name given, it scrolls so that the total column is the leftmost one
