@@ -251,7 +251,7 @@ namespace SupportTool.Displays
                     //未入力時は先頭端末
                     TerminalBaseDataList objBaseData = MainDataList.TerminalBaseList[arrNo[0]];
                     strColName = "FU_IP_UNLOCK_SET_TERM_" + objBaseData.TerminalData["BI_NODE_NO"];
-                    this.gdBase.LeftCol = this.gdBase.Cols[strColName].Index;
+                    this.MoveLeftCol(strColName);
                     return;
                 }
                 else
@@ -261,7 +261,7 @@ namespace SupportTool.Displays
                         //先頭端末
                         TerminalBaseDataList objBaseData = MainDataList.TerminalBaseList[arrNo[0]];
                         strColName = "FU_IP_UNLOCK_SET_TERM_" + objBaseData.TerminalData["BI_NODE_NO"];
-                        this.gdBase.LeftCol = this.gdBase.Cols[strColName].Index;
+                        this.MoveLeftCol(strColName);
                         return;
                     }
                     else if (strColName == "MOVE_SIF_ELECTRICKEY_LAST")
@@ -269,7 +269,7 @@ namespace SupportTool.Displays
                         //最終端末
                         TerminalBaseDataList objBaseData = MainDataList.TerminalBaseList[arrNo[arrNo.Length - 1]];
                         strColName = "FU_IP_UNLOCK_SET_TERM_" + objBaseData.TerminalData["BI_NODE_NO"];
-                        this.gdBase.LeftCol = this.gdBase.Cols[strColName].Index;
+                        this.MoveLeftCol(strColName);
                         return;
                     }
                 }
@@ -295,7 +295,7 @@ namespace SupportTool.Displays
                     // Example: 7 becomes FU_IP_UNLOCK_SET_TERM_007. This matches only a column
                     // built from a BI_NODE_NO written in the same padded form.
                     strColName = "FU_IP_UNLOCK_SET_TERM_" + SSCommon.ZeroFillFormat(intNum,3);
-                    this.gdBase.LeftCol = this.gdBase.Cols[strColName].Index;
+                    this.MoveLeftCol(strColName);
                 }
                 else
                 {
@@ -307,6 +307,20 @@ namespace SupportTool.Displays
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// 指定名の列を左端に表示する。列が無い場合は警告を表示する
+        /// </summary>
+        private void MoveLeftCol(string strColName)
+        {
+            if (!this.gdBase.Cols.Contains(strColName))
+            {
+                //列番号が存在しない
+                SSCommon.MessageWarning(MessageCommon.MsgComWarColsNotfound);
+                return;
+            }
+            this.gdBase.LeftCol = this.gdBase.Cols[strColName].Index;
         }
 
         /// <summary>
