@@ -1837,7 +1837,7 @@ namespace SupportTool.Displays
                 }
 
                 // スレッドリストクリア
-                eThreadCntList.Clear();
+                lock (m_lockThreadCntObject) eThreadCntList.Clear();
 
                 // スレッド稼働中
                 SSCommon.ThreadStatus = SSCommon.THREAD_STATUS.RUN;
@@ -1983,6 +1983,7 @@ namespace SupportTool.Displays
                         }
 
                         // スレッドリストにない場合
+                        lock (m_lockThreadCntObject)
                         if (!eThreadCntList.Contains(termNo))
                         {
                             // スレッドリストに入れる
@@ -2093,6 +2094,7 @@ namespace SupportTool.Displays
             finally
             {
                 //スレッドリスト存在中
+                lock (m_lockThreadCntObject)
                 if (eThreadCntList.Count > 0)
                 {
                     // ファームウェアバージョンアップが完了した端末情報を削除する。
@@ -2117,8 +2119,8 @@ namespace SupportTool.Displays
         /// Holds the terminal numbers of transfers that are queued but not finished.
         /// VersionUpThread adds them and FirmwareExecCallback removes them. The list is static, so
         /// every instance of this screen shares it, and VersionUpThread clears it at the start of
-        /// each run. The lock covers only getting or replacing the list reference. Add, Remove,
-        /// Contains and Count on the returned list run outside it.
+        /// each run. The lock covers getting or replacing the list reference, and Clear, Add,
+        /// Contains and Remove on the list. The Count polls in the wait loops run outside it.
         /// </summary>
         static private List<String> eThreadCntList
         {
