@@ -856,9 +856,9 @@ namespace SupportTool.Displays
                 }
                 _result = true;
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                throw;
+                WriteLog("Exception::" + this.GetType().Name + "::" + System.Reflection.MethodBase.GetCurrentMethod().Name + "::" + e);
             }
             finally
             {
@@ -2457,11 +2457,13 @@ namespace SupportTool.Displays
                         List<string> setType = new List<string>();
                         if (_newIxFlg)
                         {
-                            // The mode string is looked up under the new number. Incomplete
-                            // trailing triples are padded with empty items.
-                            if (tDataList.CallGroupMode.ContainsKey(strMaxDisplayNoWk))
+                            // The mode string is looked up under the saved number, or under the
+                            // new number for a new slot. Incomplete trailing triples are padded
+                            // with empty items.
+                            string strModeKey = string.IsNullOrEmpty(strMaxDisplayNo) ? strMaxDisplayNoWk : strMaxDisplayNo;
+                            if (tDataList.CallGroupMode.ContainsKey(strModeKey))
                             {
-                                setType = SubStringData(tDataList.CallGroupMode[strMaxDisplayNoWk]);
+                                setType = SubStringData(tDataList.CallGroupMode[strModeKey]);
                                 // Example: 7 items leave 7 % 3 = 1, so two empty items are added,
                                 // giving 9 = three full triples.
                                 switch (setType.Count % 3)
