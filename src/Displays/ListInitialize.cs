@@ -990,7 +990,7 @@ namespace SupportTool.Displays
             {
                 this.Invoke(new ChangeStatusDelegate(ChangeStatus), rowNo, SSConstLanguage.LanguageData.StGridFailure);
                 SSCommon.WriteLog("Exception::ListInitialize::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
-                throw;
+                this.m_Complete = false;
             }
             finally
             {
@@ -1102,7 +1102,8 @@ namespace SupportTool.Displays
             {
                 SSCommon.WriteLog("Exception::ListInitialize::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
                 SSCommon.MessageError(this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
-                throw;
+                this.m_Complete = false;
+                m_DelTerm.Clear();
             }
             finally
             {
