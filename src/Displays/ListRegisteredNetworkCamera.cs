@@ -253,8 +253,9 @@ namespace SupportTool.Displays
 						m_ProfileList.Add(strIpaddress, new List<string>(dictProfileList[iCameraNo]));
 					}
 
-					// The key is the address found for the number, and can be empty.
-					dicCameraNo.Add(strIpaddress, iCameraNo);
+					// The key is the address found for the number, and can be empty; a later
+					// number with the same key replaces the earlier one.
+					dicCameraNo[strIpaddress] = iCameraNo;
 				}
 
 				//内線側プロファイルリスト
