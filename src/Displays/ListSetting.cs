@@ -149,9 +149,8 @@ namespace SupportTool.Displays
                     nUnitNo += 1;
                 }
 
-                // Only the InitializeGrid path subscribes this handler. A grid built through
-                // InitializeGrid_ChangeLanguage never updates the terminal number on selection,
-                // and calling InitializeGrid twice would subscribe it twice.
+                // Both initialisation paths subscribe this handler, so the terminal number
+                // follows the selection, and calling InitializeGrid twice would subscribe it twice.
                 gdSysConf.SelChange += SysConfGrid_SelChange;
 
                 //SetColsTextAlign
@@ -211,6 +210,8 @@ namespace SupportTool.Displays
                     gdSysConf.SetData(i, 0, SSCommon.ZeroFillFormat(nUnitNo, SSConst.INT4));
                     nUnitNo += 1;
                 }
+
+                gdSysConf.SelChange += SysConfGrid_SelChange;
 
                 //SetColsTextAlign
                 gdSysConf.SetColsTextAlign();
