@@ -2026,6 +2026,7 @@ namespace SupportTool.Displays
             }
             finally
             {
+                Sql.SQLCommon.CloseDataBese(ref sqlConn);
                 this.gdSettingList.EndUpdate();
                 this.gdTerList.EndUpdate();
                 this.gdAssociationList.EndUpdate();
@@ -2374,7 +2375,10 @@ namespace SupportTool.Displays
             catch (Exception ex)
             {
                 Commons.SSCommon.WriteLog("Exception::" + this.GetType().Name + "::" + System.Reflection.MethodBase.GetCurrentMethod().Name + "::" + ex.ToString());
-                m_blnSearchRes = true;
+                if (!(ex is System.Threading.ThreadAbortException))
+                {
+                    m_blnSearchRes = true;
+                }
                 Commons.SSCommon.g_TerminalCount = 9999;
             }
         }
@@ -2998,14 +3002,14 @@ namespace SupportTool.Displays
                                         {
                                             if (!strAssAddress.Equals(strTerListAddress))
                                             {
-                                                Invoke(new updateAsso(UpdateAssociation), macAddress, Commons.SSConstLanguage.LanguageData.StGridFailure, row);
+                                                Invoke(new updateAsso(UpdateAssociation), macAddress, Commons.SSConstLanguage.LanguageData.StGridFailure, settingRow);
                                                 m_MsgErrIxsoftAddressMismatch = true;
                                                 return;
                                             }
 
                                             if (!strAssSubAddress.Equals(strTerListSubAddress))
                                             {
-                                                Invoke(new updateAsso(UpdateAssociation), macAddress, Commons.SSConstLanguage.LanguageData.StGridFailure, row);
+                                                Invoke(new updateAsso(UpdateAssociation), macAddress, Commons.SSConstLanguage.LanguageData.StGridFailure, settingRow);
                                                 m_MsgErrIxsoftSubnetMismatch = true;
                                                 return;
                                             }
@@ -3016,7 +3020,7 @@ namespace SupportTool.Displays
                                             strTerListAddress = Commons.SSCommon.ChangeV6AllZero(Commons.SSCommon.ChangeStringv6(strTerListAddress)).ToLower();
                                             if (!strAssAddress.Equals(strTerListAddress))
                                             {
-                                                Invoke(new updateAsso(UpdateAssociation), macAddress, Commons.SSConstLanguage.LanguageData.StGridFailure, row);
+                                                Invoke(new updateAsso(UpdateAssociation), macAddress, Commons.SSConstLanguage.LanguageData.StGridFailure, settingRow);
                                                 m_MsgErrIxsoftAddressMismatch = true;
                                                 return;
                                             }
