@@ -524,8 +524,11 @@ namespace SupportTool.Displays
                     gdBase.SetData(iRows, COL_STATUS, LanguageData.StGridNotExec);
                 }
 
-                // The worker thread and all queued uploads use the connection opened here.
-                SqlConn = SQLCommon.OpenDataBese(true);
+                // The worker thread and all queued uploads use the connection passed in by the caller.
+                if (null == SqlConn)
+                {
+                    SqlConn = SQLCommon.OpenDataBese(true);
+                }
 
                 // 引数を格納
                 object[] args = { sUpLoadKind, SqlConn };
@@ -582,10 +585,13 @@ namespace SupportTool.Displays
                     }
 
                     // プライベート鍵ファイルが見つからない
-                    using (var msgDialog = new MessageLinkBoxDialog())
+                    if (_isNoPrivateKeyFileError)
                     {
-                        string errMsg = MessageCommon.GetPrivateKeyFileMissingErrorMessage(string.Empty, true);
-                        msgDialog.Show(errMsg, LanguageData.CmnMessageCaption, SystemIcons.Error, MessageBoxDialogButton.OK);
+                        using (var msgDialog = new MessageLinkBoxDialog())
+                        {
+                            string errMsg = MessageCommon.GetPrivateKeyFileMissingErrorMessage(string.Empty, true);
+                            msgDialog.Show(errMsg, LanguageData.CmnMessageCaption, SystemIcons.Error, MessageBoxDialogButton.OK);
+                        }
                     }
                 }
 
