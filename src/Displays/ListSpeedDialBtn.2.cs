@@ -145,6 +145,9 @@ namespace SupportTool.Displays
 				// メニュー貼り付け処理イベントを追加
 				m.Items[1].Click += delegate
 				{
+					SqlConn = SQLCommon.ROpenDataBese();
+					try
+					{
 					// The grid paste runs first so the checks below see the pasted values, and so
 					// the device-list count written below is not overwritten by the paste.
 					gdBase.CellRangePaste();
@@ -376,6 +379,11 @@ namespace SupportTool.Displays
 							}
 						}
 						copy_num ++;
+					}
+					}
+					finally
+					{
+						SQLCommon.CloseDataBese(ref SqlConn);
 					}
 				};
 
