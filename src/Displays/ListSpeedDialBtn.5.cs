@@ -772,6 +772,7 @@ namespace SupportTool.Displays
             {
                 // 例外エラー。
                 SSCommon.MessageError(this.GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
+                bolRetc = false;
             }
 
             // 関数戻り値返却。
