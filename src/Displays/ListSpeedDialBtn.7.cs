@@ -171,6 +171,12 @@ namespace SupportTool.Displays
                         gdBase.FinishEditing();
                         gdBase.CellRangePaste();
 
+                        // The connection opened at editor setup is closed when setup returns, so
+                        // each paste opens its own.
+                        SqlConn = SQLCommon.ROpenDataBese();
+                        try
+                        {
+
                         // The selection is read after the paste, so the checks below cover the
                         // cells as they stand once pasted.
                         Row = gdBase.Row;
@@ -469,6 +475,11 @@ namespace SupportTool.Displays
 
                             // コピーする用
                             _i++;
+                        }
+                        }
+                        finally
+                        {
+                            SQLCommon.CloseDataBese(ref SqlConn);
                         }
                     };
 
