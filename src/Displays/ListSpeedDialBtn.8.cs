@@ -280,9 +280,8 @@ namespace SupportTool.Displays
                                 // The copy holds the list so later edits to the source cell do not
                                 // reach it. With several device-list columns in range, the last
                                 // one overwrites the row's entry. A device-list cell without a
-                                // List<string> makes this constructor throw. The catch then
-                                // reports it and CellRangeCopy is not reached.
-                                device_list = new List<string>(this.gdBase.GetUserData(row_scan, col_scan) as List<string>);
+                                // List<string> is copied as an empty list.
+                                device_list = new List<string>((this.gdBase.GetUserData(row_scan, col_scan) as List<string>) ?? new List<string>());
                                 m_dicDeviceList[copy_row] = device_list;
                             }
                         }//.for(int col_scan = col1; col_scan <= col2; col_scan++)
