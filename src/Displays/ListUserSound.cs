@@ -1242,7 +1242,7 @@ namespace SupportTool.Displays
 						{
 							text = gdBase.Cols[l].Name.Substring(0, num7);
 							SSCommon.IsSameKeyCheck(gdBase.Cols[l].Name, text + "_", ref text2);
-							num6 = SSCommon.TryParseInt32(text2);
+							num6 = SSCommon.TryParseInt32(text2) + m_Start_Position - 1;
 							if (text == "SI_USR_SOUND_SET_NAME" || text == "SI_USR_SOUND_SET_FNAME")
 							{
 								// Puts the stored name back into the NAME cell when the database
