@@ -1063,11 +1063,11 @@ namespace SupportTool.Displays
             catch (Exception ex)
             {
                 SSCommon.WriteLog("Exception::MaintenanceSetting::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
-                throw;
+                m_Complete = false;
             }
             finally
             {
-                // Runs on every exit path, including the early returns and a rethrown exception,
+                // Runs on every exit path, including the early returns and a caught exception,
                 // so the call that ends the wait in the click handler is never skipped. Invoke
                 // runs SSCommon.ThreadDialogEnd on the UI thread that owns the form, passing
                 // m_Thread. m_Complete must already hold its final value at this point, because
