@@ -805,7 +805,7 @@ namespace SupportTool.Displays
                     this.WriteSoundDataNewIx(datas, strSoundNo, strSoundCustom, strFileName);
 
                     //--呼出し回数--//
-                    string strRingCount = this.m_OriginationSetting.cmbRingingCount.Text;
+                    string strRingCount = SSCommon.GetDicsStringKey(ComboBoxItems.CallRingCount, this.m_OriginationSetting.cmbRingingCount.Text);
                     SSCommon.TDataListWrite(ref datas, this.m_InputTermKeyNameList[intContactInNumber].m_DstRinginCount, strRingCount);
                 }
 
