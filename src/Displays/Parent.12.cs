@@ -1043,6 +1043,11 @@ namespace SupportTool.Displays
 
             try
             {
+                if (tempRingToneKindList.Count == 0)
+                {
+                    return;
+                }
+
                 string[] keys = tempRingToneKindList.Keys.ToArray();
                 int keyNo = SSCommon.TryParseInt32(keys[0]);
                 string strValue = string.Empty;
