@@ -347,10 +347,11 @@ namespace SupportTool.Displays
                                         grid.EndUpdate();
                                     }
                                 }
-                                // strSelect must be a key of TreeMenuNodes. The title begins with
-                                // that node's text and ends with SysLblSysName followed by the
-                                // system name.
-                                g_ListForm.Text = MainDataList.TreeMenuNodes[strSelect].NodeText + "] - [" + LanguageData.SysLblSysName + MainDataList.SystemData.SystemName; //#8717対応
+                                // When strSelect is set, it must be a key of TreeMenuNodes. The
+                                // title begins with that node's text and ends with SysLblSysName
+                                // followed by the system name.
+                                if (!string.IsNullOrEmpty(strSelect))
+                                    g_ListForm.Text = MainDataList.TreeMenuNodes[strSelect].NodeText + "] - [" + LanguageData.SysLblSysName + MainDataList.SystemData.SystemName; //#8717対応
                                 SSCommon.WriteLog("Debug::Parent::" + MethodBase.GetCurrentMethod().Name + "::      strSelect=[" + strSelect + "] g_ListForm.Text=[" + g_ListForm.Text + "]");
                                 //転送処理は出来ないので、メッセージ出力
                                 if (!bNoMsg)
