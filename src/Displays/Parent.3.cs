@@ -64,6 +64,9 @@ namespace SupportTool.Displays
                         this.ShowTerminalPanel.Visible = true;
                         // A new SelectLinkPanel is built on every switch, and the container takes
                         // its height so the panel is not clipped.
+                        // The panel left is disposed once the current event is done, as the
+                        // switch can come from a click on that very panel.
+                        if (this.m_SelLinkPanel != null) this.BeginInvoke(new Action(this.m_SelLinkPanel.Dispose));
                         this.m_SelLinkPanel = new SelectLinkPanel((MainPanel)tsSelPanel);
                         this.m_SelLinkPanel.Show();
                         this.ShowTerminalPanel.Height = this.m_SelLinkPanel.Height;
@@ -108,6 +111,7 @@ namespace SupportTool.Displays
                         this.ShowTerminalPanel.Visible = true;
                         // This works like the link panel case but with a SelectListPanel, again
                         // built fresh and sized to fit.
+                        if (this.m_SelListPanel != null) this.BeginInvoke(new Action(this.m_SelListPanel.Dispose));
                         this.m_SelListPanel = new SelectListPanel((MainPanel)tsSelPanel);
                         this.m_SelListPanel.Show();
                         this.ShowTerminalPanel.Height = this.m_SelListPanel.Height;
