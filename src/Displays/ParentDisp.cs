@@ -102,14 +102,22 @@ namespace SupportTool.Displays
                         this.BeginInvoke(new CountDialogDelegate(CountFormChg), new object[] { strMessage });
                         // Conversion runs before the certificate rename for the same terminal. An
                         // exception from either one stops the loop for all remaining terminals.
-                        ConvertTermData(conn, arrTermNo[i]);
-                        CertificateFileRename(arrTermNo[i], dicCertificateSettingFile);
+                        try
+                        {
+                            ConvertTermData(conn, arrTermNo[i]);
+                            CertificateFileRename(arrTermNo[i], dicCertificateSettingFile);
+                        }
+                        catch
+                        {
+                            WriteCertificateSettingFile(dicCertificateSettingFile);
+                            throw;
+                        }
                     } // if()
                 } // for()
 
-                // The file is written once, after the loop, so it records the renamed names. If
-                // any terminal throws first, nothing is written and the renames already done on
-                // disk are not recorded.
+                // The file is written after the loop, so it records the renamed names. If any
+                // terminal throws first, the file is written before the exception propagates, so
+                // the renames already done on disk are recorded.
                 WriteCertificateSettingFile(dicCertificateSettingFile);
 
                 // 端末ごとのファーム更新有無チェック結果を解析してファーム番号を変更する。
@@ -209,6 +217,8 @@ namespace SupportTool.Displays
                     }
 
                     strKeyName = MainDataList.DeviceTypes[arrKeyno[i]].KeyName;
+                    strUseTemplateFileVersion = string.Empty;
+                    strTemplateFileVersion = string.Empty;
 
                     // KeyNameの端末の使用ファイルバージョンとテンプレートファイルバージョンを取得
                     switch (strKeyName)
