@@ -329,7 +329,7 @@ namespace SupportTool.Displays
                 }
 
                 // 削除?
-                else if (e.KeyData == Keys.Delete)
+                else if (e.KeyData == Keys.Delete || e.KeyData == (Keys.X | Keys.Control))
                 {
                     CellRange cellRange;
 
@@ -382,16 +382,16 @@ namespace SupportTool.Displays
 
                     }
 
-                    if (e.KeyData == (Keys.X | Keys.Control))
+                    if (e.KeyData == Keys.Delete || e.KeyData == (Keys.X | Keys.Control))
                     {
                         e.Handled = true;
 
-                        if ((int)EnmGrpRow.GrpSound > Row1 && (int)EnmGrpRow.GrpSound <= Row2)
+                        if (e.KeyData == (Keys.X | Keys.Control) && (int)EnmGrpRow.GrpSound > Row1 && (int)EnmGrpRow.GrpSound <= Row2)
                         {
                             return;
                         }
 
-                        GroupCellRangeCopy();
+                        if (e.KeyData == (Keys.X | Keys.Control)) GroupCellRangeCopy();
 
                         for (int indRow = Row1; indRow <= Row2; indRow++)
                         {
