@@ -472,6 +472,7 @@ namespace SupportTool.Displays
 
                 for (int i = 2; i < gd.Rows.Count; i++)
                 {
+                    bChecker = false;
                     keyName = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.WM端末名称));
                     strNo = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.端末No));
                     strTermianlNo = SSCommon.TryParseInt32(strNo);
@@ -877,9 +878,9 @@ namespace SupportTool.Displays
                         groupCol.Add(i, id);
                     }
 
-                    // checkIndex is a column offset, not a group count. With a step of 2, the
-                    // third group's column gives an offset of 4.
-                    int checkIndex = i - (int)SSConst.COL.GROUP_DATA_COL_BEGIN;
+                    // checkIndex is the group position, the column offset divided by the step.
+                    // With a step of 2, the third group's column gives an index of 2.
+                    int checkIndex = (i - (int)SSConst.COL.GROUP_DATA_COL_BEGIN) / maximum;
 
                     // 値が取得できていない場合
                     if (checkKey.Count <= checkIndex)
