@@ -52,9 +52,11 @@ namespace SupportTool.Displays
                     }
 
                     // Unlike m_ProfileList, dic receives an entry even when the address is empty.
-                    // Dictionary.Add throws ArgumentException if two camera numbers give the same
-                    // key.
-                    dic.Add(strProfileNo, iCameraNo);
+                    // Only the first camera number that gives a key is added.
+                    if (!dic.ContainsKey(strProfileNo))
+                    {
+                        dic.Add(strProfileNo, iCameraNo);
+                    }
                 }
 
                 // 内部プロファイルリストを読み込む
