@@ -597,9 +597,10 @@ namespace SupportTool.Displays
 
             int intRowIndex = 0, intColIndex = 0;
             int intPostCols = 1;
-            // Every device type except "IX-MV" counts two grid columns per pasted value. This test
+            // NewIX device types other than "IX-MV" count two grid columns per pasted value. This test
             // is separate from blIsNewIx, which decides the per-cell stepping below.
-            if ( "IX-MV" != this.m_DeviceTypeName )
+            if ( "IX-MV" != this.m_DeviceTypeName &&
+                 Device.IsNewIXInterphone( this.m_DeviceTypeName ) == true )
             {
                // NewIXログイン情報列の場合
                intPostCols = 2;
