@@ -73,7 +73,8 @@ namespace SupportTool.Displays
                 //-----------------------
                 // データをオブジェクトへ設定
                 //-----------------------
-                if (!datas.ContactOutputWeeklySched.ContainsKey(outputNo)) return;
+                if (datas.ContactOutputWeeklySched.ContainsKey(outputNo))
+                {
 
                 // The data is keyed first by day and then by sequence number. Each value is one
                 // time string that holds the start and end times.
@@ -95,6 +96,7 @@ namespace SupportTool.Displays
                         }
                     }
                 }
+                }
                 // Setting Row and Col to -1 leaves no cell selected after the reload, so no stale
                 // selection points at cleared data.
                 grid.Row = -1;
@@ -114,7 +116,7 @@ namespace SupportTool.Displays
             finally
             {
                 // This pairs with BeginUpdate above. Because it is in finally, repainting resumes
-                // even after the early return or a thrown exception.
+                // even after a thrown exception.
                 grid.EndUpdate();
             }
         }
@@ -330,6 +332,7 @@ namespace SupportTool.Displays
                         this.m_Input.rbTimeUnitSec.Enabled = false;
                         this.m_Input.lblDecisionTime.Visible = true;
                         this.m_Input.lblDecisionTimeMark.Visible = true;
+                        this.m_Input.txtDecisionTime.Visible = true;
                         this.m_Input.txtDecisionTime.Enabled = true;
                         this.m_Input.lblDecisionTimeRange.Visible = true;
 
@@ -344,6 +347,7 @@ namespace SupportTool.Displays
                         this.m_Input.rbTimeUnitSec.Enabled = true;
                         this.m_Input.lblDecisionTime.Visible = true;
                         this.m_Input.lblDecisionTimeMark.Visible = true;
+                        this.m_Input.txtDecisionTime.Visible = true;
                         this.m_Input.txtDecisionTime.Enabled = true;
                         this.m_Input.lblDecisionTimeRange.Visible = true;
                     }
@@ -351,8 +355,7 @@ namespace SupportTool.Displays
                 else
                 {
                     // For models without contacts, the time box is hidden as well as disabled and
-                    // emptied. The contact branches above enable it but never set it visible
-                    // again.
+                    // emptied. The contact branches above enable it and set it visible again.
                     this.m_Input.rbTimeUnitZero.Enabled = false;
                     this.m_Input.rbTimeUnitMsec.Enabled = false;
                     this.m_Input.rbTimeUnitSec.Enabled = false;
