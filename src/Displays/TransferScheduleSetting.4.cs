@@ -819,6 +819,7 @@ namespace SupportTool.Displays
                     default:
                         gridWeekly.Clear();
                         gridWeekly.MergedRanges.Clear();
+                        m_WeeklyScheduleGridMode = string.Empty;
                         break;
                 }
             }
