@@ -2527,6 +2527,7 @@ namespace SupportTool.Transmissions
 
                             if (sftpClient.IsConnected)
                             {
+                                strBeforePath = string.Empty;
                                 for (iCount = iAfterSuccessCount; iCount < localUploadFilePathName.Length; iCount++)
                                 {
                                     // 存在チェック
@@ -2705,7 +2706,7 @@ namespace SupportTool.Transmissions
 
                             if (sftpClient.IsConnected)
                             {
-                                using (FileStream fs = File.OpenWrite(localFilePathName))
+                                using (FileStream fs = File.Create(localFilePathName))
                                 {
                                     // デバッグログ
                                     SupportTool.Commons.SSCommon.WriteLog("Commu::FTPCommon::" + System.Reflection.MethodBase.GetCurrentMethod().Name + "::strHostName=[" + strHostName + "]:GetBef[" + remotePathName + "→" + localFilePathName + "]");
@@ -2849,7 +2850,7 @@ namespace SupportTool.Transmissions
                             {
                                 for (iCount = iAfterSuccessCount; iCount < localFilePathName.Length; iCount++)
                                 {
-                                    using (FileStream fs = File.OpenWrite(localFilePathName[iCount]))
+                                    using (FileStream fs = File.Create(localFilePathName[iCount]))
                                     {
                                         // デバッグログ
                                         SupportTool.Commons.SSCommon.WriteLog("Commu::FTPCommon::" + System.Reflection.MethodBase.GetCurrentMethod().Name + "::strHostName=[" + strHostName + "]:Get("
