@@ -623,9 +623,18 @@ namespace SupportTool.Transmissions
 
 				//受信データバッファ生成
 				byte[] bytBuf = new byte[20000];
-				// A single Read fills at most this buffer. The parser always receives the whole
+				// The reads fill at most this buffer. The parser always receives the whole
 				// 20000-byte array, so the bytes after the received reply are zero.
-				stream.Read(bytBuf, 0, bytBuf.Length);
+				int iReadSize = stream.Read(bytBuf, 0, bytBuf.Length);
+				while (iReadSize > 0 && iReadSize < bytBuf.Length && stream.DataAvailable)
+				{
+					int iNextSize = stream.Read(bytBuf, iReadSize, bytBuf.Length - iReadSize);
+					if (iNextSize == 0)
+					{
+						break;
+					}
+					iReadSize += iNextSize;
+				}
 
 				//		'#3at 送信時に切られてた時に対応
 				if (bytBuf.Length != 0)
@@ -4596,7 +4605,7 @@ namespace SupportTool.Transmissions
             }
             else
             {
-                if (exResult[0].Equals(TransConst.ExecResultSuccess))
+                if (exResult != null && exResult[0].Equals(TransConst.ExecResultSuccess))
                 {
                     string secretKeyFilePath = Path.Combine(SSCommon.g_ApplicationPath, SSConst.SECRET_KEY_FILE_NAME);
                     if (File.Exists(secretKeyFilePath))
