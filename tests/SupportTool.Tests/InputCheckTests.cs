@@ -194,5 +194,12 @@ namespace SupportTool.Tests
             finally { SQLCommon.CloseDataBese(ref c); m_Fx.LoadSystem(ProgramFixture.SystemName); }
             Assert.True(ok, msg);
         }
+
+        [Fact]
+        public void HostAddressCheckTakesA31BitMask()
+        {
+            // a /31 mask leaves one host bit: an ordinary address is a host address
+            Assert.False(m_Chk.CheckHostIPv4Addr(IPAddress.Parse("192.168.1.10"), IPAddress.Parse("255.255.255.254")));
+        }
     }
 }

@@ -316,5 +316,36 @@ namespace SupportTool.Tests
             Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
             Assert.Equal("5000", ProgramFixture.WithDb(c => SSCommon.DBDataRead(c, "0002", "CU_CONTACT_INPUT_1_DECISION_TIME")));
         }
+
+        [Fact]
+        public void AddressBookSaveKeepsTheContactTonesOfAStationThatStaysSelected()
+        {
+            m_Fx.CreateSystem("AbTones", "txtIxmv7", "2", "txtIxdv", "1");
+            try
+            {
+                // every station has an address, as the book's check asks; 0001 rings 0002 with contact tones 3, 4, 5, and 0003 is not in its book
+                foreach (var t in MainDataList.TerminalBaseList) t.Value.TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0." + (10 + int.Parse(t.Key));
+                const string tones = "Tbl0002&&&1&&&&&&1&&&&&&1&&&&&&3&&&&&&4&&&&&&5&&&";
+                Func<string, string, int> sql = (text, value) => ProgramFixture.WithDb(c =>
+                {
+                    using (var cmd = new SQLiteCommand(text, c))
+                    {
+                        cmd.Parameters.AddWithValue("@value", value);
+                        return cmd.ExecuteNonQuery();
+                    }
+                });
+                Assert.Equal(1, sql("UPDATE Tbl0001 SET VALUE = @value WHERE KEYNAME = 'CA_RING_TONE_KIND' AND VALUE LIKE 'Tbl0002&&&%'", tones));
+                Assert.NotEqual(0, sql("DELETE FROM Tbl0001 WHERE KEYNAME LIKE 'SI_ADDRESS_BOOK%' AND VALUE LIKE @value", "Tbl0003&&&%"));
+                OnScreen(c => new ListAddressCreate(c), SSConst.MainPanel.IPTermAddressCreate, p =>
+                {
+                    BaseGrid grid = ((ListAddressCreate)p.MdiChildren[0]).gdBase;
+                    ProgramFixture.EditCell(grid, ProgramFixture.RowOf(grid, "0001"), grid.Cols["SI_ADDRESS_BOOK_0003"].Index, MethodCommon.ADDRESSCREATE_SELECTED);
+                    Priv.Call(p, "btnUpdate_Click");
+                });
+                Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+                Assert.Equal(tones, ProgramFixture.WithDb(c => SQLCommon.ListSingleRead(c, "SELECT VALUE FROM Tbl0001 WHERE KEYNAME = 'CA_RING_TONE_KIND'")).Single(v => v.StartsWith("Tbl0002&&&")));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
