@@ -413,5 +413,22 @@ namespace SupportTool.Tests
             Assert.False(Directory.Exists(m_Fx.DataPath + "\\SystemData\\Refused"));
             Assert.Equal(ProgramFixture.SystemName, MainDataList.SystemData.SystemName);
         }
+
+        [Fact]
+        public void WizardRenumberKeepsTheStationsCertificates()
+        {
+            OnCopy("RenumberCertificate", c =>
+            {
+                string dir = Path.GetDirectoryName(SSCommon.GetCertificateSettingPath()) + "\\";
+                Directory.CreateDirectory(dir + "0003");
+                File.WriteAllText(dir + "0003\\server.crt", "server certificate");
+                SSCommon.WriteCertificateSettingFile(new Dictionary<string, List<string>> { { "0003", new List<string> { "", "server.crt" } } });
+                RunWizardRenumber(new Dictionary<string, string> { { "0003", "0009" } });
+                var table = new Dictionary<string, List<string>>();
+                SSCommon.ReadCertificateSettingFile(ref table);
+                Assert.Equal(new[] { "0009" }, table.Keys);
+                Assert.Equal("server certificate", File.ReadAllText(dir + "0009\\server.crt"));
+            });
+        }
     }
 }
