@@ -4169,18 +4169,20 @@ namespace SupportTool.Controls
                     //visibleで除外
                     if (Rows[rowindex].Visible)
                     {
+                        bool bolFirstCol = true;
                         for (int colindex = sc.c1; colindex <= sc.c2; colindex++)
                         {
                             //visibleで除外
                             if (Cols[colindex].Visible)
                             {
-                                // DataDisplay copies the text as shown, so mapped columns yield
-                                // display names; the paste matches those back through the DataMap.
-                                copyStr += SSCommon.TryParseString(this.GetCellRange(rowindex, colindex).DataDisplay);
-                                if (colindex != sc.c2)
+                                if (!bolFirstCol)
                                 {
                                     copyStr += "\t"; //タブとしてクリップボードに取り込む
                                 }
+                                bolFirstCol = false;
+                                // DataDisplay copies the text as shown, so mapped columns yield
+                                // display names; the paste matches those back through the DataMap.
+                                copyStr += SSCommon.TryParseString(this.GetCellRange(rowindex, colindex).DataDisplay);
                             }
                         }
                         copyStr += "\n";
