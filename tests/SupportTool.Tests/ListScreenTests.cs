@@ -826,5 +826,25 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(SystemName); }
         }
+
+        [Fact]
+        public void CallSettingsCopiedFromOneStationAndPastedOnAnotherAreSavedInTheirOwnColumns()
+        {
+            Ui.Run(() =>
+            {
+                var scr = (ListCallSend)m_Fx.OpenListScreen("CA_RING_CONF_TONE");
+                var grid = scr.gdBase;
+                int from = ProgramFixture.RowOf(grid, "0001"), to = ProgramFixture.RowOf(grid, "0002");
+                int mode = grid.Cols["CA_CALL_MODE"].Index, respond = grid.Cols["CA_CALL_RESPEN_FUNC"].Index;
+                ProgramFixture.EditCell(grid, from, respond, "Enable");
+                grid.Select(from, mode, from, respond); // the call mode (a list per row) and the response function
+                Priv.Call(scr, "gdBase_KeyDown", grid, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C));
+                grid.Select(to, mode);
+                Priv.Call(scr, "gdBase_KeyDown", grid, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V));
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            Assert.Equal("1", WithDb(c => SSCommon.DBDataRead(c, "0002", "CA_CALL_RESPEN_FUNC"))); // Enable
+        }
     }
 }
