@@ -631,5 +631,24 @@ namespace SupportTool.Tests
                 m_Fx.LoadSystem(ProgramFixture.SystemName);
             }
         }
+
+        [Fact]
+        public void UploadSchedulesLeavesAStationNotYetAssociatedUnchecked()
+        {
+            m_Fx.CreateSystem("NoAssoc01", "txtIxmv7", "1"); // a new system: its station has no association (no address) yet
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (var dlg = new ScheduleFileUpload(new List<string> { No }))
+                    {
+                        var g = Priv.Get<C1.Win.C1FlexGrid.C1FlexGridBase>(dlg, "gdUpload");
+                        int row = Enumerable.Range(g.Rows.Fixed, g.Rows.Count - g.Rows.Fixed).First(r => Convert.ToString(g.GetData(r, 1)) == No);
+                        Assert.NotEqual(C1.Win.C1FlexGrid.CheckEnum.Checked, g.GetCellCheck(row, 0));
+                    }
+                });
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
