@@ -578,5 +578,29 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void IncomingCallGridOfAnIxMv7WhoseAddressBookListsItselfShowsTheOthers()
+        {
+            m_Fx.CreateSystem("OwnBook", "txtIxmv7", "2", "txtIxdv", "1");
+            using (var c = new SQLiteConnection("Data Source=" + System.IO.Path.Combine(m_Fx.DataPath, "SystemData", "NewIXSystemOwnBook.db")))
+            using (var cmd = new SQLiteCommand("INSERT INTO Tbl0001 (KEYNAME, VALUE) VALUES ('SI_ADDRESS_BOOK_VER3', 'Tbl0001&&&&&&')", c))
+            {
+                c.Open();
+                cmd.ExecuteNonQuery(); // station 0001's address book lists 0001 too
+            }
+            m_Fx.LoadSystem("OwnBook");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var scr = Open("0001", () => new Displays.CallSetting("CA"));
+                    var grid = Priv.Get<CallArrivalSound>(scr, "m_CallAri").ButtonSoundListGrid;
+                    Assert.Equal(new[] { "0002", "0003" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => Convert.ToString(grid.GetUserData(r, 0))));
+                    m_Fx.MainForm.SwitchShowChildForm(new MaintenanceSetting("ME"), SSConst.MainPanel.NotList);
+                });
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
