@@ -862,7 +862,7 @@ namespace SupportTool.Displays
 				if (string.IsNullOrEmpty(strColName))
 				{
 					// An empty name scrolls to the Sunday start block.
-					strColName = "FU_REC_WEEKLY_SCHED_SUN_START";
+					strColName = "FU_REC_WEEKLY_SCHED_SUN_START_H_01";
 				}
 				// This first Sunday hour column maps to the fixed left column 19 instead of being
 				// looked up by name.
