@@ -482,7 +482,7 @@ namespace SupportTool.Displays
             try
             {
                 // With no name given, the view scrolls to the TOTAL column.
-                if (string.IsNullOrEmpty(strColName)) strColName = SiConst.TN_SI_CALL_GROUP_VER3_TOTAL;
+                if (string.IsNullOrEmpty(strColName)) strColName = SiConst.TN_SI_CALL_GROUP_VER3_TOTAL + "_" + TryParseString(m_DspGrpNo + 1);
                 gdBase.LeftCol = gdBase.Cols[strColName].Index;
             }
             catch (Exception)
