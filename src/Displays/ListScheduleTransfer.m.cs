@@ -1560,10 +1560,10 @@ namespace SupportTool.Displays
         {
             try
             {
-                // An empty name falls back to the Sunday weekly header.
+                // An empty name falls back to the first Sunday destination column.
                 if (string.IsNullOrEmpty(strColName))
                 {
-                    strColName = SSConstKey.TS_WEEKLY_SCHED_TRANSFER_SUN;
+                    strColName = SSConstKey.TS_WEEKLY_SCHED_TRANSFER_SUN_DST_NODE_NO + FIRST_SCHEDULE_SUFFIX;
                 }
                 // The first Sunday destination scrolls to the first column after the five frozen
                 // columns and the two condition columns.
