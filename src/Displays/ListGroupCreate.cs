@@ -2455,12 +2455,13 @@ namespace SupportTool.Displays
                         #region 通話方法データ
                         // 通話方法データ
                         List<string> setType = new List<string>();
+                        // The members are looked up under the saved number, or under the new
+                        // number for a new slot.
+                        string strModeKey = string.IsNullOrEmpty(strMaxDisplayNo) ? strMaxDisplayNoWk : strMaxDisplayNo;
                         if (_newIxFlg)
                         {
-                            // The mode string is looked up under the saved number, or under the
-                            // new number for a new slot. Incomplete trailing triples are padded
-                            // with empty items.
-                            string strModeKey = string.IsNullOrEmpty(strMaxDisplayNo) ? strMaxDisplayNoWk : strMaxDisplayNo;
+                            // Incomplete trailing triples of the mode string are padded with
+                            // empty items.
                             if (tDataList.CallGroupMode.ContainsKey(strModeKey))
                             {
                                 setType = SubStringData(tDataList.CallGroupMode[strModeKey]);
@@ -2487,7 +2488,7 @@ namespace SupportTool.Displays
                             {
                                 for (int j = 0; j < tDataList.CallGroupU[termNoKeys[i]].Count; j++)
                                 {
-                                    if (tDataList.CallGroupU[termNoKeys[i]][j].Equals(strMaxDisplayNoWk))
+                                    if (tDataList.CallGroupU[termNoKeys[i]][j].Equals(strModeKey))
                                     {
                                         setType.Add(termNoKeys[i]);         //　端末番号
                                         setType.Add(LocSiCommon.Number1);   //　通話方法
@@ -2501,7 +2502,7 @@ namespace SupportTool.Displays
                             {
                                 for (int j = 0; j < tDataList.CallGroupM[termNoKeys[i]].Count; j++)
                                 {
-                                    if (tDataList.CallGroupM[termNoKeys[i]][j].Equals(strMaxDisplayNoWk))
+                                    if (tDataList.CallGroupM[termNoKeys[i]][j].Equals(strModeKey))
                                     {
                                         setType.Add(termNoKeys[i]);         //　端末番号
                                         setType.Add(LocSiCommon.Number2);   //　通話方法
