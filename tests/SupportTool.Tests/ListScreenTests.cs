@@ -846,5 +846,38 @@ namespace SupportTool.Tests
             Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
             Assert.Equal("1", WithDb(c => SSCommon.DBDataRead(c, "0002", "CA_CALL_RESPEN_FUNC"))); // Enable
         }
+
+        [Fact]
+        public void NewIxGroupRenumberedOnAnotherPageKeepsItsMembers()
+        {
+            m_Fx.CreateSystem("GroupRenumber", "txtIxmv7", "3");
+            int interval = MainDataList.SupportData.iCols_interval_Contact_Group;
+            MainDataList.SupportData.iCols_interval_Contact_Group = 2; // stations 0001-0002 on page 1, 0003 on page 2
+            try
+            {
+                foreach (string no in new[] { "0002", "0003" }) // members need their addresses
+                    MainDataList.TerminalBaseList[no].TerminalData["NE_IPV4_SRC_ADDR"] = "127.0.0.1" + no.Substring(3);
+                Ui.Run(() =>
+                {
+                    var scr = (ListGroupCreate)m_Fx.OpenListScreen("SI_CALL_GROUP_INFO");
+                    WithDb(c => { scr.ColNext(c); return 0; });
+                    int row = ProgramFixture.RowOf(scr.gdBase, "0001");
+                    ProgramFixture.EditCell(scr.gdBase, row, scr.gdBase.Cols["SI_CALL_GROUP_INFO_NO_1"].Index, "01");
+                    ProgramFixture.EditCell(scr.gdBase, row, scr.gdBase.Cols["SI_CALL_GROUP_INFO_NAME_1"].Index, "Zone1");
+                    ProgramFixture.EditCell(scr.gdBase, row, scr.gdBase.Cols.Cast<Column>().First(col => col.Name.StartsWith("SI_CALL_GROUP_VER3_0003")).Index, "U");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                    WithDb(c => { scr.ColPrev(c); return 0; });
+                    row = ProgramFixture.RowOf(scr.gdBase, "0001");
+                    ProgramFixture.EditCell(scr.gdBase, row, scr.gdBase.Cols["SI_CALL_GROUP_INFO_NO_1"].Index, "02");
+                    Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+                });
+                Assert.Equal("02&&&Tbl0003&&&1&&&0", WithDb(c => SSCommon.DBDataRead(c, "0001", "SI_CALL_GROUP_COM_MODE")));
+            }
+            finally
+            {
+                MainDataList.SupportData.iCols_interval_Contact_Group = interval;
+                m_Fx.LoadSystem(SystemName);
+            }
+        }
     }
 }
