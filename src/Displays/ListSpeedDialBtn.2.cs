@@ -125,10 +125,9 @@ namespace SupportTool.Displays
 								case "DS_SPEEDDIAL_BTN_50_DEVICE_LIST": 	// スピードダイアルボタン50
 
 									// Copies the cell's list so later edits to the cell do not
-									// change the snapshot. If the user data is not a List<string>,
-									// "as" yields null and the List constructor throws
-									// ArgumentNullException.
-									aryTerminal = new List<string>(gdBase.GetUserData(iRow, iCol) as List<string>);
+									// change the snapshot. A cell without a List<string> is copied
+									// as an empty list.
+									aryTerminal = new List<string>((gdBase.GetUserData(iRow, iCol) as List<string>) ?? new List<string>());
 									// A row stores one list; if several device-list columns are
 									// selected, a later column replaces an earlier one.
 									m_dicDeviceList[idx_Add] = aryTerminal;
