@@ -150,7 +150,7 @@ namespace SupportTool.Displays
                                     case "DS_SPEEDDIAL_BTN_49_DEVICE_LIST":
                                     case "DS_SPEEDDIAL_BTN_50_DEVICE_LIST":
                                         //デバイス一覧をコピーする
-                                        aryTerminal = new List<string>(gdBase.GetUserData(y, x) as List<string>);
+                                        aryTerminal = new List<string>((gdBase.GetUserData(y, x) as List<string>) ?? new List<string>());
                                         m_dicDeviceList[_i] = aryTerminal;
                                         break;
                                 }
