@@ -879,5 +879,32 @@ namespace SupportTool.Tests
                 m_Fx.LoadSystem(SystemName);
             }
         }
+
+        [Fact]
+        public void SpeedDialDeviceListCopiedAndPastedWithTheGridMenuKeepsItsStation()
+        {
+            m_Fx.CreateSystem("DialPaste", "txtIxmv7", "2", "txtIxdv", "1");
+            try
+            {
+                string dv = NumberOf("IX-DV");
+                string[] mv7 = MainDataList.TerminalBaseList.Keys.Where(k => k != dv).OrderBy(k => k).ToArray();
+                // the first IX-MV7's button 1 lists the door station, as a save of the list stores it
+                Assert.Equal(1, WithDb(c => Store(c, mv7[0], "DS_SPEEDDIAL_BTN_1_DEVICE_LIST", "Tbl" + dv)));
+                m_Fx.LoadSystem("DialPaste");
+                object pasted = null;
+                Ui.Run(() =>
+                {
+                    var grid = ((ListSpeedDialBtn)m_Fx.OpenListScreen("DS_SPEEDDIAL_BTN_1_MODE")).gdBase;
+                    int col = grid.Cols["DS_SPEEDDIAL_BTN_1_DEVICE_LIST"].Index;
+                    grid.Select(ProgramFixture.RowOf(grid, mv7[0]), col);
+                    grid.ContextMenuStrip.Items[0].PerformClick(); // Copy
+                    grid.Select(ProgramFixture.RowOf(grid, mv7[1]), col);
+                    grid.ContextMenuStrip.Items[1].PerformClick(); // Paste
+                    pasted = grid.GetUserData(ProgramFixture.RowOf(grid, mv7[1]), col);
+                });
+                Assert.Equal(new[] { dv }, pasted as System.Collections.Generic.List<string>);
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
     }
 }
