@@ -678,8 +678,11 @@ namespace SupportTool.Dialogs
             {
                 SSCommon.WriteLog("Exception::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::" + ex.ToString());
                 // Forces the counter to 9999 so any loop waiting on it ends. The failure branch
-                // above does not run when an exception is caught.
-                m_blnSearchRes = true;
+                // above does not run when an exception is caught; an abort after the wait is no success.
+                if (!(ex is ThreadAbortException))
+                {
+                    m_blnSearchRes = true;
+                }
                 SSCommon.g_TerminalCount = 9999;
             }
         }
