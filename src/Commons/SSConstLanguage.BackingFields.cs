@@ -10,7 +10,7 @@ namespace SupportTool.Commons
         public String StCertificateError { get { return m_StCertificateError; } set { m_StCertificateError = value; } }
 
         /// <summary>
-        /// Backing fields of the pass-through properties in SSConstLanguage.2-9.cs; each caption
+        /// Backing fields of the pass-through properties in the other SSConstLanguage partial files; each caption
         /// starts empty until LanguageCommon loads it from the language files.
         /// </summary>
         private static string m_StCertificateError = string.Empty;
