@@ -14,9 +14,9 @@ namespace SupportTool.Commons
         public static string GetComboDataDetail(Dictionary<int, List<string>> dicUserSound, string strColName
                                               , string strValue, string strValueSub, string strReleaseType, string strKeyName)
         {
-            string string_OutVal = string.Empty;
-            string string_Key = string.Empty;
-            bool bool_IsIX = false;
+            string strResult = string.Empty;
+            string strUserSoundNo = string.Empty;
+            bool blnIX = false;
 
             try
             {
@@ -25,18 +25,18 @@ namespace SupportTool.Commons
                 // back as "" rather than null.
                 if (string.IsNullOrEmpty(strValue))
                 {
-                    return string_OutVal;
+                    return strResult;
                 }
 
                 // Only the exact, case-sensitive string "IX" counts. Null or any other text is
                 // treated as the other release.
                 if (strReleaseType == "IX")
                 {
-                    bool_IsIX = true;
+                    blnIX = true;
                 }
                 else
                 {
-                    bool_IsIX = false;
+                    blnIX = false;
                 }
                 switch (strColName)
                 {
@@ -199,31 +199,31 @@ namespace SupportTool.Commons
                         // list. Every other value goes straight to the built-in tables.
                         if ("12".Equals(strValue) && !string.IsNullOrEmpty(strValueSub))
                         {
-                            if (bool_IsIX == true)
+                            if (blnIX == true)
                             {
                                 // Scans every entry without stopping, so when several entries
                                 // match, the last one wins. strValueSub may match either the
                                 // second item or the first item of an entry, but the key taken is
-                                // always the first item. If nothing matches, string_Key stays
+                                // always the first item. If nothing matches, strUserSoundNo stays
                                 // empty and is still passed on. A null dicUserSound throws here.
                                 foreach(List<string> aItem in dicUserSound.Values)
                                 {
                                     if (strValueSub.Equals(GetArrayItem(aItem, 1)))
                                     {
-                                        string_Key = GetArrayItem(aItem, 0);
+                                        strUserSoundNo = GetArrayItem(aItem, 0);
                                     }
                                     else if (strValueSub.Equals(GetArrayItem(aItem, 0)))
                                     {
-                                        string_Key = GetArrayItem(aItem, 0);
+                                        strUserSoundNo = GetArrayItem(aItem, 0);
                                     }
                                 }
-                                string_OutVal = GetUserSoundsValue(dicUserSound, string_Key);
+                                strResult = GetUserSoundsValue(dicUserSound, strUserSoundNo);
                             }
                             else
                             {
                                 // Outside the IX release, the sub value is used as the dictionary
                                 // key directly, with no scan of the entries.
-                                string_OutVal = GetUserSoundsValue(dicUserSound, strValueSub);
+                                strResult = GetUserSoundsValue(dicUserSound, strValueSub);
                             }
                         }
                         
@@ -231,30 +231,30 @@ namespace SupportTool.Commons
                         // empty, or strValue was not "12", the value falls through to the built-in
                         // tone tables below. So an unresolved "12" is still shown through those
                         // tables.
-                        if (!string.IsNullOrEmpty(string_OutVal))
+                        if (!string.IsNullOrEmpty(strResult))
                         {
                             break;
                         }
                         // For the "IX" release the table depends on the column. For any other
                         // release it depends on the device model in strKeyName.
-                        if (bool_IsIX == true)
+                        if (blnIX == true)
                         {
                             if ("CU_CONTACT_OUTPUT_1_UNLOCK_SOUND_NO" == strColName || "CU_CONTACT_OUTPUT_2_UNLOCK_SOUND_NO" == strColName)
                             {
                                 // Only the two unlock-sound columns use the UnlockSound table, and
                                 // always its "0" entry.
-                                string_OutVal = GetDicsValue(ComboBoxItems.UnlockSound["0"], strValue);
+                                strResult = GetDicsValue(ComboBoxItems.UnlockSound["0"], strValue);
                             }
                             else if ("FU_PAGING_NOTICE_TONE_KIND_NO" == strColName
                                 || "DS_PAGING_NOTICE_TONE_KIND_NO" == strColName)
                             {
                                 // Both paging notice columns share one table, so they show the
                                 // same names for the same value.
-                                string_OutVal = GetDicsValue(ComboBoxItems.PagingNoticeTone, strValue);
+                                strResult = GetDicsValue(ComboBoxItems.PagingNoticeTone, strValue);
                             }
                             else
                             {
-                                string_OutVal = GetDicsValue(ComboBoxItems.DefaultSound, strValue);
+                                strResult = GetDicsValue(ComboBoxItems.DefaultSound, strValue);
                             }
                         }
                         else
@@ -266,26 +266,26 @@ namespace SupportTool.Commons
                                 || "IX-DVM" == strKeyName
                                 || "IX-FA" == strKeyName)
                             {
-                                string_OutVal = GetDicsValue(ComboBoxItems.DefaultSoundVer3EA_FA, strValue);
+                                strResult = GetDicsValue(ComboBoxItems.DefaultSoundVer3EA_FA, strValue);
                             }
                             else if ("IX-SPMIC" == strKeyName)
                             {
-                                string_OutVal = GetDicsValue(ComboBoxItems.DefaultSoundVer3SPMIC, strValue);
+                                strResult = GetDicsValue(ComboBoxItems.DefaultSoundVer3SPMIC, strValue);
                             }
                             else if ("IX-SOFT" == strKeyName)
                             {
-                                string_OutVal = GetDicsValue(ComboBoxItems.DefaultSoundVer3SOFT, strValue);
+                                strResult = GetDicsValue(ComboBoxItems.DefaultSoundVer3SOFT, strValue);
                             }
                             else
                             {
-                                string_OutVal = GetDicsValue(ComboBoxItems.DefaultSoundVer3, strValue);
+                                strResult = GetDicsValue(ComboBoxItems.DefaultSoundVer3, strValue);
                             }
                         }
                         break;
 
                     default:
                         // Columns without a sound lookup keep the stored value unchanged.
-                        string_OutVal = strValue;
+                        strResult = strValue;
                         break;
                 }
             }
@@ -295,7 +295,7 @@ namespace SupportTool.Commons
                 // original stack trace.
                 throw;
             }
-            return string_OutVal;
+            return strResult;
         }
     }
 }
