@@ -25,17 +25,17 @@ namespace SupportTool.Dialogs
                 this.gdSettingList.AllowEditing = false;
 
                 // Rows count
-                this.gdSettingList.Rows.Count = 1;
+                this.gdSettingList.Rows.Count = ROWS_SET_COUNT;
 
                 // Header rows count
-                this.gdSettingList.Rows.Fixed = 1;
+                this.gdSettingList.Rows.Fixed = ROWS_SET_FIXED;
 
                 // Cols Count
-                this.gdSettingList.Cols.Count = 10;
+                this.gdSettingList.Cols.Count = COLS_SET_COUNT;
 
                 // Header cols count
-                this.gdSettingList.Cols.Fixed = 0;
-                this.gdSettingList.Cols.Frozen = 0;
+                this.gdSettingList.Cols.Fixed = COLS_SET_FIXED;
+                this.gdSettingList.Cols.Frozen = COLS_SET_FROZEN;
 
                 // Grid header display
                 this.gdSettingList.SetData(0, 0, MainDataList.HeaderCaptions["CONS_SELECT"].Code5);
@@ -110,17 +110,17 @@ namespace SupportTool.Dialogs
                 this.gdTerList.Click += new EventHandler(this.gdTerList_Clicked);
 
                 // Rows Count
-                this.gdTerList.Rows.Count = 1;
+                this.gdTerList.Rows.Count = ROWS_TER_COUNT;
 
                 // Header rows count
-                this.gdTerList.Rows.Fixed = 1;
+                this.gdTerList.Rows.Fixed = ROWS_TER_FIXED;
 
                 // Cols count
                 this.gdTerList.Cols.Count = COLS_TER_COUNT;
 
                 // Header cols count
-                this.gdTerList.Cols.Fixed = 0;
-                this.gdTerList.Cols.Frozen = 0;
+                this.gdTerList.Cols.Fixed = COLS_TER_FIXED;
+                this.gdTerList.Cols.Frozen = COLS_TER_FROZEN;
 
                 // Grid header display
                 this.gdTerList.SetData(0, 0, MainDataList.HeaderCaptions["CONS_SELECT"].Code5);
@@ -196,17 +196,17 @@ namespace SupportTool.Dialogs
 
                 #region Association list grid
                 // Rows Count
-                this.gdAssociationList.Rows.Count = 1;
+                this.gdAssociationList.Rows.Count = ROWS_RE_COUNT;
 
                 // Header rows count
-                this.gdAssociationList.Rows.Fixed = 1;
+                this.gdAssociationList.Rows.Fixed = ROWS_RE_FIXED;
 
                 // Cols Count
-                this.gdAssociationList.Cols.Count = 10;
+                this.gdAssociationList.Cols.Count = COLS_RE_COUNT;
 
                 // Header cols count
-                this.gdAssociationList.Cols.Fixed = 0;
-                this.gdAssociationList.Cols.Frozen = 0;
+                this.gdAssociationList.Cols.Fixed = COLS_RE_FIXED;
+                this.gdAssociationList.Cols.Frozen = COLS_RE_FROZEN;
 
                 // Grid header display
                 this.gdAssociationList.SetData(0, 0, MainDataList.HeaderCaptions["CONS_SELECT"].Code5);
