@@ -18,12 +18,12 @@ namespace SupportTool.Controls
                 gdWeeklySchedule.BeginUpdate();
 
                 gdWeeklySchedule.Rows.Count = WEEKLY_ROWS_COUNT;
-                gdWeeklySchedule.Rows.Fixed = 2;
-                gdWeeklySchedule.Rows.Frozen = 0;
+                gdWeeklySchedule.Rows.Fixed = WEEKLY_ROWS_FIXED;
+                gdWeeklySchedule.Rows.Frozen = WEEKLY_ROWS_FROZEN;
 
                 gdWeeklySchedule.Cols.Count = WEEKLY_COLS_COUNT;
-                gdWeeklySchedule.Cols.Fixed = 0;
-                gdWeeklySchedule.Cols.Frozen = 1;
+                gdWeeklySchedule.Cols.Fixed = WEEKLY_COLS_FIXED;
+                gdWeeklySchedule.Cols.Frozen = WEEKLY_COLS_FROZEN;
 
                 gdWeeklySchedule.Cols[0].Name = "OTW_NUM";
                 gdWeeklySchedule.Cols[0].Width = MainDataList.HeaderStyles["OTW_NUM"].Width;
@@ -117,12 +117,12 @@ namespace SupportTool.Controls
                 gdIndividualSchedule.BeginUpdate();
 
                 gdIndividualSchedule.Rows.Count = INDIV_ROWS_COUNT;
-                gdIndividualSchedule.Rows.Fixed = 1;
-                gdIndividualSchedule.Rows.Frozen = 0;
+                gdIndividualSchedule.Rows.Fixed = INDIV_ROWS_FIXED;
+                gdIndividualSchedule.Rows.Frozen = INDIV_ROWS_FROZEN;
 
-                gdIndividualSchedule.Cols.Count = 7;
-                gdIndividualSchedule.Cols.Fixed = 0;
-                gdIndividualSchedule.Cols.Frozen = 1;
+                gdIndividualSchedule.Cols.Count = INDIV_COLS_COUNT;
+                gdIndividualSchedule.Cols.Fixed = INDIV_COLS_FIXED;
+                gdIndividualSchedule.Cols.Frozen = INDIV_COLS_FROZEN;
 
                 gdIndividualSchedule.Cols[0].Name = "OTI_NUM";
                 gdIndividualSchedule.Cols[1].Name = "OTI_KIND";
