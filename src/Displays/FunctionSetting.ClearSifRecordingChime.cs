@@ -130,15 +130,15 @@ namespace SupportTool.Displays
 				// value.
 				if ("1" == unit)
 				{
-					this.m_SifSendInterval[0] = interval;
-					this.m_SIF.txtSendIntervalTime.Text = this.m_SifSendInterval[0];
-					this.m_SifSendInterval[1] = string.Empty;
+					this.m_SifSendInterval[SIF_TIMEUNIT_SEC] = interval;
+					this.m_SIF.txtSendIntervalTime.Text = this.m_SifSendInterval[SIF_TIMEUNIT_SEC];
+					this.m_SifSendInterval[SIF_TIMEUNIT_MIN] = string.Empty;
 				}
 				else
 				{
-					this.m_SifSendInterval[1] = interval;
-					this.m_SIF.txtSendIntervalTime.Text = this.m_SifSendInterval[1];
-					this.m_SifSendInterval[0] = string.Empty;
+					this.m_SifSendInterval[SIF_TIMEUNIT_MIN] = interval;
+					this.m_SIF.txtSendIntervalTime.Text = this.m_SifSendInterval[SIF_TIMEUNIT_MIN];
+					this.m_SifSendInterval[SIF_TIMEUNIT_SEC] = string.Empty;
 				}
 
 				// Only "1" and "2" check a radio button; any other unit, including an empty read,

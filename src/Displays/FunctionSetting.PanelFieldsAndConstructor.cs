@@ -76,7 +76,7 @@ namespace SupportTool.Displays
         /// <summary>
         /// This array has a fixed length of two elements.
         /// </summary>
-        private string[] m_SifSendInterval = new string[2];//送信間隔 [0]:、[1]:
+        private string[] m_SifSendInterval = new string[SIF_TIMEUNIT_NUM];//送信間隔 [0]:、[1]:
         private List<string> m_SifProgramTypeList = new List<string>();//SIFの番組表示アイテムを格納する。
         #endregion
         #region チャイム通知-カレンダー指定

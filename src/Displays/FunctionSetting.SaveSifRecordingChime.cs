@@ -190,11 +190,11 @@ namespace SupportTool.Displays
                 // empties entry 0. With neither checked, both entries are kept.
                 if(m_SIF.rbSendIntervalUnitSec.Checked)
                 {
-                    m_SifSendInterval[1] = string.Empty;
+                    m_SifSendInterval[SIF_TIMEUNIT_MIN] = string.Empty;
                 }
                 else if (m_SIF.rbSendIntervalUnitMin.Checked)
                 {
-                    m_SifSendInterval[0] = string.Empty;
+                    m_SifSendInterval[SIF_TIMEUNIT_SEC] = string.Empty;
                 }
             }
             catch (Exception)

@@ -966,11 +966,11 @@ namespace SupportTool.Displays
                     // m_SifSendInterval keeps separate text for seconds in slot 0 and minutes in
                     // slot 1. Switching units shows the value last stored for the newly checked
                     // unit.
-                    m_SIF.txtSendIntervalTime.Text = m_SifSendInterval[0];
+                    m_SIF.txtSendIntervalTime.Text = m_SifSendInterval[SIF_TIMEUNIT_SEC];
                 }
                 else if (m_SIF.rbSendIntervalUnitMin.Checked)
                 {
-                    m_SIF.txtSendIntervalTime.Text = m_SifSendInterval[1];
+                    m_SIF.txtSendIntervalTime.Text = m_SifSendInterval[SIF_TIMEUNIT_MIN];
                 }
 
                 // Called only after the text has been swapped to the new unit's value.
@@ -996,11 +996,11 @@ namespace SupportTool.Displays
                 {
                     // The text is stored into the slot of whichever unit is checked when the box
                     // loses focus.
-                    m_SifSendInterval[0] = m_SIF.txtSendIntervalTime.Text;
+                    m_SifSendInterval[SIF_TIMEUNIT_SEC] = m_SIF.txtSendIntervalTime.Text;
                 }
                 else if (m_SIF.rbSendIntervalUnitMin.Checked)
                 {
-                    m_SifSendInterval[1] = m_SIF.txtSendIntervalTime.Text;
+                    m_SifSendInterval[SIF_TIMEUNIT_MIN] = m_SIF.txtSendIntervalTime.Text;
                 }
             }
             catch (Exception ex)
