@@ -440,7 +440,7 @@ namespace SupportTool.Displays
                     this.m_Button.txtOptRelayOutputTime.Visible = true;
                     this.m_Button.lblOptRelayOutputTimeRange.Text = SSConstLanguage.LanguageData.DsLblShortOutputTimeRangeMsec;
                     this.m_Button.lblOptRelayOutputTimeRange.Visible = true;
-                    this.m_Button.txtOptRelayOutputTime.Text = this.m_ShortButtonOutputTime[0];
+                    this.m_Button.txtOptRelayOutputTime.Text = this.m_ShortButtonOutputTime[TIMEUNIT_MSEC];
                 }
                 else if (this.m_Button.rbOptRelayOutputTimeUnitSec.Checked)
                 {
@@ -449,7 +449,7 @@ namespace SupportTool.Displays
                     this.m_Button.txtOptRelayOutputTime.Visible = true;
                     this.m_Button.lblOptRelayOutputTimeRange.Text = SSConstLanguage.LanguageData.DsLblShortOutputTimeRangeSec;
                     this.m_Button.lblOptRelayOutputTimeRange.Visible = true;
-                    this.m_Button.txtOptRelayOutputTime.Text = this.m_ShortButtonOutputTime[1];
+                    this.m_Button.txtOptRelayOutputTime.Text = this.m_ShortButtonOutputTime[TIMEUNIT_SEC];
                 }
                 else
                 {

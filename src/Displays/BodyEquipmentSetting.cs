@@ -74,7 +74,7 @@ namespace SupportTool.Displays
         //ショートボタン No
         private string m_ShortButtonNo = "1";
         //ショートボタン 出力時間
-        private string[] m_ShortButtonOutputTime = new string[2];
+        private string[] m_ShortButtonOutputTime = new string[TIMEUNIT_NUM];
         //ショートボタン構造体
         private ShortButtonKeyNameIx[] m_ShortButtonKeyNameIx = new ShortButtonKeyNameIx[SHORT_BUTTON_DATA_MAX_IX];
         /// <summary>
