@@ -934,7 +934,7 @@ namespace SupportTool.Displays
             {
                 // Column 6 holds the delete cell. Only individual rows get the editable color and
                 // the delete image.
-                CellRange range = output_id.GetCellRange(row, 6);
+                CellRange range = output_id.GetCellRange(row, OutputTerminal.INDIV_COL_DELETE);
                 // 削除列の背景色と画像を種別ごとに設定する
                 switch (type)
                 {
@@ -945,7 +945,7 @@ namespace SupportTool.Displays
                     case SSConst.ScheduleType.Individual:
                         strTitle = SSConstLanguage.LanguageData.DtlCommonTxtIndividual;
                         range.StyleNew.BackColor = SSConst.m_ColorEditable;
-                        output_id.SetCellImage(row, 6, SSCommon.g_ImgDeleteButton);
+                        output_id.SetCellImage(row, OutputTerminal.INDIV_COL_DELETE, SSCommon.g_ImgDeleteButton);
                         break;
                     default:
                         strTitle = string.Empty;
@@ -954,13 +954,13 @@ namespace SupportTool.Displays
                 }
 
                 // コメント : 週間 or 個別
-                output_id.SetData(row, 1, strTitle);
+                output_id.SetData(row, OutputTerminal.INDIV_COL_TYPE, strTitle);
 
                 // 列2~5に設定値
-                output_id.SetData(row, 2, scheduleData.StartTimeH);
-                output_id.SetData(row, 3, scheduleData.StartTimeM);
-                output_id.SetData(row, 4, scheduleData.EndTimeH);
-                output_id.SetData(row, 5, scheduleData.EndTimeM);
+                output_id.SetData(row, OutputTerminal.INDIV_COL_START_TIME_H, scheduleData.StartTimeH);
+                output_id.SetData(row, OutputTerminal.INDIV_COL_START_TIME_M, scheduleData.StartTimeM);
+                output_id.SetData(row, OutputTerminal.INDIV_COL_END_TIME_H, scheduleData.EndTimeH);
+                output_id.SetData(row, OutputTerminal.INDIV_COL_END_TIME_M, scheduleData.EndTimeM);
 
                 // スケジュールリストのインデックスを利用する
                 int iScheduleIdx = -1;   // minusは週間スケジュール
@@ -974,7 +974,7 @@ namespace SupportTool.Displays
                 // Column 1 UserData is -1 for weekly rows and the list index for individual rows.
                 // It stays with the row's cells when the grid is sorted, so the writer still finds
                 // the right entry afterwards.
-                output_id.SetUserData(row, 1, iScheduleIdx);
+                output_id.SetUserData(row, OutputTerminal.INDIV_COL_TYPE, iScheduleIdx);
             }
             catch (Exception)
             {
