@@ -259,7 +259,7 @@ namespace SupportTool.Displays
                 {
                     if (gdPw.GetCellRange(iRowIndex, iColIndex).StyleDisplay.BackColor.Equals(SSConst.m_ColorEditable))
                     {
-                        int iRowDataListIndex = SSCommon.TryParseInt32(gdPw.GetUserData(iRowIndex, 1));
+                        int iRowDataListIndex = SSCommon.TryParseInt32(gdPw.GetUserData(iRowIndex, CHIME_INDIV_COL_LIST_INDEX));
 
                         // An index outside the list removes nothing, but the count, the redraw and
                         // the edit flag still run.

@@ -434,7 +434,7 @@ namespace SupportTool.Displays
                 // rows and -1 for any other type.
                 var indivUserData = -1;
                 if (SSConst.ScheduleType.Individual == type) indivUserData = indivScheduleIdx;
-                gdIndSchedule.SetUserData(row, 1, indivUserData);
+                gdIndSchedule.SetUserData(row, CHIME_INDIV_COL_LIST_INDEX, indivUserData);
             }
             catch (Exception)
             {
