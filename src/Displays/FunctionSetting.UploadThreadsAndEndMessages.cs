@@ -226,7 +226,7 @@ namespace SupportTool.Displays
                 Invoke(new SSCommon.ThreadDialogEndDelegate(SSCommon.ThreadDialogEnd), new object[] { m_Thread });
 
                 //ファイル転送終了
-                Invoke(new EndMessageDelegate(EndMessage), new object[] { strKind, 1, blnResult, isNoPrivateKeyFileError });
+                Invoke(new EndMessageDelegate(EndMessage), new object[] { strKind, VALUE_SIF_DOWNLOAD, blnResult, isNoPrivateKeyFileError });
             }
         }
         #endregion SIFファイル情報設定
@@ -303,7 +303,7 @@ namespace SupportTool.Displays
                 Invoke(new SSCommon.ThreadDialogEndDelegate(SSCommon.ThreadDialogEnd), new object[] { m_Thread });
 
                 //ファイル転送終了
-                Invoke(new EndMessageDelegate(EndMessage), new object[] { strKind, 0, blnResult, isNoPrivateKeyFileError });
+                Invoke(new EndMessageDelegate(EndMessage), new object[] { strKind, VALUE_SIF_UPLOAD, blnResult, isNoPrivateKeyFileError });
             }
         }
         #endregion SIFファイル情報保存
@@ -366,11 +366,11 @@ namespace SupportTool.Displays
                 {
                     // intEvent 1 means download and 0 means upload. Any other value gets the
                     // generic update messages.
-                    if (intEvent.Equals(1))
+                    if (intEvent.Equals(VALUE_SIF_DOWNLOAD))
                     {
                         SSCommon.MessageComplete(MessageCommon.MsgCompTermSIFDownload);
                     }
-                    else if (intEvent.Equals(0))
+                    else if (intEvent.Equals(VALUE_SIF_UPLOAD))
                     {
                         SSCommon.MessageComplete(MessageCommon.MsgCompTermSIFUpload);
                     }
@@ -407,11 +407,11 @@ namespace SupportTool.Displays
                             mlDialog.Show(MessageCommon.GetPrivateKeyFileMissingErrorMessage(string.Empty, false), SSConstLanguage.LanguageData.CmnMessageCaption, SystemIcons.Error, MessageBoxDialogButton.OK);
                         }
                     }
-                    else if (intEvent.Equals(1))
+                    else if (intEvent.Equals(VALUE_SIF_DOWNLOAD))
                     {
                         SSCommon.MessageError(MessageCommon.MsgErrTermSIFDownloadFail);
                     }
-                    else if (intEvent.Equals(0))
+                    else if (intEvent.Equals(VALUE_SIF_UPLOAD))
                     {
                         SSCommon.MessageError(MessageCommon.MsgErrTermSIFUploadFail);
                     }
