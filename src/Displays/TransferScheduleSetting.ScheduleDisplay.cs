@@ -836,7 +836,7 @@ namespace SupportTool.Displays
                     userData = indivScheduleIdx;
                 }
 
-                grid.SetUserData(row, 1, userData);
+                grid.SetUserData(row, INDIV_COL_LIST_INDEX, userData);
             }
             catch (Exception)
             {

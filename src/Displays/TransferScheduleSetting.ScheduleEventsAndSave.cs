@@ -359,7 +359,7 @@ namespace SupportTool.Displays
                         // User data in column 1 holds the row's index into
                         // m_IndividualScheduleData. An out-of-range index removes nothing, but the
                         // count, the list, the add button and the edit flag are still refreshed.
-                        int index = SSCommon.TryParseInt32(gridTerm.GetUserData(mouseRow, 1));
+                        int index = SSCommon.TryParseInt32(gridTerm.GetUserData(mouseRow, INDIV_COL_LIST_INDEX));
 
                         if (0 <= index && this.m_IndividualScheduleData.Count > index)
                         {

@@ -343,7 +343,7 @@ namespace SupportTool.Displays
                 int key = 1;
                 for (int index = 2; index < gridIndividualSchedule.Rows.Count; ++index)
                 {
-                    dataIndex = SSCommon.TryParseInt32(gridIndividualSchedule.GetUserData(index, 1));
+                    dataIndex = SSCommon.TryParseInt32(gridIndividualSchedule.GetUserData(index, INDIV_COL_LIST_INDEX));
                     // Rows whose column 1 user data is negative carry no entry and are skipped.
                     // Entries are keyed 1, 2, … with no gaps.
                     if (0 <= dataIndex)
