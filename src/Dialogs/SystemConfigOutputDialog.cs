@@ -137,7 +137,7 @@ namespace SupportTool.Dialogs
 		{
 			SSCommon.WriteLog("Response::SystemConfigOutputDialog::" + MethodBase.GetCurrentMethod().Name + "::START");
 			SQLiteConnection sQLiteConnection = null;
-			string text = string.Empty;
+			string outputPath = string.Empty;
 			try
 			{
 				using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
@@ -149,34 +149,34 @@ namespace SupportTool.Dialogs
 						return;
 					}
 					SSCommon.WriteLog("Response::SystemConfigOutputDialog::" + MethodBase.GetCurrentMethod().Name + "::OK");
-					text = folderBrowserDialog.SelectedPath;
+					outputPath = folderBrowserDialog.SelectedPath;
 				}
 				lblExplain2.Text = string.Empty;
 				lblExplain3.Text = string.Empty;
 				// The program's own SystemData folder is refused as a target. This is an exact
 				// string comparison of the chosen path with the folder as this platform spells it.
-				if (text == (g_ProgramDataPath + "\\SystemData").Replace('\\', Path.DirectorySeparatorChar))
+				if (outputPath == (g_ProgramDataPath + "\\SystemData").Replace('\\', Path.DirectorySeparatorChar))
 				{
 					SSCommon.MessageWarning(MessageCommon.MsgErrUpdate);
 					return;
 				}
 				// Output goes into a subfolder named after the system. This same path is deleted
 				// in finally when the run is cancelled or fails.
-				text = text + "\\" + MainDataList.SystemData.SystemName;
+				outputPath = outputPath + "\\" + MainDataList.SystemData.SystemName;
 				FileInfo fileInfo = new FileInfo(g_ProgramDataPath + "\\SystemData\\NewIXSystem" + MainDataList.SystemData.SystemName + ".db");
 				// The database at 4294967296 bytes (4 GiB) or more goes out only after
 				// SystemFileChecking accepts the target folder. Smaller databases skip the check.
-				if (fileInfo.Length >= 4294967296L && !SSCommon.SystemFileChecking(text))
+				if (fileInfo.Length >= 4294967296L && !SSCommon.SystemFileChecking(outputPath))
 				{
 					SSCommon.MessageWarning(MessageCommon.MsgErrFileSystemCheckOutput);
 					return;
 				}
-				SSCommon.NormalCreateFolder(text);
+				SSCommon.NormalCreateFolder(outputPath);
 				sQLiteConnection = SQLCommon.OpenDataBese(true);
 				string title = MessageCommon.MsgExec;
 				string msg = MessageCommon.MsgSaving;
 				g_MsgForm = SSCommon.CreateCancelCountDialog(this, title, msg, string.Empty);
-				object[] args = new object[2] { sQLiteConnection, text };
+				object[] args = new object[2] { sQLiteConnection, outputPath };
 				m_Thread = new Thread(CopyTermData);
 				m_Thread.Start(args);
 				// ShowDialog blocks until the worker's finally invokes ThreadDialogEnd. That call
@@ -192,7 +192,7 @@ namespace SupportTool.Dialogs
 				// This dialog has no cancel option, so only a copy failure can set the flag during
 				// this stage.
 				g_MsgForm = SSCommon.CreateCountDialog(this, title, msg, string.Empty);
-				args = new object[1] { text };
+				args = new object[1] { outputPath };
 				m_Thread = new Thread(CopyDBData);
 				m_Thread.Start(args);
 				g_MsgForm.ShowDialog();
@@ -219,9 +219,9 @@ namespace SupportTool.Dialogs
 				if (g_isProcessCancel)
 				{
 					lblExplain2.Text = MessageCommon.MsgComCompCancel;
-					if (!string.IsNullOrEmpty(text))
+					if (!string.IsNullOrEmpty(outputPath))
 					{
-						SSCommon.DeleteDirectory(text);
+						SSCommon.DeleteDirectory(outputPath);
 					}
 				}
 				if (SQLConst.g_SqlConn != null)
@@ -266,59 +266,59 @@ namespace SupportTool.Dialogs
 		{
 			try
 			{
-				object[] array = (object[])args;
-				SQLiteConnection con = (SQLiteConnection)array[0];
-				string text = (string)array[1];
-				string[] array2 = MainDataList.TerminalBaseList.Keys.ToArray();
-				string empty = string.Empty;
-				string empty2 = string.Empty;
-				string text2 = ZeroFillFormat(MainDataList.TerminalBaseList.Count, 4);
+				object[] aryArgs = (object[])args;
+				SQLiteConnection con = (SQLiteConnection)aryArgs[0];
+				string outputPath = (string)aryArgs[1];
+				string[] aryNodeNo = MainDataList.TerminalBaseList.Keys.ToArray();
+				string progress = string.Empty;
+				string progressMsg = string.Empty;
+				string totalCount = ZeroFillFormat(MainDataList.TerminalBaseList.Count, 4);
 				// A single transaction spans all terminals and is committed only after the loop
 				// finishes. A cancel return skips Commit, and finally disposes the transaction.
 				SQLConst.g_Sqltrans = SQLCommon.BeginTransaction(con);
-				NormalCreateFolder(text + "\\Setting");
-				for (int i = 0; i < array2.Length; i++)
+				NormalCreateFolder(outputPath + "\\Setting");
+				for (int i = 0; i < aryNodeNo.Length; i++)
 				{
 					if (g_isProcessCancel)
 					{
 						return;
 					}
 					// For example, the third of 12 terminals shows "0003/0012".
-					empty = ZeroFillFormat(i + 1, 4) + "/" + text2;
-					empty2 = MessageCommon.MsgComDataWrite.Replace("[ReplaceString]", empty);
+					progress = ZeroFillFormat(i + 1, 4) + "/" + totalCount;
+					progressMsg = MessageCommon.MsgComDataWrite.Replace("[ReplaceString]", progress);
 					// BeginInvoke posts the progress text to the UI thread without waiting, so the
 					// worker keeps running.
-					this.BeginInvoke((CountDialogDelegate)CountFormChg, empty2);
-					TerminalBaseDataList terminalBaseDataList = MainDataList.TerminalBaseList[array2[i]];
+					this.BeginInvoke((CountDialogDelegate)CountFormChg, progressMsg);
+					TerminalBaseDataList terminalBaseDataList = MainDataList.TerminalBaseList[aryNodeNo[i]];
 					string key = TBDataListRead(terminalBaseDataList, "BI_DEVICE_TYPE");
-					WriteSettingFile(con, array2[i], true);
+					WriteSettingFile(con, aryNodeNo[i], true);
 					string loadDirectory = TBDataListRead(terminalBaseDataList, "LoadDirectory");
 					if (Device.IsNewIXInterphone(MainDataList.DeviceTypes[key].KeyName))
 					{
 						string newStr = ConvertNewlineCode(MainDataList.SystemData.ConstCampany);
 						Logger.Instance.log(loadDirectory, "SE_SET_FROM_SUPPORTSOFT=\"1\"");
 						Logger.Instance.log(loadDirectory, "SE_BUILD_COMPANY_INFO=\"" + newStr + "\"");
-						SSCommon.WriteScheduleDataTransfer(con, array2[i]);
+						SSCommon.WriteScheduleDataTransfer(con, aryNodeNo[i]);
 					}
-					CopyFolder(g_LoadSystemDirectry + "\\Setting\\" + array2[i], text + "\\Setting\\" + array2[i]);
+					CopyFolder(g_LoadSystemDirectry + "\\Setting\\" + aryNodeNo[i], outputPath + "\\Setting\\" + aryNodeNo[i]);
 					// The file at loadDirectory is moved, not copied, into the Setting folder, and
 					// only when it exists.
 					if (File.Exists(loadDirectory))
 					{
-						MethodCommon.OverwriteMoveFile(loadDirectory, text + "\\Setting\\" + Path.GetFileName(loadDirectory));
+						MethodCommon.OverwriteMoveFile(loadDirectory, outputPath + "\\Setting\\" + Path.GetFileName(loadDirectory));
 					}
 				}
 				SQLCommon.Commit();
 			}
-			catch (IOException ex2)
+			catch (IOException ex)
 			{
-				SSCommon.WriteLog("IOException::SystemConfigOutputDialog::" + MethodBase.GetCurrentMethod().Name + "::" + ex2);
+				SSCommon.WriteLog("IOException::SystemConfigOutputDialog::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				SSCommon.MessageError(MessageCommon.MsgErrCapacity);
 				g_isProcessCancel = true;
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				SSCommon.MessageError(GetType().Name, MethodBase.GetCurrentMethod().Name, ex3);
+				SSCommon.MessageError(GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
 				SSCommon.MessageError(MessageCommon.MsgErrUpdate);
 				g_isProcessCancel = true;
 			}
@@ -355,9 +355,9 @@ namespace SupportTool.Dialogs
 				SSCommon.MessageError(MessageCommon.MsgErrUpdate);
 				g_isProcessCancel = true;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				SSCommon.MessageError(GetType().Name, MethodBase.GetCurrentMethod().Name, ex2);
+				SSCommon.MessageError(GetType().Name, MethodBase.GetCurrentMethod().Name, ex);
 				SSCommon.MessageError(MessageCommon.MsgErrUpdate);
 				g_isProcessCancel = true;
 			}
