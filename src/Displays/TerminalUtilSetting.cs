@@ -24,10 +24,10 @@ namespace SupportTool.Displays
 				// One hour combo and one minute combo are shared as cell editors by every day
 				// column of the weekly grid. Both raise the same handler, which writes the chosen
 				// item into the grid's current cell.
-				ComboBox comboBox = new ComboBox();
-				ComboBox comboBox2 = new ComboBox();
-				comboBox.Font = new Font(SSCommon.g_DefaultFont, 9f);
-				comboBox2.Font = new Font(SSCommon.g_DefaultFont, 9f);
+				ComboBox cmbHour = new ComboBox();
+				ComboBox cmbMinute = new ComboBox();
+				cmbHour.Font = new Font(SSCommon.g_DefaultFont, 9f);
+				cmbMinute.Font = new Font(SSCommon.g_DefaultFont, 9f);
 				this.m_Output.cmbOutputNumber.DropDownStyle = ComboBoxStyle.DropDownList;
 				this.m_Output.cmbUnlockKeySound.DropDownStyle = ComboBoxStyle.DropDownList;
 				this.m_Output.cmbOptionSoundStart.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -36,26 +36,26 @@ namespace SupportTool.Displays
 				this.m_Output.cmbIndStartMinute.DropDownStyle = ComboBoxStyle.DropDownList;
 				this.m_Output.cmbIndEndHour.DropDownStyle = ComboBoxStyle.DropDownList;
 				this.m_Output.cmbIndEndMinute.DropDownStyle = ComboBoxStyle.DropDownList;
-				comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-				comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;
+				cmbHour.DropDownStyle = ComboBoxStyle.DropDownList;
+				cmbMinute.DropDownStyle = ComboBoxStyle.DropDownList;
 				this.m_Output.cmbIndStartHour.Items.AddRange(ComboBoxItems.HourPeriod.ToArray());
 				this.m_Output.cmbIndStartMinute.Items.AddRange(ComboBoxItems.MinutePeriod.ToArray());
 				this.m_Output.cmbIndEndHour.Items.AddRange(ComboBoxItems.HourPeriod.ToArray());
 				this.m_Output.cmbIndEndMinute.Items.AddRange(ComboBoxItems.MinutePeriod.ToArray());
-				comboBox.Items.AddRange(ComboBoxItems.HourPeriod.ToArray());
-				comboBox2.Items.AddRange(ComboBoxItems.MinutePeriod.ToArray());
-				comboBox.SelectedIndexChanged += this.Output_cmbWeekTime_SelectedIndexChanged;
-				comboBox2.SelectedIndexChanged += this.Output_cmbWeekTime_SelectedIndexChanged;
+				cmbHour.Items.AddRange(ComboBoxItems.HourPeriod.ToArray());
+				cmbMinute.Items.AddRange(ComboBoxItems.MinutePeriod.ToArray());
+				cmbHour.SelectedIndexChanged += this.Output_cmbWeekTime_SelectedIndexChanged;
+				cmbMinute.SelectedIndexChanged += this.Output_cmbWeekTime_SelectedIndexChanged;
 				// Each day has four consecutive columns starting at GetFirstCellColByDay(i), with
 				// editors in the order hour, minute, hour, minute. For example, if a day starts at
 				// column 1, its columns 1 to 4 get hour, minute, hour and minute editors.
 				for (int i = 0; i < 7; i++)
 				{
 					int firstCellColByDay = this.GetFirstCellColByDay(i);
-					gdWeeklySchedule.Cols[firstCellColByDay].Editor = comboBox;
-					gdWeeklySchedule.Cols[firstCellColByDay + 1].Editor = comboBox2;
-					gdWeeklySchedule.Cols[firstCellColByDay + 2].Editor = comboBox;
-					gdWeeklySchedule.Cols[firstCellColByDay + 3].Editor = comboBox2;
+					gdWeeklySchedule.Cols[firstCellColByDay].Editor = cmbHour;
+					gdWeeklySchedule.Cols[firstCellColByDay + 1].Editor = cmbMinute;
+					gdWeeklySchedule.Cols[firstCellColByDay + 2].Editor = cmbHour;
+					gdWeeklySchedule.Cols[firstCellColByDay + 3].Editor = cmbMinute;
 				}
 				// These Value strings are what gets stored for the selected radio button, so "0",
 				// "1" and "2" must stay as they are.
@@ -415,7 +415,7 @@ namespace SupportTool.Displays
 						e.Handled = true;
 						return;
 					}
-					CellRange range2;
+					CellRange cellRange;
 					CellRange selection = baseGrid.Selection;
 					_ = string.Empty;
 					bool blank = true;
@@ -423,8 +423,8 @@ namespace SupportTool.Displays
 					{
 						for (int c = selection.c1; c <= selection.c2; c++)
 						{
-							range2 = baseGrid.GetCellRange(r, c);
-							if (range2.StyleDisplay.BackColor.Equals(SSConst.m_TitleGridColor))
+							cellRange = baseGrid.GetCellRange(r, c);
+							if (cellRange.StyleDisplay.BackColor.Equals(SSConst.m_TitleGridColor))
 							{
 								e.Handled = true;
 								return;
@@ -434,8 +434,8 @@ namespace SupportTool.Displays
 								// This runs in KeyDown, before any cell has been cleared, and may
 								// run once per non-empty cell of a day. KeyUp refreshes again
 								// after the grid has changed.
-								int dayOfWeekByCol2 = GetDayOfWeekByCol(c);
-								UpdateWeekCalendar(dayOfWeekByCol2, m_IndividualScheduleData);
+								int dayOfWeekByCol = GetDayOfWeekByCol(c);
+								UpdateWeekCalendar(dayOfWeekByCol, m_IndividualScheduleData);
 								blank = false;
 							}
 						}
@@ -457,15 +457,15 @@ namespace SupportTool.Displays
 				{
 					e.Handled = true;
 					baseGrid.TerminalData_CellRangePaste();
-					CellRange selection2 = baseGrid.Selection;
-					for (int col2 = selection2.c1; col2 <= selection2.c2; col2++)
+					CellRange selection = baseGrid.Selection;
+					for (int col = selection.c1; col <= selection.c2; col++)
 					{
-						int dayOfWeekByCol3 = GetDayOfWeekByCol(col2);
-						if (dayOfWeekByCol3 == (int)m_CalendarDate.DayOfWeek)
+						int dayOfWeekByCol = GetDayOfWeekByCol(col);
+						if (dayOfWeekByCol == (int)m_CalendarDate.DayOfWeek)
 						{
 							DisplayOutputTerminalIndividualScheduleData(m_CalendarDate, m_IndividualScheduleData, releaseGrid: false);
 						}
-						UpdateWeekCalendar(dayOfWeekByCol3, m_IndividualScheduleData);
+						UpdateWeekCalendar(dayOfWeekByCol, m_IndividualScheduleData);
 					}
 				}
 				else if (e.KeyData == (Keys.C | Keys.Control))
@@ -524,19 +524,19 @@ namespace SupportTool.Displays
 				{
 					return;
 				}
-				string text = SSCommon.TryParseString(comboBox.SelectedItem);
+				string selectedTime = SSCommon.TryParseString(comboBox.SelectedItem);
 				BaseGrid gdWeeklySchedule = m_Output.gdWeeklySchedule;
 				int row = gdWeeklySchedule.Row;
 				int col = gdWeeklySchedule.Col;
 				// The grid is written, and the edit flag set, only when the value actually
 				// differs.
-				if (SSCommon.TryParseString(gdWeeklySchedule.GetData(row, col)) != text)
+				if (SSCommon.TryParseString(gdWeeklySchedule.GetData(row, col)) != selectedTime)
 				{
 					if (SSCommon.g_ControlUpdateValue)
 					{
 						SSCommon.g_EditFlag = true;
 					}
-					gdWeeklySchedule.SetData(row, col, text);
+					gdWeeklySchedule.SetData(row, col, selectedTime);
 					int dayOfWeekByCol = GetDayOfWeekByCol(col);
 					if (dayOfWeekByCol == (int)m_CalendarDate.DayOfWeek)
 					{
@@ -594,10 +594,10 @@ namespace SupportTool.Displays
 				}
 				// Column 1's user data holds the row's index into m_IndividualScheduleData. The
 				// range check skips removal for an index that is out of range.
-				int num = SSCommon.TryParseInt32(baseGrid.GetUserData(mouseRow, 1));
-				if (0 <= num && m_IndividualScheduleData.Count > num)
+				int listIndex = SSCommon.TryParseInt32(baseGrid.GetUserData(mouseRow, 1));
+				if (0 <= listIndex && m_IndividualScheduleData.Count > listIndex)
 				{
-					m_IndividualScheduleData.RemoveAt(num);
+					m_IndividualScheduleData.RemoveAt(listIndex);
 				}
 				SetNumberRegisteredData(m_IndividualScheduleData.Count);
 				DisplayOutputTerminalIndividualScheduleData(m_CalendarDate, m_IndividualScheduleData, releaseGrid: true);
@@ -737,66 +737,66 @@ namespace SupportTool.Displays
 			bool result = false;
 			try
 			{
-				int num = SSCommon.TryParseInt32(strContactInNumber);
-				int num2 = 1;
+				int contactInNumber = SSCommon.TryParseInt32(strContactInNumber);
+				int keySetIndex = 1;
 				// For "IX", key set 0 is always used, whatever the number. For "NewIX", the parsed
 				// number is the index. Any other release type writes nothing and returns false.
 				switch (m_ReleaseType)
 				{
 				case "IX":
-					num2 = 0;
+					keySetIndex = 0;
 					break;
 				case "NewIX":
-					num2 = num;
+					keySetIndex = contactInNumber;
 					break;
 				default:
 					return result;
 				}
-				SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[num2].m_TerminalName, m_Input.txtTerminalName.Text);
-				WriteInputTerminalUsage(ref datas, m_InputTermKeyNameList[num2].m_Usage);
+				SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[keySetIndex].m_TerminalName, m_Input.txtTerminalName.Text);
+				WriteInputTerminalUsage(ref datas, m_InputTermKeyNameList[keySetIndex].m_Usage);
 				// If neither Make nor Break is checked, the detection method key is left
 				// unchanged.
 				if (m_Input.rbMake.Checked)
 				{
-					SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[num2].m_DecisionMethod, "1");
+					SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[keySetIndex].m_DecisionMethod, "1");
 				}
 				else if (m_Input.rbBreak.Checked)
 				{
-					SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[num2].m_DecisionMethod, "2");
+					SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[keySetIndex].m_DecisionMethod, "2");
 				}
-				string value = string.Empty;
-				string value2 = string.Empty;
+				string decisionTime = string.Empty;
+				string decisionTimeUnit = string.Empty;
 				// Zero writes time "0" with the zero radio's unit value. It also drops both cached
 				// times and the text box contents. For msec or sec, only the cache of the other
 				// unit is dropped.
 				if (m_Input.rbTimeUnitZero.Checked)
 				{
-					value = 0.ToString();
-					value2 = m_Input.rbTimeUnitZero.Value;
+					decisionTime = 0.ToString();
+					decisionTimeUnit = m_Input.rbTimeUnitZero.Value;
 					m_InputTermDecisionTime[0] = string.Empty;
 					m_InputTermDecisionTime[1] = string.Empty;
 					m_Input.txtDecisionTime.Text = string.Empty;
 				}
 				else if (m_Input.rbTimeUnitMsec.Checked)
 				{
-					value = m_Input.txtDecisionTime.Text;
-					value2 = m_Input.rbTimeUnitMsec.Value;
+					decisionTime = m_Input.txtDecisionTime.Text;
+					decisionTimeUnit = m_Input.rbTimeUnitMsec.Value;
 					m_InputTermDecisionTime[1] = string.Empty;
 				}
 				else if (m_Input.rbTimeUnitSec.Checked)
 				{
-					value = m_Input.txtDecisionTime.Text;
-					value2 = m_Input.rbTimeUnitSec.Value;
+					decisionTime = m_Input.txtDecisionTime.Text;
+					decisionTimeUnit = m_Input.rbTimeUnitSec.Value;
 					m_InputTermDecisionTime[0] = string.Empty;
 				}
 				// An empty time leaves both the time key and the unit key unchanged in the data.
-				if (!string.IsNullOrEmpty(value))
+				if (!string.IsNullOrEmpty(decisionTime))
 				{
-					SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[num2].m_DecisionTime, value);
-					SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[num2].m_DecisionTimeUnit, value2);
+					SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[keySetIndex].m_DecisionTime, decisionTime);
+					SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[keySetIndex].m_DecisionTimeUnit, decisionTimeUnit);
 				}
-				SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[num2].m_Command1, m_Input.txtCommand1.Text);
-				SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[num2].m_Command2, m_Input.txtCommand2.Text);
+				SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[keySetIndex].m_Command1, m_Input.txtCommand1.Text);
+				SSCommon.TDataListWrite(ref datas, m_InputTermKeyNameList[keySetIndex].m_Command2, m_Input.txtCommand2.Text);
 				return true;
 			}
 			catch (Exception ex)
