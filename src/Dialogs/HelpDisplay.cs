@@ -143,75 +143,75 @@ namespace SupportTool.Dialogs
         if (grObjGrid.ColSel < 0)
           return;
         string name = grObjGrid.Cols[grObjGrid.ColSel].Name;
-        string[] destinationArray = new string[1];
+        string[] aryStrDisp = new string[1];
         // Holds pairs of start and length for the four headings: description, value, initial and
         // remark. The regions between pairs are set back to regular.
-        int[] numArray = new int[8];
+        int[] aryIntHeadPos = new int[8];
         // Holds start and length pairs for every link, in cmbJump order.
-        int[] numArray1 = new int[0];
+        int[] aryIntLinkPos = new int[0];
         // Jump keys and combo items are rebuilt together on each call so they stay aligned.
-        this.aryJumpKey = (string[]) null;
+        this.aryJumpKey = null;
         this.cmbJump.Items.Clear();
         this.btnJump.Enabled = false;
-        bool key = ListHelpData.HelpDataList.ContainsKey(name);
-        if (!key)
+        bool blnFound = ListHelpData.HelpDataList.ContainsKey(name);
+        if (!blnFound)
         {
           // Strips trailing "_" parts until a help entry matches. For example, "A_B_C" tries "A_B"
           // and then "A". A name whose only underscore is at index 0 is not shortened.
-          while (!key)
+          while (!blnFound)
           {
-            int num = name.LastIndexOf("_");
-            if (num > 0)
+            int iPos = name.LastIndexOf("_");
+            if (iPos > 0)
             {
-              name = name.Substring(0, num);
-              key = ListHelpData.HelpDataList.ContainsKey(name);
+              name = name.Substring(0, iPos);
+              blnFound = ListHelpData.HelpDataList.ContainsKey(name);
             }
             else
               break;
           }
         }
         SSCommon.WriteLog("Debug::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::strColName=[" + name + "]");
-        if (key)
+        if (blnFound)
         {
           this.Text = LanguageData.HelpTitle + " - [" + ListHelpData.HelpDataList[name].NodeName + "]";
-          int index = 0;
-          string[] chArray = new string[1]
+          int iDescRow = 0;
+          string[] aryRowSeparator = new string[1]
           {
             "%%%"
           };
-          destinationArray.SetValue((object) LanguageData.HelpDesc, index);
+          aryStrDisp.SetValue(LanguageData.HelpDesc, iDescRow);
           // Each "%%%" piece becomes its own display row.
-          string[] aryStrChk1 = ListHelpData.HelpDataList[name].Description.Split(chArray, StringSplitOptions.None);
-          numArray[0] = 0;
-          numArray[1] = LanguageData.HelpDesc.Length;
-          this.MakeLinkData(numArray[0], numArray[1], ref numArray[2], ref index, aryStrChk1, ref destinationArray, ref numArray1);
-          Array.Resize<string>(ref destinationArray, index + 1);
-          destinationArray.SetValue((object) string.Empty, index);
-          int num1 = index + 1;
-          Array.Resize<string>(ref destinationArray, num1 + 1);
-          destinationArray.SetValue((object) LanguageData.HelpValue, num1);
-          string[] aryStrChk2 = ListHelpData.HelpDataList[name].Value.Split(chArray, StringSplitOptions.None);
-          numArray[3] = LanguageData.HelpValue.Length;
-          this.MakeLinkData(numArray[2], numArray[3], ref numArray[4], ref num1, aryStrChk2, ref destinationArray, ref numArray1);
-          Array.Resize<string>(ref destinationArray, num1 + 1);
-          destinationArray.SetValue((object) string.Empty, num1);
-          int num2 = num1 + 1;
-          Array.Resize<string>(ref destinationArray, num2 + 1);
-          destinationArray.SetValue((object) LanguageData.HelpInit, num2);
-          string[] aryStrChk3 = ListHelpData.HelpDataList[name].Initial.Split(chArray, StringSplitOptions.None);
-          numArray[5] = LanguageData.HelpInit.Length;
-          this.MakeLinkData(numArray[4], numArray[5], ref numArray[6], ref num2, aryStrChk3, ref destinationArray, ref numArray1);
-          Array.Resize<string>(ref destinationArray, num2 + 1);
-          destinationArray.SetValue((object) string.Empty, num2);
-          int num3 = num2 + 1;
-          Array.Resize<string>(ref destinationArray, num3 + 1);
-          destinationArray.SetValue((object) LanguageData.HelpRemark, num3);
-          string[] aryStrChk4 = ListHelpData.HelpDataList[name].Remark.Split(chArray, StringSplitOptions.None);
-          numArray[7] = LanguageData.HelpRemark.Length;
+          string[] aryStrDesc = ListHelpData.HelpDataList[name].Description.Split(aryRowSeparator, StringSplitOptions.None);
+          aryIntHeadPos[0] = 0;
+          aryIntHeadPos[1] = LanguageData.HelpDesc.Length;
+          this.MakeLinkData(aryIntHeadPos[0], aryIntHeadPos[1], ref aryIntHeadPos[2], ref iDescRow, aryStrDesc, ref aryStrDisp, ref aryIntLinkPos);
+          Array.Resize<string>(ref aryStrDisp, iDescRow + 1);
+          aryStrDisp.SetValue(string.Empty, iDescRow);
+          int iValueRow = iDescRow + 1;
+          Array.Resize<string>(ref aryStrDisp, iValueRow + 1);
+          aryStrDisp.SetValue(LanguageData.HelpValue, iValueRow);
+          string[] aryStrValue = ListHelpData.HelpDataList[name].Value.Split(aryRowSeparator, StringSplitOptions.None);
+          aryIntHeadPos[3] = LanguageData.HelpValue.Length;
+          this.MakeLinkData(aryIntHeadPos[2], aryIntHeadPos[3], ref aryIntHeadPos[4], ref iValueRow, aryStrValue, ref aryStrDisp, ref aryIntLinkPos);
+          Array.Resize<string>(ref aryStrDisp, iValueRow + 1);
+          aryStrDisp.SetValue(string.Empty, iValueRow);
+          int iInitRow = iValueRow + 1;
+          Array.Resize<string>(ref aryStrDisp, iInitRow + 1);
+          aryStrDisp.SetValue(LanguageData.HelpInit, iInitRow);
+          string[] aryStrInit = ListHelpData.HelpDataList[name].Initial.Split(aryRowSeparator, StringSplitOptions.None);
+          aryIntHeadPos[5] = LanguageData.HelpInit.Length;
+          this.MakeLinkData(aryIntHeadPos[4], aryIntHeadPos[5], ref aryIntHeadPos[6], ref iInitRow, aryStrInit, ref aryStrDisp, ref aryIntLinkPos);
+          Array.Resize<string>(ref aryStrDisp, iInitRow + 1);
+          aryStrDisp.SetValue(string.Empty, iInitRow);
+          int iRemarkRow = iInitRow + 1;
+          Array.Resize<string>(ref aryStrDisp, iRemarkRow + 1);
+          aryStrDisp.SetValue(LanguageData.HelpRemark, iRemarkRow);
+          string[] aryStrRemark = ListHelpData.HelpDataList[name].Remark.Split(aryRowSeparator, StringSplitOptions.None);
+          aryIntHeadPos[7] = LanguageData.HelpRemark.Length;
           // The remark section is last, so its end offset is not needed. Its body runs regular to
           // the end of the text.
           int iAfterSize = 0;
-          this.MakeLinkData(numArray[6], numArray[7], ref iAfterSize, ref num3, aryStrChk4, ref destinationArray, ref numArray1);
+          this.MakeLinkData(aryIntHeadPos[6], aryIntHeadPos[7], ref iAfterSize, ref iRemarkRow, aryStrRemark, ref aryStrDisp, ref aryIntLinkPos);
           if (this.cmbJump.Items.Count != 0)
           {
             this.cmbJump.SelectedIndex = 0;
@@ -223,22 +223,22 @@ namespace SupportTool.Dialogs
           this.Text = LanguageData.HelpTitle;
           // With no help entry, the four headings are shown separated by blank rows. Each next
           // heading starts at the previous start + length + 2.
-          Array.Resize<string>(ref destinationArray, 7);
-          numArray[0] = 0;
-          destinationArray.SetValue((object) LanguageData.HelpDesc, 0);
-          numArray[1] = LanguageData.HelpDesc.Length;
-          destinationArray.SetValue((object) string.Empty, 1);
-          numArray[2] = numArray[1] + 2;
-          destinationArray.SetValue((object) LanguageData.HelpValue, 2);
-          numArray[3] = LanguageData.HelpValue.Length;
-          destinationArray.SetValue((object) string.Empty, 3);
-          numArray[4] = numArray[2] + numArray[3] + 2;
-          destinationArray.SetValue((object) LanguageData.HelpInit, 4);
-          numArray[5] = LanguageData.HelpInit.Length;
-          destinationArray.SetValue((object) string.Empty, 5);
-          numArray[6] = numArray[4] + numArray[5] + 2;
-          destinationArray.SetValue((object) LanguageData.HelpRemark, 6);
-          numArray[7] = LanguageData.HelpRemark.Length;
+          Array.Resize<string>(ref aryStrDisp, 7);
+          aryIntHeadPos[0] = 0;
+          aryStrDisp.SetValue(LanguageData.HelpDesc, 0);
+          aryIntHeadPos[1] = LanguageData.HelpDesc.Length;
+          aryStrDisp.SetValue(string.Empty, 1);
+          aryIntHeadPos[2] = aryIntHeadPos[1] + 2;
+          aryStrDisp.SetValue(LanguageData.HelpValue, 2);
+          aryIntHeadPos[3] = LanguageData.HelpValue.Length;
+          aryStrDisp.SetValue(string.Empty, 3);
+          aryIntHeadPos[4] = aryIntHeadPos[2] + aryIntHeadPos[3] + 2;
+          aryStrDisp.SetValue(LanguageData.HelpInit, 4);
+          aryIntHeadPos[5] = LanguageData.HelpInit.Length;
+          aryStrDisp.SetValue(string.Empty, 5);
+          aryIntHeadPos[6] = aryIntHeadPos[4] + aryIntHeadPos[5] + 2;
+          aryStrDisp.SetValue(LanguageData.HelpRemark, 6);
+          aryIntHeadPos[7] = LanguageData.HelpRemark.Length;
         }
         this.cmbJump.Enabled = this.cmbJump.Items.Count != 0;
         this.txtHelpText.Font = new Font(SSCommon.g_DefaultFont, 9f);
@@ -246,36 +246,36 @@ namespace SupportTool.Dialogs
         // call does not carry over.
         this.txtHelpText.Select(0, this.txtHelpText.TextLength);
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Regular);
-        this.txtHelpText.Lines = destinationArray;
-        this.txtHelpText.Select(numArray[0], numArray[1]);
+        this.txtHelpText.Lines = aryStrDisp;
+        this.txtHelpText.Select(aryIntHeadPos[0], aryIntHeadPos[1]);
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Bold);
         // Regular spans run from the end of one heading to the start of the next.
-        this.txtHelpText.Select(numArray[0] + numArray[1], numArray[2] - (numArray[0] + numArray[1]));
+        this.txtHelpText.Select(aryIntHeadPos[0] + aryIntHeadPos[1], aryIntHeadPos[2] - (aryIntHeadPos[0] + aryIntHeadPos[1]));
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Regular);
-        this.txtHelpText.Select(numArray[2], numArray[3]);
+        this.txtHelpText.Select(aryIntHeadPos[2], aryIntHeadPos[3]);
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Bold);
-        this.txtHelpText.Select(numArray[2] + numArray[3], numArray[4] - (numArray[2] + numArray[3]));
+        this.txtHelpText.Select(aryIntHeadPos[2] + aryIntHeadPos[3], aryIntHeadPos[4] - (aryIntHeadPos[2] + aryIntHeadPos[3]));
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Regular);
-        this.txtHelpText.Select(numArray[4], numArray[5]);
+        this.txtHelpText.Select(aryIntHeadPos[4], aryIntHeadPos[5]);
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Bold);
-        this.txtHelpText.Select(numArray[4] + numArray[5], numArray[6] - (numArray[4] + numArray[5]));
+        this.txtHelpText.Select(aryIntHeadPos[4] + aryIntHeadPos[5], aryIntHeadPos[6] - (aryIntHeadPos[4] + aryIntHeadPos[5]));
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Regular);
-        this.txtHelpText.Select(numArray[6], numArray[7]);
+        this.txtHelpText.Select(aryIntHeadPos[6], aryIntHeadPos[7]);
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Bold);
-        this.txtHelpText.Select(numArray[6] + numArray[7], this.txtHelpText.TextLength);
+        this.txtHelpText.Select(aryIntHeadPos[6] + aryIntHeadPos[7], this.txtHelpText.TextLength);
         this.txtHelpText.SelectionFont = new Font(this.txtHelpText.Font, FontStyle.Regular);
         // Colouring runs after the font passes and only for as many pairs as there are combo
         // items.
         for (int index = 0; index < this.cmbJump.Items.Count; ++index)
         {
-          this.txtHelpText.Select(numArray1[index * 2], numArray1[index * 2 + 1]);
+          this.txtHelpText.Select(aryIntLinkPos[index * 2], aryIntLinkPos[index * 2 + 1]);
           this.txtHelpText.SelectionColor = this.Link_Color;
         }
       }
       catch (Exception ex)
       {
         // Unlike the other handlers, this method rethrows, so the caller sees the failure.
-        SSCommon.WriteLog("Exception::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::" + (object) ex);
+        SSCommon.WriteLog("Exception::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
         throw;
       }
     }
@@ -300,59 +300,59 @@ namespace SupportTool.Dialogs
         // counts one character per line break, so the result is the start of the next heading once
         // every body row's length+1 has been added.
         iAfterSize = iBeforeSize + iHeaderSize + 2;
-        for (int index1 = 0; index1 < aryStrChk.Length; ++index1)
+        for (int iChk = 0; iChk < aryStrChk.Length; ++iChk)
         {
-          string[] strArray2 = aryStrChk[index1].Split(this.aryLinkSeparator, StringSplitOptions.None);
-          if (strArray2.Length > 1)
+          string[] aryStrLink = aryStrChk[iChk].Split(this.aryLinkSeparator, StringSplitOptions.None);
+          if (aryStrLink.Length > 1)
           {
-            string[] strArray3 = (string[]) null;
-            aryStrChk[index1] = string.Empty;
-            int startIndex1 = aryIntLinkPos.Length;
-            int index2 = 0;
+            string[] aryStrLabelKey = null;
+            aryStrChk[iChk] = string.Empty;
+            int iLinkStart = aryIntLinkPos.Length;
+            int iPart = 0;
             // Each link is written as "text###label$$$key###", so a well-formed row splits on
             // "###" into an odd number of parts. aryIntLinkPos always has an even length, so this
             // test passes only in that case. Otherwise the row keeps only the text before the
             // first "###", and the error is logged.
-            if ((aryIntLinkPos.Length + (strArray2.Length - 1)) % 2 == 0)
+            if ((aryIntLinkPos.Length + (aryStrLink.Length - 1)) % 2 == 0)
             {
-              Array.Resize<int>(ref aryIntLinkPos, aryIntLinkPos.Length + (strArray2.Length - 1));
+              Array.Resize<int>(ref aryIntLinkPos, aryIntLinkPos.Length + (aryStrLink.Length - 1));
               // iAfterSize runs one past the start of the current row, because the +2 already
               // counts the coming blank line's newline. So this is the row's start offset.
               // Example: heading "Desc" at 0 gives iAfterSize 6, and the row starts at 5.
-              aryIntLinkPos[startIndex1] = iAfterSize - 1;
-              for (index2 = 0; index2 < strArray2.Length - 1; index2 += 2)
+              aryIntLinkPos[iLinkStart] = iAfterSize - 1;
+              for (iPart = 0; iPart < aryStrLink.Length - 1; iPart += 2)
               {
-                aryStrChk[index1] = aryStrChk[index1] + strArray2[index2];
+                aryStrChk[iChk] = aryStrChk[iChk] + aryStrLink[iPart];
                 // Link start is the row start plus the text before the link. Later links add the
                 // previous link's start and length, so every pair holds absolute offsets. Example:
                 // "See ###Camera$$$K### here" after "Desc" gives start 9 and length 6.
-                aryIntLinkPos[startIndex1 + index2] += strArray2[index2].Length;
-                if (index2 != 0)
-                  aryIntLinkPos[startIndex1 + index2] += aryIntLinkPos[startIndex1 + index2 - 1] + aryIntLinkPos[startIndex1 + index2 - 2];
+                aryIntLinkPos[iLinkStart + iPart] += aryStrLink[iPart].Length;
+                if (iPart != 0)
+                  aryIntLinkPos[iLinkStart + iPart] += aryIntLinkPos[iLinkStart + iPart - 1] + aryIntLinkPos[iLinkStart + iPart - 2];
                 // The link segment must contain "$$$" followed by a key. The label is shown in the
                 // text and in cmbJump, and the key is kept for btnJump_Click.
-                strArray3 = strArray2[index2 + 1].Split(this.aryDataSeparator, StringSplitOptions.None);
-                aryStrChk[index1] = aryStrChk[index1] + strArray3[0];
-                aryIntLinkPos[startIndex1 + index2 + 1] = strArray3[0].Length;
+                aryStrLabelKey = aryStrLink[iPart + 1].Split(this.aryDataSeparator, StringSplitOptions.None);
+                aryStrChk[iChk] = aryStrChk[iChk] + aryStrLabelKey[0];
+                aryIntLinkPos[iLinkStart + iPart + 1] = aryStrLabelKey[0].Length;
                 // aryJumpKey grows in step with cmbJump.Items, so a combo index is also a key
                 // index and selects pair index*2 in aryIntLinkPos.
                 if (this.aryJumpKey == null)
                   Array.Resize<string>(ref this.aryJumpKey, 1);
                 else
                   Array.Resize<string>(ref this.aryJumpKey, this.aryJumpKey.Length + 1);
-                this.aryJumpKey[this.aryJumpKey.Length - 1] = strArray3[1];
-                this.cmbJump.Items.Add((object) strArray3[0]);
+                this.aryJumpKey[this.aryJumpKey.Length - 1] = aryStrLabelKey[1];
+                this.cmbJump.Items.Add(aryStrLabelKey[0]);
               }
             }
             else
-              SSCommon.WriteLog("Error::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::LinkNG=[" + strArray2[index2] + "]");
-            // After a good loop, index2 points at the trailing text after the last link. On a
+              SSCommon.WriteLog("Error::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::LinkNG=[" + aryStrLink[iPart] + "]");
+            // After a good loop, iPart points at the trailing text after the last link. On a
             // malformed row it is 0, so only the leading text is kept.
-            aryStrChk[index1] = aryStrChk[index1] + strArray2[index2];
+            aryStrChk[iChk] = aryStrChk[iChk] + aryStrLink[iPart];
           }
           Array.Resize<string>(ref aryStrDisp, iRow + 1);
-          aryStrDisp.SetValue((object) aryStrChk[index1], iRow);
-          iAfterSize += aryStrChk[index1].Length + 1;
+          aryStrDisp.SetValue(aryStrChk[iChk], iRow);
+          iAfterSize += aryStrChk[iChk].Length + 1;
           ++iRow;
         }
       }
@@ -371,7 +371,7 @@ namespace SupportTool.Dialogs
     private void HelpDisplay_FormClosing(object sender, FormClosingEventArgs e)
     {
       // Clears the shared reference to this window once it is closing.
-      SSCommon.frmHelp = (HelpDisplay) null;
+      SSCommon.frmHelp = null;
     }
     /// <summary>
     /// ?????{?^???N???b?N?C?x???g
@@ -418,7 +418,7 @@ namespace SupportTool.Dialogs
     /// <param name="e">?C?x???g</param>
     private void btnJump_Click(object sender, EventArgs e)
     {
-      SQLiteConnection connection = (SQLiteConnection) null;
+      SQLiteConnection connection = null;
       try
       {
         SSCommon.WriteLog("Response::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::START");
@@ -433,32 +433,32 @@ namespace SupportTool.Dialogs
         }
         else
         {
-          Parent parent = (Parent) null;
+          Parent parent = null;
           // Inside the container named ListGroupCreate, the owning form is one level further up.
           parent = !this.m_Parent.Parent.Name.Equals(GROUP_LIST_NAME) ? (Parent) this.m_Parent.Parent.FindForm() : (Parent) this.m_Parent.Parent.Parent.FindForm();
           if (MainDataList.TreeMenuNodes.ContainsKey(this.aryJumpKey[this.cmbJump.SelectedIndex]))
           {
             connection = SQLCommon.OpenDataBese(true);
-            bool flag = false;
+            bool blnFound = false;
             // Only the second level of SysConfTreeMenu is searched. The first node whose Name
             // equals the key is selected and its screen is shown with the open connection.
-            for (int index1 = 0; index1 < parent.SysConfTreeMenu.Nodes.Count; ++index1)
+            for (int iGroup = 0; iGroup < parent.SysConfTreeMenu.Nodes.Count; ++iGroup)
             {
-              for (int index2 = 0; index2 < parent.SysConfTreeMenu.Nodes[index1].Nodes.Count; ++index2)
+              for (int iNode = 0; iNode < parent.SysConfTreeMenu.Nodes[iGroup].Nodes.Count; ++iNode)
               {
-                if (parent.SysConfTreeMenu.Nodes[index1].Nodes[index2].Name.Equals(this.aryJumpKey[this.cmbJump.SelectedIndex]))
+                if (parent.SysConfTreeMenu.Nodes[iGroup].Nodes[iNode].Name.Equals(this.aryJumpKey[this.cmbJump.SelectedIndex]))
                 {
-                  parent.SysConfTreeMenu.SelectedNode = parent.SysConfTreeMenu.Nodes[index1].Nodes[index2];
+                  parent.SysConfTreeMenu.SelectedNode = parent.SysConfTreeMenu.Nodes[iGroup].Nodes[iNode];
                   parent.SysConfTreeMenu.Focus();
                   parent.SwitchChildForm(connection);
-                  flag = true;
+                  blnFound = true;
                   break;
                 }
               }
-              if (flag)
+              if (blnFound)
                 break;
             }
-            if (!flag)
+            if (!blnFound)
               SSCommon.WriteLog("Error::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::pForm.SysConfTreeMenu=[" + this.aryJumpKey[this.cmbJump.SelectedIndex] + "] Nothing");
           }
           else
@@ -470,7 +470,7 @@ namespace SupportTool.Dialogs
             {
               connection = SQLCommon.OpenDataBese(true);
               parent.NodeSelectFormChange = true;
-              parent.SwitchShowChildForm((Forms.ChildDisplay) new ListNetworkCameraAddressCreate(connection), SupportTool.Commons.SSConst.MainPanel.Camera);
+              parent.SwitchShowChildForm(new ListNetworkCameraAddressCreate(connection), SupportTool.Commons.SSConst.MainPanel.Camera);
             }
             else
               SSCommon.WriteLog("Error::HelpDisplay::" + MethodBase.GetCurrentMethod().Name + "::MainDataList.TreeMenuNodes=[" + this.aryJumpKey[this.cmbJump.SelectedIndex] + "] Nothing");
