@@ -145,9 +145,9 @@ namespace SupportTool.Displays
 				gdBase.MakeHeader();
 				string code = MainDataList.HeaderCaptions["SI_USR_SOUND_SET"].Code2;
 				m_aryFullPathKey = new List<string>();
-				string text = null;
-				string text2 = null;
-				string text3 = null;
+				string strSuffix = null;
+				string strColName = null;
+				string strDeviceType = null;
 				int maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(MainDataList.InputStyle["SI_USR_SOUND_SET_NO"].MaxInput);
 				m_Start_Position = 1;
 				m_End_Position = 100;
@@ -162,36 +162,36 @@ namespace SupportTool.Displays
 					}
 					for (int i = 1; i <= 100; i++)
 					{
-						text = "_" + SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits);
-						text2 = "SI_USR_SOUND_SET_NAME" + text;
+						strSuffix = "_" + SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits);
+						strColName = "SI_USR_SOUND_SET_NAME" + strSuffix;
 						gdBase.Cols.Add();
 						if (i <= 100)
 						{
-							AddCustomSoundDataFromString(text2, "SI_USR_SOUND_SET_NAME", SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits));
-							gdBase.Cols[text2].AllowEditing = false;
+							AddCustomSoundDataFromString(strColName, "SI_USR_SOUND_SET_NAME", SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits));
+							gdBase.Cols[strColName].AllowEditing = false;
 						}
-						text2 = "SI_USR_SOUND_SET_FNAME" + text;
+						strColName = "SI_USR_SOUND_SET_FNAME" + strSuffix;
 						gdBase.Cols.Add();
 						if (i <= 100)
 						{
-							AddCustomSoundDataFromString(text2, "SI_USR_SOUND_SET_FNAME", SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits));
-							gdBase.Cols[text2].AllowEditing = false;
+							AddCustomSoundDataFromString(strColName, "SI_USR_SOUND_SET_FNAME", SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits));
+							gdBase.Cols[strColName].AllowEditing = false;
 						}
 						// Keeps the FNAME column names. DuplicationCheck_BTN reads the NAME column
 						// just left of each one.
-						m_aryFullPathKey.Add(text2);
-						text2 = "SI_USR_SOUND_SET_FNAME_BTN" + text;
+						m_aryFullPathKey.Add(strColName);
+						strColName = "SI_USR_SOUND_SET_FNAME_BTN" + strSuffix;
 						gdBase.Cols.Add();
 						if (i <= 100)
 						{
-							AddCustomSoundDataFromString(text2, "SI_USR_SOUND_SET_FNAME_BTN", SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits));
-							gdBase.Cols[text2].AllowEditing = false;
+							AddCustomSoundDataFromString(strColName, "SI_USR_SOUND_SET_FNAME_BTN", SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits));
+							gdBase.Cols[strColName].AllowEditing = false;
 						}
-						text2 = "SI_USR_SOUND_SET_DELFLG" + text;
+						strColName = "SI_USR_SOUND_SET_DELFLG" + strSuffix;
 						gdBase.Cols.Add();
 						if (i <= 100)
 						{
-							AddCustomSoundDataFromString(text2, "SI_USR_SOUND_SET_DELFLG", SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits));
+							AddCustomSoundDataFromString(strColName, "SI_USR_SOUND_SET_DELFLG", SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits));
 						}
 					}
 				}
@@ -207,35 +207,35 @@ namespace SupportTool.Displays
 				{
 					gdBase.Cols[l].Visible = false;
 				}
-				string[] array = MainDataList.TerminalBaseList.Keys.ToArray();
+				string[] aryNodeNo = MainDataList.TerminalBaseList.Keys.ToArray();
 				TerminalBaseDataList terminalBaseDataList = null;
-				int count = gdBase.Rows.Count;
-				bool flag = false;
-				int row = 0;
-				int row2 = 0;
-				SSCommon.GetTermDispRowsIndex(ref row, ref row2);
-				for (int m = row; m < row2; m++)
+				int intRow = gdBase.Rows.Count;
+				bool blnVisible = false;
+				int intDispStart = 0;
+				int intDispEnd = 0;
+				SSCommon.GetTermDispRowsIndex(ref intDispStart, ref intDispEnd);
+				for (int m = intDispStart; m < intDispEnd; m++)
 				{
-					terminalBaseDataList = MainDataList.TerminalBaseList[array[m]];
-					text3 = MainDataList.DeviceTypes[terminalBaseDataList.TerminalData["BI_DEVICE_TYPE"]].KeyName;
+					terminalBaseDataList = MainDataList.TerminalBaseList[aryNodeNo[m]];
+					strDeviceType = MainDataList.DeviceTypes[terminalBaseDataList.TerminalData["BI_DEVICE_TYPE"]].KeyName;
 					// IXW-MA stations get no row. DisplayMemory skips them the same way, so both
 					// places must change together.
-					if (text3.Equals("IXW-MA"))
+					if (strDeviceType.Equals("IXW-MA"))
 					{
 						continue;
 					}
 					gdBase.Rows.Add();
-					count = gdBase.Rows.Count - 1;
-					gdBase.MakeHeaderData(count, terminalBaseDataList, SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]));
-					DisplayAreaSettingClear(text3, count);
-					if (gdBase.Rows[count].Visible)
+					intRow = gdBase.Rows.Count - 1;
+					gdBase.MakeHeaderData(intRow, terminalBaseDataList, SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]));
+					DisplayAreaSettingClear(strDeviceType, intRow);
+					if (gdBase.Rows[intRow].Visible)
 					{
-						flag = true;
+						blnVisible = true;
 					}
-					count++;
+					intRow++;
 				}
 				// Warns when no station row is visible, except while the application is opening.
-				if (!flag && !SSCommon.g_Opening)
+				if (!blnVisible && !SSCommon.g_Opening)
 				{
 					SSCommon.MessageComplete(MessageCommon.MsgComWarTerminalNotFound);
 				}
@@ -296,40 +296,40 @@ namespace SupportTool.Displays
 			}
 		}
 
-		public void DisplayMemory(SQLiteConnection SqlConn, int soundintvalue, bool blnMsg = true)
+		public void DisplayMemory(SQLiteConnection SqlConn, int intSoundNo, bool blnMsg = true)
 		{
 			try
 			{
-				int row = 0;
-				int row2 = 0;
-				SSCommon.GetTermDispRowsIndex(ref row, ref row2);
+				int intDispStart = 0;
+				int intDispEnd = 0;
+				SSCommon.GetTermDispRowsIndex(ref intDispStart, ref intDispEnd);
 				// One row per station in the display range, plus the 4 header rows.
-				gdBase.Rows.Count = row2 - row + 4;
-				int num = 0;
-				int num2 = 0;
-				int num3 = 0;
-				int num4 = 0;
+				gdBase.Rows.Count = intDispEnd - intDispStart + 4;
+				int intPageStart = 0;
+				int intPageEnd = 0;
+				int intTermStart = 0;
+				int intTermEnd = 0;
 				int maxInput = MainDataList.InputStyle["SI_USR_SOUND_SET_NO"].MaxInput;
 				int maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(maxInput);
-				if (soundintvalue < 1 || maxInput < soundintvalue)
+				if (intSoundNo < 1 || maxInput < intSoundNo)
 				{
 					SSCommon.MessageWarning(MessageCommon.MsgComWarColsNotfound);
 					return;
 				}
 				m_Duplication_Flg = false;
-				int num5 = gdBase.Rows.Fixed + gdBase.Rows.Frozen;
-				string text3 = null;
-				num = soundintvalue;
+				int intFirstDataRow = gdBase.Rows.Fixed + gdBase.Rows.Frozen;
+				string strColName = null;
+				intPageStart = intSoundNo;
 				// Clamps the 100-slot page so it ends at MaxInput. With MaxInput 1000 and a
 				// request for 950, the page becomes 901..1000. This relies on MaxInput being at
 				// least 100; a smaller value would put the start below 1.
-				if (soundintvalue + 100 - 1 > maxInput)
+				if (intSoundNo + 100 - 1 > maxInput)
 				{
-					num = maxInput - 100 + 1;
+					intPageStart = maxInput - 100 + 1;
 				}
-				num2 = num + 100 - 1;
+				intPageEnd = intPageStart + 100 - 1;
 				Parent parent = (Parent)ParentForm;
-				if (num == 1)
+				if (intPageStart == 1)
 				{
 					parent.m_SelLinkPanel.m_BasePanel.btnButtonColsPrev.Enabled = false;
 				}
@@ -337,7 +337,7 @@ namespace SupportTool.Displays
 				{
 					parent.m_SelLinkPanel.m_BasePanel.btnButtonColsPrev.Enabled = true;
 				}
-				if (num2 == maxInput)
+				if (intPageEnd == maxInput)
 				{
 					parent.m_SelLinkPanel.m_BasePanel.btnButtonColsNext.Enabled = false;
 				}
@@ -345,7 +345,7 @@ namespace SupportTool.Displays
 				{
 					parent.m_SelLinkPanel.m_BasePanel.btnButtonColsNext.Enabled = true;
 				}
-				int num6 = gdBase.Cols.Fixed + gdBase.Cols.Frozen;
+				int intCol = gdBase.Cols.Fixed + gdBase.Cols.Frozen;
 				if (SSCommon.g_EditFlag)
 				{
 					// Saves pending edits before m_Start_Position changes. DisplayAreaSave maps
@@ -353,10 +353,10 @@ namespace SupportTool.Displays
 					// after the move would write this page's names into the new page's slots.
 					DisplayAreaSave(SqlConn);
 				}
-				m_Start_Position = num;
-				m_End_Position = num2;
-				parent.m_StartPosition = num;
-				parent.m_EndPosition = num2;
+				m_Start_Position = intPageStart;
+				m_End_Position = intPageEnd;
+				parent.m_StartPosition = intPageStart;
+				parent.m_EndPosition = intPageEnd;
 				if (blnMsg)
 				{
 					parent.CreateDispChangeMessage();
@@ -368,44 +368,44 @@ namespace SupportTool.Displays
 				}
 				for (int j = m_Start_Position; j <= m_Start_Position + 100 - 1; j++)
 				{
-					string text = SSCommon.ZeroFillFormat(j, maximumNumberOfDisplayDigits);
+					string strSlotNo = SSCommon.ZeroFillFormat(j, maximumNumberOfDisplayDigits);
 					for (int k = 0; k < 4; k++)
 					{
 						// Header row 2 shows the absolute slot number of each column group. The
 						// page's data cells are emptied before the stations are reloaded.
-						gdBase.SetData(2, num6 + k, text);
+						gdBase.SetData(2, intCol + k, strSlotNo);
 						for (int l = 4; l < gdBase.Rows.Count; l++)
 						{
-							gdBase.SetData(l, num6 + k, null);
+							gdBase.SetData(l, intCol + k, null);
 						}
 					}
-					num6 += 4;
+					intCol += 4;
 				}
 				TerminalBaseDataList terminalBaseDataList = null;
 				string key = null;
-				string text2 = null;
-				SSCommon.GetTermDispRowsIndex(ref num3, ref num4);
-				int num7 = 0;
+				string strDeviceType = null;
+				SSCommon.GetTermDispRowsIndex(ref intTermStart, ref intTermEnd);
+				int intSkipCnt = 0;
 				int m = 4;
-				// Grid row m maps to terminal list entry num3 + (m - 4), plus the IXW-MA entries
+				// Grid row m maps to terminal list entry intTermStart + (m - 4), plus the IXW-MA entries
 				// skipped so far. The loop stops at the list end or at the first station whose
-				// CONS_NUMBER exceeds num4.
-				while (m < gdBase.Rows.Count && MainDataList.TerminalBaseList.Count > num3 + m - 4 + num7)
+				// CONS_NUMBER exceeds intTermEnd.
+				while (m < gdBase.Rows.Count && MainDataList.TerminalBaseList.Count > intTermStart + m - 4 + intSkipCnt)
 				{
-					key = MainDataList.TerminalBaseList.ElementAt(num3 + m - 4 + num7).Key;
+					key = MainDataList.TerminalBaseList.ElementAt(intTermStart + m - 4 + intSkipCnt).Key;
 					terminalBaseDataList = MainDataList.TerminalBaseList[key];
-					text2 = MainDataList.DeviceTypes[terminalBaseDataList.TerminalData["BI_DEVICE_TYPE"]].KeyName;
-					if (text2.Equals("IXW-MA"))
+					strDeviceType = MainDataList.DeviceTypes[terminalBaseDataList.TerminalData["BI_DEVICE_TYPE"]].KeyName;
+					if (strDeviceType.Equals("IXW-MA"))
 					{
-						num7++;
+						intSkipCnt++;
 						continue;
 					}
-					if (num4 < SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]))
+					if (intTermEnd < SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]))
 					{
 						break;
 					}
 					gdBase.MakeHeaderData(m, terminalBaseDataList, SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]));
-					DisplayAreaSettingClear(text2, m);
+					DisplayAreaSettingClear(strDeviceType, m);
 					m++;
 				}
 				// Rows the loop did not fill, because IXW-MA stations were skipped or the
@@ -418,20 +418,20 @@ namespace SupportTool.Displays
 				{
 					gdBase.Rows[m].Visible = false;
 				}
-				UserSoundsDataRead(SqlConn, num5);
+				UserSoundsDataRead(SqlConn, intFirstDataRow);
 				parent.EndDispChangeMessage();
 				if (!m_Start_Position.Equals(1))
 				{
 					// Column names carry the position within the page, not the slot number. With
 					// the page at 901..1000, slot 950 is the NAME column with suffix 50,
 					// zero-filled.
-					text3 = "SI_USR_SOUND_SET_NAME_" + SSCommon.ZeroFillFormat(soundintvalue - m_Start_Position + 1, maximumNumberOfDisplayDigits);
+					strColName = "SI_USR_SOUND_SET_NAME_" + SSCommon.ZeroFillFormat(intSoundNo - m_Start_Position + 1, maximumNumberOfDisplayDigits);
 				}
 				else
 				{
-					text3 = "SI_USR_SOUND_SET_NAME_" + SSCommon.ZeroFillFormat(soundintvalue, maximumNumberOfDisplayDigits);
+					strColName = "SI_USR_SOUND_SET_NAME_" + SSCommon.ZeroFillFormat(intSoundNo, maximumNumberOfDisplayDigits);
 				}
-				gdBase.LeftCol = gdBase.Cols[text3].Index;
+				gdBase.LeftCol = gdBase.Cols[strColName].Index;
 			}
 			catch (Exception)
 			{
@@ -449,7 +449,6 @@ namespace SupportTool.Displays
 			try
 			{
 				SSCommon.WriteLog("Debug::ListUserSound::" + MethodBase.GetCurrentMethod().Name + "::START ");
-				_ = string.Empty;
 				DuplicationCheck();
 				// A duplicate blocks the save; the message is returned to the caller instead of
 				// being shown.
@@ -512,62 +511,62 @@ namespace SupportTool.Displays
 			try
 			{
 				gdBase.BeginUpdate();
-				int[] array = null;
-				int num = 0;
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				string text5 = string.Empty;
+				int[] aryKey = null;
+				int intIdx = 0;
+				string strNodeNo = string.Empty;
+				string strSlotNo = string.Empty;
+				string strName = string.Empty;
+				string strFileName = string.Empty;
+				string strDelFlg = string.Empty;
 				Dictionary<int, List<string>> aryRet = null;
 				int maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(MainDataList.InputStyle["SI_USR_SOUND_SET_NO"].MaxInput);
 				for (int i = iRow; i < gdBase.Rows.Count; i++)
 				{
-					text = SSCommon.TryParseString(gdBase.GetData(i, "BI_NODE_NO"));
-					if (string.IsNullOrEmpty(text))
+					strNodeNo = SSCommon.TryParseString(gdBase.GetData(i, "BI_NODE_NO"));
+					if (string.IsNullOrEmpty(strNodeNo))
 					{
 						break;
 					}
 					aryRet = new Dictionary<int, List<string>>();
-					SSCommon.DBUserSoundDataRead(SqlConn, text, ref aryRet);
-					array = aryRet.Keys.ToArray();
-					num = 0;
-					while (num < array.Length)
+					SSCommon.DBUserSoundDataRead(SqlConn, strNodeNo, ref aryRet);
+					aryKey = aryRet.Keys.ToArray();
+					intIdx = 0;
+					while (intIdx < aryKey.Length)
 					{
-						text2 = SSCommon.GetArrayItem(aryRet[array[num]], 0);
-						if (m_Start_Position <= SSCommon.TryParseInt32(text2) && SSCommon.TryParseInt32(text2) <= m_End_Position)
+						strSlotNo = SSCommon.GetArrayItem(aryRet[aryKey[intIdx]], 0);
+						if (m_Start_Position <= SSCommon.TryParseInt32(strSlotNo) && SSCommon.TryParseInt32(strSlotNo) <= m_End_Position)
 						{
-							text3 = SSCommon.GetArrayItem(aryRet[array[num]], 1);
-							text4 = SSCommon.GetArrayItem(aryRet[array[num]], 2);
-							text5 = SSCommon.GetArrayItem(aryRet[array[num]], 3);
-							if (!string.IsNullOrEmpty(text2))
+							strName = SSCommon.GetArrayItem(aryRet[aryKey[intIdx]], 1);
+							strFileName = SSCommon.GetArrayItem(aryRet[aryKey[intIdx]], 2);
+							strDelFlg = SSCommon.GetArrayItem(aryRet[aryKey[intIdx]], 3);
+							if (!string.IsNullOrEmpty(strSlotNo))
 							{
 								if (!m_Start_Position.Equals(1))
 								{
-									text2 = "_" + SSCommon.ZeroFillFormat(SSCommon.TryParseInt32(text2) - m_Start_Position + 1, maximumNumberOfDisplayDigits);
+									strSlotNo = "_" + SSCommon.ZeroFillFormat(SSCommon.TryParseInt32(strSlotNo) - m_Start_Position + 1, maximumNumberOfDisplayDigits);
 								}
 								else
 								{
-									text2 = "_" + SSCommon.ZeroFillFormat(SSCommon.TryParseInt32(text2), maximumNumberOfDisplayDigits);
+									strSlotNo = "_" + SSCommon.ZeroFillFormat(SSCommon.TryParseInt32(strSlotNo), maximumNumberOfDisplayDigits);
 								}
-								gdBase.SetData(i, "SI_USR_SOUND_SET_NAME" + text2, text3);
+								gdBase.SetData(i, "SI_USR_SOUND_SET_NAME" + strSlotNo, strName);
 								// For stored sounds the FNAME cell text stays empty and the stored
 								// file name goes into its UserData. Text in that cell therefore
 								// means a newly picked full path, which DisplayAreaSave copies;
 								// both sides must keep this split.
-								gdBase.SetData(i, "SI_USR_SOUND_SET_FNAME" + text2, string.Empty);
-								gdBase.SetUserData(i, "SI_USR_SOUND_SET_FNAME" + text2, text4);
-								if (text5.Equals("0"))
+								gdBase.SetData(i, "SI_USR_SOUND_SET_FNAME" + strSlotNo, string.Empty);
+								gdBase.SetUserData(i, "SI_USR_SOUND_SET_FNAME" + strSlotNo, strFileName);
+								if (strDelFlg.Equals("0"))
 								{
-									gdBase.SetData(i, "SI_USR_SOUND_SET_DELFLG" + text2, false);
+									gdBase.SetData(i, "SI_USR_SOUND_SET_DELFLG" + strSlotNo, false);
 								}
 								else
 								{
-									gdBase.SetData(i, "SI_USR_SOUND_SET_DELFLG" + text2, true);
+									gdBase.SetData(i, "SI_USR_SOUND_SET_DELFLG" + strSlotNo, true);
 								}
 							}
 						}
-						num++;
+						intIdx++;
 					}
 				}
 			}
@@ -619,44 +618,44 @@ namespace SupportTool.Displays
 			{
 				TerminalDataList terminalDataList = new TerminalDataList();
 				TerminalBaseDataList terminalBaseDataList = null;
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				int num = gdBase.Rows.Fixed;
-				int num2 = 0;
+				string strNodeNo = string.Empty;
+				string strName = string.Empty;
+				string strFileName = string.Empty;
+				string strSlotNo = string.Empty;
+				int intRow = gdBase.Rows.Fixed;
+				int intCol = 0;
 				// Offset from display slot to absolute slot. Display slot j is stored as slot j +
 				// m_Start_Position - 1, so on a page starting at 101, display slot 1 is stored as
 				// slot 101.
-				int num3 = m_Start_Position - 1;
-				int row = 0;
-				string text5 = string.Empty;
-				num = gdBase.Rows.Fixed;
-				List<string> list = new List<string>();
-				list.Add("SI");
-				List<string> list2 = new List<string>();
-				list2.Add("SI_USR_SOUND_SET");
-				Dictionary<int, List<string>> dictionary = null;
-				string text6 = string.Empty;
-				string text7 = string.Empty;
+				int intOffset = m_Start_Position - 1;
+				int intSlot = 0;
+				string strDelFlg = string.Empty;
+				intRow = gdBase.Rows.Fixed;
+				List<string> aryWriteNode = new List<string>();
+				aryWriteNode.Add("SI");
+				List<string> aryUpdateKey = new List<string>();
+				aryUpdateKey.Add("SI_USR_SOUND_SET");
+				Dictionary<int, List<string>> dicUserSound = null;
+				string strCount = string.Empty;
+				string strMsg = string.Empty;
 				for (int i = gdBase.Rows.Fixed; i < gdBase.Rows.Count; i++)
 				{
-					text6 = SSCommon.ZeroFillFormat(i - gdBase.Rows.Fixed + 1, 4) + "/" + SSCommon.ZeroFillFormat(gdBase.Rows.Count - gdBase.Rows.Fixed, 4);
-					text7 = MessageCommon.MsgComDataWrite.Replace("[ReplaceString]", text6);
+					strCount = SSCommon.ZeroFillFormat(i - gdBase.Rows.Fixed + 1, 4) + "/" + SSCommon.ZeroFillFormat(gdBase.Rows.Count - gdBase.Rows.Fixed, 4);
+					strMsg = MessageCommon.MsgComDataWrite.Replace("[ReplaceString]", strCount);
 					// Invoke runs the progress update on the grid's UI thread.
-					Invoke(new SSCommon.CountDialogDelegate(SSCommon.CountFormChg), text7);
-					// Rows not marked in the hidden EDIT_ROW column are skipped. num advances with
+					Invoke(new SSCommon.CountDialogDelegate(SSCommon.CountFormChg), strMsg);
+					// Rows not marked in the hidden EDIT_ROW column are skipped. intRow advances with
 					// i, so both always point at the same row.
 					if (!SSCommon.TryParseBoolean(gdBase.GetData(i, "EDIT_ROW")))
 					{
-						num++;
+						intRow++;
 						continue;
 					}
 					// Slot columns start at 5, after the frozen header columns, and repeat every
-					// 4: NAME at num2, FNAME at +1, button at +2, DELFLG at +3.
-					num2 = 5;
-					text = SSCommon.TryParseString(gdBase.GetData(num, "BI_NODE_NO"));
-					if (string.IsNullOrEmpty(text))
+					// 4: NAME at intCol, FNAME at +1, button at +2, DELFLG at +3.
+					intCol = 5;
+					strNodeNo = SSCommon.TryParseString(gdBase.GetData(intRow, "BI_NODE_NO"));
+					if (string.IsNullOrEmpty(strNodeNo))
 					{
 						// An empty node number ends the pass, and rows below it are not saved.
 						break;
@@ -665,73 +664,73 @@ namespace SupportTool.Displays
 					// Starts from every record already stored for the station, so slots outside
 					// the current page are written back as they are. Slots with an empty name cell
 					// on this page are skipped, which leaves their stored record unchanged.
-					dictionary = new Dictionary<int, List<string>>();
-					SSCommon.DBUserSoundDataRead(SqlConn, text, ref dictionary);
-					terminalDataList.UserSounds = dictionary;
-					terminalBaseDataList = MainDataList.TerminalBaseList[text];
-					string value = SSCommon.TBDataListRead(terminalBaseDataList, "BI_DEVICE_TYPE");
-					string keyName = MainDataList.DeviceTypes[value].KeyName;
+					dicUserSound = new Dictionary<int, List<string>>();
+					SSCommon.DBUserSoundDataRead(SqlConn, strNodeNo, ref dicUserSound);
+					terminalDataList.UserSounds = dicUserSound;
+					terminalBaseDataList = MainDataList.TerminalBaseList[strNodeNo];
+					string strDeviceTypeKey = SSCommon.TBDataListRead(terminalBaseDataList, "BI_DEVICE_TYPE");
+					string keyName = MainDataList.DeviceTypes[strDeviceTypeKey].KeyName;
 					// Stations without an SD card slot format the slot number with the digits for
 					// 100 slots; others use the digits for MaxInput.
 					int maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits((!Device.HasSDCardSlot(keyName)) ? 100 : MainDataList.InputStyle["SI_USR_SOUND_SET_NO"].MaxInput);
 					for (int j = 1; j <= 100; j++)
 					{
-						row = j + num3;
-						text2 = SSCommon.TryParseString(gdBase.GetData(num, num2));
-						if (string.IsNullOrEmpty(text2))
+						intSlot = j + intOffset;
+						strName = SSCommon.TryParseString(gdBase.GetData(intRow, intCol));
+						if (string.IsNullOrEmpty(strName))
 						{
-							num2 += 4;
+							intCol += 4;
 							continue;
 						}
-						text4 = SSCommon.ZeroFillFormat(row, maximumNumberOfDisplayDigits);
-						string fullName = SSCommon.TryParseString(gdBase.GetData(num, num2 + 1));
+						strSlotNo = SSCommon.ZeroFillFormat(intSlot, maximumNumberOfDisplayDigits);
+						string fullName = SSCommon.TryParseString(gdBase.GetData(intRow, intCol + 1));
 						// If the cell holds no existing path, the slot keeps its stored file name
 						// from UserData. An existing path is a newly picked file: its bare name is
 						// stored and the file is copied below.
 						if (string.IsNullOrEmpty(fullName) || !File.Exists(fullName))
 						{
-							text3 = SSCommon.TryParseString(gdBase.GetUserData(num, num2 + 1));
+							strFileName = SSCommon.TryParseString(gdBase.GetUserData(intRow, intCol + 1));
 						}
 						else
 						{
-							text3 = Path.GetFileName(fullName);
+							strFileName = Path.GetFileName(fullName);
 						}
-						if (gdBase.GetCellCheck(num, num2 + 3) == CheckEnum.Checked)
+						if (gdBase.GetCellCheck(intRow, intCol + 3) == CheckEnum.Checked)
 						{
-							text5 = "1";
+							strDelFlg = "1";
 						}
 						else
 						{
-							text5 = "0";
+							strDelFlg = "0";
 						}
 						// Record layout is slot number text, name, file name, then delete flag "1"
 						// or "0". UserSoundsDataRead reads the same positions 0 to 3.
-						List<string> list3 = new List<string>();
-						list3.Add(text4);
-						list3.Add(text2);
-						list3.Add(text3);
-						list3.Add(text5);
-						if (!terminalDataList.UserSounds.ContainsKey(row))
+						List<string> aryRecord = new List<string>();
+						aryRecord.Add(strSlotNo);
+						aryRecord.Add(strName);
+						aryRecord.Add(strFileName);
+						aryRecord.Add(strDelFlg);
+						if (!terminalDataList.UserSounds.ContainsKey(intSlot))
 						{
-							terminalDataList.UserSounds.Add(row, list3);
+							terminalDataList.UserSounds.Add(intSlot, aryRecord);
 						}
 						else
 						{
-							terminalDataList.UserSounds[row] = list3;
+							terminalDataList.UserSounds[intSlot] = aryRecord;
 						}
 						// Moves the file name into UserData and empties the cell text, so a later
 						// save of the same row does not copy the file again.
-						gdBase.SetData(num, num2 + 1, string.Empty);
-						gdBase.SetUserData(num, num2 + 1, text3);
+						gdBase.SetData(intRow, intCol + 1, string.Empty);
+						gdBase.SetUserData(intRow, intCol + 1, strFileName);
 						if (!string.IsNullOrEmpty(fullName))
 						{
 							SSCommon.TDataAdd(ref terminalDataList, "SoundDirectory", SSCommon.g_LoadSystemDirectry + "\\Setting");
 							SSCommon.CopySoundFile(terminalDataList, terminalBaseDataList, fullName);
 						}
-						num2 += 4;
+						intCol += 4;
 					}
-					SSCommon.ReadWriteSettingFile(SqlConn, text, terminalDataList, terminalBaseDataList, list, list2);
-					num++;
+					SSCommon.ReadWriteSettingFile(SqlConn, strNodeNo, terminalDataList, terminalBaseDataList, aryWriteNode, aryUpdateKey);
+					intRow++;
 				}
 			}
 			catch (Exception)
@@ -744,16 +743,16 @@ namespace SupportTool.Displays
 		{
 			try
 			{
-				string text = null;
-				string text2 = null;
-				int num = m_Start_Position;
+				string strSuffix = null;
+				string strColName = null;
+				int intSlot = m_Start_Position;
 				int index = 0;
 				int maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(MainDataList.InputStyle["SI_USR_SOUND_SET_NO"].MaxInput);
 				for (int i = 1; i <= 100; i++)
 				{
-					text = "_" + SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits);
-					text2 = "SI_USR_SOUND_SET_NAME" + text;
-					index = gdBase.Cols[text2].Index;
+					strSuffix = "_" + SSCommon.ZeroFillFormat(i, maximumNumberOfDisplayDigits);
+					strColName = "SI_USR_SOUND_SET_NAME" + strSuffix;
+					index = gdBase.Cols[strColName].Index;
 					if (Device.HasSDCardSlot(strStationType))
 					{
 						gdBase.SetCellImage(intRowCnt, index + 2, SSCommon.g_ImgReferButton);
@@ -761,7 +760,7 @@ namespace SupportTool.Displays
 						gdBase.GetCellRange(intRowCnt, index + 2).StyleNew.BackColor = SSConst.m_ColorEditable;
 						gdBase.GetCellRange(intRowCnt, index + 3).StyleNew.BackColor = SSConst.m_ColorEditable;
 					}
-					else if (num <= 100)
+					else if (intSlot <= 100)
 					{
 						gdBase.SetCellImage(intRowCnt, index + 2, SSCommon.g_ImgReferButton);
 						gdBase.GetCellRange(intRowCnt, index + 2).StyleNew.ImageAlign = ImageAlignEnum.CenterCenter;
@@ -781,7 +780,7 @@ namespace SupportTool.Displays
 					// row marked edited.
 					gdBase.GetCellRange(intRowCnt, index).StyleNew.BackColor = SSConst.m_TitleGridColor;
 					gdBase.GetCellRange(intRowCnt, index + 1).StyleNew.BackColor = SSConst.m_TitleGridColor;
-					num++;
+					intSlot++;
 				}
 			}
 			catch (Exception)
@@ -795,27 +794,25 @@ namespace SupportTool.Displays
 			bool result = true;
 			try
 			{
-				List<string> list = new List<string>();
-				string text = string.Empty;
-				string text2 = string.Empty;
-				_ = string.Empty;
-				_ = string.Empty;
-				string text3 = string.Empty;
+				List<string> aryNames = new List<string>();
+				string strNodeNo = string.Empty;
+				string strName = string.Empty;
+				string strSlotNo = string.Empty;
 				Dictionary<int, List<string>> aryRet = new Dictionary<int, List<string>>();
-				list.Clear();
-				text = SSCommon.TryParseString(gdBase.GetData(iRow, "BI_NODE_NO"));
-				SSCommon.DBUserSoundDataRead(SqlConn, text, ref aryRet);
+				aryNames.Clear();
+				strNodeNo = SSCommon.TryParseString(gdBase.GetData(iRow, "BI_NODE_NO"));
+				SSCommon.DBUserSoundDataRead(SqlConn, strNodeNo, ref aryRet);
 				// Names this station already uses in stored slots outside the current page count
 				// as taken, but only where a file name is stored.
 				foreach (int key in aryRet.Keys)
 				{
-					text3 = SSCommon.GetArrayItem(aryRet[key], 0);
-					if (m_Start_Position > SSCommon.TryParseInt32(text3) || SSCommon.TryParseInt32(text3) > m_End_Position)
+					strSlotNo = SSCommon.GetArrayItem(aryRet[key], 0);
+					if (m_Start_Position > SSCommon.TryParseInt32(strSlotNo) || SSCommon.TryParseInt32(strSlotNo) > m_End_Position)
 					{
-						text2 = SSCommon.GetArrayItem(aryRet[key], 1);
-						if (!string.IsNullOrEmpty(SSCommon.GetArrayItem(aryRet[key], 2)) && !list.Contains(text2))
+						strName = SSCommon.GetArrayItem(aryRet[key], 1);
+						if (!string.IsNullOrEmpty(SSCommon.GetArrayItem(aryRet[key], 2)) && !aryNames.Contains(strName))
 						{
-							list.Add(text2);
+							aryNames.Add(strName);
 						}
 					}
 				}
@@ -825,14 +822,14 @@ namespace SupportTool.Displays
 				{
 					if (!(strFileKey == gdBase.Cols[gdBase.Cols[m_aryFullPathKey[i]].Index - 1].Name))
 					{
-						text2 = SSCommon.TryParseString(gdBase.GetData(iRow, gdBase.Cols[m_aryFullPathKey[i]].Index - 1));
-						if (!string.IsNullOrEmpty(text2))
+						strName = SSCommon.TryParseString(gdBase.GetData(iRow, gdBase.Cols[m_aryFullPathKey[i]].Index - 1));
+						if (!string.IsNullOrEmpty(strName))
 						{
-							list.Add(text2);
+							aryNames.Add(strName);
 						}
 					}
 				}
-				if (list.Contains(strSearchName))
+				if (aryNames.Contains(strSearchName))
 				{
 					result = false;
 				}
@@ -893,32 +890,32 @@ namespace SupportTool.Displays
 			}
 		}
 
-		public void ColDisp(SQLiteConnection SqlConn, int soundintvalue)
+		public void ColDisp(SQLiteConnection SqlConn, int intSoundNo)
 		{
 			Parent parent = (Parent)ParentForm;
 			try
 			{
 				int maxInput = MainDataList.InputStyle["SI_USR_SOUND_SET_NO"].MaxInput;
-				if (soundintvalue < 1 || maxInput < soundintvalue)
+				if (intSoundNo < 1 || maxInput < intSoundNo)
 				{
 					SSCommon.MessageWarning(MessageCommon.MsgComWarColsNotfound);
 				}
-				else if (m_Start_Position <= soundintvalue && soundintvalue <= m_End_Position)
+				else if (m_Start_Position <= intSoundNo && intSoundNo <= m_End_Position)
 				{
 					int maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(MainDataList.InputStyle["SI_USR_SOUND_SET_NO"].MaxInput);
-					string text = SSCommon.ZeroFillFormat(soundintvalue - m_Start_Position + 1, maximumNumberOfDisplayDigits);
-					string name = "SI_USR_SOUND_SET_NAME_" + text;
+					string strDispNo = SSCommon.ZeroFillFormat(intSoundNo - m_Start_Position + 1, maximumNumberOfDisplayDigits);
+					string name = "SI_USR_SOUND_SET_NAME_" + strDispNo;
 					gdBase.LeftCol = gdBase.Cols[name].Index;
 				}
 				else if (parent.PrepareChgDsp(SqlConn))
 				{
-					if (soundintvalue + 100 > maxInput)
+					if (intSoundNo + 100 > maxInput)
 					{
 						DisplayMemory(SqlConn, maxInput - 100 + 1);
 					}
 					else
 					{
-						DisplayMemory(SqlConn, soundintvalue);
+						DisplayMemory(SqlConn, intSoundNo);
 					}
 				}
 			}
@@ -934,7 +931,7 @@ namespace SupportTool.Displays
 			try
 			{
 				sQLiteConnection = SQLCommon.ROpenDataBese();
-				bool flag = false;
+				bool blnDuplicate = false;
 				// Marks NAME and FNAME of each clashing row in the error color and sets
 				// m_Duplication_Flg. The connection is closed in finally.
 				gdBase.LeftCol = gdBase.Cols[strLeftKey].Index;
@@ -944,10 +941,10 @@ namespace SupportTool.Displays
 					{
 						gdBase.GetCellRange(aryRows[i], gdBase.Cols[strLeftKey].Index).StyleNew.BackColor = SSConst.m_ColorErr;
 						gdBase.GetCellRange(aryRows[i], gdBase.Cols[strLeftKey].Index + 1).StyleNew.BackColor = SSConst.m_ColorErr;
-						flag = true;
+						blnDuplicate = true;
 					}
 				}
-				if (flag)
+				if (blnDuplicate)
 				{
 					SSCommon.MessageWarning(MessageCommon.MsgWarUserSoundSelect);
 					m_Duplication_Flg = true;
@@ -976,15 +973,15 @@ namespace SupportTool.Displays
 						// page and within one station are compared.
 						for (int j = 5; j < gdBase.Cols.Count - 4; j += 4)
 						{
-							string text = SSCommon.TryParseString(gdBase.GetData(i, j));
-							if (string.IsNullOrEmpty(text))
+							string strName = SSCommon.TryParseString(gdBase.GetData(i, j));
+							if (string.IsNullOrEmpty(strName))
 							{
 								continue;
 							}
 							for (int k = j + 4; k < gdBase.Cols.Count; k += 4)
 							{
-								string text2 = SSCommon.TryParseString(gdBase.GetData(i, k));
-								if (text.Equals(text2))
+								string strOtherName = SSCommon.TryParseString(gdBase.GetData(i, k));
+								if (strName.Equals(strOtherName))
 								{
 									m_Duplication_Flg = true;
 									return;
@@ -1007,11 +1004,11 @@ namespace SupportTool.Displays
 		{
 			try
 			{
-				int num = e.Row;
-				int num2 = e.Col;
-				gdBase.GetCellRange(num, num2).StyleNew.BackColor = SSConst.m_ColorEditing;
+				int intRow = e.Row;
+				int intCol = e.Col;
+				gdBase.GetCellRange(intRow, intCol).StyleNew.BackColor = SSConst.m_ColorEditing;
 				// Ticking a delete box marks the row edited so DisplayAreaSave writes it.
-				gdBase.SetData(num, "EDIT_ROW", true);
+				gdBase.SetData(intRow, "EDIT_ROW", true);
 				SSCommon.g_CheckClick = true;
 				SSCommon.g_EditFlag = true;
 			}
@@ -1036,43 +1033,43 @@ namespace SupportTool.Displays
 				{
 					return;
 				}
-				int num = 1;
-				bool flag = false;
+				int intSlot = 1;
+				bool blnButton = false;
 				int maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(MainDataList.InputStyle["SI_USR_SOUND_SET_NO"].MaxInput);
 				// Walks the slot numbers until the clicked column matches a slot's button column,
-				// leaving num as that display slot. Header rows and grayed button cells leave flag
+				// leaving intSlot as that display slot. Header rows and grayed button cells leave blnButton
 				// false.
 				for (int i = gdBase.Cols.Frozen; i < gdBase.Cols.Count; i++)
 				{
 					CellRange cellRange = gdBase.GetCellRange(hitTestInfo.Row, hitTestInfo.Column);
 					CellStyle styleDisplay = cellRange.StyleDisplay;
-					if (gdBase.Cols[hitTestInfo.Column].Name.Equals("SI_USR_SOUND_SET_FNAME_BTN_" + SSCommon.ZeroFillFormat(num, maximumNumberOfDisplayDigits)))
+					if (gdBase.Cols[hitTestInfo.Column].Name.Equals("SI_USR_SOUND_SET_FNAME_BTN_" + SSCommon.ZeroFillFormat(intSlot, maximumNumberOfDisplayDigits)))
 					{
 						if (styleDisplay.BackColor == SSConst.m_ColorUnEditable)
 						{
-							flag = false;
+							blnButton = false;
 						}
 						else if (hitTestInfo.Row >= 4)
 						{
-							flag = true;
+							blnButton = true;
 							break;
 						}
 					}
-					num++;
+					intSlot++;
 				}
-				if (!flag)
+				if (!blnButton)
 				{
 					return;
 				}
 				gdBase.Select(hitTestInfo.Row, hitTestInfo.Column);
 				sQLiteConnection = SQLCommon.ROpenDataBese();
 				string titleName = SSConstLanguage.LanguageData.DlgTitleSoundSelect;
-				string text = SSConstLanguage.LanguageData.DlgFilterWavSelectDialog;
+				string strFilter = SSConstLanguage.LanguageData.DlgFilterWavSelectDialog;
 				string fileName = string.Empty;
-				string text2 = MainDataList.SupportData.BefSoundDirectory;
+				string strInitialDir = MainDataList.SupportData.BefSoundDirectory;
 				bool blnRestoreDirectry = true;
-				string text3 = ".wav";
-				if (SSCommon.DispOpenFileDialog(titleName, text, text2, ref fileName, blnRestoreDirectry, text3) != DialogResult.OK)
+				string strExtension = ".wav";
+				if (SSCommon.DispOpenFileDialog(titleName, strFilter, strInitialDir, ref fileName, blnRestoreDirectry, strExtension) != DialogResult.OK)
 				{
 					return;
 				}
@@ -1080,8 +1077,8 @@ namespace SupportTool.Displays
 				// straight away.
 				MainDataList.SupportData.BefSoundDirectory = Path.GetDirectoryName(fileName);
 				SSCommon.WriteSupportSoftSettingFile();
-				string value = SSCommon.TBDataListRead(MainDataList.TerminalBaseList[strGetNodeNumber], "BI_DEVICE_TYPE");
-				string keyName = MainDataList.DeviceTypes[value].KeyName;
+				string strDeviceTypeKey = SSCommon.TBDataListRead(MainDataList.TerminalBaseList[strGetNodeNumber], "BI_DEVICE_TYPE");
+				string keyName = MainDataList.DeviceTypes[strDeviceTypeKey].KeyName;
 				bool isOverSize = false;
 				if (!SSCommon.WavFileCheck(fileName, keyName, ref isOverSize))
 				{
@@ -1090,47 +1087,46 @@ namespace SupportTool.Displays
 					SSCommon.MessageWarning(isOverSize ? MessageCommon.MsgWarUserSoundVolumeNg : MessageCommon.MsgWarUserSoundFormatNg);
 					return;
 				}
-				string text4 = SSCommon.ZeroFillFormat(num, maximumNumberOfDisplayDigits);
-				string text5 = fileName;
-				string name = "SI_USR_SOUND_SET_NAME_" + text4;
-				string text6 = "SI_USR_SOUND_SET_FNAME_" + text4;
+				string strSlotNo = SSCommon.ZeroFillFormat(intSlot, maximumNumberOfDisplayDigits);
+				string strName = fileName;
+				string strNameKey = "SI_USR_SOUND_SET_NAME_" + strSlotNo;
+				string strFNameKey = "SI_USR_SOUND_SET_FNAME_" + strSlotNo;
 				ErrChkCommon errChkCommon = new ErrChkCommon();
 				// The sound name is the file name without extension. It must pass both string
 				// checks before anything in the grid changes.
-				text5 = Path.GetFileNameWithoutExtension(text5);
-				string text7 = errChkCommon.IsUnjustString(text5);
-				if (!string.IsNullOrEmpty(text7))
+				strName = Path.GetFileNameWithoutExtension(strName);
+				string strErrMsg = errChkCommon.IsUnjustString(strName);
+				if (!string.IsNullOrEmpty(strErrMsg))
 				{
-					SSCommon.MessageWarning(text7);
+					SSCommon.MessageWarning(strErrMsg);
 					return;
 				}
-				if (!errChkCommon.IsInputItem("SI_USR_SOUND_SET_NAME", text5))
+				if (!errChkCommon.IsInputItem("SI_USR_SOUND_SET_NAME", strName))
 				{
 					SSCommon.MessageWarning(MessageCommon.MsgWarUserSoundFormatNg);
 					return;
 				}
-				gdBase.SetData(gdBase.Row, name, null);
-				gdBase.SetData(gdBase.Row, text6, null);
-				bool flag2 = DuplicationCheck_BTN(sQLiteConnection, gdBase.Row, text5, name);
-				if (flag2.Equals(true))
+				gdBase.SetData(gdBase.Row, strNameKey, null);
+				gdBase.SetData(gdBase.Row, strFNameKey, null);
+				if (DuplicationCheck_BTN(sQLiteConnection, gdBase.Row, strName, strNameKey))
 				{
-					gdBase.GetCellRange(gdBase.Row, gdBase.Cols[name].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
-					gdBase.GetCellRange(gdBase.Row, gdBase.Cols[text6].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
-					gdBase.SetData(gdBase.Row, name, text5);
+					gdBase.GetCellRange(gdBase.Row, gdBase.Cols[strNameKey].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
+					gdBase.GetCellRange(gdBase.Row, gdBase.Cols[strFNameKey].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
+					gdBase.SetData(gdBase.Row, strNameKey, strName);
 					// The full path goes into the FNAME cell text, which DisplayAreaSave treats as
 					// a new file to copy.
-					gdBase.SetData(gdBase.Row, text6, fileName);
+					gdBase.SetData(gdBase.Row, strFNameKey, fileName);
 					DuplicationCheck();
 				}
 				else
 				{
-					gdBase.GetCellRange(gdBase.Row, gdBase.Cols[name].Index).StyleNew.BackColor = SSConst.m_ColorErr;
-					gdBase.GetCellRange(gdBase.Row, gdBase.Cols[text6].Index).StyleNew.BackColor = SSConst.m_ColorErr;
+					gdBase.GetCellRange(gdBase.Row, gdBase.Cols[strNameKey].Index).StyleNew.BackColor = SSConst.m_ColorErr;
+					gdBase.GetCellRange(gdBase.Row, gdBase.Cols[strFNameKey].Index).StyleNew.BackColor = SSConst.m_ColorErr;
 					// A duplicate name is still put in the cells, in the error color, and the row
 					// is marked edited. m_Duplication_Flg then blocks IsSaveSound until
 					// DuplicationCheck finds no clash.
-					gdBase.SetData(gdBase.Row, name, text5);
-					gdBase.SetData(gdBase.Row, text6, fileName);
+					gdBase.SetData(gdBase.Row, strNameKey, strName);
+					gdBase.SetData(gdBase.Row, strFNameKey, fileName);
 					SSCommon.MessageWarning(MessageCommon.MsgWarUserSoundSelect);
 					m_Duplication_Flg = true;
 				}
@@ -1152,23 +1148,23 @@ namespace SupportTool.Displays
 			SQLiteConnection sQLiteConnection = null;
 			try
 			{
-				int num = gdBase.Row;
-				int num2 = gdBase.Col;
-				int num3 = gdBase.RowSel;
-				int row = gdBase.ColSel;
+				int intTopRow = gdBase.Row;
+				int intLeftCol = gdBase.Col;
+				int intBottomRow = gdBase.RowSel;
+				int intRightCol = gdBase.ColSel;
 				// Orders the selection corners so the loops run from the smaller to the larger row
 				// and column, whichever way the user dragged.
-				if (num > num3)
+				if (intTopRow > intBottomRow)
 				{
-					int num4 = num;
-					num = num3;
-					num3 = num4;
+					int intSwap = intTopRow;
+					intTopRow = intBottomRow;
+					intBottomRow = intSwap;
 				}
-				if (num2 > row)
+				if (intLeftCol > intRightCol)
 				{
-					int num4 = num2;
-					num2 = row;
-					row = num4;
+					int intSwap = intLeftCol;
+					intLeftCol = intRightCol;
+					intRightCol = intSwap;
 				}
 				if (e.KeyCode != Keys.Delete)
 				{
@@ -1176,19 +1172,19 @@ namespace SupportTool.Displays
 				}
 				e.Handled = true;
 				SSCommon.g_EditFlag = true;
-				string text = string.Empty;
-				bool flag = false;
-				for (int i = num; i <= num3; i++)
+				string strKeyName = string.Empty;
+				bool blnCleared = false;
+				for (int i = intTopRow; i <= intBottomRow; i++)
 				{
-					for (int j = num2; j <= row; j++)
+					for (int j = intLeftCol; j <= intRightCol; j++)
 					{
-						int num5 = gdBase.Cols[j].Name.LastIndexOf("_");
-						if (num5 <= 0)
+						int intPos = gdBase.Cols[j].Name.LastIndexOf("_");
+						if (intPos <= 0)
 						{
 							continue;
 						}
-						text = gdBase.Cols[j].Name.Substring(0, num5);
-						switch (text)
+						strKeyName = gdBase.Cols[j].Name.Substring(0, intPos);
+						switch (strKeyName)
 						{
 						case "SI_USR_SOUND_SET_NAME":
 							// Only name pairs in a color other than gray or the title color are
@@ -1199,7 +1195,7 @@ namespace SupportTool.Displays
 								gdBase.SetData(i, j + 1, string.Empty);
 								gdBase.GetCellRange(i, j).StyleNew.BackColor = SSConst.m_TitleGridColor;
 								gdBase.GetCellRange(i, j + 1).StyleNew.BackColor = SSConst.m_TitleGridColor;
-								flag = true;
+								blnCleared = true;
 							}
 							break;
 						case "SI_USR_SOUND_SET_FNAME":
@@ -1209,76 +1205,76 @@ namespace SupportTool.Displays
 								gdBase.SetData(i, j - 1, string.Empty);
 								gdBase.GetCellRange(i, j).StyleNew.BackColor = SSConst.m_TitleGridColor;
 								gdBase.GetCellRange(i, j - 1).StyleNew.BackColor = SSConst.m_TitleGridColor;
-								flag = true;
+								blnCleared = true;
 							}
 							break;
 						}
 					}
 				}
-				if (!flag)
+				if (!blnCleared)
 				{
 					return;
 				}
-				string value = string.Empty;
+				string strNodeNo = string.Empty;
 				sQLiteConnection = SQLCommon.ROpenDataBese();
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				int num6 = 0;
-				bool flag2 = false;
+				string strSlotNo = string.Empty;
+				string strName = string.Empty;
+				int intSlot = 0;
+				bool blnEdited = false;
 				Dictionary<int, List<string>> aryRet = null;
-				for (int k = num; k <= num3; k++)
+				for (int k = intTopRow; k <= intBottomRow; k++)
 				{
-					value = SSCommon.TryParseString(gdBase.GetData(k, "BI_NODE_NO"));
+					strNodeNo = SSCommon.TryParseString(gdBase.GetData(k, "BI_NODE_NO"));
 					aryRet = new Dictionary<int, List<string>>();
-					SSCommon.DBUserSoundDataRead(sQLiteConnection, value, ref aryRet);
+					SSCommon.DBUserSoundDataRead(sQLiteConnection, strNodeNo, ref aryRet);
 					if (aryRet.Count <= 0)
 					{
 						continue;
 					}
-					for (int l = num2; l <= row; l++)
+					for (int l = intLeftCol; l <= intRightCol; l++)
 					{
-						int num7 = gdBase.Cols[l].Name.LastIndexOf("_");
-						if (num7 > 0)
+						int intPos = gdBase.Cols[l].Name.LastIndexOf("_");
+						if (intPos > 0)
 						{
-							text = gdBase.Cols[l].Name.Substring(0, num7);
-							SSCommon.IsSameKeyCheck(gdBase.Cols[l].Name, text + "_", ref text2);
-							num6 = SSCommon.TryParseInt32(text2) + m_Start_Position - 1;
-							if (text == "SI_USR_SOUND_SET_NAME" || text == "SI_USR_SOUND_SET_FNAME")
+							strKeyName = gdBase.Cols[l].Name.Substring(0, intPos);
+							SSCommon.IsSameKeyCheck(gdBase.Cols[l].Name, strKeyName + "_", ref strSlotNo);
+							intSlot = SSCommon.TryParseInt32(strSlotNo) + m_Start_Position - 1;
+							if (strKeyName == "SI_USR_SOUND_SET_NAME" || strKeyName == "SI_USR_SOUND_SET_FNAME")
 							{
 								// Puts the stored name back into the NAME cell when the database
 								// holds a record under the column's slot number.
-								if (aryRet.ContainsKey(num6))
+								if (aryRet.ContainsKey(intSlot))
 								{
-									text3 = SSCommon.GetArrayItem(aryRet[num6], 1);
-									gdBase.SetData(k, "SI_USR_SOUND_SET_NAME_" + text2, text3);
+									strName = SSCommon.GetArrayItem(aryRet[intSlot], 1);
+									gdBase.SetData(k, "SI_USR_SOUND_SET_NAME_" + strSlotNo, strName);
 								}
 							}
 						}
 					}
 					// The row stays marked edited while any NAME, FNAME or DELFLG cell still has
 					// the editing or error color.
-					flag2 = false;
+					blnEdited = false;
 					for (int m = gdBase.Cols.Frozen; m < gdBase.Cols.Count; m++)
 					{
-						int num8 = gdBase.Cols[m].Name.LastIndexOf("_");
-						if (num8 <= 0)
+						int intPos = gdBase.Cols[m].Name.LastIndexOf("_");
+						if (intPos <= 0)
 						{
 							continue;
 						}
-						text = gdBase.Cols[m].Name.Substring(0, num8);
-						if (text == "SI_USR_SOUND_SET_NAME" || text == "SI_USR_SOUND_SET_FNAME" || text == "SI_USR_SOUND_SET_DELFLG")
+						strKeyName = gdBase.Cols[m].Name.Substring(0, intPos);
+						if (strKeyName == "SI_USR_SOUND_SET_NAME" || strKeyName == "SI_USR_SOUND_SET_FNAME" || strKeyName == "SI_USR_SOUND_SET_DELFLG")
 						{
 							if (gdBase.GetCellRange(k, m).StyleNew.BackColor == SSConst.m_ColorEditing || gdBase.GetCellRange(k, m).StyleNew.BackColor == SSConst.m_ColorErr)
 							{
-								flag2 = true;
+								blnEdited = true;
 							}
 						}
-						if (flag2)
+						if (blnEdited)
 						{
 							break;
 						}
 					}
-					if (!flag2)
+					if (!blnEdited)
 					{
 						gdBase.SetData(k, "EDIT_ROW", false);
 					}
