@@ -417,7 +417,6 @@ namespace SupportTool.Displays
 					}
 					CellRange cellRange;
 					CellRange selection = baseGrid.Selection;
-					_ = string.Empty;
 					bool blank = true;
 					for (int r = selection.r1; r <= selection.r2; r++)
 					{
