@@ -72,7 +72,7 @@ namespace SupportTool.Commons
 					// first is written and the other then returns false.
 					if (!(blnSameKeyflg[1]))
 					{
-						bool flag = false;
+						bool blnEntryWritten = false;
 						if (TDataList.AddressBook.Count > 0)
 						{
 							string tType = MainDataList.DeviceTypes[SSCommon.TBDataListRead(TBDataList, "BI_DEVICE_TYPE")].KeyName;
@@ -146,7 +146,7 @@ namespace SupportTool.Commons
 								else
 								{
 									// A key found in neither terminal list is logged and skipped.
-									// If every key is skipped, flag stays false and the single
+									// If every key is skipped, blnEntryWritten stays false and the single
 									// empty line below is written.
 									WriteLog(("Error::SSCommon::" + MethodBase.GetCurrentMethod().Name + "::strKeys[" + x + "]=[" + strKeys[x] + "] Nothing Continue"));
 									continue;
@@ -166,10 +166,10 @@ namespace SupportTool.Commons
 								IsNullOrEmptyChk(ref strValue);
 								aryWrite.Add(CreateFileFormatLine(strKey, strValue));
 								aryDbList.Add(CreateFileFormatLine(strTable, strKey, strIndex));
-								flag = true;
+								blnEntryWritten = true;
 							}
 						}
-						if (!flag)
+						if (!blnEntryWritten)
 						{
 							aryWrite.Add(CreateFileFormatLine(strKey, string.Empty));
 							aryDbList.Add(CreateFileFormatLine(strTable, strKey, string.Empty));
