@@ -449,7 +449,7 @@ namespace SupportTool.Displays
         {
             // If reading fails before the current value is saved, the finally block writes this
             // initial false back.
-            bool flag = false;
+            bool savedControlUpdateValue = false;
             try
             {
                 // 選択されている端末情報の設定値を更新
@@ -460,7 +460,7 @@ namespace SupportTool.Displays
                 SSCommon.IsDBDataAllRead(SqlConn, SSCommon.g_TerminalNumber, ref datas, false, null);
                 MainDataList.TerminalList = datas;
 
-                flag = SSCommon.g_ControlUpdateValue;
+                savedControlUpdateValue = SSCommon.g_ControlUpdateValue;
                 SSCommon.g_ControlUpdateValue = false;
 
                 // Only the currently selected group number is reloaded; the rest of the page keeps
@@ -475,7 +475,7 @@ namespace SupportTool.Displays
             }
             finally
             {
-                SSCommon.g_ControlUpdateValue = flag;
+                SSCommon.g_ControlUpdateValue = savedControlUpdateValue;
             }
         }
 
