@@ -134,8 +134,8 @@ namespace SupportTool.Displays
 				gdBase.Cols.Frozen = 5;
 				gdBase.MakeHeader();
 				string code = MainDataList.HeaderCaptions["FU_REC_MODE"].Code2;
-				string text = null;
-				string text2 = null;
+				string keyName = null;
+				string schedNoText = null;
 				int maximumNumberOfDisplayDigits = 0;
 				foreach (string key in MainDataList.HeaderCaptions.Keys)
 				{
@@ -162,19 +162,19 @@ namespace SupportTool.Displays
 							// width, slot 3 on Monday gives "FU_REC_WEEKLY_SCHED_MON_START_H_03".
 							if (schedNo >= MainDataList.SchedData.RecWeeklyStart && schedNo <= MainDataList.SchedData.RecWeeklyEnd)
 							{
-								text2 = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
-								text = "FU_REC_WEEKLY_SCHED_SUN_START_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_SUN_START", text2);
-								m_aryMidListSchSH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_SUN_START_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_SUN_START", text2);
-								m_aryMidListSchSM.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_SUN_END_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_SUN_END", text2);
-								m_aryMidListSchEH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_SUN_END_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_SUN_END", text2);
-								m_aryMidListSchEM.Add(text);
+								schedNoText = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
+								keyName = "FU_REC_WEEKLY_SCHED_SUN_START_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_SUN_START", schedNoText);
+								m_aryMidListSchSH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_SUN_START_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_SUN_START", schedNoText);
+								m_aryMidListSchSM.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_SUN_END_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_SUN_END", schedNoText);
+								m_aryMidListSchEH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_SUN_END_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_SUN_END", schedNoText);
+								m_aryMidListSchEM.Add(keyName);
 							}
 						}
 						continue;
@@ -188,19 +188,19 @@ namespace SupportTool.Displays
 						{
 							if (schedNo >= MainDataList.SchedData.RecWeeklyStart && schedNo <= MainDataList.SchedData.RecWeeklyEnd)
 							{
-								text2 = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
-								text = "FU_REC_WEEKLY_SCHED_MON_START_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_MON_START", text2);
-								m_aryMidListSchSH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_MON_START_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_MON_START", text2);
-								m_aryMidListSchSM.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_MON_END_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_MON_END", text2);
-								m_aryMidListSchEH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_MON_END_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_MON_END", text2);
-								m_aryMidListSchEM.Add(text);
+								schedNoText = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
+								keyName = "FU_REC_WEEKLY_SCHED_MON_START_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_MON_START", schedNoText);
+								m_aryMidListSchSH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_MON_START_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_MON_START", schedNoText);
+								m_aryMidListSchSM.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_MON_END_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_MON_END", schedNoText);
+								m_aryMidListSchEH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_MON_END_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_MON_END", schedNoText);
+								m_aryMidListSchEM.Add(keyName);
 							}
 						}
 						continue;
@@ -214,19 +214,19 @@ namespace SupportTool.Displays
 						{
 							if (schedNo >= MainDataList.SchedData.RecWeeklyStart && schedNo <= MainDataList.SchedData.RecWeeklyEnd)
 							{
-								text2 = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
-								text = "FU_REC_WEEKLY_SCHED_TUE_START_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_TUE_START", text2);
-								m_aryMidListSchSH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_TUE_START_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_TUE_START", text2);
-								m_aryMidListSchSM.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_TUE_END_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_TUE_END", text2);
-								m_aryMidListSchEH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_TUE_END_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_TUE_END", text2);
-								m_aryMidListSchEM.Add(text);
+								schedNoText = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
+								keyName = "FU_REC_WEEKLY_SCHED_TUE_START_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_TUE_START", schedNoText);
+								m_aryMidListSchSH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_TUE_START_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_TUE_START", schedNoText);
+								m_aryMidListSchSM.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_TUE_END_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_TUE_END", schedNoText);
+								m_aryMidListSchEH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_TUE_END_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_TUE_END", schedNoText);
+								m_aryMidListSchEM.Add(keyName);
 							}
 						}
 						continue;
@@ -240,19 +240,19 @@ namespace SupportTool.Displays
 						{
 							if (schedNo >= MainDataList.SchedData.RecWeeklyStart && schedNo <= MainDataList.SchedData.RecWeeklyEnd)
 							{
-								text2 = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
-								text = "FU_REC_WEEKLY_SCHED_WED_START_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_WED_START", text2);
-								m_aryMidListSchSH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_WED_START_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_WED_START", text2);
-								m_aryMidListSchSM.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_WED_END_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_WED_END", text2);
-								m_aryMidListSchEH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_WED_END_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_WED_END", text2);
-								m_aryMidListSchEM.Add(text);
+								schedNoText = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
+								keyName = "FU_REC_WEEKLY_SCHED_WED_START_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_WED_START", schedNoText);
+								m_aryMidListSchSH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_WED_START_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_WED_START", schedNoText);
+								m_aryMidListSchSM.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_WED_END_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_WED_END", schedNoText);
+								m_aryMidListSchEH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_WED_END_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_WED_END", schedNoText);
+								m_aryMidListSchEM.Add(keyName);
 							}
 						}
 						continue;
@@ -266,19 +266,19 @@ namespace SupportTool.Displays
 						{
 							if (schedNo >= MainDataList.SchedData.RecWeeklyStart && schedNo <= MainDataList.SchedData.RecWeeklyEnd)
 							{
-								text2 = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
-								text = "FU_REC_WEEKLY_SCHED_THR_START_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_THR_START", text2);
-								m_aryMidListSchSH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_THR_START_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_THR_START", text2);
-								m_aryMidListSchSM.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_THR_END_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_THR_END", text2);
-								m_aryMidListSchEH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_THR_END_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_THR_END", text2);
-								m_aryMidListSchEM.Add(text);
+								schedNoText = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
+								keyName = "FU_REC_WEEKLY_SCHED_THR_START_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_THR_START", schedNoText);
+								m_aryMidListSchSH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_THR_START_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_THR_START", schedNoText);
+								m_aryMidListSchSM.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_THR_END_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_THR_END", schedNoText);
+								m_aryMidListSchEH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_THR_END_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_THR_END", schedNoText);
+								m_aryMidListSchEM.Add(keyName);
 							}
 						}
 						continue;
@@ -292,19 +292,19 @@ namespace SupportTool.Displays
 						{
 							if (schedNo >= MainDataList.SchedData.RecWeeklyStart && schedNo <= MainDataList.SchedData.RecWeeklyEnd)
 							{
-								text2 = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
-								text = "FU_REC_WEEKLY_SCHED_FRI_START_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_FRI_START", text2);
-								m_aryMidListSchSH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_FRI_START_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_FRI_START", text2);
-								m_aryMidListSchSM.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_FRI_END_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_FRI_END", text2);
-								m_aryMidListSchEH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_FRI_END_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_FRI_END", text2);
-								m_aryMidListSchEM.Add(text);
+								schedNoText = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
+								keyName = "FU_REC_WEEKLY_SCHED_FRI_START_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_FRI_START", schedNoText);
+								m_aryMidListSchSH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_FRI_START_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_FRI_START", schedNoText);
+								m_aryMidListSchSM.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_FRI_END_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_FRI_END", schedNoText);
+								m_aryMidListSchEH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_FRI_END_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_FRI_END", schedNoText);
+								m_aryMidListSchEM.Add(keyName);
 							}
 						}
 						continue;
@@ -318,19 +318,19 @@ namespace SupportTool.Displays
 						{
 							if (schedNo >= MainDataList.SchedData.RecWeeklyStart && schedNo <= MainDataList.SchedData.RecWeeklyEnd)
 							{
-								text2 = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
-								text = "FU_REC_WEEKLY_SCHED_SAT_START_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_SAT_START", text2);
-								m_aryMidListSchSH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_SAT_START_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_SAT_START", text2);
-								m_aryMidListSchSM.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_SAT_END_H_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_SAT_END", text2);
-								m_aryMidListSchEH.Add(text);
-								text = "FU_REC_WEEKLY_SCHED_SAT_END_M_" + text2;
-								gdBase.AddScheduleData(text, "FU_REC_WEEKLY_SCHED_SAT_END", text2);
-								m_aryMidListSchEM.Add(text);
+								schedNoText = SSCommon.ZeroFillFormat(schedNo, maximumNumberOfDisplayDigits);
+								keyName = "FU_REC_WEEKLY_SCHED_SAT_START_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_SAT_START", schedNoText);
+								m_aryMidListSchSH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_SAT_START_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_SAT_START", schedNoText);
+								m_aryMidListSchSM.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_SAT_END_H_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_SAT_END", schedNoText);
+								m_aryMidListSchEH.Add(keyName);
+								keyName = "FU_REC_WEEKLY_SCHED_SAT_END_M_" + schedNoText;
+								gdBase.AddScheduleData(keyName, "FU_REC_WEEKLY_SCHED_SAT_END", schedNoText);
+								m_aryMidListSchEM.Add(keyName);
 							}
 						}
 						continue;
@@ -372,39 +372,39 @@ namespace SupportTool.Displays
 				int count = gdBase.Rows.Count;
 				// TermDispRowsStart..End index into this key array, so the key order decides the
 				// row order.
-				string[] array = Enumerable.ToArray(MainDataList.TerminalBaseList.Keys);
+				string[] terminalNumbers = Enumerable.ToArray(MainDataList.TerminalBaseList.Keys);
 				TerminalDataList tDataList = new TerminalDataList();
 				TerminalBaseDataList terminalBaseDataList = null;
-				string text3 = string.Empty;
-				bool flag = false;
+				string deviceType = string.Empty;
+				bool visibleRowAdded = false;
 				maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(12);
-				int num = 0;
-				int num2 = -1;
-				List<string> list = null;
-				string empty2 = string.Empty;
+				int slotNo = 0;
+				int weekIndex = -1;
+				List<string> hourMinute = null;
+				string releaseType = string.Empty;
 				int TermDispRowsStart = 0;
 				int TermDispRowsEnd = 0;
 				SSCommon.GetTermDispRowsIndex(ref TermDispRowsStart, ref TermDispRowsEnd);
 				for (int j = TermDispRowsStart; j < TermDispRowsEnd; j++)
 				{
-					terminalBaseDataList = MainDataList.TerminalBaseList[array[j]];
-					text3 = terminalBaseDataList.TerminalData["BI_DEVICE_TYPE"];
-					text = MainDataList.DeviceTypes[text3].KeyName;
+					terminalBaseDataList = MainDataList.TerminalBaseList[terminalNumbers[j]];
+					deviceType = terminalBaseDataList.TerminalData["BI_DEVICE_TYPE"];
+					keyName = MainDataList.DeviceTypes[deviceType].KeyName;
 					// Stations without a card slot get no row.
-					if (!Device.HasSDCardSlot(text))
+					if (!Device.HasSDCardSlot(keyName))
 					{
 						continue;
 					}
 					// One TerminalDataList is reused for every station, so it goes through
 					// SettingDataInit before each read.
 					SSCommon.SettingDataInit(ref tDataList);
-					SSCommon.IsDBDataMinimumRead(SqlConn, array[j], ref tDataList, "FU_REC_MODE", false, null);
-					SSCommon.IsScheduleDataReadRecording(array[j], ref tDataList);
+					SSCommon.IsDBDataMinimumRead(SqlConn, terminalNumbers[j], ref tDataList, "FU_REC_MODE", false, null);
+					SSCommon.IsScheduleDataReadRecording(terminalNumbers[j], ref tDataList);
 					gdBase.Rows.Add();
 					count = gdBase.Rows.Count - 1;
-					empty2 = SSCommon.ChkReleaseType(terminalBaseDataList);
+					releaseType = SSCommon.ChkReleaseType(terminalBaseDataList);
 					gdBase.MakeHeaderData(count, terminalBaseDataList, SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]));
-					gdBase.MakeListData(count, tDataList, m_aryMidList, empty2);
+					gdBase.MakeListData(count, tDataList, m_aryMidList, releaseType);
 					// Only mode "2" opens the four trigger columns. Any other value paints them
 					// uneditable, which AfterEdit and KeyDown then respect.
 					if (SSCommon.TryParseString(gdBase.GetData(count, gdBase.Cols["FU_REC_MODE"].Index)) == "2")
@@ -422,13 +422,13 @@ namespace SupportTool.Displays
 						gdBase.GetCellRange(count, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_SCHED"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
 					}
 					// Overwrite is not editable on IX-SOFT.
-					if (text.Equals("IX-SOFT"))
+					if (keyName.Equals("IX-SOFT"))
 					{
 						gdBase.GetCellRange(count, gdBase.Cols["FU_REC_OVERWRITTEN_FUNC"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
 					}
 					// New IX interphones get no hour or minute combos and grey schedule cells.
 					// ErrCheckScheduleRecording and SchedSave skip these rows as well.
-					if (Device.IsNewIXInterphone(text))
+					if (Device.IsNewIXInterphone(keyName))
 					{
 						for (int i = 0; i < m_aryMidListSchSH.Count; i++)
 						{
@@ -452,31 +452,31 @@ namespace SupportTool.Displays
 							// The slot number is the trailing digits of the column name. For
 							// example, "…_START_H_03" with width 2 gives 3. The week index comes
 							// from the part after the prefix.
-							num = SSCommon.TryParseInt32(m_aryMidListSchSH[l].Remove(0, m_aryMidListSchSH[l].Length - maximumNumberOfDisplayDigits));
-							num2 = SSCommon.GetWeekIndex(m_aryMidListSchSH[l], "FU_REC_WEEKLY_SCHED_");
-							if (tDataList.RecordingWeeklySched[num2].ContainsKey(num))
+							slotNo = SSCommon.TryParseInt32(m_aryMidListSchSH[l].Remove(0, m_aryMidListSchSH[l].Length - maximumNumberOfDisplayDigits));
+							weekIndex = SSCommon.GetWeekIndex(m_aryMidListSchSH[l], "FU_REC_WEEKLY_SCHED_");
+							if (tDataList.RecordingWeeklySched[weekIndex].ContainsKey(slotNo))
 							{
 								// Stored values take the form written by WeeklySchedSave: a start
 								// part and an end part, each split on ":" into hour and minute.
-								List<string> list2 = SSCommon.SubStringData(tDataList.RecordingWeeklySched[num2][num]);
-								list = SSCommon.SubStringData(SSCommon.GetArrayItem(list2, 0), ":");
-								gdBase.SetData(count, m_aryMidListSchSH[l], SSCommon.GetArrayItem(list, 0));
-								gdBase.SetData(count, m_aryMidListSchSM[l], SSCommon.GetArrayItem(list, 1));
-								list = SSCommon.SubStringData(SSCommon.GetArrayItem(list2, 1), ":");
-								gdBase.SetData(count, m_aryMidListSchEH[l], SSCommon.GetArrayItem(list, 0));
-								gdBase.SetData(count, m_aryMidListSchEM[l], SSCommon.GetArrayItem(list, 1));
+								List<string> startEnd = SSCommon.SubStringData(tDataList.RecordingWeeklySched[weekIndex][slotNo]);
+								hourMinute = SSCommon.SubStringData(SSCommon.GetArrayItem(startEnd, 0), ":");
+								gdBase.SetData(count, m_aryMidListSchSH[l], SSCommon.GetArrayItem(hourMinute, 0));
+								gdBase.SetData(count, m_aryMidListSchSM[l], SSCommon.GetArrayItem(hourMinute, 1));
+								hourMinute = SSCommon.SubStringData(SSCommon.GetArrayItem(startEnd, 1), ":");
+								gdBase.SetData(count, m_aryMidListSchEH[l], SSCommon.GetArrayItem(hourMinute, 0));
+								gdBase.SetData(count, m_aryMidListSchEM[l], SSCommon.GetArrayItem(hourMinute, 1));
 							}
 						}
 					}
 					// Hidden rows do not count toward finding a station.
 					if (gdBase.Rows[count].Visible)
 					{
-						flag = true;
+						visibleRowAdded = true;
 					}
 				}
 				// The warning appears only when no visible station row was added, and not while
 				// the screen is first opening.
-				if (!flag && !SSCommon.g_Opening)
+				if (!visibleRowAdded && !SSCommon.g_Opening)
 				{
 					SSCommon.MessageComplete(MessageCommon.MsgComWarTerminalNotFound);
 				}
@@ -513,26 +513,26 @@ namespace SupportTool.Displays
 				{
 					gdBase.CellRangePaste();
 					int row = gdBase.Row;
-					int num = gdBase.Col;
+					int col = gdBase.Col;
 					int rowSel = gdBase.RowSel;
 					int colSel = gdBase.ColSel;
 					// Row/RowSel and Col/ColSel can come in either order depending on drag
 					// direction. They are swapped so the loops run from low to high.
 					if (row > rowSel)
 					{
-						int num2 = row;
+						int tmpRow = row;
 						row = rowSel;
-						rowSel = num2;
+						rowSel = tmpRow;
 					}
-					if (num > colSel)
+					if (col > colSel)
 					{
-						int num3 = num;
-						num = colSel;
-						colSel = num3;
+						int tmpCol = col;
+						col = colSel;
+						colSel = tmpCol;
 					}
 					for (int i = row; i <= rowSel; i++)
 					{
-						for (int j = num; j <= colSel; j++)
+						for (int j = col; j <= colSel; j++)
 						{
 							// Each pasted cell, except bool columns, is replayed through AfterEdit
 							// so colouring and the mode follow-up apply as if typed.
@@ -644,25 +644,25 @@ namespace SupportTool.Displays
 				{
 					e.Handled = true;
 					gdBase.CellRangePaste();
-					int num = gdBase.Row;
-					int num2 = gdBase.Col;
+					int row = gdBase.Row;
+					int col = gdBase.Col;
 					int rowSel = gdBase.RowSel;
 					int colSel = gdBase.ColSel;
-					if (num > rowSel)
+					if (row > rowSel)
 					{
-						int num3 = num;
-						num = rowSel;
-						rowSel = num3;
+						int tmpRow = row;
+						row = rowSel;
+						rowSel = tmpRow;
 					}
-					if (num2 > colSel)
+					if (col > colSel)
 					{
-						int num4 = num2;
-						num2 = colSel;
-						colSel = num4;
+						int tmpCol = col;
+						col = colSel;
+						colSel = tmpCol;
 					}
-					for (int k = num; k <= rowSel; k++)
+					for (int k = row; k <= rowSel; k++)
 					{
-						for (int l = num2; l <= colSel; l++)
+						for (int l = col; l <= colSel; l++)
 						{
 							if (!(gdBase.Cols[l].DataType != null) || !gdBase.Cols[l].DataType.Equals(typeof(bool)))
 							{
@@ -688,86 +688,86 @@ namespace SupportTool.Displays
 		{
 			try
 			{
-				string text = null;
+				string deviceTypeName = null;
 				int maximumNumberOfDisplayDigits = 0;
-				// Data rows start right after the five fixed rows. num advances only for stations
+				// Data rows start right after the five fixed rows. row advances only for stations
 				// that got a row.
-				int num = 5;
-				string[] array = Enumerable.ToArray(MainDataList.TerminalBaseList.Keys);
+				int row = 5;
+				string[] terminalNumbers = Enumerable.ToArray(MainDataList.TerminalBaseList.Keys);
 				TerminalDataList tDataList = new TerminalDataList();
 				TerminalBaseDataList terminalBaseDataList = null;
-				string text2 = string.Empty;
+				string deviceType = string.Empty;
 				maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(12);
-				int num2 = 0;
-				List<string> list = null;
+				int slotNo = 0;
+				List<string> hourMinute = null;
 				int TermDispRowsStart = 0;
 				int TermDispRowsEnd = 0;
 				SSCommon.GetTermDispRowsIndex(ref TermDispRowsStart, ref TermDispRowsEnd);
 				for (int j = TermDispRowsStart; j < TermDispRowsEnd; j++)
 				{
-					terminalBaseDataList = MainDataList.TerminalBaseList[array[j]];
-					text2 = terminalBaseDataList.TerminalData["BI_DEVICE_TYPE"];
-					text = MainDataList.DeviceTypes[text2].KeyName;
-					if (!Device.HasSDCardSlot(text))
+					terminalBaseDataList = MainDataList.TerminalBaseList[terminalNumbers[j]];
+					deviceType = terminalBaseDataList.TerminalData["BI_DEVICE_TYPE"];
+					deviceTypeName = MainDataList.DeviceTypes[deviceType].KeyName;
+					if (!Device.HasSDCardSlot(deviceTypeName))
 					{
 						continue;
 					}
 					SSCommon.SettingDataInit(ref tDataList);
-					SSCommon.IsDBDataMinimumRead(SqlConn, array[j], ref tDataList, "FU_REC_MODE", false, null);
-					SSCommon.IsScheduleDataReadRecording(array[j], ref tDataList);
+					SSCommon.IsDBDataMinimumRead(SqlConn, terminalNumbers[j], ref tDataList, "FU_REC_MODE", false, null);
+					SSCommon.IsScheduleDataReadRecording(terminalNumbers[j], ref tDataList);
 					gdBase.Rows.Add();
-					gdBase.MakeHeaderData(num, terminalBaseDataList, SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]));
-					gdBase.MakeListData(num, tDataList, m_aryMidList, SSCommon.ChkReleaseType(terminalBaseDataList));
-					if (SSCommon.TryParseString(gdBase.GetData(num, gdBase.Cols["FU_REC_MODE"].Index)) == "2")
+					gdBase.MakeHeaderData(row, terminalBaseDataList, SSCommon.TryParseInt32(terminalBaseDataList.TerminalData["CONS_NUMBER"]));
+					gdBase.MakeListData(row, tDataList, m_aryMidList, SSCommon.ChkReleaseType(terminalBaseDataList));
+					if (SSCommon.TryParseString(gdBase.GetData(row, gdBase.Cols["FU_REC_MODE"].Index)) == "2")
 					{
-						gdBase.GetCellRange(num, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_CALLSEND"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
-						gdBase.GetCellRange(num, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_TALKING"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
-						gdBase.GetCellRange(num, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_MONITORED"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
-						gdBase.GetCellRange(num, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_SCHED"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
+						gdBase.GetCellRange(row, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_CALLSEND"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
+						gdBase.GetCellRange(row, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_TALKING"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
+						gdBase.GetCellRange(row, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_MONITORED"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
+						gdBase.GetCellRange(row, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_SCHED"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
 					}
 					else
 					{
-						gdBase.GetCellRange(num, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_CALLSEND"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
-						gdBase.GetCellRange(num, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_TALKING"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
-						gdBase.GetCellRange(num, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_MONITORED"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
-						gdBase.GetCellRange(num, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_SCHED"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+						gdBase.GetCellRange(row, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_CALLSEND"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+						gdBase.GetCellRange(row, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_TALKING"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+						gdBase.GetCellRange(row, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_MONITORED"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+						gdBase.GetCellRange(row, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_SCHED"].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
 					}
-					if (Device.IsNewIXInterphone(text))
+					if (Device.IsNewIXInterphone(deviceTypeName))
 					{
 						for (int i = 0; i < m_aryMidListSchSH.Count; i++)
 						{
-							gdBase.GetCellRange(num, gdBase.Cols[m_aryMidListSchSH[i]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
-							gdBase.GetCellRange(num, gdBase.Cols[m_aryMidListSchSM[i]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
-							gdBase.GetCellRange(num, gdBase.Cols[m_aryMidListSchEH[i]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
-							gdBase.GetCellRange(num, gdBase.Cols[m_aryMidListSchEM[i]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+							gdBase.GetCellRange(row, gdBase.Cols[m_aryMidListSchSH[i]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+							gdBase.GetCellRange(row, gdBase.Cols[m_aryMidListSchSM[i]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+							gdBase.GetCellRange(row, gdBase.Cols[m_aryMidListSchEH[i]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
+							gdBase.GetCellRange(row, gdBase.Cols[m_aryMidListSchEM[i]].Index).StyleNew.BackColor = SSConst.m_ColorUnEditable;
 						}
 					}
 					else
 					{
 						for (int k = 0; k < m_aryMidListSchSH.Count; k++)
 						{
-							gdBase.SetCellCmbData(ComboBoxItems.HourPeriod, num, gdBase.Cols[m_aryMidListSchSH[k]].Index);
-							gdBase.SetCellCmbData(ComboBoxItems.MinutePeriod, num, gdBase.Cols[m_aryMidListSchSM[k]].Index);
-							gdBase.SetCellCmbData(ComboBoxItems.HourPeriod, num, gdBase.Cols[m_aryMidListSchEH[k]].Index);
-							gdBase.SetCellCmbData(ComboBoxItems.MinutePeriod, num, gdBase.Cols[m_aryMidListSchEM[k]].Index);
+							gdBase.SetCellCmbData(ComboBoxItems.HourPeriod, row, gdBase.Cols[m_aryMidListSchSH[k]].Index);
+							gdBase.SetCellCmbData(ComboBoxItems.MinutePeriod, row, gdBase.Cols[m_aryMidListSchSM[k]].Index);
+							gdBase.SetCellCmbData(ComboBoxItems.HourPeriod, row, gdBase.Cols[m_aryMidListSchEH[k]].Index);
+							gdBase.SetCellCmbData(ComboBoxItems.MinutePeriod, row, gdBase.Cols[m_aryMidListSchEM[k]].Index);
 						}
 						for (int l = 0; l < m_aryMidListSchSH.Count; l++)
 						{
-							num2 = SSCommon.TryParseInt32(m_aryMidListSchSH[l].Remove(0, m_aryMidListSchSH[l].Length - maximumNumberOfDisplayDigits));
+							slotNo = SSCommon.TryParseInt32(m_aryMidListSchSH[l].Remove(0, m_aryMidListSchSH[l].Length - maximumNumberOfDisplayDigits));
 							int weekIndex = SSCommon.GetWeekIndex(m_aryMidListSchSH[l], "FU_REC_WEEKLY_SCHED_");
-							if (tDataList.RecordingWeeklySched[weekIndex].ContainsKey(num2))
+							if (tDataList.RecordingWeeklySched[weekIndex].ContainsKey(slotNo))
 							{
-								List<string> list2 = SSCommon.SubStringData(tDataList.RecordingWeeklySched[weekIndex][num2]);
-								list = SSCommon.SubStringData(SSCommon.GetArrayItem(list2, 0), ":");
-								gdBase.SetData(num, m_aryMidListSchSH[l], SSCommon.GetArrayItem(list, 0));
-								gdBase.SetData(num, m_aryMidListSchSM[l], SSCommon.GetArrayItem(list, 1));
-								list = SSCommon.SubStringData(SSCommon.GetArrayItem(list2, 1), ":");
-								gdBase.SetData(num, m_aryMidListSchEH[l], SSCommon.GetArrayItem(list, 0));
-								gdBase.SetData(num, m_aryMidListSchEM[l], SSCommon.GetArrayItem(list, 1));
+								List<string> startEnd = SSCommon.SubStringData(tDataList.RecordingWeeklySched[weekIndex][slotNo]);
+								hourMinute = SSCommon.SubStringData(SSCommon.GetArrayItem(startEnd, 0), ":");
+								gdBase.SetData(row, m_aryMidListSchSH[l], SSCommon.GetArrayItem(hourMinute, 0));
+								gdBase.SetData(row, m_aryMidListSchSM[l], SSCommon.GetArrayItem(hourMinute, 1));
+								hourMinute = SSCommon.SubStringData(SSCommon.GetArrayItem(startEnd, 1), ":");
+								gdBase.SetData(row, m_aryMidListSchEH[l], SSCommon.GetArrayItem(hourMinute, 0));
+								gdBase.SetData(row, m_aryMidListSchEM[l], SSCommon.GetArrayItem(hourMinute, 1));
 							}
 						}
 					}
-					num++;
+					row++;
 				}
 			}
 			catch (Exception)
@@ -782,20 +782,20 @@ namespace SupportTool.Displays
 			try
 			{
 				TerminalDataList tDataList = new TerminalDataList();
-				string text = string.Empty;
-				string text2 = string.Empty;
+				string readValue = string.Empty;
+				string gridValue = string.Empty;
 				// When the mode is "2", each trigger cell is compared with the value read from the
 				// database. A match shows as editable; a difference shows in the editing colour,
 				// marking it as changed from what is saved.
 				if ("2" == SSCommon.TryParseString(gdBase.GetData(intRow, intCol)))
 				{
-					text = SSCommon.TryParseString(gdBase.GetData(intRow, "BI_NODE_NO"));
+					readValue = SSCommon.TryParseString(gdBase.GetData(intRow, "BI_NODE_NO"));
 					sQLiteConnection = SQLCommon.ROpenDataBese();
 					SSCommon.SettingDataInit(ref tDataList);
-					SSCommon.IsDBDataMinimumRead(sQLiteConnection, text, ref tDataList, "FU_REC_MODE", false, null);
-					text = SSCommon.TDataListRead(tDataList, "FU_REC_SUPERVISION_TRIGGER_CALLSEND");
-					text2 = SSCommon.TryParseString(gdBase.GetData(intRow, "FU_REC_SUPERVISION_TRIGGER_CALLSEND"));
-					if (text == text2)
+					SSCommon.IsDBDataMinimumRead(sQLiteConnection, readValue, ref tDataList, "FU_REC_MODE", false, null);
+					readValue = SSCommon.TDataListRead(tDataList, "FU_REC_SUPERVISION_TRIGGER_CALLSEND");
+					gridValue = SSCommon.TryParseString(gdBase.GetData(intRow, "FU_REC_SUPERVISION_TRIGGER_CALLSEND"));
+					if (readValue == gridValue)
 					{
 						gdBase.GetCellRange(intRow, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_CALLSEND"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
 					}
@@ -803,9 +803,9 @@ namespace SupportTool.Displays
 					{
 						gdBase.GetCellRange(intRow, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_CALLSEND"].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
 					}
-					text = SSCommon.TDataListRead(tDataList, "FU_REC_SUPERVISION_TRIGGER_TALKING");
-					text2 = SSCommon.TryParseString(gdBase.GetData(intRow, "FU_REC_SUPERVISION_TRIGGER_TALKING"));
-					if (text == text2)
+					readValue = SSCommon.TDataListRead(tDataList, "FU_REC_SUPERVISION_TRIGGER_TALKING");
+					gridValue = SSCommon.TryParseString(gdBase.GetData(intRow, "FU_REC_SUPERVISION_TRIGGER_TALKING"));
+					if (readValue == gridValue)
 					{
 						gdBase.GetCellRange(intRow, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_TALKING"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
 					}
@@ -813,9 +813,9 @@ namespace SupportTool.Displays
 					{
 						gdBase.GetCellRange(intRow, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_TALKING"].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
 					}
-					text = SSCommon.TDataListRead(tDataList, "FU_REC_SUPERVISION_TRIGGER_MONITORED");
-					text2 = SSCommon.TryParseString(gdBase.GetData(intRow, "FU_REC_SUPERVISION_TRIGGER_MONITORED"));
-					if (text == text2)
+					readValue = SSCommon.TDataListRead(tDataList, "FU_REC_SUPERVISION_TRIGGER_MONITORED");
+					gridValue = SSCommon.TryParseString(gdBase.GetData(intRow, "FU_REC_SUPERVISION_TRIGGER_MONITORED"));
+					if (readValue == gridValue)
 					{
 						gdBase.GetCellRange(intRow, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_MONITORED"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
 					}
@@ -823,9 +823,9 @@ namespace SupportTool.Displays
 					{
 						gdBase.GetCellRange(intRow, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_MONITORED"].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
 					}
-					text = SSCommon.TDataListRead(tDataList, "FU_REC_SUPERVISION_TRIGGER_SCHED");
-					text2 = SSCommon.TryParseString(gdBase.GetData(intRow, "FU_REC_SUPERVISION_TRIGGER_SCHED"));
-					if (text == text2)
+					readValue = SSCommon.TDataListRead(tDataList, "FU_REC_SUPERVISION_TRIGGER_SCHED");
+					gridValue = SSCommon.TryParseString(gdBase.GetData(intRow, "FU_REC_SUPERVISION_TRIGGER_SCHED"));
+					if (readValue == gridValue)
 					{
 						gdBase.GetCellRange(intRow, gdBase.Cols["FU_REC_SUPERVISION_TRIGGER_SCHED"].Index).StyleNew.BackColor = SSConst.m_ColorEditable;
 					}
@@ -911,13 +911,13 @@ namespace SupportTool.Displays
 			bool result = true;
 			try
 			{
-				bool flag = false;
+				bool blnSlotValid = false;
 				string strUnitKey = string.Empty;
 				string strTermKind = string.Empty;
-				int num = 0;
-				string empty2 = string.Empty;
-				string empty3 = string.Empty;
-				string empty4 = string.Empty;
+				int intSlot = 0;
+				string strStartM = string.Empty;
+				string strEndH = string.Empty;
+				string strEndM = string.Empty;
 				// Only rows whose EDIT_ROW flag is true are checked. Column 1 holds the terminal
 				// key into TerminalBaseList.
 				for (int i = 5; i < gdBase.Rows.Count; i++)
@@ -932,36 +932,36 @@ namespace SupportTool.Displays
 					{
 						continue;
 					}
-					bool flag2 = false;
-					for (num = 0; num < m_aryMidListSchSH.Count; num++)
+					bool blnLeftColSet = false;
+					for (intSlot = 0; intSlot < m_aryMidListSchSH.Count; intSlot++)
 					{
-						flag = false;
-						string text = SSCommon.TryParseString(gdBase.GetData(i, m_aryMidListSchSH[num]));
-						empty2 = SSCommon.TryParseString(gdBase.GetData(i, m_aryMidListSchSM[num]));
-						empty3 = SSCommon.TryParseString(gdBase.GetData(i, m_aryMidListSchEH[num]));
-						empty4 = SSCommon.TryParseString(gdBase.GetData(i, m_aryMidListSchEM[num]));
+						blnSlotValid = false;
+						string strStartH = SSCommon.TryParseString(gdBase.GetData(i, m_aryMidListSchSH[intSlot]));
+						strStartM = SSCommon.TryParseString(gdBase.GetData(i, m_aryMidListSchSM[intSlot]));
+						strEndH = SSCommon.TryParseString(gdBase.GetData(i, m_aryMidListSchEH[intSlot]));
+						strEndM = SSCommon.TryParseString(gdBase.GetData(i, m_aryMidListSchEM[intSlot]));
 						// A slot is valid only when all four cells are filled or all four are
 						// empty. For example, "10","00","","" fails, and four empty cells pass and
 						// are removed on save.
-						if (!string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(empty2) && !string.IsNullOrEmpty(empty3) && !string.IsNullOrEmpty(empty4))
+						if (!string.IsNullOrEmpty(strStartH) && !string.IsNullOrEmpty(strStartM) && !string.IsNullOrEmpty(strEndH) && !string.IsNullOrEmpty(strEndM))
 						{
-							flag = true;
+							blnSlotValid = true;
 						}
-						if (string.IsNullOrEmpty(text) && string.IsNullOrEmpty(empty2) && string.IsNullOrEmpty(empty3) && string.IsNullOrEmpty(empty4))
+						if (string.IsNullOrEmpty(strStartH) && string.IsNullOrEmpty(strStartM) && string.IsNullOrEmpty(strEndH) && string.IsNullOrEmpty(strEndM))
 						{
-							flag = true;
+							blnSlotValid = true;
 						}
-						else if (!flag2)
+						else if (!blnLeftColSet)
 						{
-							gdBase.LeftCol = gdBase.Cols[m_aryMidListSchSH[num]].Index;
-							flag2 = true;
+							gdBase.LeftCol = gdBase.Cols[m_aryMidListSchSH[intSlot]].Index;
+							blnLeftColSet = true;
 						}
-						if (!flag)
+						if (!blnSlotValid)
 						{
-							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSH[num]].Index).StyleNew.BackColor = SSConst.m_ColorErr;
-							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSM[num]].Index).StyleNew.BackColor = SSConst.m_ColorErr;
-							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEH[num]].Index).StyleNew.BackColor = SSConst.m_ColorErr;
-							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEM[num]].Index).StyleNew.BackColor = SSConst.m_ColorErr;
+							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSH[intSlot]].Index).StyleNew.BackColor = SSConst.m_ColorErr;
+							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSM[intSlot]].Index).StyleNew.BackColor = SSConst.m_ColorErr;
+							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEH[intSlot]].Index).StyleNew.BackColor = SSConst.m_ColorErr;
+							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEM[intSlot]].Index).StyleNew.BackColor = SSConst.m_ColorErr;
 							// strMsg is written only on failure; otherwise the caller's value is
 							// left unchanged.
 							strMsg = MessageCommon.MsgWarListUpdate_Relation;
@@ -971,21 +971,21 @@ namespace SupportTool.Displays
 							continue;
 						}
 						// Slots that pass lose a leftover error colour and show as being edited.
-						if (gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSH[num]].Index).StyleNew.BackColor == SSConst.m_ColorErr)
+						if (gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSH[intSlot]].Index).StyleNew.BackColor == SSConst.m_ColorErr)
 						{
-							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSH[num]].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
+							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSH[intSlot]].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
 						}
-						if (gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSM[num]].Index).StyleNew.BackColor == SSConst.m_ColorErr)
+						if (gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSM[intSlot]].Index).StyleNew.BackColor == SSConst.m_ColorErr)
 						{
-							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSM[num]].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
+							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchSM[intSlot]].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
 						}
-						if (gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEH[num]].Index).StyleNew.BackColor == SSConst.m_ColorErr)
+						if (gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEH[intSlot]].Index).StyleNew.BackColor == SSConst.m_ColorErr)
 						{
-							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEH[num]].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
+							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEH[intSlot]].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
 						}
-						if (gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEM[num]].Index).StyleNew.BackColor == SSConst.m_ColorErr)
+						if (gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEM[intSlot]].Index).StyleNew.BackColor == SSConst.m_ColorErr)
 						{
-							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEM[num]].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
+							gdBase.GetCellRange(i, gdBase.Cols[m_aryMidListSchEM[intSlot]].Index).StyleNew.BackColor = SSConst.m_ColorEditing;
 						}
 					}
 					// The row is recorded even when it has errors. IsCheckSched clears the list on
@@ -1031,32 +1031,32 @@ namespace SupportTool.Displays
 		{
 			try
 			{
-				string text = string.Empty;
+				string termKey = string.Empty;
 				TerminalDataList tDataList = new TerminalDataList();
-				string empty = string.Empty;
+				string deviceType = string.Empty;
 				for (int i = 5; i < gdBase.Rows.Count; i++)
 				{
 					if (!m_aryEditRows.Contains(i))
 					{
 						continue;
 					}
-					text = SSCommon.TryParseString(gdBase.GetData(i, 1));
-					empty = MainDataList.TerminalBaseList[text].TerminalData["BI_DEVICE_TYPE"];
-					if (Device.IsNewIXInterphone(MainDataList.DeviceTypes[empty].KeyName))
+					termKey = SSCommon.TryParseString(gdBase.GetData(i, 1));
+					deviceType = MainDataList.TerminalBaseList[termKey].TerminalData["BI_DEVICE_TYPE"];
+					if (Device.IsNewIXInterphone(MainDataList.DeviceTypes[deviceType].KeyName))
 					{
 						continue;
 					}
 					// Current stored settings are read first and only the weekly schedule is
 					// overlaid, so other settings are written back as read.
 					SSCommon.SettingDataInit(ref tDataList);
-					SSCommon.IsDBDataMinimumRead(SqlConn, text, ref tDataList, "FU_REC_MODE", false, null);
-					SSCommon.IsScheduleDataReadRecording(text, ref tDataList);
+					SSCommon.IsDBDataMinimumRead(SqlConn, termKey, ref tDataList, "FU_REC_MODE", false, null);
+					SSCommon.IsScheduleDataReadRecording(termKey, ref tDataList);
 					WeeklySchedSave(ref tDataList, i);
 					// A failed write is only logged. The loop goes on, and the row's cells are
 					// still repainted as saved.
-					if (!SSCommon.WriteScheduleDataRecording(text, tDataList))
+					if (!SSCommon.WriteScheduleDataRecording(termKey, tDataList))
 					{
-						SSCommon.WriteLog("Error::ListRecordingSetting::" + MethodBase.GetCurrentMethod().Name + "::strTermKey=[" + text + "] Not-SaveFile");
+						SSCommon.WriteLog("Error::ListRecordingSetting::" + MethodBase.GetCurrentMethod().Name + "::strTermKey=[" + termKey + "] Not-SaveFile");
 					}
 					for (int j = 0; j < m_aryMidListSchSH.Count; j++)
 					{
@@ -1078,67 +1078,67 @@ namespace SupportTool.Displays
 		{
 			try
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				string empty = string.Empty;
-				int num = 0;
+				string startHour = string.Empty;
+				string startMinute = string.Empty;
+				string endHour = string.Empty;
+				string endMinute = string.Empty;
+				string schedValue = string.Empty;
+				int slotNo = 0;
 				int maximumNumberOfDisplayDigits = SSCommon.GetMaximumNumberOfDisplayDigits(12);
-				int num2 = -1;
+				int weekIndex = -1;
 				for (int i = 0; i < m_aryMidListSchSH.Count; i++)
 				{
-					num = SSCommon.TryParseInt32(m_aryMidListSchSH[i].Remove(0, m_aryMidListSchSH[i].Length - maximumNumberOfDisplayDigits));
-					num2 = SSCommon.GetWeekIndex(m_aryMidListSchSH[i], "FU_REC_WEEKLY_SCHED_");
-					text = SSCommon.TryParseString(gdBase.GetData(iRow, m_aryMidListSchSH[i]));
-					text2 = SSCommon.TryParseString(gdBase.GetData(iRow, m_aryMidListSchSM[i]));
-					text3 = SSCommon.TryParseString(gdBase.GetData(iRow, m_aryMidListSchEH[i]));
-					text4 = SSCommon.TryParseString(gdBase.GetData(iRow, m_aryMidListSchEM[i]));
-					if (string.IsNullOrEmpty(text) && string.IsNullOrEmpty(text2) && string.IsNullOrEmpty(text3) && string.IsNullOrEmpty(text4))
+					slotNo = SSCommon.TryParseInt32(m_aryMidListSchSH[i].Remove(0, m_aryMidListSchSH[i].Length - maximumNumberOfDisplayDigits));
+					weekIndex = SSCommon.GetWeekIndex(m_aryMidListSchSH[i], "FU_REC_WEEKLY_SCHED_");
+					startHour = SSCommon.TryParseString(gdBase.GetData(iRow, m_aryMidListSchSH[i]));
+					startMinute = SSCommon.TryParseString(gdBase.GetData(iRow, m_aryMidListSchSM[i]));
+					endHour = SSCommon.TryParseString(gdBase.GetData(iRow, m_aryMidListSchEH[i]));
+					endMinute = SSCommon.TryParseString(gdBase.GetData(iRow, m_aryMidListSchEM[i]));
+					if (string.IsNullOrEmpty(startHour) && string.IsNullOrEmpty(startMinute) && string.IsNullOrEmpty(endHour) && string.IsNullOrEmpty(endMinute))
 					{
-						empty = string.Empty;
+						schedValue = string.Empty;
 					}
 					else
 					{
 						// For example, 08, 30, 17, 00 gives "08:30&&&17:00". Empty slots are
 						// dropped from the day's dictionary rather than stored empty.
-						empty = text + ":" + text2 + "&&&" + text3 + ":" + text4;
+						schedValue = startHour + ":" + startMinute + "&&&" + endHour + ":" + endMinute;
 					}
-					if (TDataList.RecordingWeeklySched[num2].ContainsKey(num))
+					if (TDataList.RecordingWeeklySched[weekIndex].ContainsKey(slotNo))
 					{
-						if (string.IsNullOrEmpty(empty))
+						if (string.IsNullOrEmpty(schedValue))
 						{
-							TDataList.RecordingWeeklySched[num2].Remove(num);
+							TDataList.RecordingWeeklySched[weekIndex].Remove(slotNo);
 						}
 						else
 						{
-							TDataList.RecordingWeeklySched[num2][num] = empty;
+							TDataList.RecordingWeeklySched[weekIndex][slotNo] = schedValue;
 						}
 					}
-					else if (!string.IsNullOrEmpty(empty))
+					else if (!string.IsNullOrEmpty(schedValue))
 					{
-						TDataList.RecordingWeeklySched[num2].Add(num, empty);
+						TDataList.RecordingWeeklySched[weekIndex].Add(slotNo, schedValue);
 					}
 				}
-				List<string> list = new List<string>();
+				List<string> schedValues = new List<string>();
 				for (int j = 0; j < TDataList.RecordingWeeklySched.Count; j++)
 				{
 					if (0 < TDataList.RecordingWeeklySched[j].Count)
 					{
-						list.Clear();
+						schedValues.Clear();
 						foreach (int key in TDataList.RecordingWeeklySched[j].Keys)
 						{
-							list.Add(TDataList.RecordingWeeklySched[j][key]);
+							schedValues.Add(TDataList.RecordingWeeklySched[j][key]);
 						}
 						// Every day's entries are sorted with the default string comparer and
 						// renumbered from 1. For example, {1:"18:00&&&20:00", 3:"08:00&&&09:00"}
 						// becomes {1:"08:00&&&09:00", 2:"18:00&&&20:00"}. Stored slot numbers can
 						// therefore differ from the grid's slot columns.
-						list.Sort();
+						schedValues.Sort();
 						TDataList.RecordingWeeklySched[j] = new Dictionary<int, string>();
-						for (int k = 0; k < list.Count; k++)
+						for (int k = 0; k < schedValues.Count; k++)
 						{
-							TDataList.RecordingWeeklySched[j].Add(k + 1, list[k]);
+							TDataList.RecordingWeeklySched[j].Add(k + 1, schedValues[k]);
 						}
 					}
 				}
