@@ -25,8 +25,7 @@ namespace SupportTool.Dialogs
         {
             try
             {
-                bool flag = gdTerList.Rows.Count >= 1;
-                if (flag)
+                if (gdTerList.Rows.Count >= 1)
                 {
                     // Rows are removed from the end so lower indices stay valid. With 4 rows it
                     // removes 3, 2 and 1 and keeps row 0.
@@ -55,156 +54,148 @@ namespace SupportTool.Dialogs
                 gdSettingList.BeginUpdate();
                 gdTerList.BeginUpdate();
                 gdAssociationList.BeginUpdate();
-                // num is the next data row to fill. It is taken from Rows.Fixed before the grid is
+                // row is the next data row to fill. It is taken from Rows.Fixed before the grid is
                 // cut back to the single header row, and it advances once per terminal, in step
                 // with Rows.Add.
-                int num = gdSettingList.Rows.Fixed;
+                int row = gdSettingList.Rows.Fixed;
                 gdSettingList.Rows.Count = 1;
                 gdSettingList.Rows.Fixed = 1;
-                string[] array = new string[] { "." };
-                string[] array2 = checked(MainDataList.TerminalBaseList.Keys.ToArray<string>());
-                string text2 = string.Empty;
-                bool flag = true;
+                string[] separator = new string[] { "." };
+                string[] terminalNumbers = checked(MainDataList.TerminalBaseList.Keys.ToArray<string>());
+                string addressSetMethod = string.Empty;
+                bool giveOnMarker = true;
                 // A failed read is only logged, and the rest runs with whatever m_DicAssFile then
                 // holds.
-                bool flag2 = !SSCommon.IsReadAssociationList(ref m_DicAssFile);
-                if (flag2)
+                if (!SSCommon.IsReadAssociationList(ref m_DicAssFile))
                 {
                     SSCommon.WriteLog("Error::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::IsReadAssociationList = false");
                 }
 
-                List<string> list = new List<string>();
+                List<string> assocNodeNos = new List<string>();
 
                 // m_DicAssFile is read by index 0 to Count-1, so its keys must run from 0 with no
                 // gaps; a gap throws KeyNotFoundException, which is logged and rethrown below.
                 // Each entry holds the node number at [0], the MAC at [1] and "1" at [2] when
                 // reflected.
                 int i = 0;
-                int num2 = checked(m_DicAssFile.Count - 1);
+                int lastAssoc = checked(m_DicAssFile.Count - 1);
 
-                while (i <= num2)
+                while (i <= lastAssoc)
                 {
-                    list.Add(m_DicAssFile[i][0]);
+                    assocNodeNos.Add(m_DicAssFile[i][0]);
                     i += 1;
                 }
 
                 i = 0;
-                int num4 = checked(array2.Length - 1);
+                int last = checked(terminalNumbers.Length - 1);
 
-                CellRange cellRange2;
+                CellRange cellRange;
 
-                while (i <= num4)
+                while (i <= last)
                 {
-                    bool flag3 = false;
-                    TerminalBaseDataList terminalBaseDataList = MainDataList.TerminalBaseList[array2[i]];
+                    bool locked = false;
+                    TerminalBaseDataList terminalBaseDataList = MainDataList.TerminalBaseList[terminalNumbers[i]];
                     gdSettingList.Rows.Add();
                     // Columns: 1 node, 2 name, 3 location, 4 type, 5 host, 6 address, 7 subnet
                     // mask, 8 status, 9 address with the dots removed. Column 0 carries only the
                     // marker image and the colour.
-                    gdSettingList.SetData(num, 1, SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"));
-                    gdSettingList.SetData(num, 2, SSCommon.TBDataListRead(terminalBaseDataList, "BI_DEVICE_NAME"));
-                    gdSettingList.SetData(num, 3, SSCommon.TBDataListRead(terminalBaseDataList, "BI_LOCATION"));
+                    gdSettingList.SetData(row, 1, SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"));
+                    gdSettingList.SetData(row, 2, SSCommon.TBDataListRead(terminalBaseDataList, "BI_DEVICE_NAME"));
+                    gdSettingList.SetData(row, 3, SSCommon.TBDataListRead(terminalBaseDataList, "BI_LOCATION"));
 
                     string compatibleTypeName = Device.GetCompatibleTypeName(SSCommon.TBDataListRead(terminalBaseDataList, "BI_DEVICE_TYPE"));
 
-                    gdSettingList.SetData(num, 4, compatibleTypeName);
-                    gdSettingList.SetData(num, 5, SSCommon.TBDataListRead(terminalBaseDataList, "NE_HOST_NAME"));
+                    gdSettingList.SetData(row, 4, compatibleTypeName);
+                    gdSettingList.SetData(row, 5, SSCommon.TBDataListRead(terminalBaseDataList, "NE_HOST_NAME"));
                     // Only "1" selects the IPv4 fields. Any other value, including empty, takes
                     // the IPv6 branch.
-                    bool flag4 = SSCommon.TBDataListRead(terminalBaseDataList, "NE_IP_VERSION") == "1";
-                    if (flag4)
+                    if (SSCommon.TBDataListRead(terminalBaseDataList, "NE_IP_VERSION") == "1")
                     {
-                        gdSettingList.SetData(num, 6, SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR"));
+                        gdSettingList.SetData(row, 6, SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR"));
                         // The subnet mask is read from the database by node number, not from the
                         // terminal data.
-                        gdSettingList.SetData(num, 7, SSCommon.DBDataRead(SQLConst.g_SqlConn, SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"), "NE_SUBNET_MASK"));
-                        flag4 = !string.IsNullOrEmpty(SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR"));
-                        if (flag4)
+                        gdSettingList.SetData(row, 7, SSCommon.DBDataRead(SQLConst.g_SqlConn, SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"), "NE_SUBNET_MASK"));
+                        if (!string.IsNullOrEmpty(SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR")))
                         {
-                            string[] array3 = SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR").Split(array, StringSplitOptions.None);
-                            gdSettingList.SetData(num, 9, array3[0] + array3[1] + array3[2] + array3[3]);
+                            string[] octets = SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR").Split(separator, StringSplitOptions.None);
+                            gdSettingList.SetData(row, 9, octets[0] + octets[1] + octets[2] + octets[3]);
                         }
                     }
                     else
                     {
-                        gdSettingList.SetData(num, 6, SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV6_SRC_ADDR"));
-                        gdSettingList.SetData(num, 7, SSConstLanguage.LanguageData.StGridNotExec);
+                        gdSettingList.SetData(row, 6, SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV6_SRC_ADDR"));
+                        gdSettingList.SetData(row, 7, SSConstLanguage.LanguageData.StGridNotExec);
                     }
-
-                    bool flag5;
 
                     // Nodes listed in the association file are locked and given the Off marker.
                     // Their status shows complete only if an association key is stored.
-                    if (list.Contains(SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO")))
+                    if (assocNodeNos.Contains(SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO")))
                     {
-                        gdSettingList.Rows[num].AllowEditing = false;
-                        cellRange2 = gdSettingList.GetCellRange(num, 0);
-                        cellRange2.StyleNew.BackColor = SSConst.m_ColorUnEditable;
-                        gdSettingList.SetCellImage(num, 0, SSCommon.g_ImgOff);
+                        gdSettingList.Rows[row].AllowEditing = false;
+                        cellRange = gdSettingList.GetCellRange(row, 0);
+                        cellRange.StyleNew.BackColor = SSConst.m_ColorUnEditable;
+                        gdSettingList.SetCellImage(row, 0, SSCommon.g_ImgOff);
 
                         if (!string.IsNullOrEmpty(SSCommon.TBDataListRead(terminalBaseDataList, "BI_ASSOCIATION_KEY")))
                         {
-                            gdSettingList.SetData(num, 8, SSConstLanguage.LanguageData.StGridComp);
+                            gdSettingList.SetData(row, 8, SSConstLanguage.LanguageData.StGridComp);
                         }
                         else
                         {
-                            gdSettingList.SetData(num, 8, SSConstLanguage.LanguageData.StGridNotExec);
+                            gdSettingList.SetData(row, 8, SSConstLanguage.LanguageData.StGridNotExec);
                         }
 
-                        flag3 = true;
-                        flag = false;
+                        locked = true;
+                        giveOnMarker = false;
                     }
                     // This runs after the association check. For a row with an empty address it
                     // overwrites the status, and when the set method is "1" or "3" it makes the
                     // row editable again.
-                    flag5 = string.IsNullOrEmpty(SSCommon.TryParseString(gdSettingList.GetData(num, 6)));
-
-                    if (flag5)
+                    if (string.IsNullOrEmpty(SSCommon.TryParseString(gdSettingList.GetData(row, 6))))
                     {
-                        gdSettingList.SetData(num, 8, SSConstLanguage.LanguageData.StGridNotExec);
-                        text2 = SSCommon.TBDataListRead(terminalBaseDataList, "NE_ADDRESS_SET_METHOD");
-                        // Methods "1" and "3" leave flag3 unset, so the row also passes through
+                        gdSettingList.SetData(row, 8, SSConstLanguage.LanguageData.StGridNotExec);
+                        addressSetMethod = SSCommon.TBDataListRead(terminalBaseDataList, "NE_ADDRESS_SET_METHOD");
+                        // Methods "1" and "3" leave locked unset, so the row also passes through
                         // the editable block below.
-                        bool flag6 = text2.Equals("1") || text2.Equals("3");
-                        if (flag6)
+                        if (addressSetMethod.Equals("1") || addressSetMethod.Equals("3"))
                         {
-                            gdSettingList.Rows[num].AllowEditing = true;
-                            cellRange2 = gdSettingList.GetCellRange(num, 0);
-                            cellRange2.StyleNew.BackColor = SSConst.m_ColorEditable;
+                            gdSettingList.Rows[row].AllowEditing = true;
+                            cellRange = gdSettingList.GetCellRange(row, 0);
+                            cellRange.StyleNew.BackColor = SSConst.m_ColorEditable;
                         }
                         else
                         {
-                            gdSettingList.Rows[num].AllowEditing = false;
-                            cellRange2 = gdSettingList.GetCellRange(num, 0);
-                            cellRange2.StyleNew.BackColor = SSConst.m_ColorUnEditable;
-                            gdSettingList.SetCellImage(num, 0, SSCommon.g_ImgOff);
-                            flag3 = true;
-                            flag = false;
+                            gdSettingList.Rows[row].AllowEditing = false;
+                            cellRange = gdSettingList.GetCellRange(row, 0);
+                            cellRange.StyleNew.BackColor = SSConst.m_ColorUnEditable;
+                            gdSettingList.SetCellImage(row, 0, SSCommon.g_ImgOff);
+                            locked = true;
+                            giveOnMarker = false;
                         }
                     }
 
-                    // flag is cleared by any locked row. Once a locked row is seen, no later row
+                    // giveOnMarker is cleared by any locked row. Once a locked row is seen, no later row
                     // gets the On marker in this loop; only the first editable row reached before
                     // that gets it.
-                    if (!flag3)
+                    if (!locked)
                     {
-                        gdSettingList.Rows[num].AllowEditing = true;
-                        gdSettingList.SetData(num, 8, SSConstLanguage.LanguageData.StGridNotExec);
-                        cellRange2 = gdSettingList.GetCellRange(num, 0);
-                        cellRange2.StyleNew.BackColor = SSConst.m_ColorEditable;
-                        gdSettingList.SetCellImage(num, 0, SSCommon.g_ImgOff);
-                        if (flag)
+                        gdSettingList.Rows[row].AllowEditing = true;
+                        gdSettingList.SetData(row, 8, SSConstLanguage.LanguageData.StGridNotExec);
+                        cellRange = gdSettingList.GetCellRange(row, 0);
+                        cellRange.StyleNew.BackColor = SSConst.m_ColorEditable;
+                        gdSettingList.SetCellImage(row, 0, SSCommon.g_ImgOff);
+                        if (giveOnMarker)
                         {
-                            gdSettingList.SetCellImage(num, 0, SSCommon.g_ImgOn);
-                            flag = false;
+                            gdSettingList.SetCellImage(row, 0, SSCommon.g_ImgOn);
+                            giveOnMarker = false;
                         }
                     }
 
-                    checked { num += 1; }
+                    checked { row += 1; }
                     checked { i += 1; }
                 }
 
-                bool flag2b = false;
+                bool onMarkerGiven = false;
                 int k2;
 
                 k2 = 1;
@@ -213,17 +204,17 @@ namespace SupportTool.Dialogs
                 // rest get Off. Rows that already have an image keep it.
                 while (k2 < gdSettingList.Rows.Count)
                 {
-                    cellRange2 = gdSettingList.GetCellRange(k2, 0);
-                    if (cellRange2.Image == null)
+                    cellRange = gdSettingList.GetCellRange(k2, 0);
+                    if (cellRange.Image == null)
                     {
-                        if (!flag2b)
+                        if (!onMarkerGiven)
                         {
-                            cellRange2.Image = SSCommon.g_ImgOn;
-                            flag2b = true;
+                            cellRange.Image = SSCommon.g_ImgOn;
+                            onMarkerGiven = true;
                         }
                         else
                         {
-                            cellRange2.Image = SSCommon.g_ImgOff;
+                            cellRange.Image = SSCommon.g_ImgOff;
                         }
                     }
                     checked { k2 += 1; }
@@ -232,63 +223,59 @@ namespace SupportTool.Dialogs
                 // m_aryListMac gets one MAC for each association row added, in the same order, so
                 // association grid row n matches m_aryListMac[n - 1]. File entries whose node is
                 // not in TerminalBaseList are logged and skipped in both.
-                num = 1;
+                row = 1;
                 gdAssociationList.Rows.Count = 1;
                 m_aryListMac.Clear();
                 i = 0;
-                num4 = checked(m_DicAssFile.Count - 1);
+                last = checked(m_DicAssFile.Count - 1);
 
-                while (i <= num4)
+                while (i <= last)
                 {
-                    List<string> list2 = m_DicAssFile[i];
-                    bool flag7 = MainDataList.TerminalBaseList.ContainsKey(list2[0]);
-                    if (flag7)
+                    List<string> assocEntry = m_DicAssFile[i];
+                    if (MainDataList.TerminalBaseList.ContainsKey(assocEntry[0]))
                     {
-                        TerminalBaseDataList terminalBaseDataList = MainDataList.TerminalBaseList[list2[0]];
+                        TerminalBaseDataList terminalBaseDataList = MainDataList.TerminalBaseList[assocEntry[0]];
                         gdAssociationList.Rows.Add();
-                        gdAssociationList.SetData(num, 0, false);
-                        gdAssociationList.SetData(num, 1, SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"));
-                        gdAssociationList.SetData(num, 2, SSCommon.TBDataListRead(terminalBaseDataList, "BI_DEVICE_NAME"));
-                        gdAssociationList.SetData(num, 3, SSCommon.TBDataListRead(terminalBaseDataList, "BI_LOCATION"));
+                        gdAssociationList.SetData(row, 0, false);
+                        gdAssociationList.SetData(row, 1, SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"));
+                        gdAssociationList.SetData(row, 2, SSCommon.TBDataListRead(terminalBaseDataList, "BI_DEVICE_NAME"));
+                        gdAssociationList.SetData(row, 3, SSCommon.TBDataListRead(terminalBaseDataList, "BI_LOCATION"));
 
                         string compatibleTypeName = Device.GetCompatibleTypeName(SSCommon.TBDataListRead(terminalBaseDataList, "BI_DEVICE_TYPE"));
 
-                        gdAssociationList.SetData(num, 4, compatibleTypeName);
-                        bool flag8 = SSCommon.TBDataListRead(terminalBaseDataList, "NE_IP_VERSION") == "1";
-                        if (flag8)
+                        gdAssociationList.SetData(row, 4, compatibleTypeName);
+                        if (SSCommon.TBDataListRead(terminalBaseDataList, "NE_IP_VERSION") == "1")
                         {
-                            gdAssociationList.SetData(num, 5, SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR"));
-                            gdAssociationList.SetData(num, 6, SSCommon.DBDataRead(SQLConst.g_SqlConn, SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"), "NE_SUBNET_MASK"));
-                            flag8 = !string.IsNullOrEmpty(SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR"));
-                            if (flag8)
+                            gdAssociationList.SetData(row, 5, SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR"));
+                            gdAssociationList.SetData(row, 6, SSCommon.DBDataRead(SQLConst.g_SqlConn, SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"), "NE_SUBNET_MASK"));
+                            if (!string.IsNullOrEmpty(SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV4_SRC_ADDR")))
                             {
-                                string[] array4 = terminalBaseDataList.TerminalData["NE_IPV4_SRC_ADDR"].Split(array, StringSplitOptions.None);
-                                gdAssociationList.SetData(num, 9, array4[0] + array4[1] + array4[2] + array4[3]);
+                                string[] octets = terminalBaseDataList.TerminalData["NE_IPV4_SRC_ADDR"].Split(separator, StringSplitOptions.None);
+                                gdAssociationList.SetData(row, 9, octets[0] + octets[1] + octets[2] + octets[3]);
                             }
                         }
                         else
                         {
-                            gdAssociationList.SetData(num, 5, SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV6_SRC_ADDR"));
-                            gdAssociationList.SetData(num, 6, SSConstLanguage.LanguageData.StGridNotExec);
+                            gdAssociationList.SetData(row, 5, SSCommon.TBDataListRead(terminalBaseDataList, "NE_IPV6_SRC_ADDR"));
+                            gdAssociationList.SetData(row, 6, SSConstLanguage.LanguageData.StGridNotExec);
                         }
                         // MACs are stored uppercased, matching the uppercased MACs compared in the
                         // reply threads.
-                        gdAssociationList.SetData(num, 7, list2[1].ToUpper());
-                        bool flag9 = list2[2].Equals("1");
-                        if (flag9)
+                        gdAssociationList.SetData(row, 7, assocEntry[1].ToUpper());
+                        if (assocEntry[2].Equals("1"))
                         {
-                            gdAssociationList.SetData(num, 8, SSConstLanguage.LanguageData.StGridRefrectComp);
+                            gdAssociationList.SetData(row, 8, SSConstLanguage.LanguageData.StGridRefrectComp);
                         }
                         else
                         {
-                            gdAssociationList.SetData(num, 8, SSConstLanguage.LanguageData.StGridNotExec);
+                            gdAssociationList.SetData(row, 8, SSConstLanguage.LanguageData.StGridNotExec);
                         }
-                        checked { num += 1; }
-                        m_aryListMac.Add(list2[1].ToUpper());
+                        checked { row += 1; }
+                        m_aryListMac.Add(assocEntry[1].ToUpper());
                     }
                     else
                     {
-                        SSCommon.WriteLog("Error::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::TERM=[" + list2[0] + "] Nothing MAC=[" + list2[1] + "]");
+                        SSCommon.WriteLog("Error::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::TERM=[" + assocEntry[0] + "] Nothing MAC=[" + assocEntry[1] + "]");
                     }
                     checked { i += 1; }
                 }
@@ -321,11 +308,11 @@ namespace SupportTool.Dialogs
                 gdSettingList.BeginUpdate();
                 gdTerList.BeginUpdate();
                 gdAssociationList.BeginUpdate();
-                bool flag = false;
+                bool readOk = false;
                 CellRange cellRange;
                 int i = 1;
-                int num = checked(gdSettingList.Rows.Count - 1);
-                while (i <= num)
+                int last = checked(gdSettingList.Rows.Count - 1);
+                while (i <= last)
                 {
                     // Clearing every marker first leaves at most one On marker after the search
                     // below.
@@ -333,50 +320,44 @@ namespace SupportTool.Dialogs
                     cellRange.Image = SSCommon.g_ImgOff;
                     checked { i += 1; }
                 }
-                string text = string.Empty;
+                string settingNodeNo = string.Empty;
                 TerminalBaseDataList terminalBaseDataList = null;
                 string status = string.Empty;
                 string ipAddress = string.Empty;
                 string terStatus = string.Empty;
-                string text2 = string.Empty;
+                string addressSetMethod = string.Empty;
                 int j = 0;
-                bool flag2 = false;
+                bool inAssociation = false;
                 int k = 1;
-                int num2 = checked(gdSettingList.Rows.Count - 1);
+                int lastRow = checked(gdSettingList.Rows.Count - 1);
 
-                while (k <= num2)
+                while (k <= lastRow)
                 {
-                    text = SSCommon.TryParseString(gdSettingList.GetData(k, 1));
-                    bool flag3 = MainDataList.TerminalBaseList.ContainsKey(text);
-                    if (flag3)
+                    settingNodeNo = SSCommon.TryParseString(gdSettingList.GetData(k, 1));
+                    if (MainDataList.TerminalBaseList.ContainsKey(settingNodeNo))
                     {
-                        terminalBaseDataList = MainDataList.TerminalBaseList[text];
+                        terminalBaseDataList = MainDataList.TerminalBaseList[settingNodeNo];
                         status = SSCommon.TryParseString(gdSettingList.GetData(k, 8));
                         ipAddress = SSCommon.TryParseString(gdSettingList.GetData(k, 6));
-                        string text4 = SSCommon.TryParseString(gdSettingList.GetData(k, 1));
 
                         // A waiting row whose node is already in the association grid is greyed
                         // and skipped.
-                        bool flag4 = status.Equals(SSConstLanguage.LanguageData.StGridNotExec);
-                        bool flag5;
-                        if (flag4)
+                        if (status.Equals(SSConstLanguage.LanguageData.StGridNotExec))
                         {
-                            flag2 = false;
+                            inAssociation = false;
                             j = gdAssociationList.Rows.Fixed;
                             while (j < gdAssociationList.Rows.Count)
                             {
                                 string nodeNo = SSCommon.TryParseString(gdAssociationList.GetData(j, 1));
-                                flag5 = nodeNo == SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO");
-                                if (flag5)
+                                if (nodeNo == SSCommon.TBDataListRead(terminalBaseDataList, "BI_NODE_NO"))
                                 {
-                                    flag2 = true;
+                                    inAssociation = true;
                                     break;
                                 }
                                 checked { j += 1; }
                             }
 
-                            flag5 = flag2;
-                            if (flag5)
+                            if (inAssociation)
                             {
                                 gdSettingList.GetCellRange(k, 0).StyleNew.BackColor = SSConst.m_ColorUnEditable;
                                 checked { k += 1; }
@@ -384,12 +365,11 @@ namespace SupportTool.Dialogs
                             }
                         }
 
-                        text2 = SSCommon.TBDataListRead(terminalBaseDataList, "NE_ADDRESS_SET_METHOD");
+                        addressSetMethod = SSCommon.TBDataListRead(terminalBaseDataList, "NE_ADDRESS_SET_METHOD");
                         // The search stops at the first waiting row that has an address or whose
                         // set method is "1" or "3". Rows after it keep their previous colour in
                         // this pass.
-                        flag5 = (status.Equals(SSConstLanguage.LanguageData.StGridNotExec) && !string.IsNullOrEmpty(ipAddress));
-                        if (flag5)
+                        if (status.Equals(SSConstLanguage.LanguageData.StGridNotExec) && !string.IsNullOrEmpty(ipAddress))
                         {
                             gdSettingList.Row = k;
                             cellRange = gdSettingList.GetCellRange(k, 0);
@@ -397,11 +377,9 @@ namespace SupportTool.Dialogs
                             cellRange.Image = SSCommon.g_ImgOn;
                             break;
                         }
-                        flag5 = status.Equals(SSConstLanguage.LanguageData.StGridNotExec);
-                        if (flag5)
+                        if (status.Equals(SSConstLanguage.LanguageData.StGridNotExec))
                         {
-                            flag5 = (text2.Equals("1") || text2.Equals("3"));
-                            if (flag5)
+                            if (addressSetMethod.Equals("1") || addressSetMethod.Equals("3"))
                             {
                                 gdSettingList.Row = k;
                                 cellRange = gdSettingList.GetCellRange(k, 0);
@@ -419,16 +397,14 @@ namespace SupportTool.Dialogs
                 // Second pass: rows with an association key are locked and marked complete, and
                 // rows whose node number is not in TerminalBaseList are locked.
                 k = 1;
-                num2 = checked(gdSettingList.Rows.Count - 1);
-                while (k <= num2)
+                lastRow = checked(gdSettingList.Rows.Count - 1);
+                while (k <= lastRow)
                 {
-                    text = SSCommon.TryParseString(gdSettingList.GetData(k, 1));
-                    bool flag3 = MainDataList.TerminalBaseList.ContainsKey(text);
-                    if (flag3)
+                    settingNodeNo = SSCommon.TryParseString(gdSettingList.GetData(k, 1));
+                    if (MainDataList.TerminalBaseList.ContainsKey(settingNodeNo))
                     {
-                        terminalBaseDataList = MainDataList.TerminalBaseList[text];
-                        bool flag6 = !string.IsNullOrEmpty(SSCommon.TBDataListRead(terminalBaseDataList, "BI_ASSOCIATION_KEY"));
-                        if (flag6)
+                        terminalBaseDataList = MainDataList.TerminalBaseList[settingNodeNo];
+                        if (!string.IsNullOrEmpty(SSCommon.TBDataListRead(terminalBaseDataList, "BI_ASSOCIATION_KEY")))
                         {
                             gdSettingList.SetData(k, 8, SSConstLanguage.LanguageData.StGridComp);
                             gdSettingList.Rows[k].AllowEditing = false;
@@ -445,22 +421,22 @@ namespace SupportTool.Dialogs
                 // Starts from a new dictionary rather than the previous entries; a failed read is
                 // only logged.
                 m_DicAssFile = new Dictionary<int, List<string>>();
-                flag = SSCommon.IsReadAssociationList(ref m_DicAssFile);
-                if (!flag)
+                readOk = SSCommon.IsReadAssociationList(ref m_DicAssFile);
+                if (!readOk)
                 {
-                    SSCommon.WriteLog("Error::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::IsReadAssociationList=[" + flag.ToString() + "]");
+                    SSCommon.WriteLog("Error::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::IsReadAssociationList=[" + readOk.ToString() + "]");
                 }
                 // Here m_aryListMac follows the file order and, as in DispGridData, skips entries
                 // whose node is not in TerminalBaseList.
                 m_aryListMac.Clear();
                 j = 0;
-                num = checked(m_DicAssFile.Count - 1);
-                while (j <= num)
+                last = checked(m_DicAssFile.Count - 1);
+                while (j <= last)
                 {
-                    List<string> list = m_DicAssFile[j];
-                    if (MainDataList.TerminalBaseList.ContainsKey(list[0]))
+                    List<string> assocEntry = m_DicAssFile[j];
+                    if (MainDataList.TerminalBaseList.ContainsKey(assocEntry[0]))
                     {
-                        m_aryListMac.Add(list[1].ToUpper());
+                        m_aryListMac.Add(assocEntry[1].ToUpper());
                     }
                     checked { j += 1; }
                 }
@@ -469,9 +445,9 @@ namespace SupportTool.Dialogs
                 if (gdTerList.Rows.Count > 1)
                 {
                     k = 1;
-                    num2 = checked(gdTerList.Rows.Count - 1);
+                    lastRow = checked(gdTerList.Rows.Count - 1);
 
-                    while (k <= num2)
+                    while (k <= lastRow)
                     {
                         cellRange = gdTerList.GetCellRange(k, 0);
                         cellRange.Image = SSCommon.g_ImgOff;
@@ -479,13 +455,12 @@ namespace SupportTool.Dialogs
                     }
                     terStatus = string.Empty;
                     k = 1;
-                    num2 = checked(gdTerList.Rows.Count - 1);
-                    while (k <= num2)
+                    lastRow = checked(gdTerList.Rows.Count - 1);
+                    while (k <= lastRow)
                     {
                         terStatus = SSCommon.TryParseString(gdTerList.GetData(k, 8));
 
-                        bool flag3 = terStatus.Equals(SSConstLanguage.LanguageData.StGridNotExec);
-                        if (flag3)
+                        if (terStatus.Equals(SSConstLanguage.LanguageData.StGridNotExec))
                         {
                             gdTerList.Row = k;
                             cellRange = gdTerList.GetCellRange(k, 0);
@@ -514,8 +489,8 @@ namespace SupportTool.Dialogs
             try
             {
                 string targetMac = (string)((object[])args)[0];
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string reqMsgType = string.Empty;
+                string resultMac = string.Empty;
 
                 // This runs on a worker thread, so grid changes are sent to the UI thread through
                 // Invoke.
@@ -530,31 +505,29 @@ namespace SupportTool.Dialogs
                 // NetworkCommon.m_TimeOut turns true.
                 do
                 {
-                    int num = 0;
+                    int key = 0;
                     // Count is read on every iteration, so replies added during the scan are
                     // included. Each key is checked with ContainsKey rather than assuming every
                     // index below Count is present.
-                    while (num < MainDataList.TerminalSearchRecieve.Count)
+                    while (key < MainDataList.TerminalSearchRecieve.Count)
                     {
                         // Sleeps 1 ms for each entry examined, yielding the CPU between lookups on
                         // this worker thread.
                         Thread.Sleep(1);
-                        bool flag = MainDataList.TerminalSearchRecieve.ContainsKey(num);
-                        if (flag)
+                        if (MainDataList.TerminalSearchRecieve.ContainsKey(key))
                         {
-                            string[] array = (string[])MainDataList.TerminalSearchRecieve[num];
-                            text = array[0];
-                            text2 = array[1].ToUpper();
+                            string[] replyFields = (string[])MainDataList.TerminalSearchRecieve[key];
+                            reqMsgType = replyFields[0];
+                            resultMac = replyFields[1].ToUpper();
 
                             // Received MACs are uppercased before this test and Equals is
                             // case-sensitive, so targetMac must already be uppercase to match. The
                             // reply type must be "0101".
-                            bool flag2 = targetMac.Equals(text2) && text.Equals("0101");
-                            if (flag2)
+                            if (targetMac.Equals(resultMac) && reqMsgType.Equals("0101"))
                             {
                                 Invoke(new ADDRowTerList(AddRowTerList));
 
-                                UpdateSearchTerList(array);
+                                UpdateSearchTerList(replyFields);
 
                                 m_blnSearchRes = true;
                                 // Setting g_TerminalCount to 9999 is what ends the outer do/while;
@@ -564,7 +537,7 @@ namespace SupportTool.Dialogs
                                 break;
                             }
                         }
-                        checked { num++; }
+                        checked { key++; }
                     }
                 }
                 while (SSCommon.g_TerminalCount < 9999 && !NetworkCommon.m_TimeOut);
@@ -585,72 +558,68 @@ namespace SupportTool.Dialogs
                 // args layout: [0] connection for the settings file, [1] settings grid row, [2]
                 // terminal grid row (0 or less means none), [3] terminal code, [4] target MAC, [5]
                 // address set method, [6] previous IP.
-                object[] array = (object[])args;
-                SQLiteConnection sqlite3Conn = (SQLiteConnection)array[0];
-                int dispRow = (int)array[1];
-                int termRow = (int)array[2];
-                string termCode = (string)array[3];
-                string text = (string)array[4];
-                string text2 = (string)array[5];
-                string oldIp = (string)array[6];
-                string text3 = string.Empty;
-                string text4 = string.Empty;
+                object[] argValues = (object[])args;
+                SQLiteConnection sqlite3Conn = (SQLiteConnection)argValues[0];
+                int dispRow = (int)argValues[1];
+                int termRow = (int)argValues[2];
+                string termCode = (string)argValues[3];
+                string targetMac = (string)argValues[4];
+                string addressSetMethod = (string)argValues[5];
+                string oldIp = (string)argValues[6];
+                string reqMsgType = string.Empty;
+                string resultMac = string.Empty;
                 m_blnSearchRes = false;
                 do
                 {
-                    int num = 0;
+                    int key = 0;
 
-                    while (num < MainDataList.TerminalSearchRecieve.Count)
+                    while (key < MainDataList.TerminalSearchRecieve.Count)
                     {
                         Thread.Sleep(1);
 
-                        bool flag = MainDataList.TerminalSearchRecieve.ContainsKey(num);
-                        if (flag)
+                        if (MainDataList.TerminalSearchRecieve.ContainsKey(key))
                         {
-                            string[] array2 = (string[])MainDataList.TerminalSearchRecieve[num];
-                            text3 = array2[0];
-                            text4 = array2[1].ToUpper();
-                            SSCommon.WriteLog("System::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::TargetMac=[" + text + "] Result Mac::[" + text4 + "] ReqMsgType=[" + text3 + "]");
+                            string[] replyFields = (string[])MainDataList.TerminalSearchRecieve[key];
+                            reqMsgType = replyFields[0];
+                            resultMac = replyFields[1].ToUpper();
+                            SSCommon.WriteLog("System::SystemConfigDialog::" + MethodBase.GetCurrentMethod().Name + "::TargetMac=[" + targetMac + "] Result Mac::[" + resultMac + "] ReqMsgType=[" + reqMsgType + "]");
                             // A reply is accepted only for the target MAC, with reply type "0116"
                             // and result field "00". Any other reply to that MAC is ignored and
                             // waiting continues.
-                            bool flag2 = text.Equals(text4) && text3.Equals("0116") && "00".Equals(array2[2]);
-                            if (flag2)
+                            if (targetMac.Equals(resultMac) && reqMsgType.Equals("0116") && "00".Equals(replyFields[2]))
                             {
                                 // Reply fields 3 to 5 hold the address, subnet mask and default
                                 // gateway the device applied.
-                                string text5 = array2[3];
-                                string subnetMask = array2[4];
-                                string defGwAddress = array2[5];
+                                string ipAddress = replyFields[3];
+                                string subnetMask = replyFields[4];
+                                string defGwAddress = replyFields[5];
                                 m_blnSearchRes = true;
-                                UpdateSettingList(dispRow, SSConstLanguage.LanguageData.StGridComp, text5);
-                                flag2 = (termRow > 0);
-                                if (flag2)
+                                UpdateSettingList(dispRow, SSConstLanguage.LanguageData.StGridComp, ipAddress);
+                                if (termRow > 0)
                                 {
                                     UpdateTerList(termRow, SSConstLanguage.LanguageData.StGridComp);
                                 }
                                 Invoke(new updateAsso(UpdateAssociation), new object[]
                                 {
-                                    text,
+                                    targetMac,
                                     SSConstLanguage.LanguageData.StGridRefrectComp,
                                     dispRow
                                 });
                                 // The settings file is rewritten only when the address set method
                                 // is "1" or "3". For other methods the grids are updated but
                                 // nothing is written.
-                                bool flag3 = !text2.Equals("1") && !text2.Equals("3");
-                                if (flag3)
+                                if (!addressSetMethod.Equals("1") && !addressSetMethod.Equals("3"))
                                 {
                                     SSCommon.g_TerminalCount = 9999;
                                     break;
                                 }
 
-                                SSCommon.WriteSettingFileIP(sqlite3Conn, termCode, text5, subnetMask, defGwAddress, oldIp);
+                                SSCommon.WriteSettingFileIP(sqlite3Conn, termCode, ipAddress, subnetMask, defGwAddress, oldIp);
                                 SSCommon.g_TerminalCount = 9999;
                                 break;
                             }
                         }
-                        checked { num++; }
+                        checked { key++; }
                     }
                 }
                 while (SSCommon.g_TerminalCount < 9999 && !NetworkCommon.m_TimeOut);
@@ -659,15 +628,15 @@ namespace SupportTool.Dialogs
                 // association grid, and the terminal grid when termRow is above 0.
                 if (!m_blnSearchRes)
                 {
-                    string text6 = SSCommon.TryParseString(gdSettingList.GetData(dispRow, 6));
-                    UpdateSettingList(dispRow, SSConstLanguage.LanguageData.StGridFailure, text6);
+                    string shownIp = SSCommon.TryParseString(gdSettingList.GetData(dispRow, 6));
+                    UpdateSettingList(dispRow, SSConstLanguage.LanguageData.StGridFailure, shownIp);
                     if (termRow > 0)
                     {
                         UpdateTerList(termRow, SSConstLanguage.LanguageData.StGridFailure);
                     }
                     Invoke(new updateAsso(UpdateAssociation), new object[]
                     {
-                        text,
+                        targetMac,
                         SSConstLanguage.LanguageData.StGridFailure,
                         dispRow
                     });
