@@ -297,9 +297,9 @@ namespace SupportTool.Displays
                             // to "0" and fields 7, 9 and 11 are left empty, so the last three
                             // pairs match defaultRingToneSetMA. Fields past index 11 are dropped,
                             // and a list shorter than 12 fields gives a shorter string.
-                            List<string> temp = SSCommon.SubStringData(datas.RingToneKind[strTerminalNo]);
-                            string str = string.Empty;
-                            for (int j = 0; j < temp.Count; j++)
+                            List<string> ringToneFields = SSCommon.SubStringData(datas.RingToneKind[strTerminalNo]);
+                            string ringToneSet = string.Empty;
+                            for (int j = 0; j < ringToneFields.Count; j++)
                             {
                                 switch (j)
                                 {
@@ -309,32 +309,32 @@ namespace SupportTool.Displays
                                     case 3:
                                     case 4:
                                     case 5:
-                                        if (string.IsNullOrEmpty(str))
+                                        if (string.IsNullOrEmpty(ringToneSet))
                                         {
-                                            str = SSCommon.GetArrayItem(temp, j);
+                                            ringToneSet = SSCommon.GetArrayItem(ringToneFields, j);
                                         }
                                         else
                                         {
-                                            str = str + "&&&" + SSCommon.GetArrayItem(temp, j);
+                                            ringToneSet = ringToneSet + "&&&" + SSCommon.GetArrayItem(ringToneFields, j);
                                         }
 
                                         break;
                                     case 6:
                                     case 8:
                                     case 10:
-                                        str = str + "&&&" + "0";
+                                        ringToneSet = ringToneSet + "&&&" + "0";
                                         break;
                                     case 7:
                                     case 9:
                                     case 11:
-                                        str = str + "&&&";
+                                        ringToneSet = ringToneSet + "&&&";
                                         break;
                                     default:
                                         break;
                                 }
                             }
 
-                            datas.RingToneKind[strTerminalNo] = str;
+                            datas.RingToneKind[strTerminalNo] = ringToneSet;
                         }
 
                         // SIP terminals drop their SIP-related setting data and any unlock entry
@@ -453,11 +453,11 @@ namespace SupportTool.Displays
             try
             {
                 List<int> cameraNo = new List<int>();
-                int strTermianlNo = 0;      // 端末No
+                int intCameraNo = 0;      // 端末No
                 string strNo = string.Empty;
                 string keyName = string.Empty;
                 BaseGrid gd = m_Address.gdNwCameraList;
-                bool bChecker = false;
+                bool bNoAddress = false;
                 List<string> errorList = new List<string>();
                 string strNwTermianlNo = string.Empty;
                 IPAddress ckIP = null;
@@ -472,10 +472,10 @@ namespace SupportTool.Displays
 
                 for (int i = 2; i < gd.Rows.Count; i++)
                 {
-                    bChecker = false;
+                    bNoAddress = false;
                     keyName = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.WM端末名称));
                     strNo = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.端末No));
-                    strTermianlNo = SSCommon.TryParseInt32(strNo);
+                    intCameraNo = SSCommon.TryParseInt32(strNo);
 
                     if (MainDataList.SystemData.IxStationExist && !string.IsNullOrEmpty(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.ホスト名))))
                     {
@@ -483,26 +483,26 @@ namespace SupportTool.Displays
                         {
                             if (string.IsNullOrEmpty(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.IPアドレス))))
                             {
-                                bChecker = true;
+                                bNoAddress = true;
                             }
                         }
                         else // IPv6
                         {
                             if (string.IsNullOrEmpty(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.IPアドレスIPv6))))
                             {
-                                bChecker = true;
+                                bNoAddress = true;
                             }
                         }
 
-                        // Once bChecker is set, registered cameras with this number that still
+                        // Once bNoAddress is set, registered cameras with this number that still
                         // have an address for the current transmission are collected. They are
                         // deleted later through DeleteNetworkCameraNo with true.
-                        if (bChecker)
+                        if (bNoAddress)
                         {
                             foreach (int key in registCamera.Keys)
                             {
                                 checkTerminal = SSCommon.GetArrayItem(registCamera[key], (int)SSConst.RegistCameraKey.REGIST_CAMERA_KEY_NUM);
-                                if (strTermianlNo == SSCommon.TryParseInt32(checkTerminal))
+                                if (intCameraNo == SSCommon.TryParseInt32(checkTerminal))
                                 {
                                     if ("IPv4" == MainDataList.SystemData.Transmission)
                                     {
@@ -527,7 +527,7 @@ namespace SupportTool.Displays
                     // NwCameraAddressBook is cleared below.
                     if ((keyName != SSConstLanguage.LanguageData.AddLblGrid_2) && (0 <= SSCommon.SearchNwCameraAddressBookByNo(datas.NwCameraAddressBook, strNo)))
                     {
-                        cameraNo.Add(strTermianlNo);
+                        cameraNo.Add(intCameraNo);
                     }
                 }
 
@@ -541,9 +541,9 @@ namespace SupportTool.Displays
                 Dictionary<string, List<string>> internalUpdateData = new Dictionary<string, List<string>>();
                 Dictionary<int, List<string>> nwCameraVideoSet = new Dictionary<int, List<string>>();
                 List<string> cameraProfList = new List<string>();
-                List<int> tou = new List<int>();
+                List<int> cameraNoToDelete = new List<int>();
                 int digits = 0;
-                // tou starts with every camera number held in m_CameraList. Numbers still present
+                // cameraNoToDelete starts with every camera number held in m_CameraList. Numbers still present
                 // in the grid are removed from it in the loop below, so what remains are the
                 // cameras to delete.
                 foreach (int key in m_CameraList.Keys)
@@ -551,11 +551,11 @@ namespace SupportTool.Displays
                     if (0 < m_CameraList[key].Count)
                     {
                         strNo = SSCommon.GetArrayItem(m_CameraList[key], (int)SSConst.RegistCameraKey.REGIST_CAMERA_KEY_NUM);
-                        tou.Add(SSCommon.TryParseInt32(strNo));
+                        cameraNoToDelete.Add(SSCommon.TryParseInt32(strNo));
                     }
                 }
 
-                bool doFlag = false;
+                bool bRegistered = false;
 
                 // 元のプロファイルリストを取得する
                 Dictionary<int, List<string>> registCameraProfileList = SSCommon.ReadProfileList();
@@ -574,45 +574,45 @@ namespace SupportTool.Displays
                 Dictionary<int, List<string>> internalProfileList = SSCommon.ReadInternalProfileList(m_DeviceType);
                 for (int i = 2; i < gd.Rows.Count; i++)
                 {
-                    doFlag = false;
+                    bRegistered = false;
                     keyName = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.WM端末名称));
                     if (keyName == SSConstLanguage.LanguageData.AddLblGrid_2)
                     {
-                        doFlag = true;
+                        bRegistered = true;
                     }
 
-                    List<string> list = new List<string>();
-                    List<string> list2 = new List<string>();
+                    List<string> addressBookEntry = new List<string>();
+                    List<string> cameraRecord = new List<string>();
 
                     strNo = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.端末No));
-                    list.Add(strNo);
-                    list2.Add(strNo);
+                    addressBookEntry.Add(strNo);
+                    cameraRecord.Add(strNo);
 
-                    strTermianlNo = SSCommon.TryParseInt32(strNo);
+                    intCameraNo = SSCommon.TryParseInt32(strNo);
                     // Remove drops only one occurrence, so a number listed twice in m_CameraList
                     // survives one matching grid row.
-                    if (tou.Contains(strTermianlNo))
+                    if (cameraNoToDelete.Contains(intCameraNo))
                     {
-                        tou.Remove(strTermianlNo);
+                        cameraNoToDelete.Remove(intCameraNo);
                     }
 
-                    list.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.TTS_UDP)));
-                    list2.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.TTS_UDP)));
+                    addressBookEntry.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.TTS_UDP)));
+                    cameraRecord.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.TTS_UDP)));
 
-                    list.Add(SSCommon.TryParseString(gd.GetUserData(i, (int)AdNWCam.ネットワークカメラ種別)));
-                    list2.Add(SSCommon.TryParseString(gd.GetUserData(i, (int)AdNWCam.ネットワークカメラ種別)));
+                    addressBookEntry.Add(SSCommon.TryParseString(gd.GetUserData(i, (int)AdNWCam.ネットワークカメラ種別)));
+                    cameraRecord.Add(SSCommon.TryParseString(gd.GetUserData(i, (int)AdNWCam.ネットワークカメラ種別)));
 
-                    list.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.URL)));
-                    list2.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.URL)));
+                    addressBookEntry.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.URL)));
+                    cameraRecord.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.URL)));
 
-                    list.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.ユーザ名)));
-                    list2.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.ユーザ名)));
+                    addressBookEntry.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.ユーザ名)));
+                    cameraRecord.Add(SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.ユーザ名)));
 
-                    // list becomes the address book entry and list2 the IX-Station record. Only
-                    // list2 carries the host name as its own field, and it always keeps both raw
+                    // addressBookEntry goes into the address book and cameraRecord into the IX-Station record. Only
+                    // cameraRecord carries the host name as its own field, and it always keeps both raw
                     // addresses.
                     strNwTermianlNo = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.ホスト名));
-                    list2.Add(strNwTermianlNo);
+                    cameraRecord.Add(strNwTermianlNo);
 
                     ipAddress = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.IPアドレス));
                     // A text that does not parse as an IP address is saved as empty, never as
@@ -627,14 +627,14 @@ namespace SupportTool.Displays
                     // address in the address book entry. The IPv6 case below does the same.
                     if ("IPv4" == MainDataList.SystemData.Transmission && !string.IsNullOrEmpty(strNwTermianlNo) && "NewIX" == m_ReleaseType)
                     {
-                        list.Add(strNwTermianlNo);
+                        addressBookEntry.Add(strNwTermianlNo);
                     }
                     else
                     {
-                        list.Add(ipAddress);    // IPv4アドレス
+                        addressBookEntry.Add(ipAddress);    // IPv4アドレス
                     }
 
-                    list2.Add(ipAddress);
+                    cameraRecord.Add(ipAddress);
 
                     ipAddressV6 = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.IPアドレスIPv6));
                     if (false == IPAddress.TryParse(ipAddressV6, out ckIP))
@@ -645,56 +645,56 @@ namespace SupportTool.Displays
 
                     if ("IPv6" == MainDataList.SystemData.Transmission && !string.IsNullOrEmpty(strNwTermianlNo) && "NewIX" == m_ReleaseType)
                     {
-                        list.Add(strNwTermianlNo);
+                        addressBookEntry.Add(strNwTermianlNo);
                     }
                     else
                     {
-                        list.Add(ipAddressV6);    // IPv6アドレス
+                        addressBookEntry.Add(ipAddressV6);    // IPv6アドレス
                     }
 
-                    list2.Add(ipAddressV6);
+                    cameraRecord.Add(ipAddressV6);
 
                     // For NewIX only, two more fields are appended: the display and audio
                     // settings, converted to their keys. The entry is therefore longer for NewIX.
                     if ("NewIX" == m_ReleaseType)
                     {
-                        string strValue = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.画像の表示));
-                        string convertValue = SSCommon.GetDicsStringKey(ComboBoxItems.MakeEnableOrDisable, strValue);
-                        list.Add(convertValue);
+                        string strImageDisplay = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.画像の表示));
+                        string convertImageDisplay = SSCommon.GetDicsStringKey(ComboBoxItems.MakeEnableOrDisable, strImageDisplay);
+                        addressBookEntry.Add(convertImageDisplay);
 
-                        string strValue2 = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.音声の出力));
-                        string convertValue2 = SSCommon.GetDicsStringKey(ComboBoxItems.MakeEnableOrDisable, strValue2);
-                        list.Add(convertValue2);
+                        string strAudioOutput = SSCommon.TryParseString(gd.GetData(i, (int)AdNWCam.音声の出力));
+                        string convertAudioOutput = SSCommon.GetDicsStringKey(ComboBoxItems.MakeEnableOrDisable, strAudioOutput);
+                        addressBookEntry.Add(convertAudioOutput);
 
-                        gd.SetUserData(i, (int)AdNWCam.画像の表示, strValue);
-                        gd.SetUserData(i, (int)AdNWCam.音声の出力, strValue2);
+                        gd.SetUserData(i, (int)AdNWCam.画像の表示, strImageDisplay);
+                        gd.SetUserData(i, (int)AdNWCam.音声の出力, strAudioOutput);
                     }
 
-                    if (doFlag)
+                    if (bRegistered)
                     {
                         List<string> videoSet = new List<string>();
                         // Keys are assigned as the current Count, so registered cameras get 0, 1,
                         // 2 and so on in grid order.
-                        datas.NwCameraAddressBook.Add(datas.NwCameraAddressBook.Count, list);
+                        datas.NwCameraAddressBook.Add(datas.NwCameraAddressBook.Count, addressBookEntry);
                         string readVideoSet = string.Empty;
 
-                        if (registCameraProfileList.ContainsKey(strTermianlNo))
+                        if (registCameraProfileList.ContainsKey(intCameraNo))
                         {
-                            videoSet.Add(SSCommon.GetArrayItem(list2, 0));
-                            videoSet.Add(SSCommon.GetArrayItem(list2, 1));
+                            videoSet.Add(SSCommon.GetArrayItem(cameraRecord, 0));
+                            videoSet.Add(SSCommon.GetArrayItem(cameraRecord, 1));
 
                             // 映像設定
-                            if (internalProfileList.ContainsKey(strTermianlNo))
+                            if (internalProfileList.ContainsKey(intCameraNo))
                             {
                                 readIndex = 0;
                                 // The first profile in the registered profile order that also
                                 // appears in the internal list is used. If none matches, the video
                                 // setting stays empty.
-                                for (; readIndex < registCameraProfileList[strTermianlNo].Count; readIndex++)
+                                for (; readIndex < registCameraProfileList[intCameraNo].Count; readIndex++)
                                 {
-                                    if (internalProfileList[strTermianlNo].Contains(registCameraProfileList[strTermianlNo][readIndex]))
+                                    if (internalProfileList[intCameraNo].Contains(registCameraProfileList[intCameraNo][readIndex]))
                                     {
-                                        readVideoSet = registCameraProfileList[strTermianlNo][readIndex];
+                                        readVideoSet = registCameraProfileList[intCameraNo][readIndex];
                                         break;
                                     }
                                 }
@@ -709,7 +709,7 @@ namespace SupportTool.Displays
                     }
 
                     // Every grid row goes into the IX-Station record, registered or not.
-                    nwCameraVideoSet.Add(nwCameraVideoSet.Count, list2);
+                    nwCameraVideoSet.Add(nwCameraVideoSet.Count, cameraRecord);
 
                     string profileData = string.Empty;
                     // The profile key is the address for the current transmission. If that address
@@ -772,7 +772,7 @@ namespace SupportTool.Displays
 
                 ReadNwCameraData();
 
-                if (0 < tou.Count)
+                if (0 < cameraNoToDelete.Count)
                 {
                     // Deleted numbers are zero-filled to the display width of the release's
                     // maximum: 50 normally, 500 for NewIX.
@@ -784,7 +784,7 @@ namespace SupportTool.Displays
 
                     digits = SSCommon.GetMaximumNumberOfDisplayDigits(maximum);
 
-                    foreach (int no in tou)
+                    foreach (int no in cameraNoToDelete)
                     {
                         cameraProfList.Add(SSCommon.ZeroFillFormat(no, digits));
                     }
@@ -797,7 +797,7 @@ namespace SupportTool.Displays
                     }
                 }
 
-                // These deletions run after the tou deletions and the ReadNwCameraData reload, and
+                // These deletions run after the cameraNoToDelete deletions and the ReadNwCameraData reload, and
                 // they pass true instead of false.
                 if (0 < errorList.Count)
                 {
