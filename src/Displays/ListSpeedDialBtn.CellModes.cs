@@ -304,7 +304,7 @@ namespace SupportTool.Displays
         {
             string strNodeNo;                                                   // ノード番号
             TerminalDataList lstTermList = null;                                // 親画面読込み値
-            bool bFlag;
+            bool bReadOk;
             CellRange rngTemp;
             string strChNoName;
 
@@ -321,7 +321,7 @@ namespace SupportTool.Displays
                 SSCommon.SettingDataInit(ref lstTermList);
 
                 // 親画面読込み値を取得(ダイヤル別ボタン)
-                bFlag = SSCommon.IsDBDataMinimumRead(SqlConn, strNodeNo, ref lstTermList, SSConst.DS_SPEEDDIAL_BTN_1_MODE);
+                bReadOk = SSCommon.IsDBDataMinimumRead(SqlConn, strNodeNo, ref lstTermList, SSConst.DS_SPEEDDIAL_BTN_1_MODE);
                 #endregion
 
                 string strKeyStr = "1";
@@ -530,13 +530,13 @@ namespace SupportTool.Displays
                     }
                     else
                     {
-                        string keyStr = SSConst.DS_SPEEDDIAL_BTN_1_OPT_TIME.Replace("1", strIdxBtnNo); // オプションリレー放送出力時間キー
+                        string strOutputTimeKey = SSConst.DS_SPEEDDIAL_BTN_1_OPT_TIME.Replace("1", strIdxBtnNo); // オプションリレー放送出力時間キー
 
                         // Only a greyed time cell is recoloured. A time cell already shown as
                         // changed or editable keeps its colour when the pattern moves between
                         // non-zero values. This check treats the grey back colour as the only sign
                         // of "disabled", so SetDisableCellData must keep using m_ColorUnEditable.
-                        if (gdBase.GetCellRange(intRow, gdBase.Cols[keyStr].Index).StyleNew.BackColor == SSConst.m_ColorUnEditable)
+                        if (gdBase.GetCellRange(intRow, gdBase.Cols[strOutputTimeKey].Index).StyleNew.BackColor == SSConst.m_ColorUnEditable)
                             SetEnableCellData(SqlConn, m_BtnNo, intRow, SSConst.DS_SPEEDDIAL_BTN_1_OPT_TIME, null, m_1st_opt_time[m_BtnNo][strNodeNo]);                 // 出力パターン編集可否判定（無効を○秒なしと解釈する案）
                     }
                 }
