@@ -168,8 +168,8 @@ namespace SupportTool.Displays
             try
             {
                 // 12 is the fixed maximum shown next to the registered count.
-                string str = MessageCommon.MsgComRegisteredSchedule.Replace("[strReplace1]", SSCommon.TryParseString(numData)).Replace("[strReplace2]", SSCommon.TryParseString(12));
-                this.m_Sche.lblNumberOfEntries.Text = str;
+                string registeredText = MessageCommon.MsgComRegisteredSchedule.Replace("[strReplace1]", SSCommon.TryParseString(numData)).Replace("[strReplace2]", SSCommon.TryParseString(12));
+                this.m_Sche.lblNumberOfEntries.Text = registeredText;
             }
             catch (Exception ex)
             {
@@ -198,7 +198,7 @@ namespace SupportTool.Displays
         {
             BaseGrid gridWeeklySchedule = this.m_Sche.gdWeeklySchedule;
             int row = 2;
-            int col1 = 0;
+            int firstCellCol = 0;
             try
             {
                 SSCommon.TDataListWrite(ref datas, "TS_SCHEDULE_TRANSFER_DST_NODE_NO", SSCommon.TryParseString(gridWeeklySchedule.GetData(2, 1)));
@@ -211,15 +211,15 @@ namespace SupportTool.Displays
                         transferWeeklySched[key].Clear();
                     else
                         transferWeeklySched.Add(key, new Dictionary<int, string>());
-                    col1 = this.GetFirstCellColByDay(key);
-                    string strHour1 = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, col1));
-                    if (!string.IsNullOrEmpty(strHour1))
+                    firstCellCol = this.GetFirstCellColByDay(key);
+                    string startHour = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, firstCellCol));
+                    if (!string.IsNullOrEmpty(startHour))
                     {
-                        string minute1 = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, col1 + 1));
-                        string strHour2 = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, col1 + 2));
-                        string minute2 = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, col1 + 3));
-                        string str = strHour1 + ":" + minute1 + "&&&" + strHour2 + ":" + minute2;
-                        transferWeeklySched[key].Add(transferWeeklySched[key].Count, str);
+                        string startMinute = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, firstCellCol + 1));
+                        string endHour = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, firstCellCol + 2));
+                        string endMinute = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, firstCellCol + 3));
+                        string entry = startHour + ":" + startMinute + "&&&" + endHour + ":" + endMinute;
+                        transferWeeklySched[key].Add(transferWeeklySched[key].Count, entry);
                     }
                 }
             }
@@ -362,7 +362,7 @@ namespace SupportTool.Displays
                             stringBuilder.Append(this.m_IndividualScheduleData[dataIndex].TransTermNoArray[count]);
                             stringBuilder.Append("&&&");
                         }
-                        for (int index2 = this.m_IndividualScheduleData[dataIndex].TransTermNoArray.Count; index2 < 10; ++index2)
+                        for (int count = this.m_IndividualScheduleData[dataIndex].TransTermNoArray.Count; count < 10; ++count)
                         {
                             stringBuilder.Append(string.Empty);
                             stringBuilder.Append("&&&");
@@ -389,30 +389,30 @@ namespace SupportTool.Displays
         /// </summary>
         private bool IsEditableTerminalNoCell(int row, int col)
         {
-            bool flag = false;
+            bool editable = false;
             BaseGrid gridWeeklySchedule = this.m_Sche.gdWeeklySchedule;
             try
             {
                 if (gridWeeklySchedule.GetCellRange(row, col).StyleDisplay.BackColor.Equals(SSConst.m_TitleGridColor))
-                    return flag;
+                    return editable;
                 if ("NewIX" == this.m_WeeklyScheduleGridMode)
                 {
                     int dayOfWeekByCol = this.GetDayOfWeekByCol(col);
                     if (0 <= dayOfWeekByCol)
                     {
-                        int byDay = this.GetFirstCellColByDay(dayOfWeekByCol);
-                        if (col == byDay + 12 || byDay + 1 <= col && col < byDay + 1 + 10)
-                            flag = true;
+                        int firstCellColByDay = this.GetFirstCellColByDay(dayOfWeekByCol);
+                        if (col == firstCellColByDay + 12 || firstCellColByDay + 1 <= col && col < firstCellColByDay + 1 + 10)
+                            editable = true;
                     }
                 }
                 else if (1 == col)
-                    flag = true;
+                    editable = true;
             }
             catch (Exception ex)
             {
                 throw;
             }
-            return flag;
+            return editable;
         }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace SupportTool.Displays
         /// </summary>
         private bool CheckWeeklyScheduleTime(int row, int firstCellCol)
         {
-            bool flag = false;
+            bool valid = false;
             BaseGrid gridWeeklySchedule = this.m_Sche.gdWeeklySchedule;
             int col = 0;
             int filledCount = 0;
@@ -436,21 +436,21 @@ namespace SupportTool.Displays
                     {
                         if (filledCount == 0)
                             continue;
-                        return flag;
+                        return valid;
                     }
                     ++filledCount;
                     // A filled cell counts only if every cell before it was filled too, so
                     // filledCount must equal the number of cells seen so far.
                     if (index + 1 != filledCount)
-                        return flag;
+                        return valid;
                 }
-                flag = true;
+                valid = true;
             }
             catch (Exception ex)
             {
                 throw;
             }
-            return flag;
+            return valid;
         }
 
         /// <summary>
@@ -465,19 +465,19 @@ namespace SupportTool.Displays
           ref bool bSelect,
           ref string strAddMsg)
         {
-            bool flag = false;
+            bool valid = false;
             List<string> transTermNos = null;
             string reTransTermNo = string.Empty;
             BaseGrid gridWeeklySchedule = this.m_Sche.gdWeeklySchedule;
             strAddMsg = string.Empty;
             try
             {
-                int firstCellColByDay1 = this.GetFirstCellColByDay(dayOfWeek);
-                for (int col = firstCellColByDay1; col < firstCellColByDay1 + 17; ++col)
+                int firstCellColByDay = this.GetFirstCellColByDay(dayOfWeek);
+                for (int col = firstCellColByDay; col < firstCellColByDay + 17; ++col)
                     this.SetWeeklyScheduleGridBackColor(row, col, true);
-                int colScheduleTime = firstCellColByDay1 + 13;
-                transTermNos = this.GetWeeklyScheduleGridData(row, firstCellColByDay1);
-                reTransTermNo = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, firstCellColByDay1 + 12));
+                int colScheduleTime = firstCellColByDay + 13;
+                transTermNos = this.GetWeeklyScheduleGridData(row, firstCellColByDay);
+                reTransTermNo = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, firstCellColByDay + 12));
                 // Station checks run only when schedule transfer is enabled, but the time and
                 // consistency checks below always run.
                 if (bScheduleTransfer)
@@ -486,61 +486,61 @@ namespace SupportTool.Displays
                     int errCol = 0;
                     if (!this.CheckTransTermNo(row, dayOfWeek, ref errCol, ref strAddMsg))
                     {
-                        gridWeeklySchedule.Select(row, firstCellColByDay1 + errCol, true);
+                        gridWeeklySchedule.Select(row, firstCellColByDay + errCol, true);
                         bSelect = false;
-                        this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + errCol, false);
-                        return flag;
+                        this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + errCol, false);
+                        return valid;
                     }
                     else if (!string.IsNullOrEmpty(reTransTermNo))
                     {
-                        string keyName = this.GetEditableTerminalNoCellKeyName(firstCellColByDay1 + 12);
+                        string keyName = this.GetEditableTerminalNoCellKeyName(firstCellColByDay + 12);
                         if (!errChkCommon.IsInputItem(keyName, reTransTermNo, false))
                         {
-                            gridWeeklySchedule.Select(row, firstCellColByDay1 + 12, true);
+                            gridWeeklySchedule.Select(row, firstCellColByDay + 12, true);
                             bSelect = false;
-                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + 12, false);
-                            return flag;
+                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + 12, false);
+                            return valid;
                         }
                         else if (!MainDataList.TerminalBaseList.ContainsKey(reTransTermNo) && !MainDataList.IPTerminalList.ContainsKey(reTransTermNo))
                         {
-                            gridWeeklySchedule.Select(row, firstCellColByDay1 + 12, true);
+                            gridWeeklySchedule.Select(row, firstCellColByDay + 12, true);
                             bSelect = false;
                             strAddMsg = MessageCommon.MsgWarTermNotExistTerm;
-                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + 12, false);
-                            return flag;
+                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + 12, false);
+                            return valid;
                         }
                         else if (reTransTermNo == SSCommon.g_TerminalNumber)
                         {
-                            gridWeeklySchedule.Select(row, firstCellColByDay1 + 12, true);
+                            gridWeeklySchedule.Select(row, firstCellColByDay + 12, true);
                             bSelect = false;
                             strAddMsg = MessageCommon.MsgWarTermOwnTerm;
-                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + 12, false);
-                            return flag;
+                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + 12, false);
+                            return valid;
                         }
                         else if (!this.CanRegisterDeviceType(reTransTermNo))
                         {
-                            gridWeeklySchedule.Select(row, firstCellColByDay1 + 12, true);
+                            gridWeeklySchedule.Select(row, firstCellColByDay + 12, true);
                             bSelect = false;
                             strAddMsg = MessageCommon.MsgWarTermNotSupportType;
-                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + 12, false);
-                            return flag;
+                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + 12, false);
+                            return valid;
                         }
                         else if (!MainDataList.TerminalList.AddressBook.ContainsKey(reTransTermNo))
                         {
-                            gridWeeklySchedule.Select(row, firstCellColByDay1 + 12, true);
+                            gridWeeklySchedule.Select(row, firstCellColByDay + 12, true);
                             bSelect = false;
                             strAddMsg = SSConstLanguage.LanguageData.CmnBracketsOpen + SSConstLanguage.LanguageData.DlgGridReTransDstTerm + SSConstLanguage.LanguageData.CmnBracketsClose;
                             strAddMsg = MessageCommon.MsgComNotRegistered.Replace("[strReplace1]", strAddMsg).Replace("[strReplace2]", MainDataList.HeaderCaptions["SI_ADDRESS_BOOK"].Code2);
-                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + 12, false);
-                            return flag;
+                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + 12, false);
+                            return valid;
                         }
                         else if (!errChkCommon.IsRegisteredIpAddress(reTransTermNo))
                         {
-                            gridWeeklySchedule.Select(row, firstCellColByDay1 + 12, true);
+                            gridWeeklySchedule.Select(row, firstCellColByDay + 12, true);
                             bSelect = false;
                             strAddMsg = MessageCommon.MsgComWarIpAddressUnregist.Replace("[ReplaceString]", reTransTermNo);
-                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + 12, false);
-                            return flag;
+                            this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + 12, false);
+                            return valid;
                         }
                     }
                 }
@@ -550,7 +550,7 @@ namespace SupportTool.Displays
                     bSelect = false;
                     for (int col = colScheduleTime; col < colScheduleTime + 4; ++col)
                         this.SetWeeklyScheduleGridBackColor(row, col, false);
-                    return flag;
+                    return valid;
                 }
                 // A row with times but no stations, or with stations but no start time, is an
                 // error, and the whole block is highlighted. A row with neither stations nor times
@@ -560,15 +560,15 @@ namespace SupportTool.Displays
                     string startHour = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, colScheduleTime));
                     if (0 < startHour.Length)
                     {
-                        int firstCellColByDay2 = firstCellColByDay1 + 1;
-                        gridWeeklySchedule.Select(row, firstCellColByDay1, row, firstCellColByDay1 + 17 - 1, true);
+                        int firstDestCol = firstCellColByDay + 1;
+                        gridWeeklySchedule.Select(row, firstCellColByDay, row, firstCellColByDay + 17 - 1, true);
                         bSelect = false;
-                        for (int col = firstCellColByDay2; col < firstCellColByDay2 + 10; ++col)
+                        for (int col = firstDestCol; col < firstDestCol + 10; ++col)
                             this.SetWeeklyScheduleGridBackColor(row, col, false);
-                        this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + 12, false);
+                        this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + 12, false);
                         for (int col = colScheduleTime; col < colScheduleTime + 4; ++col)
                             this.SetWeeklyScheduleGridBackColor(row, col, false);
-                        return flag;
+                        return valid;
                     }
                 }
                 else
@@ -576,24 +576,24 @@ namespace SupportTool.Displays
                     string startHour = SSCommon.TryParseString(gridWeeklySchedule.GetData(row, colScheduleTime));
                     if (0 >= startHour.Length)
                     {
-                        int firstCellColByDay3 = firstCellColByDay1 + 1;
-                        gridWeeklySchedule.Select(row, firstCellColByDay1, row, firstCellColByDay1 + 17 - 1, true);
+                        int firstDestCol = firstCellColByDay + 1;
+                        gridWeeklySchedule.Select(row, firstCellColByDay, row, firstCellColByDay + 17 - 1, true);
                         bSelect = false;
-                        for (int col = firstCellColByDay3; col < firstCellColByDay3 + 10; ++col)
+                        for (int col = firstDestCol; col < firstDestCol + 10; ++col)
                             this.SetWeeklyScheduleGridBackColor(row, col, false);
-                        this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay1 + 12, false);
+                        this.SetWeeklyScheduleGridBackColor(row, firstCellColByDay + 12, false);
                         for (int col = colScheduleTime; col < colScheduleTime + 4; ++col)
                             this.SetWeeklyScheduleGridBackColor(row, col, false);
-                        return flag;
+                        return valid;
                     }
                 }
-                flag = true;
+                valid = true;
             }
             catch (Exception ex)
             {
                 throw;
             }
-            return flag;
+            return valid;
         }
 
         /// <summary>
@@ -669,14 +669,14 @@ namespace SupportTool.Displays
         private int GetRowBySeqNo(int seqNo)
         {
             BaseGrid gridWeeklySchedule = this.m_Sche.gdWeeklySchedule;
-            int num = -1;
+            int foundRow = -1;
             try
             {
                 for (int index = gridWeeklySchedule.Rows.Fixed + gridWeeklySchedule.Rows.Frozen; index < gridWeeklySchedule.Rows.Count; ++index)
                 {
                     if (SSCommon.TryParseInt32(gridWeeklySchedule.GetData(index, 0)) == seqNo)
                     {
-                        num = index;
+                        foundRow = index;
                         break;
                     }
                 }
@@ -685,7 +685,7 @@ namespace SupportTool.Displays
             {
                 throw;
             }
-            return num;
+            return foundRow;
         }
 
         /// <summary>
@@ -694,41 +694,41 @@ namespace SupportTool.Displays
         /// </summary>
         private string GetEditableTerminalNoCellKeyName(int col)
         {
-            string str = string.Empty;
+            string keyName = string.Empty;
             try
             {
                 if ("NewIX" != this.m_WeeklyScheduleGridMode)
                 {
                     if (1 == col)
-                        str = "TS_SCHEDULE_TRANSFER_DST_NODE_NO";
+                        keyName = "TS_SCHEDULE_TRANSFER_DST_NODE_NO";
                 }
                 else
                 {
                     int dayOfWeekByCol = this.GetDayOfWeekByCol(col);
                     if (0 > dayOfWeekByCol || col != this.GetFirstCellColByDay(dayOfWeekByCol) + 12)
-                        return str;
+                        return keyName;
                     switch (dayOfWeekByCol)
                     {
                         case 0:
-                            str = "TS_WEEKLY_SCHED_TRANSFER_SUN_RE_DST_NODE_NO";
+                            keyName = "TS_WEEKLY_SCHED_TRANSFER_SUN_RE_DST_NODE_NO";
                             break;
                         case 1:
-                            str = "TS_WEEKLY_SCHED_TRANSFER_MON_RE_DST_NODE_NO";
+                            keyName = "TS_WEEKLY_SCHED_TRANSFER_MON_RE_DST_NODE_NO";
                             break;
                         case 2:
-                            str = "TS_WEEKLY_SCHED_TRANSFER_TUE_RE_DST_NODE_NO";
+                            keyName = "TS_WEEKLY_SCHED_TRANSFER_TUE_RE_DST_NODE_NO";
                             break;
                         case 3:
-                            str = "TS_WEEKLY_SCHED_TRANSFER_WED_RE_DST_NODE_NO";
+                            keyName = "TS_WEEKLY_SCHED_TRANSFER_WED_RE_DST_NODE_NO";
                             break;
                         case 4:
-                            str = "TS_WEEKLY_SCHED_TRANSFER_THR_RE_DST_NODE_NO";
+                            keyName = "TS_WEEKLY_SCHED_TRANSFER_THR_RE_DST_NODE_NO";
                             break;
                         case 5:
-                            str = "TS_WEEKLY_SCHED_TRANSFER_FRI_RE_DST_NODE_NO";
+                            keyName = "TS_WEEKLY_SCHED_TRANSFER_FRI_RE_DST_NODE_NO";
                             break;
                         case 6:
-                            str = "TS_WEEKLY_SCHED_TRANSFER_SAT_RE_DST_NODE_NO";
+                            keyName = "TS_WEEKLY_SCHED_TRANSFER_SAT_RE_DST_NODE_NO";
                             break;
                         default:
                             break;
@@ -739,7 +739,7 @@ namespace SupportTool.Displays
             {
                 throw;
             }
-            return str;
+            return keyName;
         }
 
         /// <summary>
@@ -749,29 +749,29 @@ namespace SupportTool.Displays
         /// </summary>
         private bool CanRegisterDeviceType(string strTermNo)
         {
-            bool flag = false;
+            bool canRegister = false;
             try
             {
                 if (MainDataList.IPTerminalList.ContainsKey(strTermNo))
                 {
                     if ("NewIX" == this.m_ReleaseType)
-                        flag = true;
+                        canRegister = true;
                 }
                 else
                 {
                     if (!MainDataList.TerminalBaseList.ContainsKey(strTermNo))
-                        return flag;
+                        return canRegister;
                     string deviceTypeKey = SSCommon.TBDataListRead(MainDataList.TerminalBaseList[strTermNo], "BI_DEVICE_TYPE");
                     if (!MainDataList.DeviceTypes.ContainsKey(deviceTypeKey))
-                        return flag;
-                    flag = "IXW-MA" != MainDataList.DeviceTypes[deviceTypeKey].KeyName;
+                        return canRegister;
+                    canRegister = "IXW-MA" != MainDataList.DeviceTypes[deviceTypeKey].KeyName;
                 }
             }
             catch (Exception ex)
             {
                 throw;
             }
-            return flag;
+            return canRegister;
         }
 
         /// <summary>
@@ -780,23 +780,23 @@ namespace SupportTool.Displays
         /// </summary>
         private bool IsSameArrayList(List<string> list1, List<string> list2)
         {
-            bool flag = false;
+            bool same = false;
             try
             {
                 if (list1.Count != list2.Count)
-                    return flag;
-                foreach (string str in list1)
+                    return same;
+                foreach (string item in list1)
                 {
-                    if (!list2.Contains(str))
-                        return flag;
+                    if (!list2.Contains(item))
+                        return same;
                 }
-                flag = true;
+                same = true;
             }
             catch (Exception ex)
             {
                 throw;
             }
-            return flag;
+            return same;
         }
 
         /// <summary>
