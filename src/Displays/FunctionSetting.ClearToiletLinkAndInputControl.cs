@@ -224,20 +224,20 @@ namespace SupportTool.Displays
 				{
 					if ("IX-SOFT" == this.m_DeviceTypeName)
 					{
-						string text = string.Empty;
+						string sUnlockSet = string.Empty;
 						string key = string.Empty;
-						string text2 = string.Empty;
+						string sParentKey = string.Empty;
 						// Only data rows are scanned; fixed header rows are skipped.
-						int num = m_Elect.m_Grid.Rows.Fixed;
+						int nFirstRow = m_Elect.m_Grid.Rows.Fixed;
 						int count = m_Elect.m_Grid.Rows.Count;
-						int i = num;
+						int i = nFirstRow;
 						while (i < count)
 						{
-							text = SSCommon.TryParseString(m_Elect.m_Grid.GetData(i, 1));
-							if (!string.IsNullOrEmpty(text))
+							sUnlockSet = SSCommon.TryParseString(m_Elect.m_Grid.GetData(i, 1));
+							if (!string.IsNullOrEmpty(sUnlockSet))
 							{
-								text2 = SSCommon.TryParseString(m_Elect.m_Grid.GetData(i, 3));
-								key = SSCommon.GetDicsStringKey(ComboBoxItems.UnlockSet, text);
+								sParentKey = SSCommon.TryParseString(m_Elect.m_Grid.GetData(i, 3));
+								key = SSCommon.GetDicsStringKey(ComboBoxItems.UnlockSet, sUnlockSet);
 								// On IX-SOFT, any row whose unlock setting maps to key "1" is
 								// rewritten to the entry for key "2". The column is then locked so
 								// it cannot be changed back.
