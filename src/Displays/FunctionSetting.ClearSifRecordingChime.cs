@@ -82,7 +82,7 @@ namespace SupportTool.Displays
 			// The current flag is saved and cleared while controls are filled, then restored in
 			// finally to the saved value rather than to true, so a caller that had already cleared
 			// it keeps it cleared.
-			bool flag = SSCommon.g_ControlUpdateValue;
+			bool controlUpdateValue = SSCommon.g_ControlUpdateValue;
 			SSCommon.g_ControlUpdateValue = false;
 
 			try
@@ -97,7 +97,7 @@ namespace SupportTool.Displays
 			}
 			finally
 			{
-				SSCommon.g_ControlUpdateValue = flag;
+				SSCommon.g_ControlUpdateValue = controlUpdateValue;
 				grid.EndUpdate();
 			}
 		}
@@ -110,7 +110,7 @@ namespace SupportTool.Displays
 		{
 			// Same save, clear and restore of g_ControlUpdateValue as in
 			// UpdateSifCommunicationSet, kept even if a read throws.
-			bool flag = SSCommon.g_ControlUpdateValue;
+			bool controlUpdateValue = SSCommon.g_ControlUpdateValue;
 			SSCommon.g_ControlUpdateValue = false;
 			try
 			{
@@ -166,7 +166,7 @@ namespace SupportTool.Displays
 			}
 			finally
 			{
-				SSCommon.g_ControlUpdateValue = flag;
+				SSCommon.g_ControlUpdateValue = controlUpdateValue;
 			}
 		}
 
@@ -868,10 +868,10 @@ namespace SupportTool.Displays
 				// 再生データのNo.と再生種類から音色名称を取得し、Gridにセットする
 				string soundNo = SSCommon.GetArrayItem(scheduleList, 1);
 				string soundTypeStatus = SSCommon.GetArrayItem(scheduleList, 2);
-                string str = GetSoundNameNewIx(datas, soundNo, soundTypeStatus);
+                string soundName = GetSoundNameNewIx(datas, soundNo, soundTypeStatus);
                 // The third cell of the day holds the sound name, resolved from the sound No and
                 // play type.
-                grid.SetData(row, firstCellCol + 2, str);
+                grid.SetData(row, firstCellCol + 2, soundName);
             }
             catch (Exception)
             {
