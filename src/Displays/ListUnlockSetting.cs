@@ -353,19 +353,16 @@ namespace SupportTool.Displays
                         TBData = MainDataList.TerminalBaseList[key_array[i]];
                         strDevType = DeviceTypes[TBData.TerminalData["BI_DEVICE_TYPE"]].KeyName;
 
-                        // Only IX-RS and IX-RST terminals get a row, and here only those whose
-                        // stored data contains DS_UNLOCK_LEAVE.
+                        // Every IX-RS and IX-RST terminal gets a row, as on the first load, since the
+                        // refill below visits each of them in turn.
                         if ("IX-RS" == strDevType || "IX-RST" == strDevType)
                         {
                             // 初期化
                             SettingDataInit(ref DSetData);
                             IsDBDataMinimumRead(SqlConn, key_array[i], ref DSetData, "DS_UNLOCK_OPERATION_GROUP1");
-                            if (DSetData.TerminalData.ContainsKey("DS_UNLOCK_LEAVE"))
-                            {
-                                gdBase.Rows.Add();
-                                gdBase.MakeHeaderData(intRow, TBData, TryParseInt32(TBData.TerminalData["CONS_NUMBER"]));
-                                intRow++;
-                            }
+                            gdBase.Rows.Add();
+                            gdBase.MakeHeaderData(intRow, TBData, TryParseInt32(TBData.TerminalData["CONS_NUMBER"]));
+                            intRow++;
                         }
                     }
                     // The displayed group is filled into the rows just added, starting at the

@@ -906,5 +906,32 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(SystemName); }
         }
+
+        [Fact]
+        public void UnlockScreenRefreshKeepsEachStationsLeaveSettingOnItsRow()
+        {
+            m_Fx.CreateSystem("UnlockLeave", "txtIxrs", "2");
+            try
+            {
+                string[] rs = MainDataList.TerminalBaseList.Keys.OrderBy(k => k).ToArray();
+                // the first IX-RS has no stored leave setting, the second one leave setting 1
+                Assert.Equal(1, WithDb(c =>
+                {
+                    using (var cmd = new SQLiteCommand("DELETE FROM Tbl" + rs[0] + " WHERE KEYNAME = 'DS_UNLOCK_LEAVE'", c))
+                        cmd.ExecuteNonQuery();
+                    return Store(c, rs[1], "DS_UNLOCK_LEAVE", "1");
+                }));
+                m_Fx.LoadSystem("UnlockLeave");
+                object leave = null;
+                Ui.Run(() =>
+                {
+                    var scr = (ListUnlockSetting)m_Fx.OpenListScreen("DS_UNLOCK_OPERATION_GROUP1");
+                    WithDb(c => { m_Fx.MainForm.RefreshTerminalBaseGridRowsDisp(c); return 0; }); // as a page button's refresh
+                    leave = scr.gdBase.GetData(ProgramFixture.RowOf(scr.gdBase, rs[1]), "DS_UNLOCK_LEAVE");
+                });
+                Assert.Equal("1", Convert.ToString(leave));
+            }
+            finally { m_Fx.LoadSystem(SystemName); }
+        }
     }
 }
