@@ -970,11 +970,13 @@ namespace SupportTool.Displays
 
 				// カメラの登録状態を保存
 				blnResult = SSCommon.WriteRegistedCamera(m_CameraList);
-				// A failed write is only logged; the profile files below are still written.
+				// A failed write is logged and reported to the caller as a failed save; the profile
+				// files below are still written.
 				if (!blnResult)
 				{
 					SSCommon.WriteLog("Error::ListRegisteredNetworkCamera::" + System.Reflection.MethodInfo.GetCurrentMethod().Name +
 						"::" + "WriteRegistedCamera blnResult false");
+					strMsg = MessageCommon.MsgErrWriteSettingFile;
 				}
 				//機器ごとプロファイル保存
 				SSCommon.WriteProfileList(AddressKeyListBuf);
@@ -990,8 +992,6 @@ namespace SupportTool.Displays
 						}
 					}
 				}
-
-				blnResult = true;
 
 				// 色を読みから編集済みに
 				for (int iRow = this.gdBase.Rows.Fixed; iRow < this.gdBase.Rows.Count; iRow++)

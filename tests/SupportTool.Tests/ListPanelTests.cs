@@ -347,5 +347,43 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void RegisteredCameraSaveWhoseListFileCannotBeWrittenIsNotReportedSaved()
+        {
+            RegisterOnly("127.0.0.51");
+            string list = SSCommon.g_LoadSystemDirectry + "\\CommonData\\NetworkCameraList.txt";
+            bool saved = true;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Parent p = m_Fx.MainForm;
+                    SQLiteConnection c = SQLCommon.OpenDataBese(true);
+                    try
+                    {
+                        SSCommon.g_EditFlag = false;
+                        p.SwitchShowChildForm(new ListRegisteredNetworkCamera(), SSConst.MainPanel.RegistCamera);
+                        var scr = (ListRegisteredNetworkCamera)p.MdiChildren[0];
+                        var h = scr.Handle;
+                        File.Delete(list);
+                        Directory.CreateDirectory(list); // the camera list can't be written: its write error is cancelled
+                        string msg = null;
+                        saved = scr.IsSaveNetworkCamera(c, ref msg, false);
+                    }
+                    finally
+                    {
+                        SQLCommon.CloseDataBese(ref c);
+                        foreach (Form f in p.MdiChildren) f.Dispose();
+                    }
+                }, DialogResult.Cancel);
+            }
+            finally
+            {
+                Directory.Delete(list);
+                SSCommon.WriteRegistedCamera(new Dictionary<int, List<string>>());
+            }
+            Assert.False(saved);
+        }
     }
 }
