@@ -455,8 +455,13 @@ namespace SupportTool.Displays
                                 this.Invoke(new ThreadDialogEndDelegate(ThreadDialogEnd), new object[] { g_MsgFormThread });
                                 MessageWarning(msg);
                             }
+                            else
+                            {
+                                SQLCommon.Commit();
+                            }
                             // When the certificate column is visible the method returns here with
-                            // the certificate result, so the address rewrite, grid reload and
+                            // the certificate result, after committing the rows saved above when
+                            // the certificates were saved, so the address rewrite, grid reload and
                             // panel refresh below are not reached.
                             return blRet;
                         }

@@ -906,5 +906,29 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(SystemName); }
         }
+
+        [Fact]
+        public void ServerCertificatePickedOnTheSslCertificateListIsSaved()
+        {
+            Assert.Equal(1, WithDb(c => Store(c, "0002", "BI_SET_FROM_SUPPORTSOFT", "")));
+            string cert = Path.Combine(Path.GetDirectoryName(m_Fx.DataPath), "lobby.crt");
+            File.WriteAllText(cert, "-----BEGIN CERTIFICATE-----\n-----END CERTIFICATE-----\n");
+            Ui.Run(() =>
+            {
+                var grid = Priv.Get<SystemConfigGrid>(m_Fx.OpenListScreen("FU_HTTPS_SERVER_CERTIFICATE_NAME"), "gdSysConf");
+                int row = ProgramFixture.RowOf(grid, "0002");
+                // as the server certificate button does once its file is picked
+                Priv.Call(grid, "CellEditable", row, grid.Cols["FU_HTTPS_SERVER_CERTIFICATE_NAME"].Index, "lobby.crt");
+                grid.SetData(row, "FU_HTTPS_SERVER_CERTIFICATE_NAME", "lobby.crt");
+                Priv.Call(grid, "CellEditable", row, grid.Cols["FU_HTTPS_SERVER_CERTIFICATE_FILE"].Index, cert);
+                grid.SetData(row, "FU_HTTPS_SERVER_CERTIFICATE_FILE", cert);
+                grid.SetData(row, "EDIT_ROW", true);
+                SSCommon.g_EditFlag = true;
+                Priv.Call(m_Fx.MainForm, "btnUpdate_Click");
+            });
+            Assert.Equal(new[] { MessageCommon.MsgCompUpdate }, Ui.Boxes);
+            // the station's row is stored as saved, as a save on any other list stores it
+            Assert.Equal("1", WithDb(c => SSCommon.DBDataRead(c, "0002", "BI_SET_FROM_SUPPORTSOFT")));
+        }
     }
 }
