@@ -166,9 +166,9 @@ namespace SupportTool.Controls
                                 case "NE_IPV4_SECONDARY_SIP_ADDR":
                                 case "NE_IPV4_TERTIARY_SIP_ADDR":
                                     _DeviceType = Commons.SSCommon.TryParseString(GetData(e.Row, "BI_DEVICE_TYPE"));
-                                    // An unknown device type throws here, and the exception is
-                                    // reported by the catch below.
-                                    if (Commons.Device.IsIXDoorphone(ConfigFiles.MainDataList.DeviceTypes[_DeviceType].KeyName))
+                                    // A row whose device type is still empty or unknown gets no
+                                    // doorphone limit, as for the transfer numbers above.
+                                    if (ConfigFiles.MainDataList.DeviceTypes.ContainsKey(_DeviceType) && Commons.Device.IsIXDoorphone(ConfigFiles.MainDataList.DeviceTypes[_DeviceType].KeyName))
                                     {
                                         // 15 is the length of the longest dotted IPv4 address.
                                         txt.MaxLength = 15;
@@ -178,7 +178,7 @@ namespace SupportTool.Controls
                                 case "NE_IPV6_SECONDARY_SIP_ADDR":
                                 case "NE_IPV6_TERTIARY_SIP_ADDR":
                                     _DeviceType = Commons.SSCommon.TryParseString(GetData(e.Row, "BI_DEVICE_TYPE"));
-                                    if (Commons.Device.IsIXDoorphone(ConfigFiles.MainDataList.DeviceTypes[_DeviceType].KeyName))
+                                    if (ConfigFiles.MainDataList.DeviceTypes.ContainsKey(_DeviceType) && Commons.Device.IsIXDoorphone(ConfigFiles.MainDataList.DeviceTypes[_DeviceType].KeyName))
                                     {
                                         // 39 is the length of a full IPv6 address written without
                                         // shortening.
