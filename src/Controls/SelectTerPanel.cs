@@ -1159,10 +1159,10 @@ namespace SupportTool.Controls
         };
 
         /// <summary>
-        /// Maps each source user sound key to the isSound result of WavFileCheck. It is cleared at
-        /// the start of each copy run.
+        /// Maps each source user sound key to the isSound result of WavFileCheck, or to null when
+        /// the check failed. It is cleared at the start of each copy run.
         /// </summary>
-        private Dictionary<int, bool> m_CheckedSoundsList = new Dictionary<int, bool>();
+        private Dictionary<int, bool?> m_CheckedSoundsList = new Dictionary<int, bool?>();
 
         /// <summary>
         /// 従来から新IXに項目をコピー
@@ -1302,8 +1302,9 @@ namespace SupportTool.Controls
                         strFilepCheck = strFilepCheck + @"\" + strNum;//ファイルパスを作る
                         strFilepCheck = strFilepCheck + @"\" + TDataList.UserSounds[tUserSoundsKeyArray[i]][2];
 
-                        // WavFileCheck runs once per source key per copy run. Its isSound result
-                        // is cached in m_CheckedSoundsList and reused for every later target.
+                        // WavFileCheck runs once per source key per copy run. Its isSound result,
+                        // or null for a failed check, is cached in m_CheckedSoundsList and reused
+                        // for every later target.
                         bool isSound = false;
                         //一つのファイルに対して
                         if (!m_CheckedSoundsList.ContainsKey(tUserSoundsKeyArray[i]))
@@ -1311,10 +1312,15 @@ namespace SupportTool.Controls
                             if (!SSCommon.WavFileCheck(strFilepCheck, null, ref isSound))
                             {
                                 //ファイル異常なので、追加しない
-                                m_CheckedSoundsList.Add(tUserSoundsKeyArray[i], isSound);
+                                m_CheckedSoundsList.Add(tUserSoundsKeyArray[i], null);
                                 continue;
                             }
                             m_CheckedSoundsList.Add(tUserSoundsKeyArray[i], isSound);
+                        }
+                        else if (m_CheckedSoundsList[tUserSoundsKeyArray[i]] == null)
+                        {
+                            // A sound that failed the check is not added to later targets either.
+                            continue;
                         }
 
                         if (Device.IsJate(deviceTypeKeyName))
@@ -1322,7 +1328,7 @@ namespace SupportTool.Controls
                             // A sound whose cached isSound is true is never copied to a JATE
                             // target. Skipping it sets the flag that turns the closing message
                             // into a warning.
-                            if (m_CheckedSoundsList[tUserSoundsKeyArray[i]])
+                            if (m_CheckedSoundsList[tUserSoundsKeyArray[i]] == true)
                             {
                                 // JATE機器にはコピーしない
                                 m_VolumeOverErrFlg = true;

@@ -602,5 +602,33 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        /// <summary>Writes one second of silent PCM as <paramref name="name"/> in station <paramref name="no"/>'s sound folder of system <paramref name="sys"/>.</summary>
+        private void SoundFile(string sys, string no, string name, short channels)
+        {
+            using (var w = new System.IO.BinaryWriter(System.IO.File.Create(System.IO.Path.Combine(m_Fx.DataPath, "SystemData", sys, "Setting", no, name))))
+            {
+                int blockAlign = channels * 2, data = 8000 * blockAlign;
+                w.Write("RIFF".ToCharArray()); w.Write(36 + data); w.Write("WAVE".ToCharArray());
+                w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write(channels); w.Write(8000);
+                w.Write(8000 * blockAlign); w.Write((short)blockAlign); w.Write((short)16);
+                w.Write("data".ToCharArray()); w.Write(data); w.Write(new byte[data]);
+            }
+        }
+
+        [Fact]
+        public void CustomSoundCopyOfAStereoSoundReachesNoStation()
+        {
+            m_Fx.CreateSystem("SoundBad", "txtIxmv7", "3");
+            try
+            {
+                SoundFile("SoundBad", "0001", "bad.wav", 2);
+                Assert.Equal(1, ProgramFixture.WithDb(c => ProgramFixture.Store(c, "0001", "SI_USR_SOUND_SET", "001&&&bad&&&bad.wav&&&0")));
+                Ui.Run(() => CopyToAll("SI", "0001", "SI_USR_SOUND_SET"));
+                Assert.Contains(MessageCommon.MsgCompCopyParameter, Ui.Boxes);
+                Assert.Equal(new[] { "", "" }, new[] { "0002", "0003" }.Select(no => Rows(no, "SI_USR_SOUND_SET").Single()));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
