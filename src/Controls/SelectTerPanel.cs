@@ -1382,9 +1382,8 @@ namespace SupportTool.Controls
                             }
 
                             // The new entry holds the new number followed by source items 1 to 3
-                            // unchanged. Its dictionary key is Count + 1, independent of the
-                            // number stored inside it. The wav file at strFilepCheck is then
-                            // copied for the target.
+                            // unchanged. Its dictionary key is that number, as the read keys every
+                            // entry. The wav file at strFilepCheck is then copied for the target.
                             List<string> list = new List<string>();
                             list.Add(tCpSoundNumber);
                             list.Add(TDataList.UserSounds[tUserSoundsKeyArray[i]][1]);
@@ -1392,7 +1391,7 @@ namespace SupportTool.Controls
                             list.Add(TDataList.UserSounds[tUserSoundsKeyArray[i]][3]);
 
                             //コピー先と異なる番号対応
-                            CopyTDataList.UserSounds.Add(CopyTDataList.UserSounds.Count + 1, list);
+                            CopyTDataList.UserSounds.Add(SSCommon.TryParseInt32(tCpSoundNumber), list);
 
                             //音声ファイルのコピー（ **.wav ）
                             SSCommon.CopySoundFile(CopyTDataList, CopyTBDataList, strFilepCheck);

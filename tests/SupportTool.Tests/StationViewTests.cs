@@ -630,5 +630,23 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void CustomSoundCopyToAStationHoldingOnlySound2AddsItAsSound1()
+        {
+            m_Fx.CreateSystem("SoundGap", "txtIxmv7", "3");
+            try
+            {
+                SoundFile("SoundGap", "0001", "good.wav", 1);
+                SoundFile("SoundGap", "0002", "other.wav", 1);
+                Assert.Equal(2, ProgramFixture.WithDb(c => ProgramFixture.Store(c, "0001", "SI_USR_SOUND_SET", "001&&&good&&&good.wav&&&0")
+                    + ProgramFixture.Store(c, "0002", "SI_USR_SOUND_SET", "002&&&other&&&other.wav&&&0")));
+                Ui.Run(() => CopyToAll("SI", "0001", "SI_USR_SOUND_SET"));
+                Assert.Equal(new[] { MessageCommon.MsgCompCopyParameter }, Ui.Boxes);
+                Assert.Equal(new[] { "001&&&good&&&good.wav&&&0", "002&&&other&&&other.wav&&&0" }, Rows("0002", "SI_USR_SOUND_SET").OrderBy(v => v));
+                Assert.Equal(new[] { "001&&&good&&&good.wav&&&0" }, Rows("0003", "SI_USR_SOUND_SET"));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
