@@ -563,7 +563,7 @@ namespace SupportTool.Commons
                         strValue += ":" + TBDataListRead(TBDataList, "BI_DATETIME_MINUTE");
                         strValue += ":" + TBDataListRead(TBDataList, "BI_DATETIME_SECOND");
 
-                        if (strValue.Replace(" ", "").Replace(":", "").Replace("&&&", "").Equals(""))
+                        if (strValue.Replace("/", "").Replace(" ", "").Replace(":", "").Replace("&&&", "").Equals(""))
                         {
                             TBDataList.TerminalData[strKey] = string.Empty;
                         }

@@ -163,5 +163,14 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void DateTimeWithAllItsPartsEmptyIsWrittenEmpty()
+        {
+            var db = new List<string>();
+            var file = new List<string>();
+            SSCommon.WriteSettingFileDetailBI("Tbl0001", ref db, ref file, "BI_DATETIME", new TerminalBaseDataList());
+            Assert.Equal(new[] { SSCommon.CreateFileFormatLine("BI_DATETIME", "") }, file);
+        }
     }
 }
