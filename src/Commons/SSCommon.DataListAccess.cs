@@ -763,7 +763,7 @@ namespace SupportTool.Commons
                 {
                     for (int j = 0; j < 7; j++)
                     {
-                        strKeyName_ChimeSchedule = SSConst.aryWeeklyScheduleKeyName_Chime[j];
+                        strKeyName_ChimeSchedule = SSConst.aryWeeklyScheBaseName_Transfer[j];
                         strSameKey = IsSameKeyCheck(strKeyName, strKeyName_ChimeSchedule, ref strAddWord);
                         if (!string.IsNullOrEmpty(strSameKey))
                         {

@@ -172,5 +172,13 @@ namespace SupportTool.Tests
             SSCommon.WriteSettingFileDetailBI("Tbl0001", ref db, ref file, "BI_DATETIME", new TerminalBaseDataList());
             Assert.Equal(new[] { SSCommon.CreateFileFormatLine("BI_DATETIME", "") }, file);
         }
+
+        [Fact]
+        public void TransferWeeklyScheduleColumnIsGroupedUnderItsDay()
+        {
+            string suffix = string.Empty;
+            Assert.Equal("TS_WEEKLY_SCHED_TRANSFER_MON", SSCommon.ExtractionSameKey("TS_WEEKLY_SCHED_TRANSFER_MON_START_H", ref suffix));
+            Assert.Equal("_START_H", suffix);
+        }
     }
 }
