@@ -163,5 +163,22 @@ namespace SupportTool.Tests
             }
             finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
         }
+
+        [Fact]
+        public void DateTimeWithAllItsPartsEmptyIsWrittenEmpty()
+        {
+            var db = new List<string>();
+            var file = new List<string>();
+            SSCommon.WriteSettingFileDetailBI("Tbl0001", ref db, ref file, "BI_DATETIME", new TerminalBaseDataList());
+            Assert.Equal(new[] { SSCommon.CreateFileFormatLine("BI_DATETIME", "") }, file);
+        }
+
+        [Fact]
+        public void TransferWeeklyScheduleColumnIsGroupedUnderItsDay()
+        {
+            string suffix = string.Empty;
+            Assert.Equal("TS_WEEKLY_SCHED_TRANSFER_MON", SSCommon.ExtractionSameKey("TS_WEEKLY_SCHED_TRANSFER_MON_START_H", ref suffix));
+            Assert.Equal("_START_H", suffix);
+        }
     }
 }
