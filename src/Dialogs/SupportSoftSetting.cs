@@ -478,11 +478,13 @@ namespace SupportTool.Dialogs
 					{
 						foreach (string strDir in Directory.GetDirectories(strPath))
 						{
-							strTmp = strDir.Replace(strPath + @"\", String.Empty);
+							// The folder name is taken after the last separator: under Mono the listed path ends in "/" + name.
+							strTmp = Path.GetFileName(strDir);
 
-							if (strTmp.Equals(this.txtSysName.Text))
+							if (strTmp.Equals(this.txtSysName.Text, StringComparison.OrdinalIgnoreCase))
 							{
 								// 同名のシステム名称が登録されている場合はエラー
+								// Case is ignored, as the file system does: the name maps to the same folder and database file.
 								this.txtSysName.Focus();
 								return MessageCommon.MsgErrNewSysOverlap;
 							}

@@ -117,5 +117,30 @@ namespace SupportTool.Tests
             Assert.Equal(size, new FileInfo(m_Fx.DbPath).Length);
             Assert.Equal(3, MainDataList.TerminalBaseList.Count);
         }
+
+        [Fact]
+        public void SettingsRenameRefusesAnotherSystemsNameInOtherCaseAndKeepsItsDatabase()
+        {
+            m_Fx.CopySystem("Ren1");
+            m_Fx.CopySystem("Ren2");
+            string other = Path.Combine(m_Fx.DataPath, "SystemData", "NewIXSystemRen2.db");
+            byte[] before = File.ReadAllBytes(other);
+            m_Fx.LoadSystem("Ren1");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (var dlg = new SupportSoftSetting())
+                    {
+                        Priv.SetText(dlg, "txtSysName", "REN2");
+                        Priv.Call(dlg, "btnExe_Click");
+                    }
+                });
+                Assert.Equal(new[] { MessageCommon.MsgErrNewSysOverlap }, Ui.Boxes);
+                Assert.True(File.Exists(other));
+                Assert.Equal(before, File.ReadAllBytes(other));
+            }
+            finally { m_Fx.LoadSystem(ProgramFixture.SystemName); }
+        }
     }
 }
