@@ -1545,8 +1545,8 @@ namespace SupportTool.Dialogs
 			}
 			catch (OutOfMemoryException ex)
 			{
-				// Only an out-of-memory failure marks the dialog NG here. btnExe_Click then
-				// restores the number counters and closes.
+				// An out-of-memory failure, as any other but an I/O one, marks the dialog NG here.
+				// btnExe_Click then restores the number counters and closes.
 				m_CloseMode = CloseMode.NG;
 				SSCommon.WriteLog("OutOfMemoryException::TerminalAddExtensions::" + MethodBase.GetCurrentMethod().Name + "::" + ex);
 				SSCommon.MessageWarning(MessageCommon.MsgWarSystemIsBusy);
@@ -1560,6 +1560,7 @@ namespace SupportTool.Dialogs
 			}
 			catch (Exception ex)
 			{
+				m_CloseMode = CloseMode.NG;
 				SSCommon.MessageError("TerminalAddExtensions", MethodBase.GetCurrentMethod().Name, ex);
 			}
 			// The result reflects only whether the template was read. A later failure is reported

@@ -430,5 +430,27 @@ namespace SupportTool.Tests
                 Assert.Equal("server certificate", File.ReadAllText(dir + "0009\\server.crt"));
             });
         }
+
+        [Fact]
+        public void AddStationsMarksTheDialogFailedWhenAStationCannotBeCreated()
+        {
+            OnCopy("AddFail", c =>
+            {
+                string template = SSCommon.GetTemplateSettingFile("IX-DV");
+                File.Move(template, template + ".away"); // the template can't be read, so creating the station fails
+                try
+                {
+                    Ui.Run(() =>
+                    {
+                        using (var dlg = new TerminalAddExtensions(false))
+                        {
+                            Priv.Call(dlg, "IsCreateTerminal", c, "0050", "0050", "", "", "IX-DV", false, false);
+                            Assert.Equal(TerminalAddExtensions.CloseMode.NG, dlg.ClosedMode);
+                        }
+                    });
+                }
+                finally { File.Move(template + ".away", template); }
+            });
+        }
     }
 }
