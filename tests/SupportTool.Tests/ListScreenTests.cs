@@ -917,8 +917,11 @@ namespace SupportTool.Tests
                 // the first IX-RS has no stored leave setting, the second one leave setting 1
                 Assert.Equal(1, WithDb(c =>
                 {
-                    using (var cmd = new SQLiteCommand("DELETE FROM Tbl" + rs[0] + " WHERE KEYNAME = 'DS_UNLOCK_LEAVE'", c))
+                    using (var cmd = new SQLiteCommand("DELETE FROM Tbl" + rs[0] + " WHERE KEYNAME = @key", c))
+                    {
+                        cmd.Parameters.AddWithValue("@key", "DS_UNLOCK_LEAVE");
                         cmd.ExecuteNonQuery();
+                    }
                     return Store(c, rs[1], "DS_UNLOCK_LEAVE", "1");
                 }));
                 m_Fx.LoadSystem("UnlockLeave");
