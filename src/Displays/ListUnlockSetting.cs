@@ -338,7 +338,6 @@ namespace SupportTool.Displays
 
                     // 【拡張端末情報】を作成
                     string[] key_array = MainDataList.TerminalBaseList.Keys.ToArray(); //Dictionary型のリストを配列化
-                    TerminalDataList DSetData = new TerminalDataList();
                     // Setting the count to ROW_COUNT drops every data row and leaves the five
                     // header rows, so intRow starts at 5.
                     gdBase.Rows.Count = ROW_COUNT;
@@ -357,9 +356,6 @@ namespace SupportTool.Displays
                         // refill below visits each of them in turn.
                         if ("IX-RS" == strDevType || "IX-RST" == strDevType)
                         {
-                            // 初期化
-                            SettingDataInit(ref DSetData);
-                            IsDBDataMinimumRead(SqlConn, key_array[i], ref DSetData, "DS_UNLOCK_OPERATION_GROUP1");
                             gdBase.Rows.Add();
                             gdBase.MakeHeaderData(intRow, TBData, TryParseInt32(TBData.TerminalData["CONS_NUMBER"]));
                             intRow++;
